@@ -1,0 +1,6 @@
+namespace FENROVAN.Common.Notifications
+{
+    public class NotificationExtension
+    {
+    }
+}

@@ -1,0 +1,17 @@
+using FENROVAN.WinLABS.Entities;
+using FENROVAN.WinLABS.Entities.Roles;
+
+namespace FENROVAN.WinLABS.Business
+{
+    /// <summary>
+    /// Builds bowler and entry contact roles for tournament entries.
+    /// </summary>
+    public interface IRoleTournamentFactoryService
+    {
+        TournamentBowlerRole CreateTournamentBowlerRole(Tournament tournament, TrnEntry mainEntry, TrnRosterParticipant rosterParticipant);
+        /// <summary>
+        /// The contact role comes from the main entry alone.
+        /// </summary>
+        TournamentEntryContactRole CreateTournamentContactRole(Tournament tournament, TrnEntry mainEntry);
+    }
+}

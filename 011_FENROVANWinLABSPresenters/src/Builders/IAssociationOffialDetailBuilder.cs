@@ -1,0 +1,19 @@
+using FENROVAN.WinLABS.Business.LookupTables; 
+using FENROVAN.WinLABS.Common; 
+using FENROVAN.WinLABS.Data.Repositories; 
+using FENROVAN.WinLABS.Entities; 
+using FENROVAN.WinLabs.Presenters.ViewModels; 
+using FENROVAN.WinLABS.Common.Validation; 
+using FENROVAN.WinLABS.Entities.Validation; 
+namespace FENROVAN.WinLabs.Presenters.Builders 
+{ 
+	public interface IAssociationOffialDetailBuilder 
+	{ 
+		/// <summary>
+		/// Both ids are nullable, so callers may pass null for either. GetOfficial turns the model
+		/// into a LocalAssociationOfficial.
+		/// </summary>
+		AssociationOfficialDetailViewModel GetViewModel(long? officialId, long? copyOfficialId); 
+		LocalAssociationOfficial GetOfficial(AssociationOfficialDetailViewModel viewModel); 
+	} 
+} 

@@ -1,0 +1,20 @@
+using System.Collections.Generic; 
+using FENROVAN.WinLABS.Business; 
+using FENROVAN.WinLABS.Common; 
+using FENROVAN.WinLABS.Data.Repositories; 
+using FENROVAN.WinLabs.Presenters.Presenter; 
+using FENROVAN.WinLabs.Presenters.ViewModels; 
+using FENROVAN.WinLabs.Services.FormServices; 
+namespace FENROVAN.WinLabs.Presenters.Builders 
+{ 
+	public interface ILeagueSearchBuilder 
+	{ 
+		LeagueSearchViewModel GetViewModel(long centerId, long? initialLeagueId, long? personId); 
+		/// <summary>
+		/// Search fills the given model in place and, like GetViewModel, accepts optional league
+		/// and person ids.
+		/// </summary>
+		void Search(LeagueSearchViewModel viewModel, long? initialLeagueId, long? personId); 
+		List<SimpleLookup> GetBowlingYears(long centerId); 
+	} 
+} 

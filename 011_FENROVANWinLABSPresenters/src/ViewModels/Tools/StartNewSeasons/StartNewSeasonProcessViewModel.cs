@@ -1,0 +1,9 @@
+namespace FENROVAN.WinLabs.Presenters.ViewModels.Tools.StartNewSeasons
+{
+    /// <summary>
+    /// StartNewSeasonProcessViewModel class
+    /// </summary>
+    public class StartNewSeasonProcessViewModel : BaseViewModel
+    {
+    }
+}

@@ -1,0 +1,17 @@
+namespace FENROVAN.WinLabs.Presenters.Views
+{
+    /// <summary>
+    /// Targets that focus can move to on the person detail screen.
+    /// </summary>
+    public enum PersonFocusControls
+    {
+        SearchButton,
+        SocialSecurityNumber,
+        LastName,
+        Address1,
+        /// <summary>
+        /// Not a control; it marks the focus-out event.
+        /// </summary>
+        FocusOutEvent
+    }
+}

@@ -1,0 +1,8 @@
+namespace FENROVAN.WinLABS.Reporting.WinForms
+{
+    public interface IReportOptionControl
+    {
+        void GetReportOptions();
+    }
+
+}

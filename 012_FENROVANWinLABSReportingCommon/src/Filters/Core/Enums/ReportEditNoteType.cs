@@ -1,0 +1,8 @@
+namespace FENROVAN.WinLABS.Reporting.Common.Filters.Core.Enums
+{
+    public enum ReportEditNoteType
+    {
+        AverageRequestForm = 1,
+        MembershipVerification = 2
+    }
+}

@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace FENROVAN.WinLABS.Reporting.Common.Filters.Core
+{
+    public interface IReportFilterSelectionCriteriaHelper
+    {
+        List<string> GetSelectionCriteriaDisplayList();
+    }
+}

@@ -1,0 +1,7 @@
+namespace FENROVAN.WinLABS.Reporting.Common.Filters.Core
+{
+    public interface IReportValidator
+    {
+        ValidationError ValidateReport();
+    }
+}

@@ -1,0 +1,8 @@
+namespace FENROVAN.WinLABS.Reporting.Common.Filters.Enums
+{
+    public enum TransmittalReportGroupBy
+    {
+        Product = 1,
+        League = 2
+    }
+}

@@ -1,0 +1,7 @@
+namespace FENROVAN.WinLABS.Reporting.Common.Options.Core
+{
+    public interface IReportWithBowlerReprint
+    {
+        bool IsReportSortedByBowlerName { get; }
+    }
+}

@@ -1,0 +1,3 @@
+namespace FENROVAN.WinLABS.Reporting.Common.Options
+{
+}

@@ -1,0 +1,9 @@
+using System.Data.SqlClient;
+
+namespace FENROVAN.WinLABS.Reporting.Common.ReportServices
+{
+    public interface ILastSelectionService
+    {
+        ILastSelection LastSelection { get; }
+    }
+}
