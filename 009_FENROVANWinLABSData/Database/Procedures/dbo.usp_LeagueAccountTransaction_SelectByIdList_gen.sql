@@ -1,0 +1,19 @@
+CREATE PROCEDURE dbo.usp_LeagueAccountTransaction_SelectByIdList_gen
+    @IdList dbo.IdListTable READONLY
+AS
+BEGIN
+    SET NOCOUNT ON;
+
+    SELECT
+        ID,
+        TransactionDate,
+        Type,
+        Method,
+        Description,
+        StatementChangeFlag,
+        XmitChangeFlag,
+        Amount,
+        OBSessionID
+    FROM dbo.LeagueAccountTransaction
+    WHERE ID IN (SELECT IDParameter FROM @IdList);
+END

@@ -1,0 +1,19 @@
+CREATE PROCEDURE dbo.usp_OBParticipant_SelectByIdList_gen
+    @IdList dbo.IdListTable READONLY
+AS
+BEGIN
+    SET NOCOUNT ON;
+
+    SELECT
+        ID,
+        OBSessionID,
+        PersonID,
+        Active,
+        RosterChangeFlag,
+        PrimaryAverageID,
+        XmitChangeFlag,
+        ReplicationLock,
+        IsYouth
+    FROM dbo.OBParticipant
+    WHERE ID IN (SELECT IDParameter FROM @IdList);
+END

@@ -1,0 +1,19 @@
+CREATE PROCEDURE dbo.usp_OBParticipant_SelectByPrimaryAverageId_gen
+    @ID bigint
+AS
+BEGIN
+    SET NOCOUNT ON;
+
+    SELECT
+        ID,
+        OBSessionID,
+        PersonID,
+        Active,
+        RosterChangeFlag,
+        PrimaryAverageID,
+        XmitChangeFlag,
+        ReplicationLock,
+        IsYouth
+    FROM dbo.OBParticipant
+    WHERE PrimaryAverageID = @ID;
+END

@@ -1,0 +1,11 @@
+CREATE PROCEDURE dbo.usp_TrnCheck_SelectAll_gen
+AS
+BEGIN
+    SET NOCOUNT ON;
+
+    SELECT
+        ID, OBSessionID, CheckNumber, CheckDate, CheckPayee, CheckAmount, CheckMemo, Address1,
+        Address2, Address3, Address4, Address5, CheckStatus, XmitChangeFlag, EntryNumber
+    FROM dbo.TrnCheck
+    ORDER BY ID;
+END

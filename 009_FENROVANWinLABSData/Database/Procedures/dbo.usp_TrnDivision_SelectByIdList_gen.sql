@@ -1,0 +1,17 @@
+CREATE PROCEDURE dbo.usp_TrnDivision_SelectByIdList_gen
+    @IdList dbo.IdListTable READONLY
+AS
+BEGIN
+    SET NOCOUNT ON;
+
+    SELECT
+        ID, TrnEventID, Type, ChoiceNumber, Name, MinimumAge, MaximumAge, MinimumEnteringAvg,
+        MaximumEnteringAvg, RequiredGender, OtherEligibilityRequirements, HandicapBaseAverage,
+        HandicapPercentage, MaxHandicapAllowed, XmitChangeFlag, CashFromSponsors,
+        CashForSpecialPrizes, AddCashForLastPlaceTies, CashForLastPlaceTies, PayoutRatio,
+        FirstPlaceCash, SecondPlaceCash, LastPlaceCash, Overlay, ExpectedTeams, ExpenseFee,
+        PrizeFee, FeeRequired, ShowLinageFee, PrizeFundType, ManualPrizeFundSize, AgeAppliesTo
+    FROM dbo.TrnDivision
+    WHERE ID IN (SELECT IDParameter FROM @IdList)
+    ORDER BY ID;
+END

@@ -1,0 +1,13 @@
+CREATE PROCEDURE dbo.usp_TrnEntryAcctTransaction_SelectById_gen
+    @ID bigint
+AS
+BEGIN
+    SET NOCOUNT ON;
+
+    SELECT
+        ID, TrnEntryID, TrnEventID, TransactionDate, Type, Method, Description, Amount,
+        StatementChangedFlag, XmitChangeFlag, CreditCardNo, CreditCardExpDate,
+        CreditCardHolderPersonID
+    FROM dbo.TrnEntryAcctTransaction
+    WHERE ID = @ID;
+END

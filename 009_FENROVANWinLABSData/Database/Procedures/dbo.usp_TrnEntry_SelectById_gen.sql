@@ -1,0 +1,13 @@
+CREATE PROCEDURE dbo.usp_TrnEntry_SelectById_gen
+    @ID bigint
+AS
+BEGIN
+    SET NOCOUNT ON;
+
+    SELECT
+        ID, OBSessionID, EntryNumber, EntryContactID, LocalAssociationID, SponsorName, ReceivedDate,
+        Status, ConfirmedDate, RejectedDate, RejectedReason, LaneAssignmentRequest, XmitChangeFlag,
+        AccountBalance, StatementChangedFlag, CenterID
+    FROM dbo.TrnEntry
+    WHERE ID = @ID;
+END

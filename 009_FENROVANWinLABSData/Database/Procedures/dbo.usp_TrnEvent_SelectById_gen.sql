@@ -1,0 +1,14 @@
+CREATE PROCEDURE dbo.usp_TrnEvent_SelectById_gen
+    @ID bigint
+AS
+BEGIN
+    SET NOCOUNT ON;
+
+    SELECT
+        ID, OBSessionID, Type, Name, GameFormat, PlayersPerTeam, GamesPerSeries, TeamsPerPairLanes,
+        SquadsSharedWithEventID, XmitChangeFlag, HandicapMethod, MultipleScorePriority,
+        ScratchAverage, MinPlayersDifferent, UsesVirtualTeams, MultipleEventsGrouping, CrossOver,
+        LinageFee, MultipleEntry
+    FROM dbo.TrnEvent
+    WHERE ID = @ID;
+END

@@ -1,0 +1,12 @@
+CREATE PROCEDURE dbo.usp_TrnIncludedEvent_SelectByTrnVirtualEventIds_gen
+    @IdList dbo.IdListTable READONLY
+AS
+BEGIN
+    SET NOCOUNT ON;
+
+    SELECT
+        ID, TrnVirtualEventID, TrnBowledEventID, XmitChangeFlag
+    FROM dbo.TrnIncludedEvent
+    WHERE TrnVirtualEventID IN (SELECT IDParameter FROM @IdList)
+    ORDER BY ID;
+END

@@ -1,0 +1,13 @@
+CREATE PROCEDURE dbo.usp_TrnIndividualGameScore_SelectByIdList_gen
+    @IdList dbo.IdListTable READONLY
+AS
+BEGIN
+    SET NOCOUNT ON;
+
+    SELECT
+        ID, PersonID, TrnTeamParticipantID, GameNumber, Score, XmitChangeFlag, StartingFrame,
+        EndingFrame
+    FROM dbo.TrnIndividualGameScore
+    WHERE ID IN (SELECT IDParameter FROM @IdList)
+    ORDER BY ID;
+END

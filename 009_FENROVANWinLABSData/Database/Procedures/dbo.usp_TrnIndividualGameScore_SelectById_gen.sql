@@ -1,0 +1,12 @@
+CREATE PROCEDURE dbo.usp_TrnIndividualGameScore_SelectById_gen
+    @ID bigint
+AS
+BEGIN
+    SET NOCOUNT ON;
+
+    SELECT
+        ID, PersonID, TrnTeamParticipantID, GameNumber, Score, XmitChangeFlag, StartingFrame,
+        EndingFrame
+    FROM dbo.TrnIndividualGameScore
+    WHERE ID = @ID;
+END

@@ -1,0 +1,13 @@
+CREATE PROCEDURE dbo.usp_TrnIndividualPrize_SelectByTrnCheckId_gen
+    @ID bigint
+AS
+BEGIN
+    SET NOCOUNT ON;
+
+    SELECT
+        ID, PersonID, TrnTeamParticipantID, CashAmount, XmitChangeFlag, TrnDivisionID, WinningRank,
+        TrnCheckID
+    FROM dbo.TrnIndividualPrize
+    WHERE TrnCheckID = @ID
+    ORDER BY ID;
+END

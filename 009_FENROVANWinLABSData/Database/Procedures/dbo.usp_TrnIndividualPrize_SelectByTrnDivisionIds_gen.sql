@@ -1,0 +1,13 @@
+CREATE PROCEDURE dbo.usp_TrnIndividualPrize_SelectByTrnDivisionIds_gen
+    @IdList dbo.IdListTable READONLY
+AS
+BEGIN
+    SET NOCOUNT ON;
+
+    SELECT
+        ID, PersonID, TrnTeamParticipantID, CashAmount, XmitChangeFlag, TrnDivisionID, WinningRank,
+        TrnCheckID
+    FROM dbo.TrnIndividualPrize
+    WHERE TrnDivisionID IN (SELECT IDParameter FROM @IdList)
+    ORDER BY ID;
+END

@@ -1,0 +1,13 @@
+CREATE PROCEDURE dbo.usp_TrnRosterParticipant_SelectById_gen
+    @ID bigint
+AS
+BEGIN
+    SET NOCOUNT ON;
+
+    SELECT
+        ID, TrnEntryID, PersonID, Lineup, EnteringAverage, ConfirmedAverage,
+        EnteringAverageVerified, XmitChangeFlag, AverageManuallyVerified, ExcludeFromVirtualTeams,
+        AverageRating, AverageRatingGames, NoAverageRatingFound, FDTDateBowls
+    FROM dbo.TrnRosterParticipant
+    WHERE ID = @ID;
+END

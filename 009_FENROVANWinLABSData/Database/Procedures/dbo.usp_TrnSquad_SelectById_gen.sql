@@ -1,0 +1,12 @@
+CREATE PROCEDURE dbo.usp_TrnSquad_SelectById_gen
+    @ID bigint
+AS
+BEGIN
+    SET NOCOUNT ON;
+
+    SELECT
+        ID, TrnEventID, CenterID, ChoiceNumber, StartingLane, EndingLane, XmitChangeFlag,
+        BowlingBegins, AllScoresRecorded
+    FROM dbo.TrnSquad
+    WHERE ID = @ID;
+END

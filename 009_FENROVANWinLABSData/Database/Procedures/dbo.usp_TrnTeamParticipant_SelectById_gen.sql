@@ -1,0 +1,13 @@
+CREATE PROCEDURE dbo.usp_TrnTeamParticipant_SelectById_gen
+    @ID bigint
+AS
+BEGIN
+    SET NOCOUNT ON;
+
+    SELECT
+        ID, TrnTeamID, TrnRosterParticipantID, Lineup, SharesTeamPrize, XmitChangeFlag,
+        EnteringAverage, ConfirmedAverage, EnteringAverageVerified, MembershipVerified,
+        AverageManuallyVerified, MembershipManuallyVerified, DidNotBowl, SubstitutedID, FDPersonID
+    FROM dbo.TrnTeamParticipant
+    WHERE ID = @ID;
+END

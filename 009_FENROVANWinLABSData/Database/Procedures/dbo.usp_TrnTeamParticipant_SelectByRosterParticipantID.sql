@@ -1,0 +1,14 @@
+CREATE PROCEDURE dbo.usp_TrnTeamParticipant_SelectByRosterParticipantID
+    @TrnRosterParticipantID bigint
+AS
+BEGIN
+    SET NOCOUNT ON;
+
+    SELECT
+        ID, TrnTeamID, TrnRosterParticipantID, Lineup, SharesTeamPrize, XmitChangeFlag,
+        EnteringAverage, ConfirmedAverage, EnteringAverageVerified, MembershipVerified,
+        AverageManuallyVerified, MembershipManuallyVerified, DidNotBowl, SubstitutedID, FDPersonID
+    FROM dbo.TrnTeamParticipant
+    WHERE TrnRosterParticipantID = @TrnRosterParticipantID
+    ORDER BY ID;
+END

@@ -1,0 +1,25 @@
+CREATE TABLE dbo.Center
+(
+    ID bigint NOT NULL CONSTRAINT PK_Center PRIMARY KEY,
+    LocalAssociationID bigint NOT NULL,
+    Name nvarchar(50) NULL,
+    Address1 nvarchar(30) NULL,
+    Address2 nvarchar(30) NULL,
+    City nvarchar(20) NULL,
+    State nvarchar(2) NULL,
+    Zip nvarchar(10) NULL,
+    Phone nvarchar(15) NULL,
+    Fax nvarchar(15) NULL,
+    Lanes smallint NULL,
+    DateLastInspected datetime NULL,
+    ManagerID bigint NULL,
+    OwnerID bigint NULL,
+    YearBookAbbrev nvarchar(3) NULL,
+    XmitChangeFlag bit NOT NULL,
+    CertificationNo int NOT NULL,
+    EmailAddress nvarchar(50) NULL,
+    Country nvarchar(2) NULL,
+    IsHidden bit NOT NULL,
+    IsYouth bit NOT NULL,
+    IsTraveling bit NOT NULL
+);
