@@ -1,0 +1,32 @@
+-- Averages changed since the last transmittal.
+CREATE PROCEDURE dbo.usp_BowlerAverage_SelectAllForTransmittal
+AS
+BEGIN
+    SET NOCOUNT ON;
+
+    SELECT
+        ba.ID,
+        ba.PersonID,
+        ba.BowlingYear,
+        ba.Season,
+        ba.Pins,
+        ba.Games,
+        ba.Average,
+        ba.Hand,
+        ba.VoidedBy,
+        ba.Reason,
+        ba.Transmitted,
+        ba.XmitChangeFlag,
+        ba.IsVoided,
+        ba.OBSessionID,
+        ba.GameFormat,
+        ba.OBSessionName,
+        ba.OBSessionSanctionNo,
+        ba.DoNotAllowUpdates,
+        ba.EnteredByNationalID,
+        ba.SystemOfRecordKey,
+        ba.SystemOfRecordID,
+        ba.IsYouth
+    FROM dbo.BowlerAverage ba
+    WHERE ba.XmitChangeFlag = 1;
+END

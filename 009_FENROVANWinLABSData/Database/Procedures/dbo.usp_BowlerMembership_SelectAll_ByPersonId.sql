@@ -1,0 +1,53 @@
+-- A person's memberships, newest first, with the product's alias.
+CREATE PROCEDURE dbo.usp_BowlerMembership_SelectAll_ByPersonId
+    @PersonId bigint
+AS
+BEGIN
+    SET NOCOUNT ON;
+
+    SELECT
+        bm.ID,
+        bm.PersonID,
+        bm.PurchaseDate,
+        bm.BowlingYear,
+        bm.Season,
+        bm.MembershipProductID,
+        bm.GoodFrom,
+        bm.GoodThrough,
+        bm.PrimaryMembership,
+        bm.CollectLocalFrom,
+        bm.CollectStateFrom,
+        bm.CollectNationalFrom,
+        bm.CreditCardNo,
+        bm.CreditCardExpDate,
+        bm.Voided,
+        bm.Validated,
+        bm.Transmitted,
+        bm.XmitChangeFlag,
+        bm.DateFulfilled,
+        bm.DateTransmitted,
+        bm.DoNotTransmit,
+        bm.LocalDues,
+        bm.StateDues,
+        bm.NationalDues,
+        bm.TotalDuesToNational,
+        bm.DuesSentToNational,
+        bm.OBSessionID,
+        bm.PriorYearAverage,
+        bm.RefulfillCard,
+        bm.VoidReason,
+        bm.VoidSignature,
+        bm.VoidDate,
+        bm.ReplicationLock,
+        bm.DoNotAllowUpdates,
+        bm.PurchasedFromNationalID,
+        bm.SystemOfRecordKey,
+        bm.SystemOfRecordID,
+        bm.DateModified,
+        bm.IsYouth,
+        mp.Alias
+    FROM dbo.BowlerMembership bm
+        LEFT JOIN dbo.MembershipProduct mp ON mp.ID = bm.MembershipProductID
+    WHERE bm.PersonID = @PersonId
+    ORDER BY bm.GoodThrough DESC, bm.PurchaseDate DESC, bm.ID DESC;
+END

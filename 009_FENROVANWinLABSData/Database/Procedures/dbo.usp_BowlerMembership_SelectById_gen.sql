@@ -1,0 +1,50 @@
+-- The BowlerMembership row with id @ID.
+CREATE PROCEDURE dbo.usp_BowlerMembership_SelectById_gen
+    @ID bigint
+AS
+BEGIN
+    SET NOCOUNT ON;
+
+    SELECT
+        ID,
+        PersonID,
+        PurchaseDate,
+        BowlingYear,
+        Season,
+        MembershipProductID,
+        GoodFrom,
+        GoodThrough,
+        PrimaryMembership,
+        CollectLocalFrom,
+        CollectStateFrom,
+        CollectNationalFrom,
+        CreditCardNo,
+        CreditCardExpDate,
+        Voided,
+        Validated,
+        Transmitted,
+        XmitChangeFlag,
+        DateFulfilled,
+        DateTransmitted,
+        DoNotTransmit,
+        LocalDues,
+        StateDues,
+        NationalDues,
+        TotalDuesToNational,
+        DuesSentToNational,
+        OBSessionID,
+        PriorYearAverage,
+        RefulfillCard,
+        VoidReason,
+        VoidSignature,
+        VoidDate,
+        ReplicationLock,
+        DoNotAllowUpdates,
+        PurchasedFromNationalID,
+        SystemOfRecordKey,
+        SystemOfRecordID,
+        DateModified,
+        IsYouth
+    FROM dbo.BowlerMembership
+    WHERE ID = @ID;
+END

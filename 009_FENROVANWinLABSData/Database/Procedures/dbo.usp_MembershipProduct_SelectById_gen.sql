@@ -1,0 +1,43 @@
+-- The MembershipProduct row with id @ID.
+CREATE PROCEDURE dbo.usp_MembershipProduct_SelectById_gen
+    @ID bigint
+AS
+BEGIN
+    SET NOCOUNT ON;
+
+    SELECT
+        ID,
+        ProductOwner,
+        Name,
+        Abbreviation,
+        NationalCode,
+        IncludesLocal,
+        CollectLocalFrom,
+        IncludesState,
+        CollectStateFrom,
+        IncludesNational,
+        CollectNationalFrom,
+        ValidationRequired,
+        Seniors,
+        SoldFromNational,
+        Hidden,
+        AvailableFrom,
+        AvailableThru,
+        DuesWorkSheetCategory,
+        XmitChangeFlag,
+        LocalDues,
+        StateDues,
+        NationalDues,
+        Alias,
+        MaxLocalDues,
+        MaxStateDues,
+        NationalAvailableFrom,
+        NationalAvailableThru,
+        IsSport,
+        AgeCategory,
+        IsAssociate,
+        IsNationalAssociate,
+        StateType
+    FROM dbo.MembershipProduct
+    WHERE ID = @ID;
+END

@@ -1,0 +1,86 @@
+-- One page of the person search. Empty criteria match everyone; names, address and email match
+-- from their start, the phone (@Primary, the evening phone) anywhere. @OrderBy is the grid
+-- column and direction (e.g. NameAsc, BirthdateDesc); any other value sorts by name.
+CREATE PROCEDURE dbo.usp_Person_SelectAll_ByCriteria
+    @NationalIDPrefix smallint = NULL,
+    @NationalIDSuffix int = NULL,
+    @FirstName nvarchar(20) = NULL,
+    @LastName nvarchar(30) = NULL,
+    @Birthdate datetime = NULL,
+    @Address1 nvarchar(30) = NULL,
+    @Primary nvarchar(20) = NULL,
+    @Email nvarchar(50) = NULL,
+    @CurrentPage int,
+    @RecordsPerPage int,
+    @OrderBy nvarchar(50) = NULL
+AS
+BEGIN
+    SET NOCOUNT ON;
+
+    SELECT
+        p.ID,
+        p.NationalIDPrefix,
+        p.NationalIDSuffix,
+        p.SuffixCounter,
+        p.LastName,
+        p.FirstName,
+        p.MiddleInit,
+        p.Lineage,
+        p.Address1,
+        p.Address2,
+        p.City,
+        p.State,
+        p.Zip,
+        p.DaytimePhone,
+        p.Birthdate,
+        p.Gender,
+        p.ExcludeFromMailings,
+        p.XmitChangeFlag,
+        p.PrimaryMembershipID,
+        p.Transmitted,
+        p.StoredBookPins,
+        p.StoredCompositePins,
+        p.EveningPhone,
+        p.SuspensionDate,
+        p.SuspensionType,
+        p.DeceasedDate,
+        p.EmailAddress,
+        p.SystemOfRecordID,
+        p.SystemOfRecordKey,
+        p.AccountPassword,
+        p.ExcludeFromEmail,
+        p.Country,
+        p.SSN,
+        p.IsYouth
+    FROM dbo.Person p
+    WHERE (@NationalIDPrefix IS NULL OR p.NationalIDPrefix = @NationalIDPrefix)
+        AND (@NationalIDSuffix IS NULL OR p.NationalIDSuffix = @NationalIDSuffix)
+        AND (ISNULL(@FirstName, N'') = N'' OR p.FirstName LIKE @FirstName + N'%')
+        AND (ISNULL(@LastName, N'') = N'' OR p.LastName LIKE @LastName + N'%')
+        AND (@Birthdate IS NULL OR CAST(p.Birthdate AS date) = CAST(@Birthdate AS date))
+        AND (ISNULL(@Address1, N'') = N'' OR p.Address1 LIKE @Address1 + N'%')
+        AND (ISNULL(@Primary, N'') = N'' OR p.EveningPhone LIKE N'%' + @Primary + N'%')
+        AND (ISNULL(@Email, N'') = N'' OR p.EmailAddress LIKE @Email + N'%')
+    ORDER BY
+        CASE WHEN @OrderBy = N'NationalIdAsc' THEN p.NationalIDPrefix END ASC,
+        CASE WHEN @OrderBy = N'NationalIdAsc' THEN p.NationalIDSuffix END ASC,
+        CASE WHEN @OrderBy = N'NationalIdDesc' THEN p.NationalIDPrefix END DESC,
+        CASE WHEN @OrderBy = N'NationalIdDesc' THEN p.NationalIDSuffix END DESC,
+        CASE WHEN @OrderBy = N'BirthdateAsc' THEN p.Birthdate END ASC,
+        CASE WHEN @OrderBy = N'BirthdateDesc' THEN p.Birthdate END DESC,
+        CASE WHEN @OrderBy = N'Address1Asc' THEN p.Address1 END ASC,
+        CASE WHEN @OrderBy = N'Address1Desc' THEN p.Address1 END DESC,
+        CASE WHEN @OrderBy = N'EmailAsc' THEN p.EmailAddress END ASC,
+        CASE WHEN @OrderBy = N'EmailDesc' THEN p.EmailAddress END DESC,
+        CASE WHEN @OrderBy = N'PrimaryAsc' THEN p.EveningPhone END ASC,
+        CASE WHEN @OrderBy = N'PrimaryDesc' THEN p.EveningPhone END DESC,
+        CASE WHEN @OrderBy = N'NameDesc' THEN p.LastName END DESC,
+        CASE WHEN @OrderBy = N'NameDesc' THEN p.FirstName END DESC,
+        CASE WHEN @OrderBy = N'NameDesc' THEN p.MiddleInit END DESC,
+        p.LastName,
+        p.FirstName,
+        p.MiddleInit,
+        p.ID
+    OFFSET (CASE WHEN @CurrentPage > 1 THEN @CurrentPage - 1 ELSE 0 END) * @RecordsPerPage ROWS
+    FETCH NEXT @RecordsPerPage ROWS ONLY;
+END

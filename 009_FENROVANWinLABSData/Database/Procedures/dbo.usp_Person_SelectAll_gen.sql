@@ -1,0 +1,43 @@
+-- All Person rows.
+CREATE PROCEDURE dbo.usp_Person_SelectAll_gen
+AS
+BEGIN
+    SET NOCOUNT ON;
+
+    SELECT
+        ID,
+        NationalIDPrefix,
+        NationalIDSuffix,
+        SuffixCounter,
+        LastName,
+        FirstName,
+        MiddleInit,
+        Lineage,
+        Address1,
+        Address2,
+        City,
+        State,
+        Zip,
+        DaytimePhone,
+        Birthdate,
+        Gender,
+        ExcludeFromMailings,
+        XmitChangeFlag,
+        PrimaryMembershipID,
+        Transmitted,
+        StoredBookPins,
+        StoredCompositePins,
+        EveningPhone,
+        SuspensionDate,
+        SuspensionType,
+        DeceasedDate,
+        EmailAddress,
+        SystemOfRecordID,
+        SystemOfRecordKey,
+        AccountPassword,
+        ExcludeFromEmail,
+        Country,
+        SSN,
+        IsYouth
+    FROM dbo.Person;
+END
