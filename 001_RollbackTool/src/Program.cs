@@ -16,11 +16,14 @@ namespace RollbackTool
                 if (args != null && args.Length > 0)
                 {
                     // Both paths are lowered because CopyFolders builds target paths with a
-                    // case-sensitive Replace on the path strings Directory returns.
-                    var currentInstallFolder = args[0].ToLower();
+                    // case-sensitive Replace on the path strings Directory returns. Only on
+                    // Windows: elsewhere (Mono) file names keep their case and a lowered path is
+                    // another folder.
+                    var ignoreCase = Environment.OSVersion.Platform != PlatformID.Unix;
+                    var currentInstallFolder = ignoreCase ? args[0].ToLower() : args[0];
                     // Only args[0] is checked by the length test; a single argument makes this
                     // throw, and the outer catch just prints the message.
-                    var previousPath = args[1].ToLower();
+                    var previousPath = ignoreCase ? args[1].ToLower() : args[1];
 
                     Console.WriteLine(currentInstallFolder);
                     Console.WriteLine(previousPath);

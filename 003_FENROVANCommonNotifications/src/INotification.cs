@@ -15,6 +15,10 @@ namespace FENROVAN.Common.Notifications
         /// Zero, so an unset status reads as InProgress.
         /// </summary>
         InProgress = 0,
-        Succeeded = 1
+        Succeeded = 1,
+        // The names the migration uses for the same three states.
+        Critical = Failed,
+        Info = InProgress,
+        Success = Succeeded
     }
 }

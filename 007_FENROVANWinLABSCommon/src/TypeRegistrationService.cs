@@ -1,5 +1,7 @@
-using StructureMap.Configuration.DSL;
+using StructureMap;
 using StructureMap.Graph;
+using StructureMap.Graph.Scanning;
+using System.Linq;
 using System;
 using System.Collections.Generic;
 
@@ -16,6 +18,11 @@ namespace FENROVAN.WinLABS.Common
         public TypeRegistrationService(List<TypeRegistration> types)
         {
             _types = types;
+        }
+
+        public void ScanTypes(TypeSet types, Registry registry)
+        {
+            types.FindTypes(TypeClassification.Concretes | TypeClassification.Closed).ToList().ForEach(type => Process(type, registry));
         }
 
         public void Process(Type type, Registry registry)

@@ -18,6 +18,8 @@ namespace FENROVAN.WinLABS.Common.Services
             if (!info.Exists)
             {
                 info.Create();
+                // Mono has no directory ACLs (GetAccessControl throws there).
+                if (Environment.OSVersion.Platform == PlatformID.Unix) return directory;
                 var security = info.GetAccessControl();
                 FileSystemAccessRule accessRule =
                     new FileSystemAccessRule(
@@ -75,6 +77,20 @@ namespace FENROVAN.WinLABS.Common.Services
             }
             var fullPath = Path.GetFullPath(Path.Combine(fullBase, relativePath));
             return fullPath.StartsWith(fullBase, StringComparison.OrdinalIgnoreCase);
+        }
+
+        string IFileService.ZipFile(List<string> filePaths)
+        {
+            var zipFilePath = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".zip");
+            using (var zip = new ZipFile())
+            {
+                foreach (var filePath in filePaths)
+                {
+                    zip.AddFile(filePath, "");
+                }
+                zip.Save(zipFilePath);
+            }
+            return zipFilePath;
         }
 
         public void Copy(string sourceFile, string destinationFile, bool overwrite)

@@ -25,7 +25,7 @@ namespace FENROVAN.WinLABS.Common.Utilities
         /// <summary>
         /// Values that represent an ID should be called with this method to deal with empty DB values
         /// </summary>
-        public static long GetIdInt(object value)
+        public static long GetIdInt(this object value)
         {
             // Missing IDs come back as -1 rather than 0 so they can't collide with the numeric
             // default.
@@ -51,7 +51,7 @@ namespace FENROVAN.WinLABS.Common.Utilities
         /// <summary>
         /// Values that represent a SLIGHTLY SMALLER NUMBER
         /// </summary>
-        public static short GetShort(object value)
+        public static short GetShort(this object value)
         {
             // Unlike GetInt and GetLong, a failed conversion here is logged and returns the
             // default instead of throwing.
@@ -69,7 +69,7 @@ namespace FENROVAN.WinLABS.Common.Utilities
             return DefaultNumber;
         }
 
-        public static int GetInt(object value)
+        public static int GetInt(this object value)
         {
             if (IsNull(value)) return DefaultNumber;
 
@@ -83,7 +83,7 @@ namespace FENROVAN.WinLABS.Common.Utilities
             }
         }
 
-        public static long GetLong(object value)
+        public static long GetLong(this object value)
         {
             if (IsNull(value)) return DefaultNumber;
 

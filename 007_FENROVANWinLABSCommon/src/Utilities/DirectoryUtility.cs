@@ -11,6 +11,8 @@ namespace FENROVAN.WinLABS.Common.Utilities
         /// </summary>
         public static void GrantAccess(string fullPath)
         {
+            // Mono has no directory ACLs (GetAccessControl throws there): the folder's own permissions stand.
+            if (System.Environment.OSVersion.Platform == System.PlatformID.Unix) return;
             // get the directory's current ACL
             var dInfo = new System.IO.DirectoryInfo(fullPath);
             var dSecurity = dInfo.GetAccessControl();
@@ -45,6 +47,7 @@ namespace FENROVAN.WinLABS.Common.Utilities
             {
                 dInfo.Create();
             }
+            if (System.Environment.OSVersion.Platform == System.PlatformID.Unix) return;
             var dSecurity = dInfo.GetAccessControl();
 
             SecurityIdentifier idRef = new SecurityIdentifier(WellKnownSidType.BuiltinUsersSid, null);

@@ -72,9 +72,8 @@ namespace FENROVAN.Deployment
 
             if (scripts.Count > 0)
                 {
-                // Relies on Directory.GetFiles order being ascending version order, which holds
-                // for lexical order only when the numbers compare the same way, e.g. 1.2 before
-                // 1.10 fails.
+                // GetScriptFiles returns the scripts in ascending version order, so the last one
+                // is the newest.
                 string lastScriptVersion = Path.GetFileNameWithoutExtension(scripts.Last());
                 Version newVersion;
                 if (Version.TryParse(lastScriptVersion, out newVersion))
@@ -126,7 +125,9 @@ namespace FENROVAN.Deployment
                 }
 
             Logger.Info("Scripts to run count: {0}", scriptsToRun.Count);
-            return scriptsToRun;
+            // Version order, not the folder's (lexical or none), or 1.10 would run before 1.9 and
+            // 1.9 would then be skipped as below the database's version.
+            return scriptsToRun.OrderBy(file => Version.Parse(Path.GetFileNameWithoutExtension(file))).ToList();
             }
 
         private bool RunCore(string connectionString, Database database, bool raiseErrors, List<string> scripts, bool useTransactionForAll)
