@@ -10,7 +10,8 @@ namespace FENROVAN.WinLABS.Reporting.Common
         public enum JoinType
         {
             Inner,
-            Left
+            Left,
+            FullJoin
         }
 
         /// <summary>
@@ -80,6 +81,28 @@ namespace FENROVAN.WinLABS.Reporting.Common
                         });
 
                     FillTargetTable(leftJoin, targetTable);
+                    break;
+                case JoinType.FullJoin:
+                    // The left join, then every right row that no left row matched. Such a row
+                    // stands in the left place so that its own values are kept.
+                    var leftKeys = new HashSet<string>(leftTable.AsEnumerable().Select(rowLeft => JoinOnString(rowLeft, columnsToJoinOn)));
+                    var fullJoin = leftTable.AsEnumerable().GroupJoin(rightTable.AsEnumerable(),
+                        rowLeft => JoinOnString(rowLeft, columnsToJoinOn),
+                        rowRight => JoinOnString(rowRight, columnsToJoinOn),
+                        (rowLeft, tempTable) => new { rowLeft, tempTable }).
+                        SelectMany(c => c.tempTable.DefaultIfEmpty(rightTable.NewRow()), (c, subRow) => new RowsToJoin
+                        {
+                            LeftRow = c.rowLeft,
+                            RightRow = subRow
+                        }).
+                        Concat(rightTable.AsEnumerable().Where(rowRight => !leftKeys.Contains(JoinOnString(rowRight, columnsToJoinOn))).
+                        Select(rowRight => new RowsToJoin
+                        {
+                            LeftRow = rowRight,
+                            RightRow = leftTable.NewRow()
+                        })).ToList();
+
+                    FillTargetTable(fullJoin, targetTable);
                     break;
             }
 

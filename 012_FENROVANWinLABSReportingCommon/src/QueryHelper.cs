@@ -23,13 +23,13 @@ namespace FENROVAN.WinLABS.Reporting.Common
         /// <summary>
         /// This overload has no group-by parameter and always passes null for it.
         /// </summary>
-        public QueryHelper(List<string> selectList, string fromList, List<string> filterList, List<string> orderByList = null, bool isDistinct = false, List<string> havingList =null, int? topN = null)
+        public QueryHelper(List<string> selectList, string fromList, List<string> filterList, List<string> orderByList, bool isDistinct, List<string> havingList =null, int? topN = null)
             : this()
         {
             Load(selectList, fromList, filterList, orderByList, null,isDistinct,havingList,topN);
         }
 
-        public QueryHelper(List<string> selectList, string fromList, List<string> filterList, List<string> orderByList = null, List<string> groupByList = null, bool isDistinct = false, List<string> havingList = null, int? topN = null)
+        public QueryHelper(List<string> selectList, string fromList, List<string> filterList = null, List<string> orderByList = null, List<string> groupByList = null, bool isDistinct = false, List<string> havingList = null, int? topN = null)
             : this()
         {
             Load(selectList, fromList, filterList, orderByList, groupByList, isDistinct, havingList, topN);
@@ -118,7 +118,7 @@ namespace FENROVAN.WinLABS.Reporting.Common
         /// Stores the given lists as they are, with no copying, so later changes the caller makes
         /// to those lists show up in the query.
         /// </summary>
-        public void Load(List<string> selectList, string fromList, List<string> filterList, List<string> orderByList = null, List<string> groupByList = null, bool isDistinct = false, List<string> havingList = null, int? topN = null)
+        public void Load(List<string> selectList, string fromList, List<string> filterList = null, List<string> orderByList = null, List<string> groupByList = null, bool isDistinct = false, List<string> havingList = null, int? topN = null)
         {
             SelectList = selectList;
             FromList = fromList;
@@ -134,7 +134,7 @@ namespace FENROVAN.WinLABS.Reporting.Common
         /// Only the fields used by the full-statement path are set here; select, from, group-by and
         /// distinct values from an earlier load stay in place.
         /// </summary>
-        public void Load(string fullSelectStatement, List<string> filterList, List<string> orderByList = null, List<string> havingList = null, int? topN = null)
+        public void Load(string fullSelectStatement, List<string> filterList = null, List<string> orderByList = null, List<string> havingList = null, int? topN = null)
         {
             FullSelectStatement = fullSelectStatement;
             FilterList = filterList;

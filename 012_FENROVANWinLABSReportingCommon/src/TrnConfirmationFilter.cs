@@ -50,6 +50,33 @@ namespace FENROVAN.WinLABS.Reporting.Common
             Tournaments = FilterHelper.LoadTournaments(ConnectionString);
         }
 
+        #region IReportFilterQueryHelper Members
+
+        public List<string> GetFilterList()
+        {
+            FilterList.Clear();
+
+            AddFilter("ob.OBType", "T", "=");
+            AddFilter("s.Id", TournamentId);
+
+            return FilterList;
+        }
+
+        #endregion
+
+        #region IReportFilterSelectionCriteriaHelper Members
+
+        public List<string> GetSelectionCriteriaDisplayList()
+        {
+            SelectionCriteriaDisplayList.Clear();
+            if (!string.IsNullOrEmpty(Tournament))
+                SelectionCriteriaDisplayList.Add(Tournament);
+
+            return SelectionCriteriaDisplayList;
+        }
+
+        #endregion
+
         /// <summary>
         /// These are public static fields, not constants, so any code can reassign them for every
         /// instance.

@@ -75,6 +75,34 @@ namespace FENROVAN.WinLABS.Reporting.Common
 
         #endregion
 
+        #region IReportFilterSelectionCriteriaHelper Implementation
+
+        public List<string> GetSelectionCriteriaDisplayList()
+        {
+            SelectionCriteriaDisplayList.Clear();
+
+            if (!string.IsNullOrEmpty(Tournament))
+            {
+                SelectionCriteriaDisplayList.Add(Tournament);
+            }
+
+            if (PrintCheckNoRange)
+            {
+                SelectionCriteriaDisplayList.Add(NumTo > 0
+                    ? string.Format("Check numbers from {0} through {1}", NumFrom, NumTo)
+                    : string.Format("Check numbers from {0}", NumFrom));
+            }
+
+            if (ReprintChecksCheckBox)
+            {
+                SelectionCriteriaDisplayList.Add("Reprint checks already printed");
+            }
+
+            return SelectionCriteriaDisplayList;
+        }
+
+        #endregion
+
         private char GetTournamentCheckStatus(TournamentCheckStatus status)
         {
             return (char)status;

@@ -42,7 +42,7 @@ namespace FENROVAN.WinLABS.Reporting.WinForms
 
             // The date picker is shown only with this flag; without it the picker's value is
             // ignored and ReprintPickTicketDate is left as it was.
-            if (_reprintOption.ReprintTabOptions.HasFlag(ReprintTabOptions.ShowPickTicket))
+            if (_reprintOption.ReprintTabOptions.HasFlag(ReprintTabOptions.ReprintPickTickets))
             {
                 _reprintOption.ReprintPickTicketDate = dpReprintPickTicketDate.Value;
             }
@@ -59,10 +59,10 @@ namespace FENROVAN.WinLABS.Reporting.WinForms
 
         private void InitializeControls()
         {
-            ConfigureCenter(_reprintOption.ReprintTabOptions.HasFlag(ReprintTabOptions.ShowCenter));
-            ConfigureLeague(_reprintOption.ReprintTabOptions.HasFlag(ReprintTabOptions.ShowLeague));
-            ConfigureBowler(_reprintOption.ReprintTabOptions.HasFlag(ReprintTabOptions.ShowBowler));
-            ConfigureReprintPickTicket(_reprintOption.ReprintTabOptions.HasFlag(ReprintTabOptions.ShowPickTicket));
+            ConfigureCenter(_reprintOption.ReprintTabOptions.HasFlag(ReprintTabOptions.Center));
+            ConfigureLeague(_reprintOption.ReprintTabOptions.HasFlag(ReprintTabOptions.League));
+            ConfigureBowler(_reprintOption.ReprintTabOptions.HasFlag(ReprintTabOptions.Bowler));
+            ConfigureReprintPickTicket(_reprintOption.ReprintTabOptions.HasFlag(ReprintTabOptions.ReprintPickTickets));
             // CheckedChanged fires only when the value changes, so UseReprintOptions is set here
             // to match the checkbox's state at load.
             _reprintOption.UseReprintOptions = cbStartPrintingAt.Checked;

@@ -42,6 +42,53 @@ namespace FENROVAN.WinLABS.Reporting.Common.Filters
         public DataTable Events { get; set; }
         public DataTable Divisions { get; set; }
 
+        #region IReportFilterQueryHelper Members
+
+        public List<string> GetFilterList()
+        {
+            FilterList.Clear();
+
+            AddFilter("ob.OBType", "T", "=");
+            AddFilter("s.Id", TournamentId);
+
+            if (EventId != null && EventId > 0)
+            {
+                AddFilter("e.Id", EventId);
+            }
+
+            if (DivisionId != null && DivisionId > 0)
+            {
+                AddFilter("d.Id", DivisionId);
+            }
+
+            return FilterList;
+        }
+
+        #endregion
+
+        #region IReportFilterSelectionCriteriaHelper Members
+
+        public List<string> GetSelectionCriteriaDisplayList()
+        {
+            SelectionCriteriaDisplayList.Clear();
+
+            // The control keeps the ids in Tournament and Event and the names in SingleTournament
+            // and SingleEVent.
+            if (!string.IsNullOrEmpty(SingleTournament))
+            {
+                SelectionCriteriaDisplayList.Add(SingleTournament);
+            }
+
+            if (EventId != null && EventId > 0 && !string.IsNullOrEmpty(SingleEVent))
+            {
+                SelectionCriteriaDisplayList.Add(string.Format("{0} event only", SingleEVent));
+            }
+
+            return SelectionCriteriaDisplayList;
+        }
+
+        #endregion
+
         long ITournamentSelectionFilter.TournamentId
         {
             // A null TournamentId comes back as 0 through the interface. Setting through the

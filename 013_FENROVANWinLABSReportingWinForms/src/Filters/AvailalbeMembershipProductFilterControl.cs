@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using FENROVAN.WinLABS.Common.WinForms.Controls;
-using FENROVAN.WinLABS.Presenters;
 using FENROVAN.WinLABS.Reporting.Common;
 using FENROVAN.WinLABS.Reporting.Common.Filters.Shared;
 using FENROVAN.WinLABS.Reporting.WinForms.Filters;

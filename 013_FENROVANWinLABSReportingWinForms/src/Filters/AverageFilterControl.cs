@@ -275,19 +275,19 @@ namespace FENROVAN.WinLABS.Reporting.WinForms.Filters
                 // matching no case leaves every season button unchecked.
                 switch ((AverageSeason)this._defaultSeason.Value)
                 {
-                    case AverageSeason.Winter:
+                    case AverageSeason.WinterOnly:
                         this.rbSeasonWinter.Checked = true;
                         break;
 
-                    case AverageSeason.Summer:
+                    case AverageSeason.SummerOnly:
                         this.rbSeasonSummer.Checked = true;
                         break;
 
-                    case AverageSeason.SummerNoWinter:
+                    case AverageSeason.SummerIfNoWinter:
                         this.rbSeasonSummerNoWinter.Checked = true;
                         break;
 
-                    case AverageSeason.SummerAndWinter:
+                    case AverageSeason.WinterAndSummer:
                         this.rbSeasonSummerAndWinter.Checked = true;
                         break;
                 }

@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using FENROVAN.WinLABS.Reporting.Common;
 using FENROVAN.WinLABS.Reporting.Common.Filters.Core;
 using FENROVAN.WinLABS.Reporting.Common.Filters.Shared;
-using FENROVAN.WinLABS.Presenters;
-using FENROVAN.WinLABS.Common.WinForms.Controls;
 
 namespace FENROVAN.WinLABS.Reporting.WinForms.Filters
 {
@@ -81,7 +79,7 @@ namespace FENROVAN.WinLABS.Reporting.WinForms.Filters
         {
             // Checks the filter as it stands, so GetFilters must run first for the combo selection
             // to be included.
-            FilterValidator.FirstYearMemberFilterValidator validator = new FilterValidator.FirstYearMemberFilterValidator();
+            Common.FilterValidator.FirstYearMemberFilterValidator validator = new Common.FilterValidator.FirstYearMemberFilterValidator();
             return validator.ValidateFilter(_firstYearMemberFilter);
         }
 

@@ -819,8 +819,8 @@ namespace FENROVAN.WinLABS.Reporting.WinForms.Filters
         private System.Windows.Forms.ComboBox LeagueTypeComboBox;
         private System.Windows.Forms.Label LeagueOfficerLabel;
         private System.Windows.Forms.ComboBox LeagueOfficerComboBox;
-        private Common.WinForms.UserControls.DatePickerExtended.DatePickerMax ThruDatePicker;
-        private Common.WinForms.UserControls.DatePickerExtended.DatePickerMax FromDatePicker;
+        private FENROVAN.WinLABS.Common.WinForms.UserControls.DatePickerExtended.DatePickerMax ThruDatePicker;
+        private FENROVAN.WinLABS.Common.WinForms.UserControls.DatePickerExtended.DatePickerMax FromDatePicker;
         private System.Windows.Forms.Label ThruDateLabel;
         private System.Windows.Forms.Label FromDateLabel;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;

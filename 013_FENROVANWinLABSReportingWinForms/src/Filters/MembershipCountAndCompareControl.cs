@@ -51,7 +51,7 @@ namespace FENROVAN.WinLABS.Reporting.WinForms.Filters
         #region Validate the filter
         public System.Collections.Generic.List<ValidationError> ValidateFilter()
         {
-            FilterValidator.MemberCountAndCompareFilterValidation memberCountAndCompareValidation = new FilterValidator.MemberCountAndCompareFilterValidation();
+            Common.FilterValidator.MemberCountAndCompareFilterValidation memberCountAndCompareValidation = new Common.FilterValidator.MemberCountAndCompareFilterValidation();
             return memberCountAndCompareValidation.ValidateFilter(_reportFilter);
         }
         #endregion

@@ -292,8 +292,8 @@ namespace FENROVAN.WinLABS.Reporting.WinForms.Filters
         private System.Windows.Forms.Panel pnlMembershipSold;
         private System.Windows.Forms.Label lblMembershipSoldFrom;
         private System.Windows.Forms.Label lblMembershipSoldThru;
-        private Common.WinForms.UserControls.DatePickerExtended.DatePickerMax dpMembershipSoldFrom;
-        private Common.WinForms.UserControls.DatePickerExtended.DatePickerMax dpMembershipSoldTo;
+        private FENROVAN.WinLABS.Common.WinForms.UserControls.DatePickerExtended.DatePickerMax dpMembershipSoldFrom;
+        private FENROVAN.WinLABS.Common.WinForms.UserControls.DatePickerExtended.DatePickerMax dpMembershipSoldTo;
         private System.Windows.Forms.Panel pnlOneProduct;
         private System.Windows.Forms.Button btnClearProduct;
         private System.Windows.Forms.TextBox tbProduct;

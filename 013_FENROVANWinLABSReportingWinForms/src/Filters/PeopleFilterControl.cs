@@ -5,7 +5,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using FENROVAN.WinLABS.Reporting.Common;
-using FENROVAN.WinLABS.Reporting.Common.Interfaces;
 
 #endregion
 

@@ -4,7 +4,6 @@ using System;
 using System.Globalization;
 using System.Windows.Forms;
 using FENROVAN.WinLABS.Reporting.Common.Filters;
-using FENROVAN.WinLABS.Reporting.Common.Interfaces;
 
 #endregion
 

@@ -4,7 +4,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using FENROVAN.WinLABS.Reporting.Common;
-using FENROVAN.WinLABS.Reporting.Common.Interfaces;
 
 #endregion
 

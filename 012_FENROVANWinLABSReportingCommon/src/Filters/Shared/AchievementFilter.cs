@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using FENROVAN.WinLABS.Reporting.Common.Enums;
 using FENROVAN.WinLABS.Reporting.Common.Filters.Core;
 
 namespace FENROVAN.WinLABS.Reporting.Common.Filters.Shared

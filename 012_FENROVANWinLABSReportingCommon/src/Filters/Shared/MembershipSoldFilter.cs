@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Text;
-using FENROVAN.WinLABS.Reporting.Common.Enums;
 using FENROVAN.WinLABS.Reporting.Common.Filters.Core;
 
 namespace FENROVAN.WinLABS.Reporting.Common.Filters.Shared

@@ -9,7 +9,7 @@ namespace FENROVAN.WinLABS.Reporting.Common.ReportServices.MarkAsPrinted
     /// </summary>
     public class QueryService
     {
-        protected void ExecuteQuery(string query, string connectionString)
+        protected virtual void ExecuteQuery(string query, string connectionString)
         {
             using (SqlConnection connection = new SqlConnection(connectionString))
             {

@@ -1,9 +1,0 @@
-namespace FENROVAN.WinLABS.Reporting.Common.Data
-{
-    public partial class PersonContact
-    {
-        public PersonContact()
-        {
-        }
-    }
-}

@@ -1,0 +1,32 @@
+using System.Windows.Forms;
+using FENROVAN.WinLABS.Reporting.Common;
+
+namespace FENROVAN.WinLABS.Reporting.WinForms.Filters
+{
+    /// <summary>
+    /// The one date on which the listed items must be available.
+    /// </summary>
+    public partial class AwardListingFiltersControl : UserControl, IReportFilterControl
+    {
+        private AwardListingFilter _reportFilter;
+
+        public AwardListingFiltersControl()
+        {
+            InitializeComponent();
+        }
+
+        public string ConnectionString { get; set; }
+
+        public void LoadData(AwardListingFilter filter)
+        {
+            _reportFilter = filter;
+            dateFilter.Value = _reportFilter.ValidFromDate;
+        }
+
+        public ReportFilter GetFilters()
+        {
+            _reportFilter.ValidFromDate = dateFilter.Value;
+            return _reportFilter;
+        }
+    }
+}
