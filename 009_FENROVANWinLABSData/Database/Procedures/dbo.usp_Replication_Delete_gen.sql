@@ -3,6 +3,6 @@ CREATE PROCEDURE dbo.usp_Replication_Delete_gen
 	@Id bigint
 AS
 BEGIN
-	DELETE FROM dbo.Replication
+	DELETE FROM dbo.[Replication]
 	WHERE ID = @Id;
 END

@@ -15,8 +15,8 @@ CREATE PROCEDURE dbo.usp_Replication_Save_gen
 AS
 BEGIN
 	SET NOCOUNT ON;
-	IF EXISTS (SELECT 1 FROM dbo.Replication WHERE ID = @Id)
-		UPDATE dbo.Replication
+	IF EXISTS (SELECT 1 FROM dbo.[Replication] WHERE ID = @Id)
+		UPDATE dbo.[Replication]
 		SET ReplicaType = @ReplicaType,
 			ReplicaDate = @ReplicaDate,
 			AwardsCheckedOutDate = @AwardsCheckedOutDate,
@@ -31,7 +31,7 @@ BEGIN
 		WHERE ID = @Id;
 	ELSE
 	BEGIN
-		INSERT INTO dbo.Replication (ID, ReplicaType, ReplicaDate, AwardsCheckedOutDate, AwardsCheckedOutId, SquadsCheckedOutDate, SquadsCheckedOutId, TournamentsCheckedOutDate, TournamentsCheckedOutId, AwardsCheckedOutBy, SquadsCheckedOutBy, TournamentsCheckedOutBy)
+		INSERT INTO dbo.[Replication] (ID, ReplicaType, ReplicaDate, AwardsCheckedOutDate, AwardsCheckedOutId, SquadsCheckedOutDate, SquadsCheckedOutId, TournamentsCheckedOutDate, TournamentsCheckedOutId, AwardsCheckedOutBy, SquadsCheckedOutBy, TournamentsCheckedOutBy)
 		VALUES (@Id, @ReplicaType, @ReplicaDate, @AwardsCheckedOutDate, @AwardsCheckedOutId, @SquadsCheckedOutDate, @SquadsCheckedOutId, @TournamentsCheckedOutDate, @TournamentsCheckedOutId, @AwardsCheckedOutBy, @SquadsCheckedOutBy, @TournamentsCheckedOutBy);
 	END
 END

@@ -4,5 +4,5 @@ AS
 BEGIN
 	SET NOCOUNT ON;
 	SELECT ID, ReplicaType, ReplicaDate, AwardsCheckedOutDate, AwardsCheckedOutId, SquadsCheckedOutDate, SquadsCheckedOutId, TournamentsCheckedOutDate, TournamentsCheckedOutId, AwardsCheckedOutBy, SquadsCheckedOutBy, TournamentsCheckedOutBy
-	FROM dbo.Replication;
+	FROM dbo.[Replication];
 END

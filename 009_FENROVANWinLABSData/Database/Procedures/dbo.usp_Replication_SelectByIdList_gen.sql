@@ -5,6 +5,6 @@ AS
 BEGIN
 	SET NOCOUNT ON;
 	SELECT ID, ReplicaType, ReplicaDate, AwardsCheckedOutDate, AwardsCheckedOutId, SquadsCheckedOutDate, SquadsCheckedOutId, TournamentsCheckedOutDate, TournamentsCheckedOutId, AwardsCheckedOutBy, SquadsCheckedOutBy, TournamentsCheckedOutBy
-	FROM dbo.Replication
+	FROM dbo.[Replication]
 	WHERE ID IN (SELECT IDParameter FROM @IdList);
 END

@@ -2,16 +2,16 @@
 CREATE TABLE dbo.LocalAssociationOfficial
 (
 	ID bigint NOT NULL CONSTRAINT PK_LocalAssociationOfficial PRIMARY KEY,
-	LocalAssociationID bigint NULL,
-	PersonID bigint NULL,
+	LocalAssociationID bigint NOT NULL,
+	PersonID bigint NOT NULL,
 	Affiliation nvarchar(255) NULL,
-	XmitChangeFlag bit NULL,
+	XmitChangeFlag bit NOT NULL,
 	GoodFromDate datetime NULL,
 	GoodThroughDate datetime NULL,
 	CosignerFromDate datetime NULL,
 	CosignerThroughDate datetime NULL,
-	DelegateOfficerRole bit NULL,
+	DelegateOfficerRole bit NOT NULL,
 	ElectedOnDate datetime NULL,
 	Role nvarchar(255) NULL,
-	IsYouth bit NULL
+	IsYouth bit NOT NULL
 );

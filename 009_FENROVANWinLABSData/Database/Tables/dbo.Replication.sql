@@ -1,5 +1,5 @@
 -- Check-out state of awards, squads and tournaments.
-CREATE TABLE dbo.Replication
+CREATE TABLE dbo.[Replication]
 (
 	ID bigint NOT NULL CONSTRAINT PK_Replication PRIMARY KEY,
 	ReplicaType nvarchar(1) NULL,

@@ -1,0 +1,11 @@
+-- The association with a national id (not the record id); the caller keeps the first row.
+CREATE PROCEDURE dbo.usp_Association_SelectByNationalId
+	@nationalId bigint
+AS
+BEGIN
+	SET NOCOUNT ON;
+	SELECT ID, NationalAffiliation, LocalAssociationNo, LocalAssociationName, State, NationalIDPrefix, AssociationType, NationalID, Password, Affiliate, Status, RecordProcessed, AssociationAddress1, AssociationAddress2, AssociationCity, AssociationState, AssociationZIP, AssociationCountry, AssociationPhone, AssociationFax, AssociationEmail, AssociationWebsite, AssociationStatus, AssociationStatusDate, PresidentName, PresidentAddress1, PresidentAddress2, PresidentCity, PresidentState, PresidentZIP, PresidentCountry, PresidentPhone, PresidentEmail, ManagerName, ManagerAddress1, ManagerAddress2, ManagerCity, ManagerState, ManagerZIP, ManagerCountry, ManagerPhone, ManagerEmail
+	FROM dbo.Association
+	WHERE NationalID = @nationalId
+	ORDER BY ID;
+END
