@@ -59,7 +59,15 @@ namespace SQLInstaller
 			}
 			catch
 			{
-				MessageBox.Show( string.Format( "Summary not found at : {0}", _summaryLogLocation ) );
+				// Where no program opens a text file (Mono), the summary's text is shown instead.
+				try
+				{
+					MessageBox.Show( File.ReadAllText( _summaryLogLocation ) );
+				}
+				catch
+				{
+					MessageBox.Show( string.Format( "Summary not found at : {0}", _summaryLogLocation ) );
+				}
 			}
 		}
 

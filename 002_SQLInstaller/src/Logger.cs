@@ -36,6 +36,8 @@ namespace SQLInstaller
                                             "%date [%thread] %level %logger - %message%newline%exception"
                                     };
 
+            // The pattern takes effect only once the layout is activated.
+            patternLayout.ActivateOptions();
             fileAppender.Layout = patternLayout;
             // Relative path, so the file is written in the process's current working directory.
             fileAppender.File = @"install.log.txt";

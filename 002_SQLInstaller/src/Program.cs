@@ -44,8 +44,9 @@ namespace SQLInstaller
 
                 if (appArgs.CheckIfNeedsToInstall)
                 {
-                    Environment.ExitCode = 2;
-                    return;
+                    // Ends the process here with 2: the finally block would set 0, clear the marker
+                    // and start WinLABS.
+                    Environment.Exit(2);
                 }
 
                 Application.EnableVisualStyles();

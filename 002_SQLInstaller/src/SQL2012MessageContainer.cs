@@ -96,6 +96,14 @@ namespace SQLInstaller
 
             return m;
         }
+
+        /// <summary>
+        /// The first entry for a setup exit code; a code the list does not hold is a general failure.
+        /// </summary>
+        public static SqlInstallMessage GetMessage(int exitCode)
+        {
+            return GetMessages().FirstOrDefault(x => x.ExitCode == exitCode) ?? GetGeneralFailure();
+        }
         /// <summary>
         /// Each key may be added only once; Dictionary.Add throws ArgumentException on a duplicate.
         /// </summary>
