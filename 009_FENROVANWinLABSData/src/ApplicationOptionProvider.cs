@@ -9,13 +9,10 @@ using System.Data;
 using System.Data.Common;
 using FENROVAN.WinLABS.Common.Logging;
 using FENROVAN.Common.Data;
-using FENROVAN.WinLABS.Data.Extensions;
 using FENROVAN.WinLABS.Data.Helpers;
 using System.Data.SqlClient;
 using System.Data.SqlTypes;
-using FENROVAN.WinLABS.Common.Resources;
 // ReSharper disable once RedundantUsingDirective
-using FENROVAN.Common.Utility;
 
 namespace FENROVAN.WinLABS.Data
 {

@@ -14,11 +14,8 @@ using System.Dynamic;
 using FENROVAN.WinLABS.Common;
 using FENROVAN.WinLABS.Common.Utilities;
 using FENROVAN.WinLABS.Data.Interfaces;
-using FENROVAN.WinLABS.Data.Providers.SqlServer;
-using FENROVAN.WinLABS.Data.Extensions;
 using FENROVAN.WinLABS.Entities;
 using FENROVAN.Common.Data;
-using FENROVAN.WinLABS.Common.Communication;
 
 namespace FENROVAN.WinLABS.Data
 {

@@ -5,8 +5,6 @@ using System.Data;
 using System.Data.Common;
 using System.Linq;
 using FENROVAN.WinLABS.Common;
-using FENROVAN.WinLABS.Common.SQLProvider;
-using FENROVAN.WinLABS.Data.Extensions;
 using FENROVAN.WinLABS.Entities;
 using FENROVAN.WinLABS.Data.Helpers;
 

@@ -58,7 +58,7 @@ namespace FENROVAN.WinLABS.Data
             return GetSqlParameter(table, paramName);
         }
 
-        public static SqlParameter GetSqlParameter(IEnumerable<long> list, string paramName)
+        public static SqlParameter GetSqlParameter(this IEnumerable<long> list, string paramName)
         {
             DataTable table = GetTable(list);
             return GetSqlParameter(table, paramName);

@@ -27,6 +27,7 @@ namespace FENROVAN.WinLABS.Data
         int Delete(long id);
         bool ExistByCertificationNo(int certificationNumber);
         Center GetByCertificationNo(int certificationNumber);
+        int GetCount();
     } //Interface: ICenterProvider
 
     /// <summary>

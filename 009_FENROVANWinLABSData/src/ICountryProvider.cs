@@ -19,6 +19,7 @@ namespace FENROVAN.WinLABS.Data
         List<Country> Get();
         List<Country> Get(IEnumerable<long> idList);
         int Delete(long id);
+        int GetCount();
     } //Interface: ICountryProvider
 
     /// <summary>

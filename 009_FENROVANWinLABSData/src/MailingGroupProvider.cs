@@ -13,7 +13,6 @@ using FENROVAN.Common.Data;
 using FENROVAN.WinLABS.Data.Helpers;
 using FENROVAN.WinLABS.Data.Interfaces;
 using FENROVAN.WinLABS.Entities;
-using FENROVAN.WinLABS.Entities.Extensions;
 using FENROVAN.WinLABS.Common;
 using FENROVAN.WinLABS.Common.Utilities;
 #endregion

@@ -7,11 +7,9 @@ using System.Linq;
 using FENROVAN.Common.Data;
 using FENROVAN.WinLABS.Common;
 using FENROVAN.WinLABS.Common.Utilities;
-using FENROVAN.WinLABS.Data.File;
 using FENROVAN.WinLABS.Data.Helpers;
 using FENROVAN.WinLABS.Entities;
 using FENROVAN.WinLABS.Entities.Enums;
-using FENROVAN.WinLABS.Entities.File;
 
 #endregion
 

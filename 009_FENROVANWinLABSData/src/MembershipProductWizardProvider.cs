@@ -6,7 +6,6 @@ using System.Data.Common;
 using FENROVAN.Common.Data;
 using FENROVAN.WinLABS.Common;
 using FENROVAN.WinLABS.Common.Utilities;
-using FENROVAN.WinLABS.Data.File;
 using FENROVAN.WinLABS.Entities;
 using System.Linq;
 

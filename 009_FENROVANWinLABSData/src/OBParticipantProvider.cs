@@ -8,7 +8,6 @@ using System.Data.SqlClient;
 using System.Linq;
 using FENROVAN.Common.Data;
 using FENROVAN.WinLABS.Common;
-using FENROVAN.WinLABS.Common.Extensions;
 using FENROVAN.WinLABS.Common.Utilities;
 using FENROVAN.WinLABS.Data.Helpers;
 using FENROVAN.WinLABS.Entities;

@@ -6,7 +6,6 @@ using System.Linq;
 using FENROVAN.Common.Data;
 using FENROVAN.WinLABS.Common;
 using FENROVAN.WinLABS.Common.Utilities;
-using FENROVAN.WinLABS.Data.SQL.Unified;
 using FENROVAN.WinLABS.Entities;
 
 namespace FENROVAN.WinLABS.Data

@@ -7,7 +7,6 @@ using FENROVAN.Common.Data;
 using FENROVAN.WinLABS.Common.Utilities;
 using FENROVAN.WinLABS.Common;
 using FENROVAN.WinLABS.Data.Helpers;
-using FENROVAN.WinLABS.Common.Enumerators;
 
 namespace FENROVAN.WinLABS.Data
 {

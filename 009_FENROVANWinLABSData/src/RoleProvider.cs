@@ -1,3 +1,4 @@
+using FENROVAN.Common.Data;
 using FENROVAN.WinLABS.Data.Interfaces;
 using FENROVAN.WinLABS.Entities;
 

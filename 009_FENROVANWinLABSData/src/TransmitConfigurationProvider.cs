@@ -6,7 +6,6 @@ using System.Linq;
 using FENROVAN.Common.Notifications;
 using FENROVAN.Common.Data;
 using FENROVAN.WinLABS.Common;
-using FENROVAN.WinLABS.Common.Notifications;
 using FENROVAN.WinLABS.Common.Utilities;
 using FENROVAN.WinLABS.Data.Helpers;
 using FENROVAN.WinLABS.Entities;

@@ -1,9 +1,9 @@
+using FENROVAN.Common.Data;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
 using System.Data.SqlClient;
-using FENROVAN.WinLABS.Common.Constants;
 using FENROVAN.WinLABS.Common.Utilities;
 using FENROVAN.WinLABS.Data.Helpers;
 using FENROVAN.WinLABS.Entities;

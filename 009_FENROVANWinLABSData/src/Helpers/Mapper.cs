@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Data.SqlClient;
+using System.Data.Common;
 using System.Linq;
 using System.Reflection;
 
@@ -17,7 +17,7 @@ namespace FENROVAN.WinLABS.Data.Helpers
 		private Type _newObjectType;
 		private PropertyInfo[] _propertyInfos;
 		private static readonly object SyncOjb = new object();
-		private SqlDataReader _mappedReader;
+		private DbDataReader _mappedReader;
 		private Dictionary<int, PropertyInfo> _mappedFields;
 		#endregion Field Definitions
 
@@ -25,7 +25,7 @@ namespace FENROVAN.WinLABS.Data.Helpers
 		/// <summary>
 		/// Maps the current row onto a new T; columns without a matching property are skipped.
 		/// </summary>
-		public T MapTo(SqlDataReader reader)
+		public T MapTo(DbDataReader reader)
 		{
 			Dictionary<int, PropertyInfo> mappedFields;
 
@@ -84,7 +84,7 @@ namespace FENROVAN.WinLABS.Data.Helpers
 		/// A column name given by SqlAttribute wins; else the lower-cased column name is matched
 		/// with no case sensitivity.
 		/// </summary>
-		private Dictionary<int, PropertyInfo> GetMappedFieldsFromReader(SqlDataReader reader)
+		private Dictionary<int, PropertyInfo> GetMappedFieldsFromReader(DbDataReader reader)
 		{
 			var mappedFields = new Dictionary<int, PropertyInfo>();
 			var colCount = reader.FieldCount;

@@ -19,6 +19,11 @@ namespace FENROVAN.WinLABS.Data.IBM
         {
             DataSet returnSet = new DataSet();
 
+            // Mono has no OLE DB: its OleDbConnection throws from the constructor and again from its
+            // finalizer, which ends the process, so the call stops here before one is made.
+            if (System.Type.GetType("Mono.Runtime") != null)
+                throw new System.NotSupportedException("OLE DB is not available on this runtime.");
+
             using (System.Data.OleDb.OleDbConnection conn = new System.Data.OleDb.OleDbConnection(_connectionString))
             {
                 using (System.Data.OleDb.OleDbCommand cmd = conn.CreateCommand())

@@ -1,0 +1,9 @@
+namespace FENROVAN.WinLABS.Reporting.Common.Data
+{
+    public partial class PersonContact
+    {
+        public PersonContact()
+        {
+        }
+    }
+}
