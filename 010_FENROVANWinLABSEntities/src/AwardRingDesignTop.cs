@@ -1,4 +1,5 @@
 using System.ComponentModel.DataAnnotations;
+using FENROVAN.WinLABS.Entities.Attributes;
 
 namespace FENROVAN.WinLABS.Entities
 {

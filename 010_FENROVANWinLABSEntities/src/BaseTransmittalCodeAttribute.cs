@@ -67,7 +67,48 @@ namespace FENROVAN.WinLABS.Entities
         {
         }
 
+        /// <summary>
+        /// Form with the field's type and width; its place is set by the named LayoutSequence and
+        /// DataSequence (BowlerAverage).
+        /// </summary>
+        public TransmittalCodeAttribute(string transmittalCode, TransmittalType transmittalType, int padding)
+            : base(transmittalCode, padding, 0, 0, 0, 0)
+        {
+            TransmittalType = transmittalType;
+        }
+
+        /// <summary>
+        /// Form with named arguments (ZipCode): the code and the field's index, which gives both
+        /// its transmittal and its association order. donotUseForClassDesignator is not kept.
+        /// </summary>
+        public TransmittalCodeAttribute(string canadianTransmittal, int donotUseForClassDesignator, int elementIndex)
+            : base(canadianTransmittal, 0, 0, elementIndex, 0, elementIndex)
+        {
+        }
+
         #endregion Constructor 
+
+        public TransmittalType TransmittalType { get; set; }
+
+        /// <summary>
+        /// The field's place in the transmittal layout (TransmittalFieldOrder).
+        /// </summary>
+        public int LayoutSequence
+        {
+            get { return TransmittalFieldOrder; }
+            set { TransmittalFieldOrder = value; }
+        }
+
+        /// <summary>
+        /// The field's place in the association data (AssociationFieldOrder).
+        /// </summary>
+        public int DataSequence
+        {
+            get { return AssociationFieldOrder; }
+            set { AssociationFieldOrder = value; }
+        }
+
+        public int RelativeYearPosition { get; set; }
     }
 
     /// <summary>

@@ -1,8 +1,6 @@
 using System;
 using System.Linq;
-using FENROVAN.WinLABS.Common.DataAccess.SQLServer;
 using System.ComponentModel.DataAnnotations;
-using FENROVAN.WinLABS.Common.DataAccess.SQLServer.DataAnnotations;
 
 namespace FENROVAN.WinLABS.Entities
 {

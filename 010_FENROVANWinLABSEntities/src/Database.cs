@@ -13,12 +13,12 @@ namespace FENROVAN.WinLABS.Entities
         /// Null when the stored version text is null or does not parse, e.g. "1.2.3" parses but
         /// "abc" gives null.
         /// </summary>
-        public Version Version
+        public System.Version Version
         {
             get
             {
-                Version version;
-                if (Version.TryParse(VersionNumber, out version)) return version;
+                System.Version version;
+                if (System.Version.TryParse(VersionNumber, out version)) return version;
                 return null;
             }
         }

@@ -28,6 +28,13 @@ namespace FENROVAN.WinLABS.Entities
         string CombinedBowlingYears { get; }
     }
 
+    /// <summary>
+    /// Marks an entity whose lists the data change and cache services keep in the cache.
+    /// </summary>
+    public interface ICacheable
+    {
+    }
+
     public interface IEntity
     {
         long Id { get; set; }

@@ -1,7 +1,5 @@
 using System;
 
-using FENROVAN.WinLABS.Common.Attributes;
-using FENROVAN.WinLABS.Common.WisCalcs;
 using FENROVAN.WinLABS.Entities.Attributes;
 using FENROVAN.WinLABS.Reporting.Common;
 

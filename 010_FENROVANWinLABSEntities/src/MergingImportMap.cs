@@ -1,7 +1,5 @@
 using System;
 using FENROVAN.WinLABS.Common;
-using FENROVAN.WinLABS.Common.Attributes;
-using FENROVAN.WinLABS.Common.SQLMembershipDB;
 using FENROVAN.WinLABS.Entities.Attributes;
 
 namespace FENROVAN.WinLABS.Entities

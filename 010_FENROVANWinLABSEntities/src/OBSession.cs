@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using FENROVAN.WinLABS.Common;
 using FENROVAN.WinLABS.Entities.Attributes;
-using FENROVAN.WinLABS.Reporting.Common.Enum;
 
 namespace FENROVAN.WinLABS.Entities
 {
@@ -834,7 +833,7 @@ namespace FENROVAN.WinLABS.Entities
         {
             get
             {
-                return CommonLibrary.BowlingYearCreator.GetCombinedBowlingYear(this);
+                return BowlingYearCreator.GetCombinedBowlingYear(this);
             }
         }
 
@@ -863,7 +862,7 @@ namespace FENROVAN.WinLABS.Entities
                 var year = "";
                 if (BowlingYear != null)
                 {
-                    year = CommonLibrary.BowlingYearCreator.GetCombinedBowlingYear(BowlingYear.Value);
+                    year = BowlingYearCreator.GetCombinedBowlingYear(BowlingYear.Value);
                 }
                 _nameAndYear = name + " " + year;
                 return _nameAndYear;

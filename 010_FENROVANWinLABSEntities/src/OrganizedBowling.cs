@@ -13,8 +13,6 @@ using System.ComponentModel.DataAnnotations;
 using System.Collections.Generic;
 using System.Linq;
 using FENROVAN.WinLABS.Entities.Attributes;
-using FENROVAN.WinLABS.Entities.Data;
-using FENROVAN.WinLABS.Entities.Extensions;
 
 
 namespace FENROVAN.WinLABS.Entities

@@ -11,8 +11,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using FENROVAN.WinLABS.Entities.Attributes;
-using FENROVAN.WinLABS.Entities.Data;
-using FENROVAN.WinLABS.Entities.Extensions;
 
 
 namespace FENROVAN.WinLABS.Entities

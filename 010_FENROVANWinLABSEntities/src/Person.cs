@@ -1,7 +1,6 @@
 namespace FENROVAN.WinLABS.Entities
 {
     using System.ComponentModel.DataAnnotations;
-    using FENROVAN.WinLABS.Common.Objects;
     using FENROVAN.WinLABS.Entities.Attributes;
     using FENROVAN.WinLABS.Reporting.Common;
 

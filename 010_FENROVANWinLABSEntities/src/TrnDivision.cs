@@ -1,5 +1,4 @@
 using System;
-using FENROVAN.WinLABS.Entities.ExtensionMethods;
 using FENROVAN.WinLABS.Entities.Attributes;
 using System.ComponentModel.DataAnnotations;
 using FENROVAN.WinLABS.Entities.Base;

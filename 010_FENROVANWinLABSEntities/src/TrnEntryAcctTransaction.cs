@@ -1,6 +1,5 @@
 using System;
 using FENROVAN.WinLABS.Entities.Attributes;
-using FENROVAN.WinLABS.Entities.ExtensionMethods;
 using System.ComponentModel.DataAnnotations;
 using FENROVAN.WinLABS.Entities.Base;
 

@@ -4,8 +4,6 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using FENROVAN.WinLABS.Common;
 using FENROVAN.WinLABS.Entities.Attributes;
-using FENROVAN.WinLABS.Reporting.Common.Attributes;
-using FENROVAN.WinLABS.Reporting.Common.Extensions;
 
 #endregion
 

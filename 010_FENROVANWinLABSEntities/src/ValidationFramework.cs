@@ -23,6 +23,11 @@ namespace FENROVAN.WinLABS.Entities
         /// </summary>
         Info = 1,
         Warning = 2,
-        Error = 3
+        Error = 3,
+        /// <summary>
+        /// A finding recorded on an imported entity (e.g. a duplicate zip code) that does not stop
+        /// the save the way Error does.
+        /// </summary>
+        Exception = 4
     }
 }

@@ -1,6 +1,5 @@
 using System.ComponentModel.DataAnnotations;
 using FENROVAN.WinLABS.Entities.Attributes;
-using FENROVAN.WinLABS.Reporting.Common.Attributes;
 
 namespace FENROVAN.WinLABS.Entities
 {

@@ -22,6 +22,17 @@ namespace FENROVAN.WinLABS.Entities.Attributes
         private static readonly SQLDateAttribute DefaultInstance = new SQLDateAttribute();
 
         /// <summary>
+        /// Initializes a new instance of the SQLDateAttribute class that accepts dates from MinDate
+        /// to the last day SQL Server stores (9999-12-31); a null value is not valid.
+        /// </summary>
+        public SQLDateAttribute()
+            : base(typeof(DateTime), "1900-01-01", "9999-12-31")
+        {
+            _minimumDate = MinDate;
+            _maximumDate = new DateTime(9999, 12, 31, 23, 59, 59);
+        }
+
+        /// <summary>
         /// Initializes a new instance of the SQLDateAttribute class with the given nullability.
         /// </summary>
         public SQLDateAttribute(bool nullable)

@@ -17,7 +17,7 @@ namespace FENROVAN.WinLABS.Entities.Helpers
         /// Converts the amount to decimal before rounding, so anything under half a cent counts as
         /// zero.
         /// </summary>
-        public static bool IsZero(float amount)
+        public static bool IsZero(this float amount)
         {
             return Math.Round((decimal) amount, 2) == 0;
         }
