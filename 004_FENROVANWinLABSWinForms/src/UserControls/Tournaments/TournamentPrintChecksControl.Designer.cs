@@ -32,7 +32,7 @@ namespace FENROVAN.WinLABS.WinForms.UserControls.Tournaments
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
-            this.fenrovanGrid1 = new FENROVAN.WinLABS.WinForms.Forms.Base.FENROVANGrid();
+            this.fenrovanGrid1 = new FENROVAN.WinLABS.WinForms.UserControls.FENROVANGrid();
             this.CheckNo = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Date = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Payee = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -62,8 +62,8 @@ namespace FENROVAN.WinLABS.WinForms.UserControls.Tournaments
             this.doNotTrackChangesDataGridViewCheckBoxColumn = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.trnChecksBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.bindingSource1 = new System.Windows.Forms.BindingSource(this.components);
-            this.fenrovanPanelTotals = new FENROVAN.WinLABS.WinForms.Forms.Base.FENROVANPanel();
-            this.fenrovanGroupBox1 = new FENROVAN.WinLABS.WinForms.Forms.Base.FENROVANGroupBox();
+            this.fenrovanPanelTotals = new FENROVAN.WinLABS.WinForms.UserControls.FENROVANPanel();
+            this.fenrovanGroupBox1 = new FENROVAN.WinLABS.WinForms.UserControls.FENROVANGroupBox();
             this.label3 = new System.Windows.Forms.Label();
             this.lblFrom = new System.Windows.Forms.Label();
             this.textBox2 = new System.Windows.Forms.TextBox();
@@ -863,13 +863,13 @@ namespace FENROVAN.WinLABS.WinForms.UserControls.Tournaments
 
         #endregion
 
-        private FENROVAN.WinLABS.WinForms.Forms.Base.FENROVANGrid fenrovanGrid1;
+        private FENROVAN.WinLABS.WinForms.UserControls.FENROVANGrid fenrovanGrid1;
         private System.Windows.Forms.Button buttonQifExport;
         private System.Windows.Forms.Button buttonDeleteChecks;
         private System.Windows.Forms.Button buttonCreateChecks;
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
-        private FENROVAN.WinLABS.WinForms.Forms.Base.FENROVANPanel fenrovanPanelTotals;
+        private FENROVAN.WinLABS.WinForms.UserControls.FENROVANPanel fenrovanPanelTotals;
         private System.Windows.Forms.Label lblUnprinted;
         private System.Windows.Forms.Label lblNo;
         private System.Windows.Forms.Label lblChecksPrinted;
@@ -924,7 +924,7 @@ namespace FENROVAN.WinLABS.WinForms.UserControls.Tournaments
         private System.Windows.Forms.BindingSource tournamentPrintChecksViewModelBindingSource;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.Label lblLine;
-        private FENROVAN.WinLABS.WinForms.Forms.Base.FENROVANGroupBox fenrovanGroupBox1;
+        private FENROVAN.WinLABS.WinForms.UserControls.FENROVANGroupBox fenrovanGroupBox1;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.Label lblFrom;
         private System.Windows.Forms.TextBox textBox2;
