@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using FENROVAN.WinLABS.Common;
-using FENROVAN.WinLABS.Common.Collections;
 using FENROVAN.WinLABS.Entities;
 using FENROVAN.WinLABS.Entities.Roles;
 using FENROVAN.WinLabs.Presenters.EventArguments;

@@ -1,12 +1,8 @@
-using FENROVAN.WinLABS.Common.Configuration; 
-using FENROVAN.WinLABS.Common.Properties; 
-using FENROVAN.WinLABS.WinForms.Services; 
 using FENROVAN.WinLabs.Presenters; 
 using FENROVAN.WinLABS.WinForms.Forms.Tools; 
 using FENROVAN.WinLabs.Presenters.Builders; 
 using FENROVAN.WinLabs.Presenters.Views.Tools; 
 using FENROVAN.WinLABS.Common; 
-using FENROVAN.WinLabs.Presenters.Utillities; 
 using FENROVAN.WinLabs.Presenters.ViewModels; 
 using FENROVAN.WinLabs.Presenters.Views; 
 namespace FENROVAN.WinLabs.Presenters 

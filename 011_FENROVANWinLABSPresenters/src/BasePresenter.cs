@@ -54,7 +54,7 @@ namespace FENROVAN.WinLabs.Presenters
                 view.SendWarningMessage(msg);
             }
 
-            List<ValidationMessage> informationals = validations.Where(v => v.MessageType == ValidationIssueType.Information && !v.HasBeenDisplayed).ToList();
+            List<ValidationMessage> informationals = validations.Where(v => v.MessageType == ValidationIssueType.Info && !v.HasBeenDisplayed).ToList();
             if (informationals.Any())
             {
                 string informationString = BuildMessages(informationals);

@@ -3,9 +3,7 @@ using FENROVAN.WinLabs.Presenters.Builders;
 using FENROVAN.WinLabs.Presenters.Views;
 using FENROVAN.WinLABS.Business;
 using FENROVAN.WinLABS.Business.FENROVANSystem.BaseServices.Validation;
-using FENROVAN.WinLABS.Business.FENROVANSystem.BaseServices.Validation.Messages;
 using FENROVAN.WinLABS.Entities;
-using FENROVAN.WinLABS.Entities.FENROVANSystem.Users;
 
 namespace FENROVAN.WinLabs.Presenters
 {

@@ -360,7 +360,7 @@ namespace FENROVAN.WinLabs.Presenters
             using (var view = _duplicatePersonReconciliationViewFactory())
             {
                 view.LoadBowler(bowlerId.Value);
-                view.SetupLayout(autoMerge: true, foundryMode: true, filterBowler: false);
+                view.SetupLayout(true, true, false);
                 view.ShowDialog(View);
             }
         }

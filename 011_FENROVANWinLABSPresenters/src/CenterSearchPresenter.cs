@@ -78,7 +78,7 @@ namespace FENROVAN.WinLabs.Presenters
         {
             var viewModel = View.BindingView.GetBoundViewModel();
             // Assumes a centre is selected, because SelectedCenter is read without a null check.
-            View.MainView.ShowCenterManager(viewModel.SelectedCenter.Id, isFoundry: true);
+            View.MainView.ShowCenterManager(viewModel.SelectedCenter.Id);
         }
 
         public void Add()

@@ -287,7 +287,7 @@ namespace FENROVAN.WinLabs.Presenters
             if (!newStatus && viewModel.Id != 0)
             {
                 var stage = this._leagueService.GetLeagueStage(true, viewModel.ScheduleBegins, viewModel.ScheduleEnds);
-                var running = (stage == LeagueStage.Running);
+                var running = (stage == LeagueStage.CurrentPresentLeague);
                 if (running)
                 {
                     this.View.SendWarningMessage(string.Format(

@@ -228,7 +228,7 @@ namespace FENROVAN.WinLabs.Presenters
         /// </summary>
         public bool MustShowProductWizard()
         {
-            var available_products_for_today = _membershipProductService.GetFilteredProductList(DateTime.Today);
+            var available_products_for_today = _membershipProductService.GetFilteredProductList(DateTime.Today, null, null);
             return available_products_for_today.Count == 0;
         }
 

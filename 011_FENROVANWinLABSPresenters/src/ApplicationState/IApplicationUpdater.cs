@@ -1,7 +1,7 @@
 using System; 
 using FENROVAN.WinLABS.Common; 
 using FENROVAN.WinLABS.Common.Deployment; 
-namespace FENROVAN.WinLabs.Presenters.ApplicationState 
+namespace FENROVAN.WinLabs.Presenters.ApplicationUpdate 
 { 
 	/// <summary>
 	/// Interface to query and perform upgrades on software version

@@ -448,14 +448,14 @@ namespace FENROVAN.WinLabs.Presenters.Builders
                 dateToCheck = league.ScheduleBegins;
             }
 
-            var products = _membershipProductService.GetFilteredProductList(dateToCheck, league);
+            var products = _membershipProductService.GetFilteredProductList(dateToCheck, league, null);
             return products;
         }
 
         private List<SimpleLookup> GetProducts(List<MembershipProduct> products)
         {
             var list = new List<SimpleLookup>();
-            list.Insert(0, new SimpleLookup("", null));
+            list.Insert(0, new SimpleLookup("", (long?)null));
             list.AddRange(products.Select(GetProduct).ToList());
             return list;
         }

@@ -137,7 +137,7 @@ namespace FENROVAN.WinLabs.Presenters.Builders
         /// </summary>
         public void UpdateDatesByBowlingYear(BowlerMembershipHistoryDetailViewModel viewModel)
         {
-            DateRange range = _membershipService.GetMembershipYearRange(viewModel.PurchaseBowlingYear);
+            DateRange range = _membershipService.GetMembershipYearRange((int)viewModel.PurchaseBowlingYear);
             viewModel.GoodFrom = range.From;
             viewModel.GoodThrough = range.To;
         }
@@ -306,7 +306,7 @@ namespace FENROVAN.WinLabs.Presenters.Builders
             var products = _membershipProductService.GetFilteredProductList(effectiveDate, league, requiredEntry);
             var list = new List<SimpleLookup>();
             // A blank first entry with a null ID lets the screen show no selection.
-            list.Add(new SimpleLookup("", null));
+            list.Add(new SimpleLookup("", (long?)null));
             list.AddRange(products.Select(x => new SimpleLookup(x.Alias, (long?)x.Id)));
             return list;
         }

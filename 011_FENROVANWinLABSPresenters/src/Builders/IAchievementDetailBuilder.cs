@@ -1,9 +1,6 @@
 using FENROVAN.WinLABS.Business; 
-using FENROVAN.WinLABS.Data.Repositories; 
 using FENROVAN.WinLABS.Entities; 
-using FENROVAN.WinLABS.Business.LookupTables; 
 using FENROVAN.WinLabs.Presenters.ViewModels; 
-using FENROVAN.WinLabs.Presenters.ViewModels.Achievements; 
 namespace FENROVAN.WinLabs.Presenters.Builders 
 { 
 	/// <summary>

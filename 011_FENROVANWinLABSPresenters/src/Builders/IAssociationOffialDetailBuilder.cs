@@ -1,10 +1,6 @@
-using FENROVAN.WinLABS.Business.LookupTables; 
 using FENROVAN.WinLABS.Common; 
-using FENROVAN.WinLABS.Data.Repositories; 
 using FENROVAN.WinLABS.Entities; 
 using FENROVAN.WinLabs.Presenters.ViewModels; 
-using FENROVAN.WinLABS.Common.Validation; 
-using FENROVAN.WinLABS.Entities.Validation; 
 namespace FENROVAN.WinLabs.Presenters.Builders 
 { 
 	public interface IAssociationOffialDetailBuilder 

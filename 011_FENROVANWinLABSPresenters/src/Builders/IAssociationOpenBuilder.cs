@@ -1,9 +1,7 @@
 using FENROVAN.WinLABS.Business; 
 using FENROVAN.WinLABS.Common; 
 using FENROVAN.WinLABS.Data; 
-using FENROVAN.WinLABS.Data.Repositories; 
 using FENROVAN.WinLABS.Entities; 
-using FENROVAN.WinLABS.Reporting.Common.Repositories; 
 using FENROVAN.WinLabs.Presenters.ViewModels; 
 namespace FENROVAN.WinLabs.Presenters.Builders 
 { 

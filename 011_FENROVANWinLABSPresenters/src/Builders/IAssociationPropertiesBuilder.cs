@@ -1,15 +1,10 @@
 using System.Collections.Generic; 
 using FENROVAN.WinLABS.Business; 
 using FENROVAN.WinLABS.Common; 
-using FENROVAN.WinLABS.Data.Repositories; 
 using FENROVAN.WinLABS.Entities; 
 using FENROVAN.WinLabs.Presenters; 
-using FENROVAN.WinLabs.Presenters.Odf; 
-using FENROVAN.WinLabs.Presenters.Presenter; 
-using FENROVAN.WinLabs.Presenters.Services; 
 using FENROVAN.WinLabs.Presenters.ViewModels; 
 using FENROVAN.WinLabs.Presenters.Views; 
-using FENROVAN.WinLABS.Entities.QueryObjects; 
 using FENROVAN.WinLABS.Reporting.Common; 
 namespace FENROVAN.WinLabs.Presenters.Builders 
 { 

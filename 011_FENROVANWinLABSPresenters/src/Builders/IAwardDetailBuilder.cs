@@ -1,11 +1,6 @@
 using FENROVAN.WinLABS.Business; 
-using FENROVAN.WinLABS.Business.LookupTables; 
-using FENROVAN.WinLABS.Data.Repositories; 
 using FENROVAN.WinLABS.Entities; 
-using FENROVAN.WinLABS.WinForms.Forms.Views; 
-using FENROVAN.WinLabs.Presenters.Presenter; 
 using FENROVAN.WinLabs.Presenters.ViewModels; 
-using FENROVAN.WinLabs.Services.CommandServices; 
 namespace FENROVAN.WinLabs.Presenters.Builders 
 { 
 	public interface IAwardDetailBuilder 

@@ -1,10 +1,6 @@
 using FENROVAN.WinLABS.Business; 
-using FENROVAN.WinLABS.Business.LookupTables; 
-using FENROVAN.WinLABS.Data.Repositories; 
 using FENROVAN.WinLABS.Entities; 
-using FENROVAN.WinLabs.Presenters.Presenter; 
 using FENROVAN.WinLabs.Presenters.ViewModels; 
-using FENROVAN.WinLABS.Entities.QueryObjects; 
 namespace FENROVAN.WinLabs.Presenters.Builders 
 { 
 	public interface IBowlerAverageHistoryDetailBuilder 

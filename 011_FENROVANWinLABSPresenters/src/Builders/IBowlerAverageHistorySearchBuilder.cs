@@ -1,6 +1,5 @@
 using FENROVAN.WinLABS.Business; 
 using FENROVAN.WinLABS.Common; 
-using FENROVAN.WinLABS.Data.Repositories; 
 using FENROVAN.WinLABS.Entities; 
 using FENROVAN.WinLabs.Presenters.ViewModels; 
 namespace FENROVAN.WinLabs.Presenters.Builders 

@@ -1,9 +1,7 @@
 using FENROVAN.WinLABS.Business; 
-using FENROVAN.WinLABS.Data.Repositories; 
 using FENROVAN.WinLABS.Entities; 
 using FENROVAN.WinLabs.Presenters.ViewModels; 
 using FENROVAN.WinLABS.Common; 
-using FENROVAN.WinLABS.Business.LookupTables; 
 using FENROVAN.WinLabs.Presenters; 
 namespace FENROVAN.WinLabs.Presenters.Builders 
 { 

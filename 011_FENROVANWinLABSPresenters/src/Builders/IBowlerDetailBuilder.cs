@@ -1,13 +1,8 @@
 using System.Collections.Generic; 
 using FENROVAN.WinLABS.Business; 
-using FENROVAN.WinLABS.Business.LookupTables; 
 using FENROVAN.WinLABS.Common; 
-using FENROVAN.WinLABS.Data.Repositories; 
 using FENROVAN.WinLABS.Entities; 
 using FENROVAN.WinLABS.Entities.Roles; 
-using FENROVAN.WinLABS.Entities.Validation; 
-using FENROVAN.WinLABS.WinForms.Forms.Messages; 
-using FENROVAN.WinLabs.Presenters.Presenter; 
 using FENROVAN.WinLabs.Presenters.ViewModels; 
 namespace FENROVAN.WinLabs.Presenters.Builders 
 { 

@@ -1,8 +1,6 @@
 using FENROVAN.WinLABS.Business; 
 using FENROVAN.WinLABS.Common; 
-using FENROVAN.WinLABS.Data.Repositories; 
 using FENROVAN.WinLabs.Presenters.ViewModels; 
-using PersonRepo = FENROVAN.WinLABS.Data.Repositories.PersonRepository; 
 namespace FENROVAN.WinLabs.Presenters.Builders 
 { 
 	public interface IBowlerMembershipHistorySearchBuilder 

@@ -1,11 +1,8 @@
 using System.Collections.Generic; 
 using FENROVAN.WinLABS.Business; 
 using FENROVAN.WinLABS.Common; 
-using FENROVAN.WinLABS.Data.Repositories; 
 using FENROVAN.WinLABS.Entities; 
-using FENROVAN.WinLABS.Entities.QueryObjects; 
 using FENROVAN.WinLabs.Presenters.ViewModels; 
-using PersonRepo = FENROVAN.WinLABS.Data.Repositories.PersonRepository; 
 namespace FENROVAN.WinLabs.Presenters.Builders 
 { 
 	public interface IBowlerSearchBuilder 

@@ -1,7 +1,4 @@
-using FENROVAN.WinLABS.Business.LookupTables; 
-using FENROVAN.WinLABS.Data.Repositories; 
 using FENROVAN.WinLABS.Entities; 
-using FENROVAN.WinLABS.Entities.Validation; 
 using FENROVAN.WinLabs.Presenters.EventArguments; 
 using FENROVAN.WinLabs.Presenters.ViewModels; 
 namespace FENROVAN.WinLabs.Presenters.Builders 

@@ -1,5 +1,4 @@
 using FENROVAN.WinLABS.Common; 
-using FENROVAN.WinLABS.Data.Repositories; 
 using FENROVAN.WinLABS.Entities; 
 using FENROVAN.WinLabs.Presenters.ViewModels; 
 using FENROVAN.WinLabs.Presenters.Views; 

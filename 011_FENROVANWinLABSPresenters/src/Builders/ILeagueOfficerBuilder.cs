@@ -1,8 +1,6 @@
 using System.Collections.Generic; 
 using FENROVAN.WinLABS.Business; 
-using FENROVAN.WinLABS.Data.Repositories; 
 using FENROVAN.WinLABS.Entities; 
-using FENROVAN.WinLABS.Entities.Validation; 
 using FENROVAN.WinLabs.Presenters.ViewModels; 
 namespace FENROVAN.WinLabs.Presenters.Builders 
 { 

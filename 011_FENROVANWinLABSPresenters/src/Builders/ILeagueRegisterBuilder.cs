@@ -1,5 +1,4 @@
 using System.Collections.Generic; 
-using FENROVAN.WinLABS.Data.Repositories; 
 using FENROVAN.WinLabs.Presenters.ViewModels; 
 namespace FENROVAN.WinLabs.Presenters.Builders 
 { 

@@ -1,10 +1,7 @@
 using System.Collections.Generic; 
 using FENROVAN.WinLABS.Business; 
 using FENROVAN.WinLABS.Common; 
-using FENROVAN.WinLABS.Data.Repositories; 
-using FENROVAN.WinLabs.Presenters.Presenter; 
 using FENROVAN.WinLabs.Presenters.ViewModels; 
-using FENROVAN.WinLabs.Services.FormServices; 
 namespace FENROVAN.WinLabs.Presenters.Builders 
 { 
 	public interface ILeagueSearchBuilder 

@@ -1,8 +1,6 @@
 using FENROVAN.WinLABS.Business; 
 using FENROVAN.WinLABS.Common; 
-using FENROVAN.WinLABS.Data.Repositories; 
 using FENROVAN.WinLABS.Entities; 
-using FENROVAN.WinLABS.Entities.Validation; 
 using FENROVAN.WinLabs.Presenters.ViewModels; 
 using FENROVAN.WinLabs.Presenters.Views; 
 namespace FENROVAN.WinLabs.Presenters.Builders 

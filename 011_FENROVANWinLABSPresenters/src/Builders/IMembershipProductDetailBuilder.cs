@@ -1,12 +1,8 @@
 using System.Data.Objects; 
 using FENROVAN.WinLABS.Business; 
-using FENROVAN.WinLABS.Business.LookupTables; 
 using FENROVAN.WinLABS.Common; 
-using FENROVAN.WinLABS.Data.Repositories; 
 using FENROVAN.WinLABS.Entities; 
-using FENROVAN.WinLABS.Entities.Validation; 
 using FENROVAN.WinLabs.Presenters.ViewModels; 
-using FENROVAN.WinLabs.Services; 
 namespace FENROVAN.WinLabs.Presenters.Builders 
 { 
 	public interface IMembershipProductDetailBuilder 

@@ -1,7 +1,5 @@
 using FENROVAN.WinLABS.Business; 
-using FENROVAN.WinLABS.Business.LookupTables; 
 using FENROVAN.WinLABS.Common; 
-using FENROVAN.WinLABS.Data.Repositories; 
 using FENROVAN.WinLABS.Entities; 
 using FENROVAN.WinLabs.Presenters.ViewModels; 
 using FENROVAN.WinLabs.Presenters.Views; 

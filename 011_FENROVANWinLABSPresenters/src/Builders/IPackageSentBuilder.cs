@@ -1,6 +1,4 @@
-using FENROVAN.WinLABS.Business.LookupTables; 
 using FENROVAN.WinLABS.Common; 
-using FENROVAN.WinLABS.Data.Repositories; 
 using FENROVAN.WinLABS.Entities; 
 using FENROVAN.WinLabs.Presenters.ViewModels; 
 namespace FENROVAN.WinLabs.Presenters.Builders 

@@ -1,17 +1,9 @@
-using Microsoft.Practices.Unity; 
 using FENROVAN.WinLABS.Business; 
-using FENROVAN.WinLABS.Business.LookupTables; 
 using FENROVAN.WinLABS.Common; 
-using FENROVAN.WinLABS.Data.Repositories; 
 using FENROVAN.WinLABS.Entities; 
-using FENROVAN.WinLABS.Entities.QueryObjects; 
 using FENROVAN.WinLABS.Entities.Roles; 
-using FENROVAN.WinLABS.Entities.Validation; 
-using FENROVAN.WinLabs.Presenters.ApplicationState; 
-using FENROVAN.WinLabs.Presenters.Presenter; 
+using FENROVAN.WinLabs.Presenters.ApplicationUpdate; 
 using FENROVAN.WinLabs.Presenters.ViewModels; 
-using FENROVAN.WinLabs.Services; 
-using FENROVAN.WinLabs.Services.FormServices; 
 namespace FENROVAN.WinLabs.Presenters.Builders 
 { 
 	public interface IPersonDetailBuilder 

@@ -1,11 +1,7 @@
 using System; 
 using FENROVAN.WinLABS.Business; 
-using FENROVAN.WinLABS.Business.LookupTables; 
-using FENROVAN.WinLABS.Data.Repositories; 
 using FENROVAN.WinLABS.Entities; 
-using FENROVAN.WinLABS.Entities.QueryObjects; 
 using FENROVAN.WinLabs.Presenters.ViewModels; 
-using PersonRepo = FENROVAN.WinLABS.Data.Repositories.PersonRepository; 
 namespace FENROVAN.WinLabs.Presenters.Builders 
 { 
 	public interface IPersonSearchBuilder 

@@ -1,13 +1,8 @@
 using System.Collections.Generic; 
 using FENROVAN.WinLABS.Business; 
-using FENROVAN.WinLABS.Data.Repositories; 
 using FENROVAN.WinLABS.Entities; 
-using FENROVAN.WinLABS.Entities.Validation; 
-using FENROVAN.WinLabs.Presenters.Presenter.Tournaments; 
 using FENROVAN.WinLabs.Presenters.ViewModels; 
 using FENROVAN.WinLabs.Presenters.ViewModels.Tournaments; 
-using FENROVAN.WinLabs.Services.FormServices; 
-using FENROVAN.WinLabs.Services.Squads; 
 namespace FENROVAN.WinLabs.Presenters.Builders 
 { 
 	public interface ITournamentPrepareForSquadBuilder 

@@ -99,7 +99,7 @@ namespace FENROVAN.WinLabs.Presenters.Builders
             var leagueTypes = new List<SimpleLookup>(leagueMixTypesList.Count);
 
             //be able to select empty type
-            leagueTypes.Add(new SimpleLookup("", null));
+            leagueTypes.Add(new SimpleLookup("", (string)null));
 
             leagueTypes.AddRange(leagueMixTypesList.Select(t => new SimpleLookup(t.Name, t.Code)));
 
@@ -130,7 +130,7 @@ namespace FENROVAN.WinLabs.Presenters.Builders
             List<SimpleLookup> dows = _lookupService.GetDayOfWeekCodes("");
 
             // A blank first entry lets the bowling day be left unset.
-            dows.Insert(0, new SimpleLookup("", null));
+            dows.Insert(0, new SimpleLookup("", (string)null));
 
             return dows;
         }

@@ -52,15 +52,15 @@ namespace FENROVAN.WinLabs.Presenters.Builders
             var type = _service.GetType(transaction);
             switch (type)
             {
-                case LeagueRegisterTypes.Payment:
+                case LeagueRegisterTypes.PaymentsOrRefund:
                     break;
-                case LeagueRegisterTypes.Product:
+                case LeagueRegisterTypes.ProductPurchaseOrRefund:
                     // Products and forward balances show no payment method, even if the
                     // transaction carries one.
                     viewModel.MethodName = "";
                     viewModel.Type = "Product";
                     break;
-                case LeagueRegisterTypes.ForwardBalance:
+                case LeagueRegisterTypes.BalanceForward:
                     viewModel.MethodName = "";
                     viewModel.Type = "Forward Balance";
                     break;
@@ -73,7 +73,7 @@ namespace FENROVAN.WinLabs.Presenters.Builders
             viewModel.TransactionDate = transaction.TransactionDate;
             viewModel.Description = transaction.Description;
             // A missing amount shows as zero; the balance is copied as it is.
-            viewModel.Amount = transaction.Amount ?? 0.0M;
+            viewModel.Amount = transaction.Amount ?? 0.0F;
             viewModel.Balance = transaction.Balance;
 
             return viewModel;

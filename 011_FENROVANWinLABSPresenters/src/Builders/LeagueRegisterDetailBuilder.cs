@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Linq;
 using FENROVAN.WinLabs.Presenters.ViewModels;
 using FENROVAN.WinLABS.Business;
-using FENROVAN.WinLABS.Common.Environment;
 using FENROVAN.WinLABS.Entities;
 
 #endregion

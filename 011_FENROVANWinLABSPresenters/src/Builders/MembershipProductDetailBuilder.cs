@@ -83,7 +83,7 @@ namespace FENROVAN.WinLabs.Presenters.Builders
             // at the product's flags and whether the user is an admin.
             var editMode = _productService.GetEditMode(product);
 
-            // Every right starts granted; the NonEditable and OnlyHidden cases below take rights
+            // Every right starts granted; the NoEdit and OnlyChangeWorksheet cases below take rights
             // away.
             viewModel.CanChangeIsHidden = true;
             viewModel.CanChangeWorksheet = true;
@@ -91,16 +91,16 @@ namespace FENROVAN.WinLabs.Presenters.Builders
 
             switch (editMode)
             {
-                case MembershipProductEditMode.Unrestricted:
+                case MembershipProductEditMode.FullEdit:
                     // Local dues can be edited only when the product includes local dues.
                     viewModel.CannotChangeLocalDues = !product.IncludesLocal;
                     // State dues stay locked unless the state maximum is at least 0.01 and the
                     // product includes state dues; a missing maximum counts as 0.
                     viewModel.CannotChangeStateDues = product.MaxStateDues.GetValueOrDefault() < 0.01 || !product.IncludesState;
-                    // Only an admin may change national dues, even on an unrestricted product.
+                    // Only an admin may change national dues, even on a fully editable product.
                     viewModel.CannotChangeNationalDues = !_configuration.IsAdmin;
                     break;
-                case MembershipProductEditMode.NonEditable:
+                case MembershipProductEditMode.NoEdit:
                     viewModel.CanChangeIsHidden = false;
                     viewModel.CanChangeWorksheet = false;
                     viewModel.CanEditEverythingOtherThanHidden = false;
@@ -108,8 +108,8 @@ namespace FENROVAN.WinLabs.Presenters.Builders
                     viewModel.CannotChangeStateDues = true;
                     viewModel.CannotChangeNationalDues = true;
                     break;
-                // This mode differs from NonEditable only in leaving CanChangeWorksheet true.
-                case MembershipProductEditMode.OnlyHidden:
+                // This mode differs from NoEdit only in leaving CanChangeWorksheet true.
+                case MembershipProductEditMode.OnlyChangeWorksheet:
                     viewModel.CanChangeIsHidden = false;
                     viewModel.CanEditEverythingOtherThanHidden = false;
                     viewModel.CannotChangeLocalDues = true;

@@ -36,7 +36,7 @@ namespace FENROVAN.WinLabs.Presenters.Builders
         /// </summary>
         public MembershipProductSearchViewModel Search(MembershipProductSearchViewModel viewModel)
         {
-            var products = _productService.GetFenrovanList();
+            System.Collections.Generic.IEnumerable<MembershipProduct> products = _productService.GetFenrovanList();
             if (!viewModel.IsHiddenProductsViewable)
             {
                 products = products.Where(p => !p.Hidden);

@@ -8,6 +8,13 @@ namespace FENROVAN.WinLabs.Presenters.Locking
         AssociationIsInvalid,
         AssociationIsClosed,
         Unlocked,
-        CompletelyLocked
+        CompletelyLocked,
+        // The names the main window switches on (Main.ActivateMenu, NavPanelLock), each the same
+        // level as the workflow's name above.
+        AssociationLocked = AssociationIsInvalid,
+        Locked = AssociationIsInvalid,
+        AssociationUnlocked = AssociationIsClosed,
+        Open = Unlocked,
+        AppLocked = CompletelyLocked
     }
 }

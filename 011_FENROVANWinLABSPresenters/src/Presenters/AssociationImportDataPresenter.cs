@@ -3,7 +3,6 @@
 using System;
 using System.Collections.Generic;
 using FENROVAN.WinLABS.Business;
-using FENROVAN.WinLABS.Business.Transmitter;
 using FENROVAN.WinLABS.Business.FENROVANSystem;
 using FENROVAN.WinLABS.Common;
 using FENROVAN.WinLABS.Common.Services;

@@ -1,5 +1,4 @@
 using System;
-using FENROVAN.WinLABS.Business.External;
 
 namespace FENROVAN.WinLabs.Presenters.Presenters
 {
@@ -10,10 +9,8 @@ namespace FENROVAN.WinLabs.Presenters.Presenters
     using FENROVAN.WinLABS.Entities;
     using FENROVAN.WinLabs.Presenters.Builders;
     using FENROVAN.WinLabs.Presenters.EventArguments;
-    using FENROVAN.WinLabs.Presenters.Presenters.Settings;
     using FENROVAN.WinLabs.Presenters.ViewModels;
     using FENROVAN.WinLabs.Presenters.Views;
-    using FENROVAN.WinLABS.Language;
     using FENROVAN.WinLABS.Business;
     using FENROVAN.WinLABS.WinForms.Forms.Reporting;
 

@@ -1,7 +1,6 @@
 using System;
 using FENROVAN.WinLABS.Business;
 using FENROVAN.WinLABS.Business.Tools;
-using FENROVAN.WinLABS.Common.IO;
 using FENROVAN.WinLabs.Presenters.EventArguments;
 using FENROVAN.WinLABS.WinForms.Forms.Tools;
 namespace FENROVAN.WinLabs.Presenters.Tools

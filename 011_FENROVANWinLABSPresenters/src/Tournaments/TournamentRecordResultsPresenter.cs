@@ -6,7 +6,6 @@ using FENROVAN.WinLabs.Presenters.Views;
 using FENROVAN.WinLabs.Presenters.ViewModels;
 using FENROVAN.WinLabs.Presenters.Views.Tournaments;
 using FENROVAN.WinLabs.Presenters.Builders.Tournaments;
-using FENROVAN.WinLABS.Common.Converters;
 using FENROVAN.WinLABS.Business.FENROVANSystem.Responses;
 using FENROVAN.WinLABS.Entities;
 using FENROVAN.WinLabs.Presenters.ViewModels.Tournaments;

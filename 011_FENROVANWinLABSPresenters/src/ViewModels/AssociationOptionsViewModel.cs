@@ -5,7 +5,6 @@ using FENROVAN.WinLABS.Entities;
 using FENROVAN.WinLABS.Business;
 using FENROVAN.WinLABS.Common.Utilities;
 using FENROVAN.WinLABS.Entities.Helpers;
-using FENROVAN.WinLABS.Reporting.Common.Interfaces;
 using FENROVAN.WinLABS.Common;
 
 

@@ -1,8 +1,6 @@
-using FENROVAN.WinLabs.Presenters.Common;
 using FENROVAN.WinLabs.Presenters.ViewModels;
 using System;
 using System.Collections.Generic;
-using FENROVAN.WinLabs.Presenters.Admin;
 
 
 namespace FENROVAN.WinLabs.Presenters.ViewModels

@@ -1,6 +1,4 @@
 using System;
-using FENROVAN.WinLabs.Presenters.Common;
-using FENROVAN.WinLABS.Common.Attributes;
 using FENROVAN.WinLABS.Entities;
 using FENROVAN.WinLABS.Entities.Attributes;
 

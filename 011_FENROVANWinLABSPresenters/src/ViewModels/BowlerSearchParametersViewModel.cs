@@ -213,5 +213,22 @@ namespace FENROVAN.WinLabs.Presenters.ViewModels
                 OnPropertyChanged("IsLeagueSelectionEnabled");
             }
         }
+
+        /// <summary>
+        /// A new search model with the same search parameters, for another screen that runs the
+        /// same search; its results are its own.
+        /// </summary>
+        public BowlerSearchViewModel Clone()
+        {
+            var clone = new BowlerSearchViewModel();
+            foreach (var property in typeof(BowlerSearchParametersViewModel).GetProperties())
+            {
+                if (property.CanRead && property.CanWrite)
+                {
+                    property.SetValue(clone, property.GetValue(this, null), null);
+                }
+            }
+            return clone;
+        }
     }
 }

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using FENROVAN.WinLABS.Business;
 using FENROVAN.WinLABS.Common;
 using FENROVAN.WinLABS.Entities;
-using FENROVAN.WinLABS.Entities.Utility;
 using FENROVAN.WinLabs.Presenters.ViewModels.Base;
 
 namespace FENROVAN.WinLabs.Presenters.ViewModels

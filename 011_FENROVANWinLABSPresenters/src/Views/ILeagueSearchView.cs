@@ -20,7 +20,7 @@ namespace FENROVAN.WinLabs.Presenters.Views
         /// <summary>
         /// A null league or person widens the reload to the whole center.
         /// </summary>
-        void Reload(long centerId, long? leagueId, long? personId);
+        void Reload(long centerId, long? leagueId = null, long? personId = null);
         void RefreshList();
         void Delete();
         void Add();

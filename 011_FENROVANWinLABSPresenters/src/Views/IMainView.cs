@@ -38,7 +38,7 @@ namespace FENROVAN.WinLabs.Presenters.Views
         /// <summary>
         /// The center tab is selected only when asked. Otherwise the league tab can open first.
         /// </summary>
-        void ShowCenterManager(long? centerId, long? leagueId = null, bool selectCenterTabByDefault = false);
+        void ShowCenterManager(long? centerId = null, long? leagueId = null, bool selectCenterTabByDefault = false);
         void ShowCenterNavTab(IBaseView form);
 
         // Tournaments

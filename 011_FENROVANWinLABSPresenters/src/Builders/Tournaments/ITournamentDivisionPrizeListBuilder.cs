@@ -11,10 +11,6 @@ namespace FENROVAN.WinLabs.Presenters.Builders.Tournaments
     {
         TournamentDivisionPrizeListViewModel GetViewModel(long? sessionId = null);
         /// <summary>
-        /// Fills the prize places automatically.
-        /// </summary>
-        TournamentDivisionPrizeListViewModel AutoFillPrizes(TournamentDivisionPrizeListViewModel viewModel);
-        /// <summary>
         /// Uses the view to decide the payout ratio fields.
         /// </summary>
         TournamentDivisionPrizeListViewModel UpdateIsPayoutRatioProperties(TournamentDivisionPrizeListViewModel viewModel, ITournamentDivisionPrizeListView View);

@@ -1,18 +1,13 @@
 using System.Linq;
 using FENROVAN.WinLABS.Business;
-using FENROVAN.WinLABS.Business.Common;
-using FENROVAN.WinLABS.Business.Event;
 using FENROVAN.WinLABS.Business.Tournament;
 using FENROVAN.WinLABS.Common;
 using FENROVAN.WinLABS.Entities;
-using FENROVAN.WinLabs.Presenters.ActionResults.Tournaments;
 using FENROVAN.WinLabs.Presenters.ViewModels.Tournaments;
 using System.Collections.Generic;
-using FENROVAN.WinLABS.Business.Common.Common;
 using System;
 
 using FENROVAN.WinLABS.Reporting.Common.Reports;
-using FENROVAN.WinLABS.Reporting.Common.Dto;
 namespace FENROVAN.WinLabs.Presenters.Builders.Tournaments
 {
     /// <summary>

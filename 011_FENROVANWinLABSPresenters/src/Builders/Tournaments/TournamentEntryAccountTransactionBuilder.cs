@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
-using FENROVAN.WinLABS.Business.Common;
 using FENROVAN.WinLABS.Business.Tournament;
 using FENROVAN.WinLABS.Entities;
-using FENROVAN.WinLabs.Presenters.ActionResults.Tournaments;
 using FENROVAN.WinLabs.Presenters.ViewModels.Tournaments;
 using FENROVAN.WinLABS.Business;
 

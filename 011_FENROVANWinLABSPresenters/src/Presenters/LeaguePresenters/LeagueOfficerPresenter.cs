@@ -6,7 +6,6 @@ using FENROVAN.WinLABS.Business;
 using FENROVAN.WinLABS.Business.Officers;
 using FENROVAN.WinLABS.Business.FENROVANSystem.Responses;
 using FENROVAN.WinLABS.Entities;
-using FENROVAN.WinLABS.Entities.BingoEntities;
 using FENROVAN.WinLabs.Presenters.Builders;
 using FENROVAN.WinLabs.Presenters.EventArguments;
 using FENROVAN.WinLabs.Presenters.ViewModels;
@@ -151,7 +150,7 @@ namespace FENROVAN.WinLabs.Presenters.Presenters.LeaguePresenters
             }
         }
 
-        private void PersonUpdated(object sender, Business.EntityEvents.PersonSavedEventArgs e)
+        private void PersonUpdated(object sender, FENROVAN.WinLABS.Business.EntityEvents.PersonSavedEventArgs e)
         {
             var cachedViewModel = View.BindingView.GetBoundViewModel();
             UpdateInformationByPersonId(cachedViewModel, e.Person);

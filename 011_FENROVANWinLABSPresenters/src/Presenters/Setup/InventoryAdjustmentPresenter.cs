@@ -3,7 +3,6 @@ using System;
 using FENROVAN.WinLABS.Business.InventoryAdjustments;
 using FENROVAN.WinLabs.Presenters.EventArguments;
 using FENROVAN.WinLABS.Entities;
-using FENROVAN.WinLabs.Presenters.Selectors.Setup;
 using FENROVAN.WinLabs.Presenters.Views;
 using FENROVAN.WinLabs.Presenters.Views.Setup;
 using FENROVAN.WinLabs.Presenters.ViewModels.Setup;

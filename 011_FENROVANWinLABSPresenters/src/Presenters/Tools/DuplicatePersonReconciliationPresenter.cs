@@ -292,8 +292,8 @@ namespace FENROVAN.WinLabs.Presenters.Presenters.Tools
         private void ShowConfirmation(DuplicatePersonViewModel fromPerson, DuplicatePersonViewModel toPerson, 
             bool deletedFromPerson)
         {
-            var fromPersonName = fromPerson.GetFirstNameFirst();
-            var toPersonFirstName = toPerson.GetFirstNameFirst();
+            var fromPersonName = NameCreator.GetFirstNameFirst(fromPerson);
+            var toPersonFirstName = NameCreator.GetFirstNameFirst(toPerson);
             string msg;
 
             if (deletedFromPerson)

@@ -2,6 +2,7 @@ using System.Linq;
 using FENROVAN.WinLABS.Business.Tournament;
 using FENROVAN.WinLABS.Entities;
 using FENROVAN.WinLabs.Presenters.ViewModels.Tournaments;
+using FENROVAN.WinLabs.Presenters.Views;
 using FENROVAN.WinLabs.Presenters.Views.Tournaments;
 using FENROVAN.WinLabs.Presenters.Builders.Tournaments;
 using Squad = FENROVAN.WinLABS.Entities.TrnSquad;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using FENROVAN.WinLABS.Business.External;
 
 namespace FENROVAN.WinLabs.Presenters.Presenters.Tournaments
 {
@@ -10,14 +9,10 @@ namespace FENROVAN.WinLabs.Presenters.Presenters.Tournaments
     using FENROVAN.WinLabs.Presenters.Builders.Tournaments;
     using FENROVAN.WinLABS.Business.Tournament;
     using FENROVAN.WinLABS.Common;
-    using FENROVAN.WinLABS.Language;
-    using FENROVAN.WinLabs.Business;
     using FENROVAN.WinLabs.Presenters.EventArguments;
-    using FENROVAN.WinLabs.Presenters.Presenters.Settings;
     using FENROVAN.WinLabs.Presenters.ViewModels.Tournaments;
     using FENROVAN.WinLabs.Presenters.Views.Tournaments;
 
-    using FENROVAN.WinLABS.Common.Log;
     using FENROVAN.WinLABS.Entities;
 
     /// <summary>

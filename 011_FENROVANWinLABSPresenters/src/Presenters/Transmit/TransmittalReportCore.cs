@@ -62,7 +62,7 @@ namespace FENROVAN.WinLabs.Presenters.Presenters.Transmit
                 viewerOption.PrinterName = transmittalPrintOptions.PrinterName;
             }
             if (report != null)
-                view.ShowReport(viewName, report, viewerOption) ;
+                view.ShowReport(viewName, report, viewerOption: viewerOption) ;
             // The summary is shown modally, so it blocks until closed; the detail opens first.
             if (reportSummary != null)
                 view.ShowReportModal(viewNameSummary, reportSummary, viewerOption);

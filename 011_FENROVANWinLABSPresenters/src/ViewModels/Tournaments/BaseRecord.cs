@@ -1,4 +1,3 @@
-using FENROVAN.WinLabs.Presenters.Common;
 using System;
 using System.Collections.Generic;
 

@@ -7,7 +7,6 @@ using System.Collections.Generic;
 
 using FENROVAN.WinLABS.Entities;
 using FENROVAN.WinLABS.Reporting.Common;
-using FENROVAN.WinLabs.Presenters.LabelProviders;
 using FENROVAN.WinLabs.Presenters.Tournaments;
 
 #endregion Header

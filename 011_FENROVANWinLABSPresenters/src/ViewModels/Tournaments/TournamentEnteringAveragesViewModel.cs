@@ -5,7 +5,6 @@ using FENROVAN.WinLABS.Business;
 using System;
 
 using FENROVAN.WinLABS.Reporting.Common;
-using FENROVAN.WinLabs.Presenters.LabelProviders;
 using FENROVAN.WinLabs.Presenters.Tournaments;
 
 namespace FENROVAN.WinLabs.Presenters.ViewModels.Tournaments

@@ -15,7 +15,7 @@ namespace FENROVAN.WinLabs.Presenters.Views.Setup
         EventHandler<IdEventArgs> ItemSaved { get; set; }
         bool IsAdjustingQuantity { get; set; }
         /// <summary>
-        /// Picks whether the cursor starts on the quantity field or the dollars field.
+        /// Picks the field the cursor starts on (adjustment, new amount or reason).
         /// </summary>
         CursorPlacement CursorPlacement { get; set; }
         /// <summary>
@@ -27,14 +27,5 @@ namespace FENROVAN.WinLabs.Presenters.Views.Setup
         int CurrentAmount { get; set; }
 
 
-    }
-
-    /// <summary>
-    /// Field that gets the cursor first.
-    /// </summary>
-    public enum CursorPlacement
-    {
-        Quantity,
-        Dollars
     }
 }

@@ -27,7 +27,7 @@ namespace FENROVAN.WinLabs.Presenters.Views.Tournaments
         /// <summary>
         /// A null argument reloads with no tournament or event selected.
         /// </summary>
-        void Reload(long? tournamentId, long? eventId);
+        void Reload(long? tournamentId, long? eventId = null);
 
         bool IsEnabled { get; set; }
         string EventType { get; set; }

@@ -16,7 +16,7 @@ namespace FENROVAN.WinLabs.Presenters.Workflow.ApplicationWorkflow
         protected StateDataItem DataItem { get; set; }
         protected IMainView MainView { get; private set; }
         public ITriggerState PreviousState { get; set; }
-        public abstract void OnEntry();
+        public virtual void OnEntry() { }
         public virtual void OnExit()
         {
         }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
 using FENROVAN.WinLABS.Common.Logging;
-using FENROVAN.WinLabs.Presenters.ApplicationState;
+using FENROVAN.WinLabs.Presenters.ApplicationUpdate;
 using FENROVAN.WinLabs.Presenters.Workflow.ApplicationStates.Association;
 using FENROVAN.WinLabs.Presenters.Workflow.ApplicationStates.Connection;
 using FENROVAN.WinLabs.Presenters.Workflow.ApplicationStates.General;
@@ -42,6 +42,53 @@ namespace FENROVAN.WinLabs.Presenters.Workflow.ApplicationWorkflow
         private readonly RestartState _restart;
 
         #endregion
+
+        /// <summary>
+        /// The container hands in every state and the sync service; a failed transition is reported
+        /// through OnError. The transition table is built here, starting in the inactive state.
+        /// </summary>
+        public ApplicationStateMachine(ActiveState active,
+                                       CheckingConnectionState checkingConnection,
+                                       CheckingMigrationState checkingMigration,
+                                       CheckingUpgradeState checkingUpgrade,
+                                       InactiveState inactive,
+                                       LoadAssociationState loadAssociation,
+                                       MigratingState migrating,
+                                       NoLoadedAssociationState noLoadedAssociation,
+                                       OpenAssociationState openAssociation,
+                                       CheckDatabaseUpgradeStateForLoading checkDatabaseUpgradeStateForLoading,
+                                       UpgradingDatabaseForLoadingState upgradingDatabaseForLoadingState,
+                                       ShowMultipleAssociationState showMultipleAssociation,
+                                       CheckingDatabaseUpgradeState checkingDatabaseUpgrade,
+                                       UpgradingDatabaseState upgradingDatabase,
+                                       UpgradingState upgrading,
+                                       ValidateAssociationState validateAssociation,
+                                       ExitState exitApplication,
+                                       RestartState restart,
+                                       FENROVAN.WinLabs.Presenters.Views.IWinFormSyncService winFormSyncService)
+            : base((ex, stageInformation) => OnError(ex, stageInformation, winFormSyncService))
+        {
+            _active = active;
+            _checkingConnection = checkingConnection;
+            _checkingMigration = checkingMigration;
+            _checkingUpgrade = checkingUpgrade;
+            _inactive = inactive;
+            _loadAssociation = loadAssociation;
+            _migrating = migrating;
+            _noLoadedAssociation = noLoadedAssociation;
+            _openAssociation = openAssociation;
+            _checkDatabaseUpgradeStateForLoading = checkDatabaseUpgradeStateForLoading;
+            _upgradingDatabaseForLoadingState = upgradingDatabaseForLoadingState;
+            _showMultipleAssociation = showMultipleAssociation;
+            _checkingDatabaseUpgrade = checkingDatabaseUpgrade;
+            _upgradingDatabase = upgradingDatabase;
+            _upgrading = upgrading;
+            _validateAssociation = validateAssociation;
+            _exitApplication = exitApplication;
+            _restart = restart;
+            DataItems = new StateDataItems();
+            CreateTransitions();
+        }
 
         /// <summary>
         /// Every state that appears in a transition is wired to this machine's handlers before the

@@ -528,7 +528,7 @@ namespace FENROVAN.WinLabs.Presenters.Builders.Bowler.Achievement
             }
             else
             {
-                viewModel.Person = new Entities.Person();
+                viewModel.Person = new Person();
             }
         }
 
@@ -710,7 +710,7 @@ namespace FENROVAN.WinLabs.Presenters.Builders.Bowler.Achievement
             bowlerAchievement.NationalMailToCountry = association.Country;
         }
 
-        private void PopulateFromPerson(BowlerAchievement bowlerAchievement, Entities.Person person)
+        private void PopulateFromPerson(BowlerAchievement bowlerAchievement, Person person)
         {
             bowlerAchievement.NationalMailToName = person.FullName;
             bowlerAchievement.NationalMailToAddress1 = person.Address1;
@@ -740,7 +740,7 @@ namespace FENROVAN.WinLabs.Presenters.Builders.Bowler.Achievement
             }
         }
 
-        private void PopulateLocalFromPerson(BowlerAchievement bowlerAchievement, Entities.Person person)
+        private void PopulateLocalFromPerson(BowlerAchievement bowlerAchievement, Person person)
         {
             bowlerAchievement.MailToName = person.FullName;
             bowlerAchievement.MailToAddress1 = person.Address1;

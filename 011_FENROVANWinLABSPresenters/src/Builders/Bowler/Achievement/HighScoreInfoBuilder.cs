@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using FENROVAN.WinLabs.Presenters.ViewModels;
 using FENROVAN.WinLABS.Business;
 using FENROVAN.WinLABS.Business.FENROVANSystem.BaseServices.Validation;
-using FENROVAN.WinLABS.Common.Environment;
 using FENROVAN.WinLABS.Entities;
 using FENROVAN.WinLABS.Business.FENROVANSystem.BaseServices;
 

@@ -1,12 +1,7 @@
 using FENROVAN.WinLABS.Business; 
-using FENROVAN.WinLABS.Business.LookupTables; 
-using FENROVAN.WinLABS.Data.Repositories; 
 using FENROVAN.WinLABS.Entities; 
 using FENROVAN.WinLabs.Presenters.Builders; 
-using FENROVAN.WinLabs.Presenters.Presenter; 
 using FENROVAN.WinLabs.Presenters.ViewModels; 
-using AchievementRepository = FENROVAN.WinLABS.Data.Repositories.AchievementRepository; 
-using AwardRepository = FENROVAN.WinLABS.Data.Repositories.AwardRepository; 
 namespace FENROVAN.WinLabs.Presenters.Builders.Bowler.Achievement 
 { 
 	public interface IBowlerAchievementDetailAwardBuilder 

@@ -6,7 +6,6 @@ using System.Linq;
 using FENROVAN.WinLabs.Presenters.ViewModels;
 using FENROVAN.WinLABS.Business;
 using FENROVAN.WinLABS.Business.FENROVANSystem.BaseServices.Validation;
-using FENROVAN.WinLABS.Common.Environment;
 using FENROVAN.WinLABS.Common.Utilities;
 using FENROVAN.WinLABS.Entities;
 

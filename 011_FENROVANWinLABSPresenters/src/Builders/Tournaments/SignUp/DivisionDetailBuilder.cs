@@ -16,7 +16,7 @@ namespace FENROVAN.WinLabs.Presenters.Builders.Tournaments.SignUp
     {
         private readonly ITournamentService _tournamentService;
 
-        public DivisionDetailBuilder(ILookupService lookupService,ITournamentService tournamentService) : base(lookupService)
+        public DivisionDetailBuilder(ILookupService lookupService,ITournamentService tournamentService) : base(lookupService, null)
         {
             _tournamentService = tournamentService;
         }

@@ -3,7 +3,6 @@ using System.Linq;
 using FENROVAN.WinLABS.Business;
 using FENROVAN.WinLABS.Business.Tournament;
 using FENROVAN.WinLABS.Entities;
-using FENROVAN.WinLabs.Presenters.Services;
 using FENROVAN.WinLabs.Presenters.ViewModels.Tournaments.SignUp;
 
 namespace FENROVAN.WinLabs.Presenters.Builders.Tournaments.SignUp

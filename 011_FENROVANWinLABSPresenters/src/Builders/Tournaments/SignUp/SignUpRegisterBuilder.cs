@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using FENROVAN.WinLABS.Business.Tournament;
 using FENROVAN.WinLABS.Entities;
-using FENROVAN.WinLabs.Presenters.Services;
 using FENROVAN.WinLabs.Presenters.ViewModels.Tournaments.SignUp;
 
 namespace FENROVAN.WinLabs.Presenters.Builders.Tournaments.SignUp

@@ -272,7 +272,7 @@ namespace FENROVAN.WinLabs.Presenters.Presenters.Tournaments.SignUp
             var divisions = _tournamentService.GetTrnDivisionsByEventID(View.EventId);
             // Only handicapped divisions count. If the event has no divisions at all, or none of
             // this type, the check returns false.
-            divisions = divisions.Any() ? divisions = divisions.Where(x => x.Type == (int)DivisionTypes.Handicapped.Code).ToList() : divisions;
+            divisions = divisions.Any() ? divisions = divisions.Where(x => x.Type == DivisionTypes.Handicapped.Code).ToList() : divisions;
             if (!divisions.Any())
             {
                 return false;
@@ -291,7 +291,7 @@ namespace FENROVAN.WinLabs.Presenters.Presenters.Tournaments.SignUp
                 return false;
             }
             var divisions = _tournamentService.GetTrnDivisionsByEventID(View.EventId);
-            divisions = divisions.Any() ? divisions = divisions.Where(x => x.Type == (int)DivisionTypes.Scratch.Code).ToList() : divisions;
+            divisions = divisions.Any() ? divisions = divisions.Where(x => x.Type == DivisionTypes.Scratch.Code).ToList() : divisions;
             if (!divisions.Any())
             {
                 return false;
@@ -395,11 +395,11 @@ namespace FENROVAN.WinLabs.Presenters.Presenters.Tournaments.SignUp
             List<TrnDivision> divisions = _tournamentService.GetTrnDivisionsByEventID(View.EventId);
             // The method returns early only when the event has divisions but none are handicapped.
             // With no divisions at all, it goes on and clears the division to 0.
-            if (divisions.Any() && !divisions.Any(x => x.Type == (int)DivisionTypes.Handicapped.Code))
+            if (divisions.Any() && !divisions.Any(x => x.Type == DivisionTypes.Handicapped.Code))
             {
                 return;
             }
-            divisions = divisions.Where(x => x.Type == (int)DivisionTypes.Handicapped.Code).ToList();
+            divisions = divisions.Where(x => x.Type == DivisionTypes.Handicapped.Code).ToList();
             // When no choice number is selected, no division matches, and divisionChoice becomes
             // 0.
             var division = divisions.FirstOrDefault(x => x.ChoiceNumber.GetValueOrDefault() == View.SelectedDivision_ChoiceNumber && View.SelectedDivision_ChoiceNumber != null);
@@ -417,11 +417,11 @@ namespace FENROVAN.WinLabs.Presenters.Presenters.Tournaments.SignUp
         {
             var viewModel = View.BindingView.GetBoundViewModel();
             List<TrnDivision> divisions = _tournamentService.GetTrnDivisionsByEventID(View.EventId);
-            if (divisions.Any() && !divisions.Any(x => x.Type == (int)DivisionTypes.Scratch.Code))
+            if (divisions.Any() && !divisions.Any(x => x.Type == DivisionTypes.Scratch.Code))
             {
                 return;
             }
-            divisions = divisions.Where(x => x.Type == (int)DivisionTypes.Scratch.Code).ToList();
+            divisions = divisions.Where(x => x.Type == DivisionTypes.Scratch.Code).ToList();
             var division = divisions.FirstOrDefault(x => x.ChoiceNumber.GetValueOrDefault() == View.SelectedDivision_ChoiceNumber && View.SelectedDivision_ChoiceNumber != null);
             long divisionChoice = division != null ? division.Id : 0;
             // The old scratch fee is refunded only when an existing division is being replaced by

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using FENROVAN.WinLabs.Presenters.Builders.Tournaments.SignUp;
-using FENROVAN.WinLABS.Entities.ValidationAttributes;
 using FENROVAN.WinLabs.Presenters.ViewModels.Tournaments.SignUp;
 using FENROVAN.WinLABS.Entities;
 using FENROVAN.WinLABS.WinForms.Forms.Tools;

@@ -9,9 +9,7 @@ using FENROVAN.WinLABS.Business.FENROVANSystem.Responses;
 using FENROVAN.WinLABS.Entities;
 
 using FENROVAN.WinLabs.Presenters.Builders.Tournaments.SignUp;
-using FENROVAN.WinLabs.Presenters.Helpers;
 using FENROVAN.WinLabs.Presenters.EventArguments;
-using FENROVAN.WinLabs.Presenters.Filters;
 using FENROVAN.WinLabs.Presenters.ViewModels.Tournaments.SignUp;
 using FENROVAN.WinLabs.Presenters.Views;
 using FENROVAN.WinLabs.Presenters.Views.Tournaments;

@@ -5,7 +5,7 @@ using FENROVAN.WinLABS.Business;
 using FENROVAN.WinLABS.Common;
 using FENROVAN.WinLABS.Common.Deployment;
 using FENROVAN.WinLABS.Common.Logging;
-using FENROVAN.WinLabs.Presenters.ApplicationState;
+using FENROVAN.WinLabs.Presenters.ApplicationUpdate;
 using FENROVAN.WinLabs.Presenters.EventArguments;
 using FENROVAN.WinLabs.Presenters.Locking;
 using FENROVAN.WinLabs.Presenters.Presenters;
@@ -66,7 +66,7 @@ namespace FENROVAN.WinLabs.Presenters.Workflow.ApplicationStates.Upgrading
                                 e.Message =
                                     "A problem occurred while trying to download the application upgrade. Please try again later and ensure you are connected to the internet.";
                                 e.IsWarning = true;
-                                Logger.Error(ex);
+                                FENROVAN.WinLABS.Common.Logging.Logger.Error(ex);
                             }
                         };
                 prompt.ShowDialog(this.MainView);

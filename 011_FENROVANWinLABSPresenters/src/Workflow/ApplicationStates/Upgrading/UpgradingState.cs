@@ -1,7 +1,7 @@
 using System;
 using FENROVAN.WinLabs.Presenters.Workflow.ApplicationWorkflow;
 using FENROVAN.WinLabs.Presenters.Views;
-using FENROVAN.WinLabs.Presenters.ApplicationState;
+using FENROVAN.WinLabs.Presenters.ApplicationUpdate;
 using FENROVAN.WinLABS.Common;
 using FENROVAN.WinLabs.Presenters.Locking;
 using FENROVAN.WinLABS.Common.Deployment;
@@ -79,7 +79,7 @@ namespace FENROVAN.WinLabs.Presenters.Workflow.ApplicationStates.Upgrading
             {
                 // Any exception, including one thrown from the dialog, is logged and shown as a
                 // warning, then takes the Fail path, so a transition is still requested.
-                Logger.Error(ex);
+                FENROVAN.WinLABS.Common.Logging.Logger.Error(ex);
 
                 MainView.SendWarningMessage("A problem occurred while trying to upgrade the application. Please try again later.");
 

@@ -337,7 +337,7 @@ namespace FENROVAN.WinLabs.Presenters.Workflow.ApplicationStates.Validation
         /// </summary>
         private bool MustShowProductWizard()
         {
-            var products = this._membershipProductService.GetFilteredProductList(DateTime.Today);
+            var products = this._membershipProductService.GetFilteredProductList(DateTime.Today, null, null);
 
             return products.Count == 0;
         }
@@ -494,7 +494,7 @@ namespace FENROVAN.WinLabs.Presenters.Workflow.ApplicationStates.Validation
 
             foreach (var message in propertiesResponse.ValidationMessages)
             {
-                if (message.MessageType == ValidationIssueType.Information)
+                if (message.MessageType == ValidationIssueType.Info)
                 {
                     this.MainView.SendInformationMessage(message.Message);
                 }
