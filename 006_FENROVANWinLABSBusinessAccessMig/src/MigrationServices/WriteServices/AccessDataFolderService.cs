@@ -4,7 +4,6 @@ using FENROVAN.WinLABS.Business.AccessMigration.MigrationServices.Core.WriteServ
 using FENROVAN.WinLABS.Common;
 using FENROVAN.WinLABS.Data;
 using FENROVAN.WinLABS.Data.AccessMigration;
-using FENROVAN.WinLABS.Data.Options;
 using FENROVAN.WinLABS.Entities;
 
 namespace FENROVAN.WinLABS.Business.AccessMigration.MigrationServices.WriteServices

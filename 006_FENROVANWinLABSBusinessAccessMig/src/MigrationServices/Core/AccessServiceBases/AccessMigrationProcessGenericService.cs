@@ -16,7 +16,7 @@ namespace FENROVAN.WinLABS.Business.AccessMigration.MigrationServices.Core.Acces
     /// Reads one table through a supplied delegate instead of a reading service, then saves the
     /// result under the process's mapped destination table.
     /// </summary>
-    public class AccessMigrationProcessGenericService<TEntity> : Interfaces.IAccessReadSaveProcessService where TEntity : EntityBase, new()
+    public class AccessMigrationProcessGenericService<TEntity> : IAccessReadSaveProcessService where TEntity : EntityBase, new()
     {
         private readonly ISaveMigrationProvider _saveMigrationProvider;
         private readonly IProvider<TEntity> _provider;

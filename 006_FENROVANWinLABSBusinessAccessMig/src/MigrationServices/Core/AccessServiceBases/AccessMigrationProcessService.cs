@@ -18,7 +18,7 @@ namespace FENROVAN.WinLABS.Business.AccessMigration.MigrationServices.Core.Acces
     /// Runs one table's migration: counts the source rows, reads and cleans each row, lets the
     /// reading service post-process the list, then saves it.
     /// </summary>
-    public class AccessMigrationProcessService<TEntity> : Interfaces.IAccessMigrationProcessService, Interfaces.IAccessReadSaveProcessService where TEntity : EntityBase, new()
+    public class AccessMigrationProcessService<TEntity> : IAccessMigrationProcessService, IAccessReadSaveProcessService where TEntity : EntityBase, new()
     {
         private readonly ISaveMigrationProvider _saveMigrationProvider;
         private readonly IAccessMigrationService<TEntity> _readingService;

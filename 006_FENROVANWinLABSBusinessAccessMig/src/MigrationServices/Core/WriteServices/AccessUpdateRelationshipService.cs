@@ -11,7 +11,7 @@ namespace FENROVAN.WinLABS.Business.AccessMigration.MigrationServices.Core.Write
     /// Records parent-child id pairs per entity type, for updating links after the rows have been
     /// saved.
     /// </summary>
-    public class AccessUpdateRelationshipService : Interfaces.IAccessUpdateRelationshipService
+    public class AccessUpdateRelationshipService : IAccessUpdateRelationshipService
     {
         /// <summary>
         /// Keyed by the entity type's full name, so two types with the same short name in different

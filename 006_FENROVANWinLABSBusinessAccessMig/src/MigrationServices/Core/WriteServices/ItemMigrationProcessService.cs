@@ -13,7 +13,7 @@ namespace FENROVAN.WinLABS.Business.AccessMigration.MigrationServices.Core.Write
     /// Base for migration steps that run an action per item instead of saving entities through a
     /// data provider.
     /// </summary>
-    public abstract class ItemMigrationProcessService<TEntity> : Interfaces.IWriteMigrationProcessService
+    public abstract class ItemMigrationProcessService<TEntity> : IWriteMigrationProcessService
     {
         private readonly ISaveMigrationProvider _saveMigrationProvider;
         public abstract string Description { get; }

@@ -15,7 +15,7 @@ namespace FENROVAN.WinLABS.Business.AccessMigration.MigrationServices.Core.Write
     /// Base for migration steps that build their own entities in GetItems and save them through one
     /// provider.
     /// </summary>
-    public abstract class WriteMigrationProcessService<TEntity> : Interfaces.IWriteMigrationProcessService where TEntity : EntityBase, new()
+    public abstract class WriteMigrationProcessService<TEntity> : IWriteMigrationProcessService where TEntity : EntityBase, new()
     {
         private readonly ISaveMigrationProvider _saveMigrationProvider;
         private readonly IProvider<TEntity> _provider;
