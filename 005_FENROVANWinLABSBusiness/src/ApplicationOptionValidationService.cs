@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using FENROVAN.WinLABS.Business.FENROVANSystem.Responses;
 using FENROVAN.WinLABS.Common;
-using FENROVAN.WinLABS.Entities.Extensions;
 using FENROVAN.WinLABS.Entities;
 
 namespace FENROVAN.WinLABS.Business

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using FENROVAN.WinLABS.Business.InventoryAdjustments;
-using FENROVAN.WinLABS.Business.FENROVANSystem.Achievements.BowlerAchievements;
-using FENROVAN.WinLABS.Business.FENROVANSystem.Deleted;
 using FENROVAN.WinLABS.Business.FENROVANSystem.Responses;
 using FENROVAN.WinLABS.Business.Validation;
 using FENROVAN.WinLABS.Common;

@@ -11,7 +11,6 @@ using FENROVAN.WinLABS.Common;
 using FENROVAN.WinLABS.Common.Utilities;
 using FENROVAN.WinLABS.Data;
 using FENROVAN.WinLABS.Entities;
-using FENROVAN.WinLABS.Entities.Interfaces;
 
 #endregion Using
 

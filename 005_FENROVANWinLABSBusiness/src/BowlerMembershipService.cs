@@ -3,13 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Transactions;
 using FENROVAN.WinLABS.Business.FENROVANSystem.BaseServices.Validation;
-using FENROVAN.WinLABS.Business.FENROVANSystem.Requests;
 using FENROVAN.WinLABS.Business.FENROVANSystem.Responses;
 using FENROVAN.WinLABS.Common;
 using FENROVAN.WinLABS.Common.Utilities;
 using FENROVAN.WinLABS.Data;
 using FENROVAN.WinLABS.Data.Interfaces;
-using FENROVAN.WinLABS.Data.SearchObjects;
 using FENROVAN.WinLABS.Entities;
 
 namespace FENROVAN.WinLABS.Business

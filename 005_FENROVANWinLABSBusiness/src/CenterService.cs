@@ -4,7 +4,6 @@ using FENROVAN.WinLABS.Business.FENROVANSystem.BaseServices.Validation;
 using FENROVAN.WinLABS.Common;
 using FENROVAN.WinLABS.Data;
 using FENROVAN.WinLABS.Entities;
-using FENROVAN.WinLABS.Entities.ChangeTracking;
 
 namespace FENROVAN.WinLABS.Business
 {

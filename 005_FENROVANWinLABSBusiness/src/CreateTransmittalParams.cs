@@ -1,9 +1,7 @@
 using System;
 using FENROVAN.WinLABS.Common;
-using FENROVAN.WinLABS.Common.Helpers;
 using FENROVAN.WinLABS.Common.Services;
 using FENROVAN.WinLABS.Data;
-using FENROVAN.WinLABS.Data.Repositories;
 using FENROVAN.WinLABS.Entities;
 using System.Net.FtpClient;
 namespace FENROVAN.WinLABS.Business

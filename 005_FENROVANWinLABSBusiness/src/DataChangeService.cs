@@ -71,6 +71,15 @@ namespace FENROVAN.WinLABS.Business
             _entityDomainEvents = ServiceLocator.GetObject<IEntityDomainEvents>(); 
         }
 
+        /// <summary>
+        /// Takes the validation service itself, as the services built by the container hand it.
+        /// </summary>
+        protected DataChangeService(IConfiguration config, IValidationService<T> validationService,
+            IProvider<T> provider, ICacheService cacheService, IDeletedObjectService deletedObjectService, IXmitChangeService<T> xmitChangeService = null)
+            : this(config, new Lazy<IValidationService<T>>(() => validationService), provider, cacheService, deletedObjectService, xmitChangeService)
+        {
+        }
+
 
         /// <summary>
         ///  Override when the derived class requires special handling prior to saving entities.

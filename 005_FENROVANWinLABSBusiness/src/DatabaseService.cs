@@ -9,7 +9,6 @@ using Microsoft.Win32;
 using FENROVAN.Common.Data;
 using FENROVAN.WinLABS.Business.DatabaseServices;
 using FENROVAN.WinLABS.Business.FENROVANSystem.Responses;
-using FENROVAN.WinLABS.Business.Utilities;
 using FENROVAN.WinLABS.Common;
 using FENROVAN.WinLABS.Common.Logging;
 using FENROVAN.WinLABS.Common.Services;

@@ -1,14 +1,11 @@
 using System.Collections.Generic;
 using System.Text;
 using FENROVAN.WinLABS.Business.ImportExport.CleanupRules;
-using BOEntities = FENROVAN.WinLABS.Business.ImportExport.BusinessEntities;
 using FENROVAN.WinLABS.Business.FENROVANSystem;
 using FENROVAN.WinLABS.Common;
 using FENROVAN.WinLABS.Common.Services;
 using FENROVAN.WinLABS.Data;
-using FENROVAN.WinLABS.Data.Repositories;
 using FENROVAN.WinLABS.Entities;
-using FENROVAN.WinLABS.Common.Helpers;
 using FENROVAN.WinLABS.Business.Officers;
 
 namespace FENROVAN.WinLABS.Business

@@ -3,8 +3,6 @@ using System.Text;
 using FENROVAN.WinLABS.Business.ImportExport;
 using FENROVAN.WinLABS.Business.ImportExport.CleanupRules;
 using FENROVAN.WinLABS.Business.ImportExport.Export.Tournament;
-using FENROVAN.WinLABS.Business.ImportExport.Import.WinLABSImport;
-using FENROVAN.WinLABS.Business.LocalAssociation;
 using FENROVAN.WinLABS.Business.Officers;
 using FENROVAN.WinLABS.Business.Tournament;
 using FENROVAN.WinLABS.Common;
@@ -17,7 +15,7 @@ namespace FENROVAN.WinLABS.Business
     /// Builds the JSON export for one tournament. Collecting and cleaning the data is handed to the
     /// get-data service; this class serializes the result and reports the final progress step.
     /// </summary>
-    public class ExportJSONTournamentDataService : ImportExport.ImportExportService, IExportTournamentService
+    public class ExportJSONTournamentDataService : ImportExportService, IExportTournamentService
     {
         private readonly IJSONService _jsonService;
 
@@ -43,6 +41,11 @@ namespace FENROVAN.WinLABS.Business
         private readonly ITrnIndividualGameScoreService _individualGameScoreService;
         private readonly ITrnCheckService _checkService;
         private readonly ITrnEntryAcctTransactionService _entryAcctTransactionService;
+
+        /// <summary>
+        /// The export reports its steps against 22, the last being "Complete".
+        /// </summary>
+        public int MaximumTournamentDataSteps { get { return 22; } }
 
         /// <summary>
         /// Many of the injected services are kept in fields that this class never reads; only the

@@ -5,7 +5,6 @@ using FENROVAN.WinLABS.Entities;
 using FENROVAN.WinLABS.Common;
 using FENROVAN.WinLABS.Common.Services;
 using FENROVAN.WinLABS.Data;
-using FENROVAN.WinLABS.Data.Repositories;
 using FENROVAN.WinLABS.Business.Officers;
 using FENROVAN.WinLABS.Business.ImportExport.CleanupRules;
 using FENROVAN.WinLABS.Business.FENROVANSystem;

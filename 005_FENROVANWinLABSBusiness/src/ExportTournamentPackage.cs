@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using FENROVAN.WinLABS.Business.Archive;
 using FENROVAN.WinLABS.Common.Deployment;
 using FENROVAN.WinLABS.Entities;
 

@@ -4,13 +4,11 @@ using System.Linq;
 using System.Text;
 using FENROVAN.WinLABS.Business.ImportExport.CleanupRules;
 using FENROVAN.WinLABS.Business.LookupTables;
-using FENROVAN.WinLABS.Business.MasterDatabase.MasterInterfaces;
 using FENROVAN.WinLABS.Business.Officers;
 using FENROVAN.WinLABS.Business.Tournament;
 using FENROVAN.WinLABS.Business.FENROVANSystem;
 using FENROVAN.WinLABS.Common;
 using FENROVAN.WinLABS.Entities;
-using FENROVAN.WinLABS.Entities.Enumerations;
 
 namespace FENROVAN.WinLABS.Business;
 

@@ -1,5 +1,4 @@
 using FENROVAN.WinLABS.Business.FENROVANSystem.Responses;
-using FENROVAN.WinLABS.Business.Utilities;
 using FENROVAN.WinLABS.Common;
 using FENROVAN.WinLABS.Common.Deployment;
 using FENROVAN.WinLABS.Common.Logging;

@@ -46,7 +46,7 @@ namespace FENROVAN.WinLABS.Business
         /// </summary>
         BowlerAverage GetBookAverage(long personId, GameFormat sGameFormat, short? year, DefaultAverageSeasons season, short? iMinGames);
         BowlerAverage GetCompositeAverage(long personId, GameFormat sGameFormat, short? year, DefaultAverageSeasons season, short? nullableMinGames);
-        BowlerAverage GetEnteringAverage(long personId, long sessionId, GameFormat gameFormat);
+        BowlerAverage GetEnteringAverage(long personId, long sessionId, GameFormat gameFormat = null);
         List<BowlerAverage> GetBowlerAveragesByOBSessionIds(IEnumerable<long> OBSessionIds);
         List<BowlerAverage> GetBowlerAveragesByOBSessionId(long id);
         List<BowlerAverage> GetBowlerAveragesByPersonIds(IEnumerable<long> personIds);

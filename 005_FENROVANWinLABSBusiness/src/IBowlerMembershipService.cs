@@ -32,7 +32,7 @@ namespace FENROVAN.WinLABS.Business
         /// The flags narrow the test to sport or youth memberships, and can allow a grace period
         /// past the end date.
         /// </summary>
-        bool WasMember(long personId, string organization, DateTime? asOfDate, bool isSportMembershipOnly, bool isAllowedGracePeriod, bool isYouthMembershipOnly);
+        bool WasMember(long personId, string organization, DateTime? asOfDate, bool isSportMembershipOnly = false, bool isAllowedGracePeriod = false, bool isYouthMembershipOnly = false);
         /// <summary>
         /// Checks against the memberships passed in, without looking them up by person.
         /// </summary>

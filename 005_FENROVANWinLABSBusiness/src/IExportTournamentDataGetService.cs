@@ -17,19 +17,6 @@ namespace FENROVAN.WinLABS.Business
         /// </summary>
         ExportTournamentPackage GetAllData(TournamentDataRequest tournamentDataRequest, Action<ProgressInfo> onProgress);
 
-        LocalAssociation GetAssociation();
-        List<Center> GetCenters();
-        List<Person> GetPeople();
-        List<BowlerAverage> GetBowlerAverages(List<OBSession> obSessions);
-        List<BowlerMembership> GetBowlerMemberships(List<OBSession> obSessions);
-        List<BowlerAchievement> GetBowlerAchievements(List<OBSession> obSessions);
-        List<OBParticipant> GetOBParticipants(List<OBSession> obSessions);
-        List<OBOfficer> GetOBOfficers(List<OBSession> obSessions);
-        List<Achievement> GetAchievements();
-        List<Award> GetAwards();
-        List<MembershipProduct> GetMembershipProducts();
-        List<OBSession> GetLeagues();
-        List<ZipCode> GetZipCodes();
         /// <summary>
         /// Holds the progress callback used while the data is gathered.
         /// </summary>

@@ -1,5 +1,3 @@
-using FENROVAN.WinLABS.Business.Import;
-using FENROVAN.WinLABS.Common.Common.Helpers;
 using FENROVAN.WinLABS.Data;
 using FENROVAN.WinLABS.Entities;
 using FENROVAN.WinLABS.Entities.ImportLeagues;

@@ -1,6 +1,4 @@
-using FENROVAN.WinLABS.Business.Import;
 using FENROVAN.WinLABS.Entities;
-using FENROVAN.WinLABS.Reporting.Settings;
 using FENROVAN.WinLABS.Business.Tournament;
 
 namespace FENROVAN.WinLABS.Business

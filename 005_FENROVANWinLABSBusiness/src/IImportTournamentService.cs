@@ -1,8 +1,5 @@
 using System;
-using FENROVAN.WinLABS.Business.Import;
 using FENROVAN.WinLABS.Business.Tournament;
-using FENROVAN.WinLABS.Common.Common.Helpers;
-using FENROVAN.WinLABS.Reporting.Settings;
 
 namespace FENROVAN.WinLABS.Business
 {

@@ -1,5 +1,4 @@
 using FENROVAN.WinLABS.Business.FENROVANSystem.Responses;
-using FENROVAN.WinLABS.Common.Common.Helpers;
 using FENROVAN.WinLABS.Data;
 using FENROVAN.WinLABS.Entities;
 

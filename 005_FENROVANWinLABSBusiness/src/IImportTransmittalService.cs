@@ -1,4 +1,3 @@
-using FENROVAN.WinLABS.Business.Import;
 using FENROVAN.WinLABS.Entities;
 
 namespace FENROVAN.WinLABS.Business

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using FENROVAN.WinLABS.Business.FENROVANSystem.Responses;
-using FENROVAN.WinLABS.Common.Common.Utilities;
 using FENROVAN.WinLABS.Data;
 using FENROVAN.WinLABS.Entities;
 

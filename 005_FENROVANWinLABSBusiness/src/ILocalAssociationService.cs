@@ -1,11 +1,7 @@
 using System.Collections.Generic;
-using FENROVAN.WinLABS.Business.Export;
-using FENROVAN.WinLABS.Business.Parser;
 using FENROVAN.WinLABS.Business.FENROVANSystem;
 using FENROVAN.WinLABS.Business.FENROVANSystem.Responses;
 using FENROVAN.WinLABS.Common;
-using FENROVAN.WinLABS.Common.Common.Extensions;
-using FENROVAN.WinLABS.Common.Common.Helpers;
 using FENROVAN.WinLABS.Data;
 using FENROVAN.WinLABS.Entities;
 

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using FENROVAN.WinLABS.Common.Common.Quantifiers;
 using FENROVAN.WinLABS.Data;
 using FENROVAN.WinLABS.Entities;
 

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using FENROVAN.WinLABS.Business.FENROVANSystem.Responses;
-using FENROVAN.WinLABS.Common.Common.Extensions;
 using FENROVAN.WinLABS.Data;
 using FENROVAN.WinLABS.Entities;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using FENROVAN.WinLABS.Business.FENROVANSystem.Responses;
-using FENROVAN.WinLABS.Common.Common.Utilities;
 using FENROVAN.WinLABS.Data;
 using FENROVAN.WinLABS.Entities;
 
@@ -19,7 +18,7 @@ namespace FENROVAN.WinLABS.Business
         /// The availability date is nullable. The optional required entry narrows the filter
         /// further.
         /// </summary>
-        List<MembershipProduct> GetFilteredProductList(DateTime? availabilityDate, League league, long? requiredEntry);
+        List<MembershipProduct> GetFilteredProductList(DateTime? availabilityDate, League league = null, long? requiredEntry = null);
         List<MembershipProduct> GetAgeCateogoryProducts(AgeCategories category);
         /// <summary>
         /// Builds products from the effective date and the dues figures passed in. The association

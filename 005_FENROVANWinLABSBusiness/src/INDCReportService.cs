@@ -1,7 +1,4 @@
 using FENROVAN.WinLABS.Business.FENROVANSystem.Responses;
-using FENROVAN.WinLABS.Common.Common.Extensions;
-using FENROVAN.WinLABS.Common.Common.Helpers;
-using FENROVAN.WinLABS.Common.Common.Quantifiers;
 using FENROVAN.WinLABS.Common.Configurations;
 using FENROVAN.WinLABS.Data;
 using FENROVAN.WinLABS.Entities;

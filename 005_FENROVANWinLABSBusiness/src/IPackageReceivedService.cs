@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using FENROVAN.WinLABS.Business.Import;
 using FENROVAN.WinLABS.Business.FENROVANSystem.Responses;
-using FENROVAN.WinLABS.Common.Common.Helpers;
 using FENROVAN.WinLABS.Common.Configurations;
 using FENROVAN.WinLABS.Data;
 using FENROVAN.WinLABS.Entities;

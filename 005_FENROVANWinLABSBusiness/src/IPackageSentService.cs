@@ -1,9 +1,5 @@
 using System.Collections.Generic;
-using FENROVAN.WinLABS.Business.Export;
 using FENROVAN.WinLABS.Business.FENROVANSystem.Responses;
-using FENROVAN.WinLABS.Common.Common.Extensions;
-using FENROVAN.WinLABS.Common.Common.Helpers;
-using FENROVAN.WinLABS.Common.Common.Utilities;
 using FENROVAN.WinLABS.Common.Configurations;
 using FENROVAN.WinLABS.Data;
 using FENROVAN.WinLABS.Entities;

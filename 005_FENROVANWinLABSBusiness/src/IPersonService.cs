@@ -28,7 +28,7 @@ namespace FENROVAN.WinLABS.Business
         /// <summary>
         /// A null dateToCheck leaves the reference date to the implementation.
         /// </summary>
-        int CalculateAge(Person person, DateTime? dateToCheck);
+        int CalculateAge(Person person, DateTime? dateToCheck = null);
         List<Person> GetBySessionId(long id);
         List<Person> GetPeopleWithMemberships();
         List<Person> GetByCenterAndSessionId(long centerId, long sessionId);

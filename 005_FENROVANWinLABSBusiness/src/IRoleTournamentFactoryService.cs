@@ -8,10 +8,10 @@ namespace FENROVAN.WinLABS.Business
     /// </summary>
     public interface IRoleTournamentFactoryService
     {
-        TournamentBowlerRole CreateTournamentBowlerRole(Tournament tournament, TrnEntry mainEntry, TrnRosterParticipant rosterParticipant);
+        TournamentBowlerRole CreateTournamentBowlerRole(Entities.Tournament tournament, TrnEntry mainEntry, TrnRosterParticipant rosterParticipant);
         /// <summary>
         /// The contact role comes from the main entry alone.
         /// </summary>
-        TournamentEntryContactRole CreateTournamentContactRole(Tournament tournament, TrnEntry mainEntry);
+        TournamentEntryContactRole CreateTournamentContactRole(Entities.Tournament tournament, TrnEntry mainEntry);
     }
 }

@@ -1,6 +1,5 @@
 using FENROVAN.WinLABS.Business.Tournament;
 using FENROVAN.WinLABS.Business.FENROVANSystem.Responses;
-using FENROVAN.WinLABS.Business.Utilities;
 using FENROVAN.WinLABS.Common;
 using FENROVAN.WinLABS.Common.Logging;
 using FENROVAN.WinLABS.Entities;

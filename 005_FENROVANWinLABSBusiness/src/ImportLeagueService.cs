@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Text.RegularExpressions;
-using FENROVAN.WinLABS.Business.Entities;
-using FENROVAN.WinLABS.Business.Enumerations;
 using FENROVAN.WinLABS.Business.ImportExport.CleanupRules;
 using FENROVAN.WinLABS.Business.Officers;
 using FENROVAN.WinLABS.Business.FENROVANSystem.Responses;

@@ -1,8 +1,6 @@
 using System;
 using System.Text;
 using System.Linq;
-using FENROVAN.WinLABS.Business.BowlerServices;
-using FENROVAN.WinLABS.Business.OBService;
 using FENROVAN.WinLABS.Business.Officers;
 using FENROVAN.WinLABS.Business.FENROVANSystem.Responses;
 using FENROVAN.WinLABS.Common;
@@ -12,7 +10,6 @@ using FENROVAN.WinLABS.Data;
 using FENROVAN.WinLABS.Data.AccessMigration.Logs;
 using FENROVAN.WinLABS.Entities;
 using FENROVAN.WinLabs.Presenters.Validation;
-using FENROVAN.WinLABS.Business.FENROVANSystem.Services;
 using FENROVAN.WinLABS.Business.Tournament;
 
 namespace FENROVAN.WinLABS.Business
@@ -254,9 +251,9 @@ namespace FENROVAN.WinLABS.Business
                 // Tournament must stay ahead of League and OBSession. In an else-if chain only the
                 // first matching branch runs, so an entity that would also match a later test is
                 // saved only once.
-                if (entity is Tournament)
+                if (entity is Entities.Tournament)
                 {
-                    response = _tournamentSessionService.Save(entity as Tournament);
+                    response = _tournamentSessionService.Save(entity as Entities.Tournament);
                     CreateErrorMessageIfNeeded(packageReceived, response, entity, $"Data failed to save tournament {entity.Id}:");
                 }
                 else if (entity is League)
@@ -558,9 +555,9 @@ namespace FENROVAN.WinLABS.Business
 
                 // The else-if order matters here for the same reason as in SaveEntity. Only the
                 // first matching branch of Tournament, League and OBSession runs.
-                if (entity is Tournament)
+                if (entity is Entities.Tournament)
                 {
-                    _obSessionProvider.Save(entity as Tournament);
+                    _obSessionProvider.Save(entity as Entities.Tournament);
                     CreateErrorMessageIfNeeded(response, entity, $"Data failed to save tournament {entity.Id}:");
                 }
                 else if (entity is League)

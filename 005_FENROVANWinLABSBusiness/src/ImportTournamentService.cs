@@ -8,13 +8,10 @@ using FENROVAN.WinLABS.Business.ImportExport.CleanupRules;
 using FENROVAN.WinLABS.Business.Tournament;
 using FENROVAN.WinLABS.Business.FENROVANSystem;
 using FENROVAN.WinLABS.Business.FENROVANSystem.Responses;
-using FENROVAN.WinLABS.Business.Utility;
 using FENROVAN.WinLABS.Common;
-using FENROVAN.WinLABS.Common.ExtensionMethods;
 using FENROVAN.WinLABS.Data;
 using FENROVAN.WinLABS.Data.AccessMigration;
 using FENROVAN.WinLABS.Entities;
-using FENROVAN.WinLABS.Entities.Keys;
 
 namespace FENROVAN.WinLABS.Business
 {

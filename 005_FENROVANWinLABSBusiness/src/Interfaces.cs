@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using FENROVAN.WinLABS.Business.FENROVANSystem.Responses;
 using FENROVAN.WinLABS.Entities;
-using FENROVAN.WinLABS.Reporting.Common.Documents;
 
 namespace FENROVAN.WinLABS.Business
 {

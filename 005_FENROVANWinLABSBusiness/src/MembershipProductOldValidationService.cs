@@ -174,7 +174,7 @@ namespace FENROVAN.WinLABS.Business
                                 // These national codes take their local maximum from the
                                 // association's configured adult dues, which also defaults to 0
                                 // when unset.
-                                localDueRule = new MaximumDueRuleBase(config.AdultDues.GetValueOrDefault());
+                                localDueRule = new MaximumDueRuleBase((float)config.AdultDues.GetValueOrDefault());
                                 break;
                         }
                         if (localDueRule != null &&

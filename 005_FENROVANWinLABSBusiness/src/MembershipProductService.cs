@@ -212,7 +212,7 @@ namespace FENROVAN.WinLABS.Business
         public List<MembershipProduct> GetFilteredProductList(DateTime? availabilityDate, League league, long? requiredEntry = null)
         {
             DateTime currentDate = availabilityDate ?? DateTime.Today;
-            IEnumerable<MembershipProduct> products = this._provider.GetProductsOn(currentDate);
+            IEnumerable<MembershipProduct> products = this._provider.GetProductsOn(currentDate, null);
             products = products.Where(x => this.IsAvailable(x, league));
             List<MembershipProduct> filteredProducts = products.ToList();
 
@@ -346,7 +346,7 @@ namespace FENROVAN.WinLABS.Business
                 // creates a new record for the season rather than overwriting the old one.
                 if (product.AvailableFrom == null || product.AvailableFrom != effectiveDate)
                 {
-                    product.Id = BusinessEntity.NewId;
+                    product.Id = EntityBase.NewId;
                     product.AvailableFrom = effectiveDate;
                 }
 

@@ -15,7 +15,6 @@ using FENROVAN.WinLABS.Common;
 using FENROVAN.WinLABS.Data;
 
 using FENROVAN.WinLABS.Data.Interfaces;
-using FENROVAN.WinLABS.Business.FENROVANSystem.BaseServices.DataServices;
 using FENROVAN.WinLABS.Entities;
 using Extensions = FENROVAN.WinLABS.Common.Extensions;
 

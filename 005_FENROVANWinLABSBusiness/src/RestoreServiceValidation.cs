@@ -141,7 +141,7 @@ namespace FENROVAN.WinLABS.Business
             return response;
         }
 
-        private double GetUniqueID()
+        internal static double GetUniqueID()
         {
             var idProcessed = 0;
             var dt1 = new DateTime(1997, 3, 1, 12, 0, 0);

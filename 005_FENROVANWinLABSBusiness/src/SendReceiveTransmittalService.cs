@@ -5,7 +5,6 @@ using System.Linq;
 using FENROVAN.WinLABS.Business.ImportExport.Export.Transmit.Data;
 using FENROVAN.WinLABS.Business.Tools;
 using FENROVAN.WinLABS.Business.FENROVANSystem.Responses;
-using FENROVAN.WinLABS.Business.Utilities;
 using FENROVAN.WinLABS.Common;
 using FENROVAN.WinLABS.Common.Logging;
 using FENROVAN.WinLABS.Entities;

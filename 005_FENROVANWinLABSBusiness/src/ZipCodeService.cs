@@ -2,6 +2,7 @@ using FENROVAN.WinLABS.Common;
 using FENROVAN.WinLABS.Data;
 using FENROVAN.WinLABS.Entities;
 using FENROVAN.WinLABS.Business.FENROVANSystem.BaseServices.Validation;
+using IZipCodeProvider = FENROVAN.WinLABS.Data.IZipCodeProvider;
 
 namespace FENROVAN.WinLABS.Business
 {

@@ -6,6 +6,7 @@ using FENROVAN.WinLABS.Business.ImportExport.Import;
 using FENROVAN.WinLABS.Business.FENROVANSystem.Responses;
 using FENROVAN.WinLABS.Common;
 using FENROVAN.WinLABS.Common.Logging;
+using FENROVAN.WinLABS.Common.Utilities;
 using FENROVAN.WinLABS.Data;
 using FENROVAN.WinLABS.Data.IBM;
 using FENROVAN.WinLABS.Entities;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using FENROVAN.WinLABS.Business.FENROVANSystem.Responses;
-using FENROVAN.WinLABS.Data.Filters;
 using FENROVAN.WinLABS.Entities;
 
 namespace FENROVAN.WinLABS.Business.Tournament

@@ -2,10 +2,7 @@ using System;
 using System.Collections.Generic;
 using FENROVAN.WinLABS.Business.FENROVANSystem.Responses;
 using FENROVAN.WinLABS.Entities;
-using FENROVAN.WinLABS.Business.SequenceNumbers;
 using FENROVAN.WinLABS.Common;
-using FENROVAN.WinLABS.Data.Entities;
-using FENROVAN.WinLABS.Data.Interface;
 
 namespace FENROVAN.WinLABS.Business.Tournament
 {

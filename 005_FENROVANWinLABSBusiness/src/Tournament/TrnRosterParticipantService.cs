@@ -3,7 +3,6 @@ using System.Linq;
 using FENROVAN.WinLABS.Business.FENROVANSystem.Responses;
 using FENROVAN.WinLABS.Business.Validation.Tournament;
 using FENROVAN.WinLABS.Common;
-using FENROVAN.WinLABS.Common.Extensions;
 using FENROVAN.WinLABS.Data;
 using FENROVAN.WinLABS.Entities;
 

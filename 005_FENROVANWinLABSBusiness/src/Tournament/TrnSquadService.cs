@@ -5,8 +5,6 @@ using FENROVAN.WinLABS.Business.FENROVANSystem;
 using FENROVAN.WinLABS.Business.FENROVANSystem.Responses;
 using FENROVAN.WinLABS.Business.Validation.Tournament;
 using FENROVAN.WinLABS.Common;
-using FENROVAN.WinLABS.Common.Extensions;
-using FENROVAN.WinLABS.Common.Util;
 using FENROVAN.WinLABS.Data;
 using FENROVAN.WinLABS.Entities;
 
@@ -429,7 +427,7 @@ namespace FENROVAN.WinLABS.Business.Tournament
                 }
 
                 firstlane = lastlane - (pairs - 1) * 2;
-                _startwith = AssignLanesStartingPosition.EndingHigh.Code;
+                _startwith = AssignLanesStartingPosition.StartingHigh.Code;
             }
             minlane = firstlane;
             maxLane = lastlane;

@@ -4,31 +4,19 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using FENROVAN.WinLABS.Business;
-using FENROVAN.WinLABS.Business.Administration;
-using FENROVAN.WinLABS.Business.Administration.RegisterManagement;
-using FENROVAN.WinLABS.Business.BatchProcess;
-using FENROVAN.WinLABS.Business.Demographics;
-using FENROVAN.WinLABS.Business.Demographics.NationalDataChanges;
 using FENROVAN.WinLABS.Business.IBM;
 using FENROVAN.WinLABS.Business.FENROVANSystem;
 using FENROVAN.WinLABS.Business.FENROVANSystem.Responses;
 using FENROVAN.WinLABS.Business.Validation;
 using FENROVAN.WinLABS.Common;
-using FENROVAN.WinLABS.Common.Constants;
 using FENROVAN.WinLABS.Common.Logging;
 using FENROVAN.WinLABS.Common.Utilities;
-using FENROVAN.WinLABS.Common.Utilities.Constants;
-using FENROVAN.WinLABS.Common.Utilities.Enum;
 using FENROVAN.WinLABS.Data;
 using FENROVAN.WinLABS.Data.AccessMigration;
-using FENROVAN.WinLABS.Data.Builder;
-using FENROVAN.WinLABS.Data.FrameworkExtensionMethods;
 using FENROVAN.WinLABS.Data.Helpers;
 using FENROVAN.WinLABS.Data.IBM;
 using FENROVAN.WinLABS.Entities;
-using FENROVAN.WinLABS.Entities.SearchCriteriaTransferObjects;
 using FENROVAN.WinLABS.Reporting.Common;
-using FENROVAN.WinLABS.Reporting.Common.ReportRequests;
 
 namespace FENROVAN.WinLABS.Business.ImportExport.Import
 {
@@ -451,7 +439,7 @@ namespace FENROVAN.WinLABS.Business.ImportExport.Import
                 {
                     if (transInfo.SerialNumber == 0)
                     {
-                        transInfo.SerialNumber = GetUniqueID();
+                        transInfo.SerialNumber = (long)RestoreServiceValidation.GetUniqueID();
                     }
                     var newPackage = new PackageSent();
 

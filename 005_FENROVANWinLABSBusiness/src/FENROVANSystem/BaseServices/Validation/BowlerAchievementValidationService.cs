@@ -6,7 +6,6 @@ using FENROVAN.WinLABS.Common;
 using FENROVAN.WinLABS.Entities;
 using FENROVAN.WinLABS.Entities.Attributes;
 using FENROVAN.WinLABS.Entities.Enums;
-using FENROVAN.WinLABS.Entities.Validation;
 
 namespace FENROVAN.WinLABS.Business.FENROVANSystem.BaseServices.Validation
 {
@@ -91,7 +90,7 @@ namespace FENROVAN.WinLABS.Business.FENROVANSystem.BaseServices.Validation
                 response.AddErrorMessage("A Person ID is required.");
             }
 
-            if (!entity.DateBowled.IsDateValid())
+            if (!SQLDateAttribute.IsDateValid(entity.DateBowled))
             {
                 response.AddErrorMessage("The DateBowled is required, and must be a valid date.");
             }
@@ -761,16 +760,16 @@ namespace FENROVAN.WinLABS.Business.FENROVANSystem.BaseServices.Validation
                 gameScore = gameScoreVal.Value;
 
             var errorString = "";
-            var maxRange = blnIsSport ? Strike11GameRanges.Sport : Strike11GameRanges.UBA;
+            var maxRange = blnIsSport ? Strike11GameRanges.CLOSED_FRAME_UPPER_GAME_SCORE_SPORT : Strike11GameRanges.CLOSED_FRAME_UPPER_GAME_SCORE_STD;
 
             // A score passes if it falls in either range. It fails only when it is outside both.
             // The upper end of the second range depends on whether the achievement is sport or
             // not.
-            bool blnRange1Check = IsGameScoreInRange(gameScore, (Int32)Strike11GameRanges.FirstRange1, (Int32)Strike11GameRanges.SecondRange1);
-            bool blnRange2Check = IsGameScoreInRange(gameScore, (Int32)Strike11GameRanges.FirstRange, (Int32)maxRange);
+            bool blnRange1Check = IsGameScoreInRange(gameScore, (Int32)Strike11GameRanges.OPEN_FRAME_LOWER_GAME_SCORE, (Int32)Strike11GameRanges.OPEN_FRAME_UPPER_GAME_SCORE);
+            bool blnRange2Check = IsGameScoreInRange(gameScore, (Int32)Strike11GameRanges.CLOSED_FRAME_LOWER_GAME_SCORE, (Int32)maxRange);
             if (!blnRange1Check && !blnRange2Check)
             {
-                errorString = string.Format("A game score must be between {0} And {1} Or {2} And {3}", (Int32)Strike11GameRanges.FirstRange1, (Int32)Strike11GameRanges.SecondRange1, (Int32)Strike11GameRanges.FirstRange, (Int32)maxRange);
+                errorString = string.Format("A game score must be between {0} And {1} Or {2} And {3}", (Int32)Strike11GameRanges.OPEN_FRAME_LOWER_GAME_SCORE, (Int32)Strike11GameRanges.OPEN_FRAME_UPPER_GAME_SCORE, (Int32)Strike11GameRanges.CLOSED_FRAME_LOWER_GAME_SCORE, (Int32)maxRange);
             }
 
             return errorString;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using FENROVAN.WinLABS.Business.FENROVANSystem.Responses;
 using FENROVAN.WinLABS.Common;
-using FENROVAN.WinLABS.Common.Extensions;
 using FENROVAN.WinLABS.Data;
 using FENROVAN.WinLABS.Entities;
 using FENROVAN.WinLABS.Entities.Attributes;

@@ -1,4 +1,3 @@
-using FENROVAN.WinLABS.Business.Reporting;
 using FENROVAN.WinLABS.Business.FENROVANSystem.Responses;
 using FENROVAN.WinLABS.Entities;
 

@@ -1,0 +1,183 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using FENROVAN.WinLABS.Business;
+using FENROVAN.WinLABS.Business.FENROVANSystem;
+using FENROVAN.WinLABS.Business.FENROVANSystem.Responses;
+using FENROVAN.WinLABS.Business.ImportExport;
+using FENROVAN.WinLABS.Business.ImportExport.CleanupRules;
+using FENROVAN.WinLABS.Common;
+using FENROVAN.WinLABS.Data;
+using FENROVAN.WinLABS.Data.AccessMigration;
+using FENROVAN.WinLABS.Entities;
+using Moq;
+using Xunit;
+
+namespace FENROVAN.WinLABS.Tests.Business
+{
+    /// <summary>
+    /// The cleanup rules run on every imported and exported entity, and the reading of a
+    /// transmittal file into records.
+    /// </summary>
+    public class ImportExportRuleTests : IDisposable
+    {
+        private const long YouthCenterId = 901;
+        private const long TravelingCenterId = 902;
+
+        private readonly Mock<IYouthDataChecker> _youthChecker = new Mock<IYouthDataChecker>();
+        private readonly Mock<IOrganizedBowlingProvider> _organizedBowling = new Mock<IOrganizedBowlingProvider>();
+        private readonly Mock<IDB2AchievementProvider> _db2Achievements = new Mock<IDB2AchievementProvider>();
+        private readonly Mock<IDB2AwardProvider> _db2Awards = new Mock<IDB2AwardProvider>();
+        private readonly ImportExportScrubService _scrub;
+        private readonly string _folder = Path.Combine(Path.GetTempPath(), "winlabs-import-" + Guid.NewGuid().ToString("N"));
+
+        public ImportExportRuleTests()
+        {
+            var centers = new Mock<IYouthTravelingCenterProvider>();
+            centers.Setup(c => c.GetYouthCenter()).Returns(new Center { Id = YouthCenterId });
+            centers.Setup(c => c.GetTravelingCenter()).Returns(new Center { Id = TravelingCenterId });
+            _db2Achievements.Setup(p => p.Get()).Returns(new List<DB2Achievement>());
+            _db2Awards.Setup(p => p.Get()).Returns(new List<DB2Award>());
+            _scrub = new ImportExportScrubService(centers.Object, _youthChecker.Object, _db2Achievements.Object, _db2Awards.Object, _organizedBowling.Object);
+            Directory.CreateDirectory(_folder);
+        }
+
+        public void Dispose()
+        {
+            ImporExportErrorLoggger.FilePath = null;
+            Directory.Delete(_folder, true);
+        }
+
+        [Theory]
+        [InlineData(55L, "L", false, 55L)]
+        [InlineData(null, "L", false, TravelingCenterId)]
+        [InlineData(null, "L", true, YouthCenterId)]
+        [InlineData(null, "T", false, null)]
+        public void An_imported_session_without_a_center_gets_the_youth_or_traveling_center_unless_it_is_a_tournament(long? centerId, string obType, bool fromYouthOnline, long? expectedCenterId)
+        {
+            var session = new OBSession { CenterId = centerId, OrganizedBowlingId = 4 };
+            _organizedBowling.Setup(p => p.Get(4)).Returns(new OrganizedBowling { OBType = obType });
+            _youthChecker.Setup(y => y.IsImportedFromYouthOnline(It.IsAny<DatabaseEntity>())).Returns(fromYouthOnline);
+
+            var cleaned = _scrub.CleanupEntityForImport<OBSession>(session);
+
+            Assert.Same(session, cleaned);
+            Assert.Equal(expectedCenterId, cleaned.CenterId);
+            Assert.Equal(fromYouthOnline, cleaned.IsYouth);
+        }
+
+        [Theory]
+        [InlineData(YouthCenterId, null)]
+        [InlineData(TravelingCenterId, null)]
+        [InlineData(55L, 55L)]
+        public void An_exported_session_leaves_out_the_youth_and_traveling_placeholder_centers(long centerId, long? expectedCenterId)
+        {
+            var sessions = _scrub.CleanupListForExport(new List<OBSession> { new OBSession { CenterId = centerId } });
+
+            Assert.Equal(expectedCenterId, sessions.Single().CenterId);
+        }
+
+        [Theory]
+        [InlineData("ABC300", "2020-08-01", true)]
+        [InlineData("abc300", "2020-08-01", true)]
+        [InlineData("ABC300", "2020-08-02", false)]
+        [InlineData("XYZ", "2020-08-01", false)]
+        public void Imported_achievements_and_awards_are_linked_to_the_national_record_with_the_same_code_and_dates(string code, string from, bool linked)
+        {
+            var thru = new DateTime(2021, 7, 31);
+            _db2Achievements.Setup(p => p.Get()).Returns(new List<DB2Achievement> { new DB2Achievement { Id = 70, NationalCode = "ABC300", AvailableFrom = new DateTime(2020, 8, 1), AvailableThru = thru } });
+            _db2Awards.Setup(p => p.Get()).Returns(new List<DB2Award> { new DB2Award { Id = 80, AchievementId = 70, NationalCode = "ABC300", AvailableFrom = new DateTime(2020, 8, 1), AvailableThru = thru } });
+            var achievement = new Achievement { NationalCode = code, AvailableFrom = DateTime.Parse(from), AvailableThru = thru };
+            var award = new Award { NationalCode = code, AvailableFrom = DateTime.Parse(from), AvailableThru = thru };
+
+            _scrub.CleanupListForImport(new List<EntityBase> { achievement, award });
+
+            Assert.Equal(linked ? 70 : (long?)null, achievement.DB2AchievementId);
+            Assert.Equal(linked ? 80 : (long?)null, award.DB2AwardId);
+            Assert.Equal(linked ? 70 : (long?)null, award.DB2AchievementId);
+        }
+
+        // ---- reading a transmittal file ----
+
+        private readonly List<string> _processed = new List<string>();
+        private readonly List<EntityBase> _saved = new List<EntityBase>();
+
+        private ImportTransmittalService TransmittalImport(bool saveSucceeds = true)
+        {
+            var configurations = new Mock<ITransmitConfigurationService>();
+            configurations.Setup(c => c.GetDictionaryByTransmitCode()).Returns(
+                new[] { "0100", "0101", "0114", "0400", "0401", "1200", "1201" }.ToDictionary(code => code, code => new TransmitConfiguration()));
+            var processing = new Mock<IImportEntityProcessingService>();
+            processing.Setup(p => p.ProcessEntity(It.IsAny<string>(), It.IsAny<string>(), It.IsAny<string>(), It.IsAny<ProcessedEntity>()))
+                .Returns((string owner, string code, string value, ProcessedEntity last) =>
+                {
+                    _processed.Add(owner + ":" + code + "=" + value);
+                    return last ?? new ProcessedEntity(new Person(), EntityState.New);
+                });
+            var save = new Mock<IImportTransmittalSaveService>();
+            save.Setup(s => s.SaveEntity(It.IsAny<EntityBase>(), It.IsAny<int>(), It.IsAny<string>()))
+                .Returns((EntityBase entity, int line, string format) =>
+                {
+                    _saved.Add(entity);
+                    var response = new SaveResponse();
+                    if (!saveSucceeds)
+                    {
+                        response.AddErrorMessage("not saved");
+                    }
+                    return response;
+                });
+            return new ImportTransmittalService(processing.Object, configurations.Object, save.Object, new Mock<ICacheService>().Object);
+        }
+
+        private ImportTransmittalRequest Request(bool peopleOnly, params string[] lines)
+        {
+            var file = Path.Combine(_folder, "transmittal.txt");
+            File.WriteAllLines(file, lines);
+            return new ImportTransmittalRequest
+            {
+                TransmittalFilePath = file,
+                LogFilePath = Path.Combine(_folder, "import.log"),
+                LogFileTimestampFormat = "yyyy-MM-dd HH:mm:ss",
+                ImportPeopleOnly = peopleOnly
+            };
+        }
+
+        [Fact]
+        public void Each_record_runs_from_its_key_line_to_the_next_and_is_saved_once()
+        {
+            var progress = new List<ProgressInfo>();
+            var request = Request(false, "0100:1", "0101:Smith", "0114:USA", "0400:7", "0401:Monday Men", "", "end:");
+
+            var saved = TransmittalImport().ImportTransmittalFromFile(request, progress.Add);
+
+            Assert.Equal(2, saved);
+            Assert.Equal(2, _saved.Count);
+            Assert.Equal(new[] { "0100:0100=1", "0100:0101=Smith", "0100:0114=US", "0400:0400=7", "0400:0401=Monday Men" }, _processed);
+            Assert.Equal("Complete", progress.Last().Description);
+            Assert.Equal(7, progress.Last().TotalItems);
+        }
+
+        [Fact]
+        public void A_people_only_import_skips_the_league_records()
+        {
+            var request = Request(true, "0100:1", "0101:Smith", "0400:7", "0401:Monday Men", "1200:3", "1201:x");
+
+            var saved = TransmittalImport().ImportTransmittalFromFile(request, p => { });
+
+            Assert.Equal(1, saved);
+            Assert.DoesNotContain(_processed, p => p.StartsWith("0400") || p.StartsWith("1200"));
+        }
+
+        [Fact]
+        public void The_import_stops_at_the_first_record_that_fails_to_save()
+        {
+            var request = Request(false, "0100:1", "0101:Smith", "0400:7", "0401:Monday Men");
+
+            var saved = TransmittalImport(saveSucceeds: false).ImportTransmittalFromFile(request, p => { });
+
+            Assert.Equal(-1, saved);
+            Assert.Single(_saved);
+        }
+    }
+}
