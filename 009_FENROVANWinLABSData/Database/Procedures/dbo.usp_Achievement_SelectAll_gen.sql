@@ -1,0 +1,33 @@
+CREATE PROCEDURE dbo.usp_Achievement_SelectAll_gen
+AS
+BEGIN
+	SET NOCOUNT ON;
+
+	SELECT	ID,
+		Sponsor,
+		NationalCode,
+		Seniors,
+		LocalPointsValue,
+		RetentionPeriod,
+		AvailableFrom,
+		AvailableThru,
+		MinimumGameScore,
+		MaximumGameScore,
+		MinimumSeriesScore,
+		MaximumSeriesScore,
+		MinimumAverage,
+		MaximumAverage,
+		MinimumGamesForAverage,
+		GamePinsOverAverage,
+		SeriesPinsOverAverage,
+		GenderAvailableFor,
+		XmitChangeFlag,
+		HighScore,
+		LaneConditions,
+		PlayersPerGame,
+		ScoringMethod,
+		AllowsOpenBowling,
+		Name,
+		DB2AchievementID
+	FROM dbo.Achievement;
+END

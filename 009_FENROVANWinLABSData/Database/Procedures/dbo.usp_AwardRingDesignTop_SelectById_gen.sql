@@ -1,0 +1,12 @@
+CREATE PROCEDURE dbo.usp_AwardRingDesignTop_SelectById_gen
+	@ID bigint
+AS
+BEGIN
+	SET NOCOUNT ON;
+
+	SELECT	ID,
+		DB2AwardId,
+		RingDesignTopId
+	FROM dbo.AwardRingDesignTop
+	WHERE ID = @ID;
+END

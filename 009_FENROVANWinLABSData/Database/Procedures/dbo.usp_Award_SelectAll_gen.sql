@@ -1,0 +1,40 @@
+CREATE PROCEDURE dbo.usp_Award_SelectAll_gen
+AS
+BEGIN
+	SET NOCOUNT ON;
+
+	SELECT	ID,
+		Sponsor,
+		Name,
+		NationalCode,
+		FulfilledBy,
+		EligibilityPeriod,
+		TrackInventory,
+		OnHandQty,
+		AllocatedQty,
+		OnOrderQty,
+		ReorderPoint,
+		ReorderQty,
+		AvailableFrom,
+		AvailableThru,
+		AchievementID,
+		AwardMaximumCategory,
+		VerifyName,
+		VerifyJacketOrShirtSize,
+		InitialTrackingDate,
+		XmitChangeFlag,
+		SendTo,
+		GenderAvailableFor,
+		IsPinPoints,
+		MinimumRingSize,
+		MaximumRingSize,
+		RestrictedTo,
+		PersonalizationsAvailable,
+		RingSizeDivisor,
+		AwardType,
+		Upgrade,
+		RingSizeRequired,
+		DB2AwardID,
+		DB2AchievementID
+	FROM dbo.Award;
+END

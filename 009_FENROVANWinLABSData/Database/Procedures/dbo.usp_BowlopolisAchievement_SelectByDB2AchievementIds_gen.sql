@@ -1,0 +1,13 @@
+CREATE PROCEDURE dbo.usp_BowlopolisAchievement_SelectByDB2AchievementIds_gen
+	@IdList dbo.IdListTable READONLY
+AS
+BEGIN
+	SET NOCOUNT ON;
+
+	SELECT	t.ID,
+		t.DB2AchievementId,
+		t.NationalCode,
+		t.AgeRequirement
+	FROM dbo.BowlopolisAchievement t
+	WHERE t.DB2AchievementId IN (SELECT l.IDParameter FROM @IdList l);
+END

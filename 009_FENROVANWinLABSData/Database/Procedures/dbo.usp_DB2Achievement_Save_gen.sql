@@ -1,0 +1,85 @@
+CREATE PROCEDURE dbo.usp_DB2Achievement_Save_gen
+	@Id bigint OUTPUT,
+	@AwardProgramID float,
+	@Name nvarchar(255),
+	@NationalCode nvarchar(255),
+	@AchievementType nvarchar(255),
+	@ApplicationFormType nvarchar(255),
+	@OriginalAvailableFrom nvarchar(255),
+	@OriginalAvailableThru nvarchar(255),
+	@MinimumAge float,
+	@MaximumAge float,
+	@MinimumGameScore float,
+	@MaximumGameScore float,
+	@MinimumSeriesScore float,
+	@MaximumSeriesScore float,
+	@MinimumAverage float,
+	@MaximumAverage float,
+	@MinimumGamesForAverage float,
+	@GamePinsOverAverage float,
+	@SeriesPinsOverAverage float,
+	@OtherRequirement nvarchar(255),
+	@GenderAvailableFor nvarchar(255),
+	@LaneConditions nvarchar(255),
+	@PlayersPerGame nvarchar(255),
+	@ScoringMethod nvarchar(255),
+	@AllowsOpenBowling nvarchar(255),
+	@RecordProcessed nvarchar(255),
+	@AchievmentBasedOn nvarchar(255),
+	@LetterType float,
+	@NumberOfMales float,
+	@NumberOfFemales float,
+	@NumberOfYouth float,
+	@DateCreated nvarchar(255),
+	@DateModified nvarchar(255),
+	@ModifiedBy nvarchar(255),
+	@AvailableFrom datetime,
+	@AvailableThru datetime
+AS
+BEGIN
+	SET NOCOUNT ON;
+
+	IF EXISTS (SELECT 1 FROM dbo.DB2Achievement WHERE ID = @Id)
+		UPDATE dbo.DB2Achievement
+		SET	AwardProgramID = @AwardProgramID,
+			Name = @Name,
+			NationalCode = @NationalCode,
+			AchievementType = @AchievementType,
+			ApplicationFormType = @ApplicationFormType,
+			OriginalAvailableFrom = @OriginalAvailableFrom,
+			OriginalAvailableThru = @OriginalAvailableThru,
+			MinimumAge = @MinimumAge,
+			MaximumAge = @MaximumAge,
+			MinimumGameScore = @MinimumGameScore,
+			MaximumGameScore = @MaximumGameScore,
+			MinimumSeriesScore = @MinimumSeriesScore,
+			MaximumSeriesScore = @MaximumSeriesScore,
+			MinimumAverage = @MinimumAverage,
+			MaximumAverage = @MaximumAverage,
+			MinimumGamesForAverage = @MinimumGamesForAverage,
+			GamePinsOverAverage = @GamePinsOverAverage,
+			SeriesPinsOverAverage = @SeriesPinsOverAverage,
+			OtherRequirement = @OtherRequirement,
+			GenderAvailableFor = @GenderAvailableFor,
+			LaneConditions = @LaneConditions,
+			PlayersPerGame = @PlayersPerGame,
+			ScoringMethod = @ScoringMethod,
+			AllowsOpenBowling = @AllowsOpenBowling,
+			RecordProcessed = @RecordProcessed,
+			AchievmentBasedOn = @AchievmentBasedOn,
+			LetterType = @LetterType,
+			NumberOfMales = @NumberOfMales,
+			NumberOfFemales = @NumberOfFemales,
+			NumberOfYouth = @NumberOfYouth,
+			DateCreated = @DateCreated,
+			DateModified = @DateModified,
+			ModifiedBy = @ModifiedBy,
+			AvailableFrom = @AvailableFrom,
+			AvailableThru = @AvailableThru
+		WHERE ID = @Id;
+	ELSE
+	BEGIN
+		INSERT INTO dbo.DB2Achievement (ID, AwardProgramID, Name, NationalCode, AchievementType, ApplicationFormType, OriginalAvailableFrom, OriginalAvailableThru, MinimumAge, MaximumAge, MinimumGameScore, MaximumGameScore, MinimumSeriesScore, MaximumSeriesScore, MinimumAverage, MaximumAverage, MinimumGamesForAverage, GamePinsOverAverage, SeriesPinsOverAverage, OtherRequirement, GenderAvailableFor, LaneConditions, PlayersPerGame, ScoringMethod, AllowsOpenBowling, RecordProcessed, AchievmentBasedOn, LetterType, NumberOfMales, NumberOfFemales, NumberOfYouth, DateCreated, DateModified, ModifiedBy, AvailableFrom, AvailableThru)
+		VALUES (@Id, @AwardProgramID, @Name, @NationalCode, @AchievementType, @ApplicationFormType, @OriginalAvailableFrom, @OriginalAvailableThru, @MinimumAge, @MaximumAge, @MinimumGameScore, @MaximumGameScore, @MinimumSeriesScore, @MaximumSeriesScore, @MinimumAverage, @MaximumAverage, @MinimumGamesForAverage, @GamePinsOverAverage, @SeriesPinsOverAverage, @OtherRequirement, @GenderAvailableFor, @LaneConditions, @PlayersPerGame, @ScoringMethod, @AllowsOpenBowling, @RecordProcessed, @AchievmentBasedOn, @LetterType, @NumberOfMales, @NumberOfFemales, @NumberOfYouth, @DateCreated, @DateModified, @ModifiedBy, @AvailableFrom, @AvailableThru);
+	END
+END

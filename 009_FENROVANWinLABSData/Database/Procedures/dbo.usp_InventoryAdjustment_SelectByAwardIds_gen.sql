@@ -1,0 +1,18 @@
+CREATE PROCEDURE dbo.usp_InventoryAdjustment_SelectByAwardIds_gen
+	@IdList dbo.IdListTable READONLY
+AS
+BEGIN
+	SET NOCOUNT ON;
+
+	SELECT	t.ID,
+		t.AwardID,
+		t.AdjustmentDate,
+		t.Quantity,
+		t.Reason,
+		t.Signature,
+		t.AdjustedOnOrderQty,
+		t.Type,
+		t.XmitChangeFlag
+	FROM dbo.InventoryAdjustment t
+	WHERE t.AwardID IN (SELECT l.IDParameter FROM @IdList l);
+END

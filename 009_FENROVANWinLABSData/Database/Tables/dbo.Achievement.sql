@@ -1,0 +1,30 @@
+-- Keyed by the provider: Save sends a key it made (IdGenerator) and the row is stored under it.
+CREATE TABLE dbo.Achievement
+(
+	ID bigint NOT NULL CONSTRAINT PK_Achievement PRIMARY KEY,
+	Sponsor nvarchar(1) NULL,
+	NationalCode nvarchar(6) NULL,
+	Seniors bit NOT NULL,
+	LocalPointsValue smallint NULL,
+	RetentionPeriod smallint NULL,
+	AvailableFrom datetime NULL,
+	AvailableThru datetime NULL,
+	MinimumGameScore smallint NULL,
+	MaximumGameScore smallint NULL,
+	MinimumSeriesScore smallint NULL,
+	MaximumSeriesScore smallint NULL,
+	MinimumAverage smallint NULL,
+	MaximumAverage smallint NULL,
+	MinimumGamesForAverage smallint NULL,
+	GamePinsOverAverage smallint NULL,
+	SeriesPinsOverAverage smallint NULL,
+	GenderAvailableFor nvarchar(1) NULL,
+	XmitChangeFlag bit NOT NULL,
+	HighScore bit NOT NULL,
+	LaneConditions nvarchar(1) NULL,
+	PlayersPerGame nvarchar(1) NULL,
+	ScoringMethod nvarchar(1) NULL,
+	AllowsOpenBowling bit NOT NULL,
+	Name nvarchar(50) NULL,
+	DB2AchievementID bigint NULL
+);
