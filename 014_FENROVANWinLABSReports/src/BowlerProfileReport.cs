@@ -4,7 +4,6 @@ using FENROVAN.WinLABS.Business;
 using FENROVAN.WinLABS.Reporting.Common;
 using FENROVAN.WinLABS.Reporting.Common.Filters.Enums;
 using FENROVAN.WinLABS.Reporting.Common.Filters.Shared;
-using FENROVAN.WinLABS.Reporting.Common.Options.Output;
 using FENROVAN.WinLABS.Reporting.Common.Options.Stock;
 using FENROVAN.WinLABS.Reporting.Common.Reports;
 using FENROVAN.WinLABS.Reporting.Common.ReportServices;
@@ -18,7 +17,7 @@ namespace FENROVAN.WinLABS.Reports
         ReportPath = "FENROVAN.WinLABS.Reports.BowlerProfileReport",
         Title = "Bowler Profile",
         SortOrder = 3,
-    Status = ReportInfo.ImplementationStatus.Live)]
+    Status = ReportStatus.Released)]
     public partial class BowlerProfileReport : ReportBase, IBowlerReport
     {
         private readonly BowlerFilter _bowlerFilter;
@@ -34,7 +33,7 @@ namespace FENROVAN.WinLABS.Reports
         {
             InitializeComponent();
             ReportStart += BowlerProfileReportReportStart;
-            _bowlerFilter = new BowlerFilter(BowlerFilterType.BowlerTournamentDirector);
+            _bowlerFilter = new BowlerFilter(BowlerFilterType.Bowler);
 
             _averageFilter = new AverageFilter();
 

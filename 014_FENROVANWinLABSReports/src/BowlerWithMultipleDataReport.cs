@@ -18,7 +18,7 @@ namespace FENROVAN.WinLABS.Reports
         Title = "Bowler With Multiple Data")]
     public class BowlerWithMultipleDataReport : ReportBase
 	{
-		private BowlerMembershipsReport        _bowlerMembershipsReport;
+		private BowlerProfileMembershipReport        _bowlerMembershipsReport;
 		private BowlerAwardsReport       _bowlerAwardsReport;
 		private GrapeCity.ActiveReports.SectionReportModel.PageHeader pageHeader;
 		private GrapeCity.ActiveReports.SectionReportModel.Detail detail;
@@ -75,7 +75,7 @@ namespace FENROVAN.WinLABS.Reports
             LoadFooter(pageFooter, 0f);
 
 			// These must exist before the first detail Format fires.
-			_bowlerMembershipsReport = new BowlerMembershipsReport(this.ConnectionString);
+			_bowlerMembershipsReport = new BowlerProfileMembershipReport(this.ConnectionString);
 			_bowlerAwardsReport = new BowlerAwardsReport(this.ConnectionString);
 		}
 
@@ -134,7 +134,7 @@ namespace FENROVAN.WinLABS.Reports
 
 			//Load memberships subreport
 			this.subReport1.Report = _bowlerMembershipsReport;
-			_bowlerMembershipsReport.SetData(bowlerId);
+			_bowlerMembershipsReport.SetData(bowlerId, null);
 
 			//Load awards subreport
 			this.subReport2.Report = _bowlerAwardsReport;

@@ -11,7 +11,7 @@ using FENROVAN.WinLABS.Reports.FiltersData;
 
 namespace FENROVAN.WinLABS.Reports
 {
-    [ReportInfo(RootCategory = "Tournament", ReportCategory = "Record Results", ReportName = "Bowlers with No Score", ReportPath = "FENROVAN.WinLABS.Reports.BowlerswithNoScoreReport", Title = "Bowlers with No Score", SortOrder = 0, Status = ReportInfo.ReportStatus.FENROVANProductionApproved)]
+    [ReportInfo(RootCategory = "Tournament", ReportCategory = "Record Results", ReportName = "Bowlers with No Score", ReportPath = "FENROVAN.WinLABS.Reports.BowlerswithNoScoreReport", Title = "Bowlers with No Score", SortOrder = 0, Status = ReportStatus.Approved)]
     public partial class BowlerswithNoScoreReport : ReportBase
     {
         private readonly ITournamentFilterQueryService _tournamentFilterQueryService;
@@ -25,7 +25,7 @@ namespace FENROVAN.WinLABS.Reports
             FetchData += BowlerswithNoScoreReport_FetchData;
             detail.Format += Detail_Format;
 
-            _tournamentFilter = new TournamentFilter(TournamentFilterMode.Optional, TournamentFilterMode.None);
+            _tournamentFilter = new TournamentFilter();
             _tournamentFilterQueryService = tournamentFilterQueryService;
 
             InitializeReport(connectionString);

@@ -16,6 +16,7 @@ using FENROVAN.WinLABS.Reports.Utilities.LabelStock;
 
 namespace FENROVAN.WinLABS.Reports
 {
+    using Data = FENROVAN.Data;
     [ReportInfo(
         RootCategory = "Tournament",
         ReportCategory = "Sign Up",
@@ -52,7 +53,7 @@ namespace FENROVAN.WinLABS.Reports
             InitializeComponent();
             ReportStart += ConfirmationLetterReportStart;
 
-            _tournamentFilter = new TournamentFilter(TournamentFilterMode.ShowAllRangeWithReprint);
+            _tournamentFilter = new TournamentFilter();
             _associationHeaderSubReport = new AssociationReportHeaderSubR(connectionString);
 
             InitializeReport(connectionString);

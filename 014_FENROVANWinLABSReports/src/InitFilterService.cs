@@ -1,6 +1,5 @@
 using System;
 using FENROVAN.WinLABS.Reporting.Common;
-using FENROVAN.WinLABS.Reporting.Common.Filters.ServiceInterfaces;
 using FENROVAN.WinLABS.Reporting.Common.Filters.Shared;
 using FENROVAN.WinLABS.Reports.Association.Average;
 

@@ -11,13 +11,14 @@ using GrapeCity.ActiveReports.Document.Section;
 
 namespace FENROVAN.WinLABS.Reports
 {
+    using Data = FENROVAN.Data;
     [ReportInfo(RootCategory = "League",
         ReportCategory = "--",
         ReportName = "League Certificate",
         ReportPath = "FENROVAN.WinLABS.Reports.LeagueCertificateReport",
         Title = "League Certificate",
         SortOrder = 3,
-        Status = ReportInfoStatus.Released)]
+        Status = ReportStatus.Released)]
     public class LeagueCertificateReport : ReportBase, IResetChangeFlagPopup
     {
         private readonly IMarkLeagueCertificateService _markLeagueCertificateService;
@@ -32,12 +33,10 @@ namespace FENROVAN.WinLABS.Reports
             // it is built, so filter choices made after construction are used.
             ReportStart += LeagueCertificateReportStart;
 
-            // Accepts any date range and any game format. The single-league and status options are
-            // set in InitializeLeagueFilter.
-            _leagueFilter = new LeagueFilter(LeagueFilterMode.AnyDateRange, LeagueFilterMode.AnyGameFormat);
-            // Starts with only certificates not yet printed, so a normal run skips leagues already
-            // marked.
-            _reprintOption = new ReprintOption(Reporting.Common.Filters.Core.Enums.ReprintTabOptions.NotPrintedOnly);
+            // The single-league and status options are set in InitializeLeagueFilter.
+            _leagueFilter = new LeagueFilter();
+            // The reprint option offers the center and league choices.
+            _reprintOption = new ReprintOption();
             _markLeagueCertificateService = markLeagueCertificateService;
 
             InitializeReport(connectionString);

@@ -13,7 +13,7 @@ namespace FENROVAN.WinLABS.Reports
     /// <summary>
     /// Summary description for LeagueDuesWorksheetReport.
     /// </summary>
-    [ReportInfo(RootCategory = "League", ReportCategory = "--", ReportName = "League Dues Worksheet", ReportPath = "FENROVAN.WinLABS.Reports.LeagueDuesWorksheetReport", Title = "League Dues Worksheet", SortOrder = 0, Status = ReportStatuses.Active)]
+    [ReportInfo(RootCategory = "League", ReportCategory = "--", ReportName = "League Dues Worksheet", ReportPath = "FENROVAN.WinLABS.Reports.LeagueDuesWorksheetReport", Title = "League Dues Worksheet", SortOrder = 0, Status = ReportStatus.Active)]
     public class LeagueDuesWorksheetReport : ReportBase
     {
         #region Private Fields

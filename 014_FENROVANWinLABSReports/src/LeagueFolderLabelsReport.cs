@@ -19,7 +19,7 @@ namespace FENROVAN.WinLABS.Reports
     /// <summary>
     /// Summary description for LeagueFolderLabelsReport.
     /// </summary>
-    [ReportInfo(RootCategory = "Association", ReportCategory = "General", ReportName = "League Folder Labels", ReportPath = "FENROVAN.WinLABS.Reports.LeagueFolderLabelsReport", Title = "League Folder Labels", SortOrder = 12, Status = WinLABS.Reporting.Common.ReportStatus.Active)]
+    [ReportInfo(RootCategory = "Association", ReportCategory = "General", ReportName = "League Folder Labels", ReportPath = "FENROVAN.WinLABS.Reports.LeagueFolderLabelsReport", Title = "League Folder Labels", SortOrder = 12, Status = ReportStatus.Active)]
     public class LeagueFolderLabelsReport : ReportBase, IResetChangeFlagPopup
     {
         private readonly LeagueFilter _leagueFilter;
@@ -40,8 +40,8 @@ namespace FENROVAN.WinLABS.Reports
 
             // Both option objects must exist before InitializeReport, which adds them to
             // ReportFilters and ReportOptions.
-            _leagueFilter = new LeagueFilter(LeagueFilterMode.ShowAll, LeagueFilterMode.OnlyActive);
-            _reprintOption = new ReprintOption(ReprintTabOptions.ValuesForReprintOption);
+            _leagueFilter = new LeagueFilter();
+            _reprintOption = new ReprintOption();
             _markLeagueLabelService = markLeagueLabelService;
 
             InitializeReport(connectionString);
@@ -140,7 +140,7 @@ namespace FENROVAN.WinLABS.Reports
             _leagueFilter.EnableLablesNotPrinted = true;
             // Ties the not-printed filter to folder labels, matching the flag that
             // SetFolderLabelPrinted sets.
-            _leagueFilter.NotPrintedLabelType = LeagueFilterLabelsNotPrintedType.Folder;
+            _leagueFilter.NotPrintedLabelType = LeagueFilterLabelsNotPrintedType.Folders;
 
             ReportFilters.Add(_leagueFilter);
         }

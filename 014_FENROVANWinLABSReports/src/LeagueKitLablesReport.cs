@@ -9,7 +9,6 @@ using FENROVAN.WinLABS.Reporting.Common;
 using FENROVAN.WinLABS.Reporting.Common.Filters.Core.Enums;
 using FENROVAN.WinLABS.Reporting.Common.Filters.Enums;
 using FENROVAN.WinLABS.Reporting.Common.Options.Stock;
-using FENROVAN.WinLABS.Reporting.Common.Utilities;
 using FENROVAN.WinLABS.Reporting.Common.ReportServices;
 using FENROVAN.WinLABS.Reporting.Common.ReportServices.MarkAsPrinted;
 using FENROVAN.WinLABS.Reports.Utilities;
@@ -28,7 +27,7 @@ namespace FENROVAN.WinLABS.Reports
                 ReportPath = "FENROVAN.WinLABS.Reports.LeagueKitLablesReport",
                 Title = "League Kit Labels",
                 SortOrder = 2,
-                Status = Status.Active)]
+                Status = ReportStatus.Active)]
     public class LeagueKitLablesReport : ReportBase, IResetChangeFlagPopup
     {
         #region Variables
@@ -52,8 +51,8 @@ namespace FENROVAN.WinLABS.Reports
             // filters chosen by then.
             ReportStart += LeagueKitLablesReportStart;
 
-            _leagueFilter = new LeagueFilter(LeagueFilterMode.ForReport, LeagueFilterMode.ForLabel);
-            _reprintOption = new ReprintOption(ReprintTabOptions.LeagueIKit);
+            _leagueFilter = new LeagueFilter();
+            _reprintOption = new ReprintOption();
             _markLeagueKitSentFlagService = markLeagueKitSentFlagService;
             // This must come after the filter and reprint fields are assigned, because
             // initialization registers those instances with the report.
@@ -220,7 +219,7 @@ namespace FENROVAN.WinLABS.Reports
             _leagueFilter.EnableLablesNotPrinted = true;
             _leagueFilter.IncludeLablesNotPrinted = true;
             _leagueFilter.ShowLablesNotPrinted = true;
-            _leagueFilter.NotPrintedLabelType = LeagueFilterLabelsNotPrintedType.LeagueIKit;
+            _leagueFilter.NotPrintedLabelType = LeagueFilterLabelsNotPrintedType.LeagueKit;
             ReportFilters.Add(_leagueFilter);
         }
         #endregion

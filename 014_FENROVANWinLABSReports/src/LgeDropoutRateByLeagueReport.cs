@@ -8,7 +8,7 @@ using FENROVAN.WinLABS.Reports.FiltersData;
 
 namespace FENROVAN.WinLABS.Reports
 {
-    [ReportInfo(RootCategory = "League", ReportCategory = "--", ReportName = "Lge Dropout Rate by League", ReportPath = "FENROVAN.WinLABS.Reports.LgeDropoutRateByLeagueReport", Title = "Lge Dropout Rate by League", SortOrder = 9, Status = ReportInfoAttribute.ReportStatusEnum.Ok)]
+    [ReportInfo(RootCategory = "League", ReportCategory = "--", ReportName = "Lge Dropout Rate by League", ReportPath = "FENROVAN.WinLABS.Reports.LgeDropoutRateByLeagueReport", Title = "Lge Dropout Rate by League", SortOrder = 9, Status = ReportStatus.Active)]
     public partial class LgeDropoutRateByLeagueReport : ReportBase
     {
         #region Variables ReportData
@@ -29,7 +29,7 @@ namespace FENROVAN.WinLABS.Reports
             PageStart += LgeDropoutRateByLeagueReport_PageStart;
             
             // Load Filter
-            _leagueFilter = new LeagueFilter(LeagueFilterMode.Through, LeagueFilterMode.All);
+            _leagueFilter = new LeagueFilter();
             _leagueFilterQueryService = filterQueryService;
 
             // Initialize

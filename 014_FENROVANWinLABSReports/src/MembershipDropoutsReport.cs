@@ -12,12 +12,11 @@ using FENROVAN.WinLABS.Reporting.Common;
 using FENROVAN.WinLABS.Reporting.Common.Filters;
 using FENROVAN.WinLABS.Reporting.Common.Filters.Enums;
 using FENROVAN.WinLABS.Reporting.Common.Filters.Shared;
-using FENROVAN.WinLABS.Reporting.Common.Settings;
 using FENROVAN.WinLABS.Reports.Entities;
 
 namespace FENROVAN.WinLABS.Reports
 {
-    [ReportInfo(RootCategory = "Association", ReportCategory = "Membership", ReportName = "Membership Dropouts", ReportPath = "FENROVAN.WinLABS.Reports.MembershipDropoutsReport", Title = "Membership Dropouts", SortOrder = 9, Status = ReportInfo.ReportStatus.InDevelopment)]
+    [ReportInfo(RootCategory = "Association", ReportCategory = "Membership", ReportName = "Membership Dropouts", ReportPath = "FENROVAN.WinLABS.Reports.MembershipDropoutsReport", Title = "Membership Dropouts", SortOrder = 9, Status = ReportStatus.InDevelopment)]
     public class MembershipDropoutsReport : ReportBase
     {
         public MembershipDropoutsReport(string connectionString)
@@ -26,7 +25,7 @@ namespace FENROVAN.WinLABS.Reports
 
             // Instantiate all of the filters for the report. This way they are defined in one place for all other calls in the report.
             _averageFilter = new AverageFilter();
-            _bowlerFilter = new BowlerFilter(BowlerFilterType.MembershipDropouts);
+            _bowlerFilter = new BowlerFilter(BowlerFilterType.Member);
             _memberCountAndCompareFilter = new MemberCountAndCompareFilter();
 
             // Must follow creation of the three filters, because it configures them and adds them

@@ -10,7 +10,6 @@ namespace FENROVAN.WinLABS.Reports
     using Reporting.Common;
     using Reporting.Common.Filters.Shared;
     using Reporting.Common.Filters;
-    using Reporting.Common.Enums;
 
     
     [

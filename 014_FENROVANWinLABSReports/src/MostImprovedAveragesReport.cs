@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using FENROVAN.WinLABS.Common.Entities;
 using FENROVAN.WinLABS.Reporting.Common;
 using FENROVAN.WinLABS.Reports.Utilities;
 using FENROVAN.WinLABS.Reporting.Common.Filters.Enums;
@@ -13,7 +12,7 @@ namespace FENROVAN.WinLABS.Reports
     /// <summary>
     /// Summary description for MostImprovedAveragesReport.
     /// </summary>
-    [ReportInfo(RootCategory = "Association", ReportCategory = "Average", ReportName = "Most Improved Averages", ReportPath = "FENROVAN.WinLABS.Reports.MostImprovedAveragesReport", Title = "Most Improved Averages", SortOrder = 2, Status = Status.Live)]
+    [ReportInfo(RootCategory = "Association", ReportCategory = "Average", ReportName = "Most Improved Averages", ReportPath = "FENROVAN.WinLABS.Reports.MostImprovedAveragesReport", Title = "Most Improved Averages", SortOrder = 2, Status = ReportStatus.Released)]
     public class MostImprovedAveragesReport : ReportBase
     {
         #region Fields
@@ -75,7 +74,7 @@ namespace FENROVAN.WinLABS.Reports
             // Overrides the detail height set in the designer, so rows print at a fixed 0.17.
             ControlLayoutUtility.EnsureSectionHeightIs(detail, 0.17f);
 
-            _bowlerFilter = new BowlerFilter(BowlerFilterType.ShowBowlerMemberBothActiveInactive);
+            _bowlerFilter = new BowlerFilter(BowlerFilterType.Bowler);
             _averageFilter = new AverageFilter();
 
             InitializeReport(connectionString);

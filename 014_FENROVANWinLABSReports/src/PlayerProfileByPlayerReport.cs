@@ -6,7 +6,7 @@ namespace FENROVAN.WinLABS.Reports
     /// <summary>
     /// Summary description for PlayerProfileReport.
     /// </summary>
-    [ReportInfo(RootCategory = "Player", ReportCategory = "--", ReportName = "Player by Lane", ReportPath = "FENROVAN.WinLABS.Reports.PlayerProfileByPlayerReport", Title = "Player by Lane", SortOrder = 2, Status = ReportStatuses.Active)]
+    [ReportInfo(RootCategory = "Player", ReportCategory = "--", ReportName = "Player by Lane", ReportPath = "FENROVAN.WinLABS.Reports.PlayerProfileByPlayerReport", Title = "Player by Lane", SortOrder = 2, Status = ReportStatus.Active)]
     public partial class PlayerProfileByPlayerReport : PlayerProfileByPlayerReportBase
     {
         /// <summary>

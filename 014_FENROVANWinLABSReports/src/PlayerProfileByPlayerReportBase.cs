@@ -7,7 +7,7 @@ namespace FENROVAN.WinLABS.Reports
     /// <summary>
     /// Summary description for PlayerProfileReport.
     /// </summary>
-    [ReportInfo(RootCategory = "Player", ReportCategory = "--", ReportName = "Player by Player", ReportPath = "FENROVAN.WinLABS.Reports.PlayerProfileByPlayerReportBase", Title = "Player by Player", SortOrder = 1, Status = ReportStatuses.Inactive)]
+    [ReportInfo(RootCategory = "Player", ReportCategory = "--", ReportName = "Player by Player", ReportPath = "FENROVAN.WinLABS.Reports.PlayerProfileByPlayerReportBase", Title = "Player by Player", SortOrder = 1, Status = ReportStatus.Inactive)]
     public partial class PlayerProfileByPlayerReportBase : PlayerProfileReportBase
     {
         /// <summary>

@@ -97,7 +97,7 @@ namespace FENROVAN.WinLABS.Reports
         /// <summary>
         /// Load the data using a where clause that IS NOT in the original data source.
         /// </summary>
-        protected void LoadData(List<string> selectList, string fromList, List<string> filterList, List<string> orderByList, List<string> groupByList)
+        protected void LoadData(List<string> selectList, string fromList, List<string> filterList, List<string> orderByList, List<string> groupByList = null)
         {
             QueryHelper.Load(selectList, fromList, filterList, orderByList, groupByList, false, null, null);
 

@@ -3,12 +3,9 @@ using System.Collections.Generic;
 using DDCssLib;
 using GrapeCity.ActiveReports.Document.Section;
 using FENROVAN.WinLABS.Reporting.Common;
-using FENROVAN.WinLABS.Reporting.Common.Filters.Entities;
 using FENROVAN.WinLABS.Reporting.Common.Filters.Enums;
 using FENROVAN.WinLABS.Reporting.Common.Filters.Shared;
 using FENROVAN.WinLABS.Reports.Entities;
-using FENROVAN.WinLABS.Reports.Helpers;
-using FENROVAN.WinLABS.Reports.Reporting;
 
 namespace FENROVAN.WinLABS.Reports
 {
@@ -25,7 +22,7 @@ namespace FENROVAN.WinLABS.Reports
             ReportStart += TournamentDefinitionReport_ReportStart;
             Sections["detail"].Format += TournamentDefinitionReport_Format;
 
-            _tournamentFilter = new TournamentFilter(TournamentFilterMode.Required, TournamentFilterMode.Disabled);
+            _tournamentFilter = new TournamentFilter();
 
             InitializeReport(connectionString);
         }

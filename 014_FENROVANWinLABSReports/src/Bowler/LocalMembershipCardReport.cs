@@ -16,8 +16,6 @@ using FENROVAN.WinLABS.Reporting.Common.Filters.Shared;
 using FENROVAN.WinLABS.Reporting.Common.ReportServices;
 using FENROVAN.WinLABS.Reporting.Common.ReportServices.MarkAsPrinted;
 using FENROVAN.WinLABS.Reports.Entities;
-using FENROVAN.WinLABS.Reports.Extensions;
-using FENROVAN.WinLABS.Reports.Services.Helpers;
 using DataHelper = FENROVAN.WinLABS.Reporting.Common.DataHelper;
 
 namespace FENROVAN.WinLABS.Reports.Bowler
@@ -29,7 +27,7 @@ namespace FENROVAN.WinLABS.Reports.Bowler
         ReportPath = "FENROVAN.WinLABS.Reports.Bowler.LocalMembershipCardReport",
         Title = "Local Membership Card",
         SortOrder = 1,
-        Status = ReportInfo.ReportStatus.Released)]
+        Status = ReportStatus.Released)]
     public class LocalMembershipCardReport : ReportBase , IResetChangeFlagPopup
     {
         #region private fields
@@ -58,10 +56,10 @@ namespace FENROVAN.WinLABS.Reports.Bowler
             // construction.
             ReportStart += LocalMembershipCardReportStart;
 
-            _bowlerFilter = new BowlerFilter(BowlerFilterType.BowlerOrMember);
-            _leagueFilter = new LeagueFilter(LeagueFilterMode.AllCentersExcludeScratch, LeagueFilterMode.OneLeagueOrTournament);
+            _bowlerFilter = new BowlerFilter(BowlerFilterType.Bowler);
+            _leagueFilter = new LeagueFilter();
             _averageFilter = new AverageFilter();
-            _reprintOption = new ReprintOption(ReprintTabOptions.ReportForm);
+            _reprintOption = new ReprintOption();
             _markLocalMembershipCardFlagService = markLocalMembershipCardFlagService;
 
             InitializeReport(connectionString);

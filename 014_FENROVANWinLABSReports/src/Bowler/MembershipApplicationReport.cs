@@ -15,7 +15,7 @@ namespace FENROVAN.WinLABS.Reports.Bowler
     [ReportInfo(RootCategory = "Bowler",
         ReportCategory = "--", ReportName = "Membership Application",
                 ReportPath = "FENROVAN.WinLABS.Reports.Bowler.MembershipApplicationReport", Title = "Membership Application",
-                SortOrder = 0, Status = ReportInfo.ReportStatus.Live)]
+                SortOrder = 0, Status = ReportStatus.Released)]
 
 
     public class MembershipApplicationReport : ReportBase
@@ -80,9 +80,7 @@ namespace FENROVAN.WinLABS.Reports.Bowler
             InitializeComponent();
 
             ReportStart += MembershipApplicationReportStart;
-            // The first mode turns one filter part off and the second makes the league selection
-            // mandatory.
-            _leagueFilter = new LeagueFilter(LeagueFilterMode.Off, LeagueFilterMode.Mandatory);
+            _leagueFilter = new LeagueFilter();
             InitializeReport(connectionString);
         }
 

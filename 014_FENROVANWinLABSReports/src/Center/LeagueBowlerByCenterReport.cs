@@ -13,6 +13,7 @@ namespace FENROVAN.WinLABS.Reports.Center
 {
     using System.Resources;
     using GrapeCity.ActiveReports;
+    using GrapeCity.ActiveReports.SectionReportModel;
 
 
     [ReportInfo(RootCategory = "Center", ReportCategory = "--", ReportName = "League Bowler By Center", ReportPath = "FENROVAN.WinLABS.Reports.Center.LeagueBowlerByCenterReport", SortOrder = 2, Status = ReportStatus.Active, Title = "League Bowler By Center Report")]
@@ -35,8 +36,8 @@ namespace FENROVAN.WinLABS.Reports.Center
             ReportStart += LeagueBowlerByCenterReportStart;
             _leagueFilterQueryService = filterQueryService;
             _bowlerAverageService = bowlerAverageService;
-            _bowlerFilter = new BowlerFilter(BowlerFilterType.LeagueAveragesByCenter) { TabName = "Bowler Criteria" };
-            _leagueFilter = new LeagueFilter(LeagueFilterMode.Both, LeagueFilterMode.OnlyLeague);
+            _bowlerFilter = new BowlerFilter(BowlerFilterType.Bowler) { TabName = "Bowler Criteria" };
+            _leagueFilter = new LeagueFilter();
             _averageFilter = new AverageFilter();
 
             _averageFilterQueryService = averageFilterQueryService;

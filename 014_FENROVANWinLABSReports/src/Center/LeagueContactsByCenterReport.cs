@@ -53,10 +53,8 @@ namespace FENROVAN.WinLABS.Reports.Center
             ReportStart += LeagueContactsByCenterReportStart;
 
             _leagueFilterQueryService = leagueFilterQueryService;
-            // The filter is built with LeagueFilterMode.Required for the requirement and
-            // OptionalSingle for the state type. GetFilterList supplies the WHERE clause that
-            // LoadData uses.
-            _leagueFilter = new LeagueFilter(includeRequirement: LeagueFilterMode.Required, includeStateType: LeagueFilterMode.OptionalSingle);
+            // GetFilterList supplies the WHERE clause that LoadData uses.
+            _leagueFilter = new LeagueFilter();
             _personLeagueRoleSubR = new PersonLeagueRoleSubR(connectionString);
 
             InitializeReport(connectionString);

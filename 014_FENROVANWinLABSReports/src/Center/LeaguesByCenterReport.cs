@@ -86,7 +86,7 @@ namespace FENROVAN.WinLABS.Reports.Center
 
             // The filter must exist before InitializeReport runs, because InitializeLeagueFilter
             // configures and registers this same instance.
-            _leagueFilter = new LeagueFilter(LeagueFilterMode.Include, LeagueFilterMode.All);
+            _leagueFilter = new LeagueFilter();
             InitializeReport(connectionString);
         }
 
@@ -97,7 +97,7 @@ namespace FENROVAN.WinLABS.Reports.Center
         private void LeaguesByCenterReportReportStart(object sender, EventArgs e)
         {
             GetSelectionCriteriaDisplay();
-            this.LoadPageSettings(PageOrientation.Landscape, margin: .25f, fontStyle: SupportedFonts.TimesNewRoman, rowSpacing: .17f);
+            this.LoadPageSettings(PageOrientation.Landscape, margin: .25f, font: SupportedFonts.TimesNewRoman, fontSize: .17f);
             LoadHeader(reportHeader1);
             // Data is loaded at report start rather than in the constructor, so filter choices
             // made after construction reach the query.
@@ -201,7 +201,7 @@ namespace FENROVAN.WinLABS.Reports.Center
             // changes, so each center's rows must arrive together or the center repeats.
             var groupByFieldList = new List<string>() { ReportOption.SortOption.Key };
 
-            QueryHelper.Load(fieldList:fieldList, joinClause:joinClause, filterList:filterList, sortFieldList: groupByFieldList, distinctFields: false);
+            QueryHelper.Load(fieldList, joinClause, filterList, groupByFieldList, isDistinct: false);
 
             this.DataSource = DataHelper.LoadData(this.ConnectionString, QueryHelper.ToString());
 

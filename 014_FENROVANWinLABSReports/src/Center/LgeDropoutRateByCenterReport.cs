@@ -369,9 +369,8 @@ namespace FENROVAN.WinLABS.Reports.Center
             this.InitializeComponent();
             this.ReportStart += new System.EventHandler(this.LgeDropoutRateByCenterReport_ReportStart);
 
-            // The first mode and the second mode are passed to the league filter, and the flags
-            // set in InitializeLeagueFilter further shape what it offers.
-            this._leagueFilter = new Reporting.Common.LeagueFilter(Reporting.Common.Filters.Enums.LeagueFilterMode.All, Reporting.Common.Filters.Enums.LeagueFilterMode.ByLeague);
+            // The flags set in InitializeLeagueFilter shape what the league filter offers.
+            this._leagueFilter = new Reporting.Common.LeagueFilter();
             this._leagueFilterQueryService = filterQueryService;
             this.InitializeReport(connectionString);
         }
@@ -663,7 +662,7 @@ namespace FENROVAN.WinLABS.Reports.Center
                 "LeagueId"
             };
 
-            query.Load(select, from, where, groupBy: group);
+            query.Load(select, from, where, groupByList: group);
 
             return query.ToString();
         }
@@ -722,7 +721,7 @@ namespace FENROVAN.WinLABS.Reports.Center
                 "CenterId"
             };
 
-            query.Load(select, from, where, groupBy: group);
+            query.Load(select, from, where, groupByList: group);
 
             return query.ToString();
         }
@@ -801,7 +800,7 @@ namespace FENROVAN.WinLABS.Reports.Center
                 "CenterId",
             };
 
-            query.Load(select, from, null, groupBy: group);
+            query.Load(select, from, null, groupByList: group);
 
             return query.ToString();
         }
@@ -836,7 +835,7 @@ namespace FENROVAN.WinLABS.Reports.Center
                 "LocalAssociationId"
             };
 
-            query.Load(select, from, where, groupBy: group);
+            query.Load(select, from, where, groupByList: group);
 
             return query.ToString();
         }
@@ -887,7 +886,7 @@ namespace FENROVAN.WinLABS.Reports.Center
                 "LocalAssociationId"
             };
 
-            query.Load(select, from, null, groupBy: group);
+            query.Load(select, from, null, groupByList: group);
 
             return query.ToString();
         }

@@ -6,11 +6,8 @@ using GrapeCity.ActiveReports.Document.Section;
 using FENROVAN.WinLABS.Reporting.Common;
 using FENROVAN.WinLABS.Reporting.Common.Filters;
 using FENROVAN.WinLABS.Reporting.Common.Filters.Enums;
-using FENROVAN.WinLABS.Reporting.Common.Filters.FilterResource;
-using FENROVAN.WinLABS.Report.Localization;
 using FENROVAN.WinLABS.Reports.Entities;
 using FENROVAN.WinLABS.Reports.FiltersData;
-using FENROVAN.WinLABS.Reports.Localization;
 using FENROVAN.WinLABS.Reports.Utilities.LabelStock;
 
 namespace FENROVAN.WinLABS.Reports.Center
@@ -20,7 +17,7 @@ namespace FENROVAN.WinLABS.Reports.Center
         ReportName = "Unpaid Lge Bowlers By Center",
 		ReportPath = "FENROVAN.WinLABS.Reports.Center.UnpaidLgeBowlersByCenterReport",
         Title = "Unpaid League Bowlers by Center",
-        Status = Entities.StatusType.Normal,
+        Status = ReportStatus.Active,
         SortOrder = 3)]
 
     public partial class UnpaidLgeBowlersByCenterReport : ReportBase
@@ -33,9 +30,8 @@ namespace FENROVAN.WinLABS.Reports.Center
         {
             InitializeComponent();
             ReportStart += new System.EventHandler(UnpaidLgeBowlersByCenterReportReportStart);
-            // The filter is limited to unpaid and current leagues; InitializeLeagueFilter then
-            // turns off the options this report does not use.
-            _leagueFilter = new LeagueFilter(LeagueFilterMode.ShowUnPaid, LeagueFilterMode.ShowCurrent);
+            // InitializeLeagueFilter turns off the options this report does not use.
+            _leagueFilter = new LeagueFilter();
             _leagueFilterQueryService = leagueFilterQueryService;
             InitializeReport(connectionString);
 

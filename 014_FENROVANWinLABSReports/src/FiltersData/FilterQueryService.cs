@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using System.Data;
 using FENROVAN.WinLABS.Reporting.Common;
-using FENROVAN.WinLABS.Reporting.Common.Logic;
-using FENROVAN.WinLABS.Reporting.Common.Services.Interfaces;
 
 namespace FENROVAN.WinLABS.Reports.FiltersData
 {

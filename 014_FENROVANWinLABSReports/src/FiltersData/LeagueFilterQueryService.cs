@@ -1,4 +1,3 @@
-using FENROVAN.WinLABS.Reporting.Common.Filters.ServiceInterfaces;
 
 namespace FENROVAN.WinLABS.Reports.FiltersData
 {

@@ -16,6 +16,7 @@ using FENROVAN.WinLABS.Reports.Entities;
 using FENROVAN.WinLABS.Reports.Shared;
 using FENROVAN.WinLABS.Reports.Utilities;
 using System.Resources;
+using LabelStock = FENROVAN.WinLABS.Reports.Utilities.LabelStock;
 
 namespace FENROVAN.WinLABS.Reports.League
 {
@@ -55,12 +56,12 @@ namespace FENROVAN.WinLABS.Reports.League
 
             ReportStart += MembershipVerificationReportStart;
 
-            // Allows the multiple-league and league modes, with league mode as the default.
-            _leagueFilter = new LeagueFilter(LeagueFilterMode.MultipleLeagues | LeagueFilterMode.Leagues, LeagueFilterMode.Leagues)
+            // Allows the single-league and league modes, with league mode as the default.
+            _leagueFilter = new LeagueFilter()
             {
             };
 
-            _reprintOption = new ReprintOption(ReprintTabOptions.Both);
+            _reprintOption = new ReprintOption();
             _associationReportHeaderSubR = new AssociationReportHeaderSubR(connectionString);
 
             InitializeReport(connectionString);
@@ -95,7 +96,7 @@ namespace FENROVAN.WinLABS.Reports.League
                 new LabelStock.ColumnField("ContactName"),
                 new LabelStock.ColumnField("ContactAddress1"),
                 new LabelStock.ColumnField("ContactAddress2"),
-                new LabelStock.ColumnField("BookAbbrev", textAlign: TextAlignment.Center)
+                new LabelStock.ColumnField("BookAbbrev", alignment: TextAlignment.Center)
             };
 
             SetUpReportByOuputOptions(columns, PageOrientation.Portrait, 1);
@@ -361,7 +362,7 @@ namespace FENROVAN.WinLABS.Reports.League
 
             ReportOption.VisibleEditNoteButton = true;
             ReportOption.EnableEditNoteButton = true;
-            ReportOption.EditNoteType = ReportEditNoteType.TeamCaptain;
+            ReportOption.EditNoteType = ReportEditNoteType.AverageRequestForm;
             
         }
 
@@ -465,7 +466,7 @@ namespace FENROVAN.WinLABS.Reports.League
         {
             base.LoadFooter(pageFooter, 0f);
             // Points page numbering at groupHeader5, with the count restarting for each group.
-            var reportInfoFooter = (pageFooter.Controls["pageFooterReportPage"] as ReportInfo);
+            var reportInfoFooter = (pageFooter.Controls["pageFooterReportPage"] as GrapeCity.ActiveReports.SectionReportModel.ReportInfo);
             reportInfoFooter.SummaryGroup = "groupHeader5";
             reportInfoFooter.SummaryRunning = SummaryRunning.Group;
         }

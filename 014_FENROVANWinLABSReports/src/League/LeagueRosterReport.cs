@@ -53,10 +53,9 @@ namespace FENROVAN.WinLABS.Reports.League
         {
             InitializeComponent();
             ReportStart += LeagueRosterReportReportStart;
-            LeagueFilter = new LeagueFilter(Filters.Enums.LeagueFilterMode.Both,
-                                            Filters.Enums.LeagueFilterMode.Youth);
+            LeagueFilter = new LeagueFilter();
             AverageFilter = new Filters.Shared.AverageFilter();
-            _reprintOption = new ReprintOption(Filters.Core.Enums.ReprintTabOptions.Newly);
+            _reprintOption = new ReprintOption();
             _resetLeagueRosterChangeFlag = resetLeagueRosterChangeFlag;
 
             _associationReportHeaderSubR = new AssociationReportHeaderSubR(connectionString);
@@ -448,7 +447,7 @@ namespace FENROVAN.WinLABS.Reports.League
                 var firstPhoneNumber = ObjectToString(Fields["DaytimePhone"].Value);
                 var secondPhoneNumber = ObjectToString(Fields["EveningPhone"].Value);
                 _bowlerPhoneNumber = ConcatWithNewLine(
-                        GetPhoneNumber(firstPhoneNumber, Filters.Enums.PhoneNumberType.Day), 
+                        GetPhoneNumber(firstPhoneNumber, Filters.Enums.PhoneNumberType.Daytime), 
                         GetPhoneNumber(secondPhoneNumber, Filters.Enums.PhoneNumberType.Evening));
 
                 // A missing, non-numeric or zero average prints blank instead of 0.
@@ -614,7 +613,7 @@ namespace FENROVAN.WinLABS.Reports.League
         private TextBox tbFooterDateTime;
         private Line line2;
         private TextBox tbFooterFootnote;
-        private ReportInfo reportInfo1;
+        private GrapeCity.ActiveReports.SectionReportModel.ReportInfo reportInfo1;
         private SubReport subReport1;
         private Line line6;
         private GrapeCity.ActiveReports.Data.Field LeagueAmountDueLabel;

@@ -9,13 +9,9 @@ using FENROVAN.WinLABS.Reports.Entities;
 using FENROVAN.WinLABS.Reports.Shared;
 using FENROVAN.WinLABS.Reports.Utilities.LabelStock;
 using FENROVAN.WinLABS.Reports.Utilities.LabelStock.Entities;
-using FENROVAN.WinLABS.Reports.Utilities.LabelStock.HelperClasses;
-using FENROVAN.WinLABS.Reports.Utilities.LabelStock.Schema.Concretes;
 using FENROVAN.WinLABS.Reporting.Common;
-using FENROVAN.WinLABS.Reporting.Common.Filters.ChoiceListFilter;
 using FENROVAN.WinLABS.Reporting.Common.Filters.Core.Enums;
 using FENROVAN.WinLABS.Reporting.Common.Filters.Enums;
-using FENROVAN.WinLABS.Reporting.Common.Filters.Generators;
 using FENROVAN.WinLABS.Reporting.Common.Options.Stock;
 using FENROVAN.WinLABS.Reporting.Common.ReportServices;
 using FENROVAN.WinLABS.Reporting.Common.ReportServices.MarkAsPrinted;
@@ -28,7 +24,7 @@ namespace FENROVAN.WinLABS.Reports.League
         ReportPath = "FENROVAN.WinLABS.Reports.League.LeagueStatementofAccountReport",
         Title = "League Statement of Account",
         SortOrder = 5,
-        Status = ReleasedStatus.Released)]
+        Status = ReportStatus.Released)]
     public class LeagueStatementofAccountReport : ReportBase, IResetChangeFlagPopup
     {
        
@@ -42,8 +38,8 @@ namespace FENROVAN.WinLABS.Reports.League
             ReportStart += LeagueStatementofAccountReportStart;
             // The filter and reprint option must exist before InitializeReport, which configures
             // them and adds them to the report's filter and option lists.
-            _leagueFilter = new LeagueFilter(LeagueFilterMode.RequireCenterLeagueStatementParticipants, LeagueFilterMode.IncludeNonZeroBalances);
-            _reprintOption = new ReprintOption(ReprintTabOptions.TabC);
+            _leagueFilter = new LeagueFilter();
+            _reprintOption = new ReprintOption();
             _markStatementChangeService = markStatementChangeService;
             _associationReportHeaderSubR = new AssociationReportHeaderSubR(connectionString); 
             InitializeReport(connectionString);
@@ -106,9 +102,9 @@ namespace FENROVAN.WinLABS.Reports.League
             Action leagueMemberFunc = new Action(() =>
             {
                 LoadPageSettings(PageOrientation.Portrait,
-                    paperMargin: 0.25f,
-                    defaultFontFamily: SupportedFonts.TimesNewRoman,
-                    defaultFontSize: 0.17f);
+                    margin: 0.25f,
+                    font: SupportedFonts.TimesNewRoman,
+                    fontSize: 0.17f);
             });
             
             // On plain stock columnFields stays empty. In that case the statement layout defined

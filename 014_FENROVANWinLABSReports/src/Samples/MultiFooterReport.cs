@@ -9,6 +9,7 @@ using DataHelper = FENROVAN.WinLABS.Reporting.Common.DataHelper;
 
 namespace FENROVAN.WinLABS.Reports.Samples
 {
+    using Data = FENROVAN.Data;
     [ReportInfo(Status = ReportStatus.Active, RootCategory = "--", ReportCategory = "--", ReportName = "Multi Footer", ReportPath = "FENROVAN.WinLABS.Reports.Samples.MultiFooterReport", Title = "Multi Footer", SortOrder = 0)]
     public partial class MultiFooterReport : ReportBase
     {

@@ -124,7 +124,7 @@ namespace FENROVAN.WinLABS.Reports.Shared
 
             // INNER JOINs drop any average whose session, organized bowling record or game format
             // code has no match, so such seasons never appear.
-            StringBuilder QueryHelper = HelperLibrary.QueryHelper.Load(Fields,
+            var QueryHelper = new FENROVAN.WinLABS.Reporting.Common.QueryHelper(Fields,
                 @"FROM BowlerAverage AS ba INNER JOIN
                          OBSession AS s ON ba.OBSessionID = s.ID INNER JOIN
                          OrganizedBowling AS ob ON s.OrganizedBowlingID = ob.ID INNER JOIN

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 
 namespace FENROVAN.WinLABS.Reports.Shared
 {
+    using Data = FENROVAN.Data;
     public partial class LeagueRosterContactSubreport : SubReportBase
     {
         private string _leagueAddress2;

@@ -13,7 +13,6 @@ using GrapeCity.ActiveReports.Document.Section;
 using GrapeCity.ActiveReports.Document;
 using GrapeCity.ActiveReports.Extensibility;
 using GrapeCity.ActiveReports.SectionReportModel;
-using FENROVAN.WinLABS.Reporting.Common.DataSources.Transmittal;
 using System.Data.SqlTypes;
 using FENROVAN.WinLABS.Reports.Entities;
 

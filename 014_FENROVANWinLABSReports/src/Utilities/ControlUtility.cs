@@ -6,7 +6,7 @@ namespace FENROVAN.WinLABS.Reports.Utilities
     /// <summary>
     /// 報表控制項工具類別
     /// </summary>
-    public class ControlUtility
+    public static class ControlUtility
     {
         public static bool ControlExist<T>(Section section, string name) where T : ARControl
         {
@@ -14,6 +14,14 @@ namespace FENROVAN.WinLABS.Reports.Utilities
             // is false.
             ARControl control = section.Controls.Cast<ARControl>().FirstOrDefault(c => c.Name == name);
             return (control != null && control is T);
+        }
+
+        /// <summary>
+        /// The first control with this name as T; null when there is none or it is of another type.
+        /// </summary>
+        public static T GetControl<T>(this Section section, string name) where T : ARControl
+        {
+            return section.Controls.Cast<ARControl>().FirstOrDefault(c => c.Name == name) as T;
         }
     }
 }

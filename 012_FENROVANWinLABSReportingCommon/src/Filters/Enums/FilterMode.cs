@@ -9,7 +9,9 @@ namespace FENROVAN.WinLABS.Reporting.Common.Filters.Enums
         None = 0,
         Events = (1 << 0),
         Divisions = (1 << 1),
-        Squads = (1 << 2)
+        Squads = (1 << 2),
+        CompletedBetweenDates = (1 << 3),
+        AutomaticSelection = (1 << 4)
     }
 
     [Flags]

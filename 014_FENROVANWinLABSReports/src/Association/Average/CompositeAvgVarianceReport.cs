@@ -11,6 +11,7 @@ using FENROVAN.WinLABS.Reports.Entities;
 
 namespace FENROVAN.WinLABS.Reports.Association.Average
 {
+    using Data = FENROVAN.Data;
     #region Report Attribute
     [ReportInfoAttribute(
     RootCategory = "Association"
@@ -19,7 +20,7 @@ namespace FENROVAN.WinLABS.Reports.Association.Average
     , ReportPath = "FENROVAN.WinLABS.Reports.Association.Average.CompositeAvgVarianceReport"
     , Title = "Center and League Composite Average Variance"
     , SortOrder = 3
-    , Status = AttributeStatus.ACTIVE)]
+    , Status = ReportStatus.Active)]
     #endregion
 
     public class CompositeAvgVarianceReport : ReportBase

@@ -16,6 +16,7 @@ using FENROVAN.WinLABS.Reports.Entities;
 
 namespace FENROVAN.WinLABS.Reports.Association.Average
 {
+    using Data = FENROVAN.Data;
     [ReportInfoAttribute(RootCategory = "Association", ReportCategory = "Average", ReportName = "High Averages", ReportPath = "FENROVAN.WinLABS.Reports.Association.Average.HighAveragesReport", Title = "High Averages", SortOrder = 1, Status = ReportStatus.Dormant)]
     public class HighAveragesReport : ReportBase
     {
@@ -40,12 +41,11 @@ namespace FENROVAN.WinLABS.Reports.Association.Average
 
             ReportStart += HighAveragesReportStart;
 
-            // The bowler filter is built to filter by birth date. The age options in
-            // InitializeBowlerFilter rely on this.
-            _bowlerFilter = new BowlerFilter(BowlerFilterType.BowlerBirthDate);
-            // The league filter is built with division and game format modes, which set what it
-            // can add to the WHERE list.
-            _leagueFilter = new LeagueFilter(LeagueFilterMode.Division,LeagueFilterMode.GameFormat);            
+            // The age options of the bowler filter are set in InitializeBowlerFilter.
+            _bowlerFilter = new BowlerFilter(BowlerFilterType.Bowler);
+            // The league filter starts in its default modes (one league or several, several by
+            // default); its game format is set in InitializeLeagueFilter.
+            _leagueFilter = new LeagueFilter();            
             _averageFilter = new AverageFilter();
 
 

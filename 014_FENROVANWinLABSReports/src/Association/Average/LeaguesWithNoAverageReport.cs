@@ -1,9 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using GrapeCity.ActiveReports.SectionReport;
+using static GrapeCity.ActiveReports.SectionReport;
 using GrapeCity.ActiveReports.SectionReportModel;
-using FENROVAN.WinLABS.Data;
 using FENROVAN.WinLABS.Reporting.Common;
 using FENROVAN.WinLABS.Reporting.Common.Filters.Enums;
 using FENROVAN.WinLABS.Reports.Entities;
@@ -66,7 +65,7 @@ namespace FENROVAN.WinLABS.Reports.Association.Average
             InitializeComponent();
             // The filter must exist before InitializeReport, which configures it and adds it to
             // ReportFilters.
-            _leagueFilter = new LeagueFilter(LeagueFilterMode.All, LeagueFilterMode.Active);
+            _leagueFilter = new LeagueFilter();
             InitializeReport(connectionString);
         }
         #endregion

@@ -7,6 +7,7 @@ namespace FENROVAN.WinLABS.Reports.Association.Average
     using System.Text;
     using GrapeCity.ActiveReports;
     using GrapeCity.ActiveReports.SectionReportModel;
+    using GrapeCity.ActiveReports.Document.Section;
     using FENROVAN.WinLABS.Reporting;
     using FENROVAN.WinLABS.Reporting.Common;
     using FENROVAN.WinLABS.Reporting.Common.Filters;
@@ -24,7 +25,7 @@ namespace FENROVAN.WinLABS.Reports.Association.Average
         ReportPath = "FENROVAN.WinLABS.Reports.Association.Average.YearbookReport",
         Title = "Yearbook",
         SortOrder = 00,
-        Status = ReportInfoAttribute.ReportStatus.Release)]
+        Status = ReportStatus.Released)]
     public partial class YearbookReport : ReportBase
     {
         private const int NonRegisteredSportLeagueLaneCondition = 16;
@@ -47,11 +48,9 @@ namespace FENROVAN.WinLABS.Reports.Association.Average
             this.InitializeComponent();
             ReportStart += this.YearbookReportReportStart;
 
-            _bowlerFilter = new BowlerFilter(BowlerFilterType.All_Bowlers_or_Members) { };
+            _bowlerFilter = new BowlerFilter(BowlerFilterType.Bowler) { };
 
-            _leagueFilter = new LeagueFilter(
-                LeagueFilterMode.Use_One_League_From_Selected_Bowlers_League_List,
-                LeagueFilterMode.Active_Leagues_Only)
+            _leagueFilter = new LeagueFilter()
             {
             };
 

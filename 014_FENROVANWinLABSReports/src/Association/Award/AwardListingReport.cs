@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using GrapeCity.ActiveReports.SectionReportModel;
 using FENROVAN.WinLABS.Reporting.Common;
-using FENROVAN.WinLABS.Reports.Attribute;
 using FENROVAN.WinLABS.Reports.Entities;
 
 namespace FENROVAN.WinLABS.Reports.Association.Award

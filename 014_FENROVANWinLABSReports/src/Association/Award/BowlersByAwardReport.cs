@@ -12,7 +12,6 @@ namespace FENROVAN.WinLABS.Reports.Association.Award
     using GrapeCity.ActiveReports.SectionReportModel;
     using Reporting.Common;
     using FENROVAN.WinLABS.Reporting.Common;
-    using FENROVAN.WinLABS.Reporting.Common.EventArgs;
     using FENROVAN.WinLABS.Reporting.Common.Filters.Enums;
     using FENROVAN.WinLABS.Reporting.Common.Filters.Shared;
     using FENROVAN.WinLABS.Reports.Entities;
@@ -20,7 +19,7 @@ namespace FENROVAN.WinLABS.Reports.Association.Award
     /// <summary>
     /// Summary description for BowlersByAwardReport.
     /// </summary>
-    [ReportInfo(RootCategory = "Association", ReportCategory = "Award", ReportName = "Bowlers By Award", ReportPath = "FENROVAN.WinLABS.Reports.Association.Award.BowlersByAwardReport", Title = "Bowlers By Award", SortOrder = 3, Status = ReportInfo.ReportStatus.Active)]
+    [ReportInfo(RootCategory = "Association", ReportCategory = "Award", ReportName = "Bowlers By Award", ReportPath = "FENROVAN.WinLABS.Reports.Association.Award.BowlersByAwardReport", Title = "Bowlers By Award", SortOrder = 3, Status = ReportStatus.Active)]
     public class BowlersByAwardReport : ReportBase
     {
         private const string LabelPopupCaption = "Stage All Data";
@@ -70,8 +69,8 @@ namespace FENROVAN.WinLABS.Reports.Association.Award
             this.InitializeComponent();
             ReportStart += BowlersByAwardReportStart;
             _awardFilter = new AwardFilter();
-            _bowlerFilter = new BowlerFilter(BowlerFilterType.Person);
-            _leagueFilter = new LeagueFilter(LeagueFilterMode.ShowBoth, LeagueFilterMode.UseAll);
+            _bowlerFilter = new BowlerFilter(BowlerFilterType.People);
+            _leagueFilter = new LeagueFilter();
             InitializeReport(connectionString);
         }
         public override void SetUpReportByOuputOptions()
@@ -209,7 +208,7 @@ namespace FENROVAN.WinLABS.Reports.Association.Award
             // The label dedup below and the name blanking in DetailFormat depend on this order.
             var sortColumns = new List<string> { ReportOption.SortOption.Key };
             ReportOption.SortOption = ReportOption.SortOption;
-            QueryHelper.Load(columns, queryTemplate, sortBy: sortColumns);
+            QueryHelper.Load(columns, queryTemplate, orderByList: sortColumns);
             var tBowlFullAchievement = FENROVAN.WinLABS.Reporting.Common.DataHelper.LoadData(ConnectionString, QueryHelper.ToString());
             // Label output collapses the rows to one per bowler per award, and places a heading
             // row in front of each award.

@@ -13,6 +13,7 @@ using PageOrientation = GrapeCity.ActiveReports.Document.Section.PageOrientation
 
 namespace FENROVAN.WinLABS.Reports.Association.Award
 {
+    using Data = FENROVAN.Data;
     #region
 
     /// <summary>

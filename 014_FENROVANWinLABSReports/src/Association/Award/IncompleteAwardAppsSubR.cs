@@ -12,7 +12,7 @@ using FENROVAN.WinLABS.Reporting.Common;
 
 namespace FENROVAN.WinLABS.Reports.Association.Award
 {
-    public partial class IncompleteAwardAppsSubR : DDReports.SubReportBase
+    public partial class IncompleteAwardAppsSubR : SubReportBase
     {
         public IncompleteAwardAppsSubR(string connectionString) : base(connectionString)
         {
@@ -82,7 +82,7 @@ namespace FENROVAN.WinLABS.Reports.Association.Award
             List<string> orderbyClause = new List<string>();
             orderbyClause.Add("BACH.DateReceivedAtLocal");
 
-            QueryHelper.Load(selectFields, from, whereClause, orderbyClause, null, distinct: false);
+            QueryHelper.Load(selectFields, from, whereClause, orderbyClause, null, isDistinct: false);
             DataTable ResultDt = DataHelper.LoadData(ConnectionString, QueryHelper.ToString());
 
             return ResultDt;

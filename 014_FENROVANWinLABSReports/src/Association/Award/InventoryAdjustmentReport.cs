@@ -11,9 +11,10 @@ using FENROVAN.WinLABS.Reports.Entities;
 
 namespace FENROVAN.WinLABS.Reports.Association.Award
 {
+    using Data = FENROVAN.Data;
     [ReportInfo(RootCategory = "Association", ReportCategory = "Award",
         ReportName = "Award Inventory Adjustment", ReportPath = "FENROVAN.WinLABS.Reports.Association.Award.InventoryAdjustmentReport", Title = "Award Inventory Adjustment", SortOrder = 5,
-        Status = Reports.ReportInfo.ReportStatus.Active)]
+        Status = ReportStatus.Active)]
     public class InventoryAdjustmentReport : ReportBase
     {
         #region Private variables

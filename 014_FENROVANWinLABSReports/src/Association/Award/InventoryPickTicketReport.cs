@@ -6,17 +6,13 @@ using System.Windows.Forms;
 using GrapeCity.ActiveReports;
 using FENROVAN.WinLABS.Common;
 using FENROVAN.WinLABS.Reporting.Common;
-using FENROVAN.WinLABS.Reporting.Common.Core.Data;
 using FENROVAN.WinLABS.Reporting.Common.Filters.Core.Enums;
-using FENROVAN.WinLABS.Reporting.Common.Filters.Core.Fields;
 using FENROVAN.WinLABS.Reporting.Common.Filters.Enums;
 using FENROVAN.WinLABS.Reporting.Common.Options.Stock;
 using FENROVAN.WinLABS.Reporting.Common.ReportServices;
 using FENROVAN.WinLABS.Reporting.Common.ReportServices.MarkAsPrinted;
-using FENROVAN.WinLABS.Reporting.Common.Reporting;
 using GrapeCity.ActiveReports.SectionReportModel;
 using FENROVAN.WinLABS.Reports.Entities;
-using FENROVAN.WinLABS.Reports.Reporting;
 
 namespace FENROVAN.WinLABS.Reports.Association.Award
 {
@@ -50,8 +46,8 @@ namespace FENROVAN.WinLABS.Reports.Association.Award
             _markBowlerAchievementAwardFulfilledService = markBowlerAchievementAwardFulfilledService;
             InitializeComponent();
             ReportStart += LeagueKitLablesReportStart;
-            _leagueFilter = new LeagueFilter(LeagueFilterMode.SelectedLeaguesAndTournaments, LeagueFilterMode.NotForThisFilter);
-            _reprintOption = new ReprintOption(ReprintTabOptions.ShowRePrintPickTicketDate);
+            _leagueFilter = new LeagueFilter();
+            _reprintOption = new ReprintOption(ReprintTabOptions.CenterLeague | ReprintTabOptions.ReprintPickTickets);
             InitializeReport(connectionString);
         }
         public event Action ResetChangeFlag;

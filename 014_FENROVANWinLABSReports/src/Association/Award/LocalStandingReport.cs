@@ -2,11 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using GrapeCity.ActiveReports.SectionReportModel;
-using FENROVAN.WinLABS.ConnectionProvider;
-using FENROVAN.WinLABS.CustomExceptions;
 using FENROVAN.WinLABS.Reporting.Common;
 using FENROVAN.WinLABS.Reporting.Common.Filters.Shared;
-using FENROVAN.WinLABS.Reports.Attributes;
 using FENROVAN.WinLABS.Reports.Entities;
 using FENROVAN.WinLABS.Reports.FiltersData;
 
@@ -14,7 +11,7 @@ namespace FENROVAN.WinLABS.Reports.Association.Award
 {
     [ReportInfo(RootCategory = "Association", ReportCategory = "Award", ReportName = "Local Standing",
         ReportPath = "FENROVAN.WinLABS.Reports.Association.Award.LocalStandingReport", Title = "Local Standing",
-        SortOrder = 8, Status = ReportStatusType.Active)]
+        SortOrder = 8, Status = ReportStatus.Active)]
     public class LocalStandingReport : ReportBase
     {
         #region Fields
@@ -38,7 +35,7 @@ namespace FENROVAN.WinLABS.Reports.Association.Award
         private Label label4;
         private Line line1;
         private TextBox tbFooterDateTime;
-        private ReportInfo reportInfo1;
+        private GrapeCity.ActiveReports.SectionReportModel.ReportInfo reportInfo1;
         private Label label5;
         #endregion
         #region Class Constructors
@@ -52,8 +49,8 @@ namespace FENROVAN.WinLABS.Reports.Association.Award
             InitializeComponent();
             ReportStart += LocalStandingReportReportStart;
             _achievementFilter = new AchievementFilter();
-            _bowlerFilter = new BowlerFilter(Common.Filters.Enums.BowlerFilterType.OneBowlerOrMember);
-            _leagueFilter = new LeagueFilter(Common.Filters.Enums.LeagueFilterMode.ActiveOnly, Common.Filters.Enums.LeagueFilterMode.InactiveOnly);
+            _bowlerFilter = new BowlerFilter(Reporting.Common.Filters.Enums.BowlerFilterType.Bowler);
+            _leagueFilter = new LeagueFilter();
             _leagueFilterQueryService = leagueFilterQueryService;
             InitializeReport(connectionString);
         }
@@ -315,7 +312,7 @@ namespace FENROVAN.WinLABS.Reports.Association.Award
             this.label4 = new Label();
             this.line1 = new Line();
             this.tbFooterDateTime = new TextBox();
-            this.reportInfo1 = new ReportInfo();
+            this.reportInfo1 = new GrapeCity.ActiveReports.SectionReportModel.ReportInfo();
             this.label5 = new Label();
             this.groupHeader1 = new GroupHeader();
             this.label1 = new Label();

@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using GrapeCity.ActiveReports;
-using FENROVAN.WinLABS.Reports.Labels;
 using FENROVAN.WinLABS.Reporting.Common;
 using FENROVAN.WinLABS.Reporting.Common.Options.Stock;
-using FENROVAN.WinLABS.Reports.Entities.Leagues;
 
 namespace FENROVAN.WinLABS.Reports.Association.General
 {
@@ -20,7 +18,7 @@ namespace FENROVAN.WinLABS.Reports.Association.General
         ReportPath = "FENROVAN.WinLABS.Reports.Association.General.AssociationPhonebookReport",
         Title = "Association Phonebook",
         SortOrder = 1,
-        Status = Entities.ReportStatus.Released
+        Status = ReportStatus.Released
     )]
     public class AssociationPhonebookReport : ReportBase
     {

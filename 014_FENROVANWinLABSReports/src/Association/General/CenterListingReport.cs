@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using GrapeCity.ActiveReports;
 using GrapeCity.ActiveReports.SectionReportModel;
-using FENROVAN.WinLABS.Reports.ReportHelpers;
 using FENROVAN.WinLABS.Reporting.Common;
 using FENROVAN.WinLABS.Reports.Entities;
 using GrapeCity.ActiveReports.Document.Section;
@@ -21,7 +20,7 @@ namespace FENROVAN.WinLABS.Reports.Association.General
         ReportPath = "FENROVAN.WinLABS.Reports.Association.General.CenterListingReport",
         Title = "Center Listing",
         SortOrder = 2,
-        Status = ReportStatuses.Testing
+        Status = ReportStatus.Testing
         )]
     public class CenterListingReport : ReportBase
     {

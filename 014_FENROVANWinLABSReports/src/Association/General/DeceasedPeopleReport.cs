@@ -65,8 +65,8 @@ namespace FENROVAN.WinLABS.Reports.Association.General
             // LEFT JOIN keeps people whose Gender has no 'PG' Choice row; GenderName is then null.
             QueryHelper.Load(columns,
                 "FROM PERSON p LEFT JOIN Choice pg ON p.Gender = pg.Code AND pg.Collection = 'PG'",
-                filters: filters,
-                orders: sorts);
+                filterList: filters,
+                orderByList: sorts);
             this.DataSource = DataHelper.LoadData(this.ConnectionString, QueryHelper.ToString());
 
         }

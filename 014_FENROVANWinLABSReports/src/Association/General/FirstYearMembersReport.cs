@@ -7,13 +7,14 @@ using System.Resources;
 
 using GrapeCity.ActiveReports;
 using GrapeCity.ActiveReports.SectionReportModel;
+using DataHelper = FENROVAN.WinLABS.Reporting.Common.DataHelper;
 
 namespace FENROVAN.WinLABS.Reports.Association.General
 {
   /// <summary>
   /// This report displays peoples who are new to a league center for a particular year
   /// </summary>
-  [ReportInfo(RootCategory = ReportRootCategory.Association, ReportCategory = ReportCategory.General, ReportPath = "FENROVAN.WinLABS.Reports.Association.General.FirstYearMembersReport", ReportName = "First Year Members Report", Title = "First Year Members Report", SortOrder = 8, Status = ReportStatus.Active)]
+  [ReportInfo(RootCategory = "Association", ReportCategory = "General", ReportPath = "FENROVAN.WinLABS.Reports.Association.General.FirstYearMembersReport", ReportName = "First Year Members Report", Title = "First Year Members Report", SortOrder = 8, Status = ReportStatus.Active)]
   public class FirstYearMembersReport : ReportBase
   {
     #region Private Instance Variables
@@ -34,11 +35,11 @@ namespace FENROVAN.WinLABS.Reports.Association.General
 
       // Set up event handlers
       ReportStart += new EventHandler(FirstYearMembersReportStart);
-      _bowlerFilter = new FENROVAN.WinLABS.Reporting.Common.Filters.Shared.BowlerFilter(Reporting.Common.Filters.Enums.BowlerFilterType.Default);
+      _bowlerFilter = new FENROVAN.WinLABS.Reporting.Common.Filters.Shared.BowlerFilter(Reporting.Common.Filters.Enums.BowlerFilterType.Bowler);
       _firstYearMemberFilter = new Reporting.Common.Filters.Shared.FirstYearMemberFilter();
       _bowlerFilter.TabName = "Bowler Criteria";
       _averageFilter = new Reporting.Common.Filters.Shared.AverageFilter();
-      _reprintOption = new FENROVAN.WinLABS.Reporting.Common.ReprintOption(Reporting.Common.Filters.Core.Enums.ReprintTabOptions.ReportFilter);
+      _reprintOption = new FENROVAN.WinLABS.Reporting.Common.ReprintOption();
       // The filter objects are created first because InitializeReport adds them to ReportFilters.
       InitializeReport(connectionString);
     }

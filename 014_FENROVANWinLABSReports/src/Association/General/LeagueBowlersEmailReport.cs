@@ -11,6 +11,7 @@ using FENROVAN.WinLABS.Reporting.Common.Filters.Shared;
 
 namespace FENROVAN.WinLABS.Reports.Association.General
 {
+    using Data = FENROVAN.Data;
     /// <summary>
     /// Printable list of league bowlers with address, phone, age, gender, average and membership.
     /// E-mail appears only for bowlers whose membership is current and tied to a sanction number.
@@ -21,7 +22,7 @@ namespace FENROVAN.WinLABS.Reports.Association.General
              ReportPath = "FENROVAN.WinLABS.Reports.Association.General.LeagueBowlersEmailReport",
              Title = "League Bowlers with Email",
              SortOrder = 7,
-             Status = ProductionStatus.Test)]
+             Status = ReportStatus.Testing)]
     public class LeagueBowlersEmailReport : ReportBase
     {
         #region Private Members
@@ -57,8 +58,8 @@ namespace FENROVAN.WinLABS.Reports.Association.General
 
 	        // The filters are created before InitializeReport, which configures them and adds them
 	        // to ReportFilters.
-	        _bowlerFilter = new BowlerFilter(BowlerFilterType.MemberSearch);
-	        _leagueFilter = new LeagueFilter(LeagueFilterMode.SingleAndMultiple, LeagueFilterMode.ActiveAndInactive);
+	        _bowlerFilter = new BowlerFilter(BowlerFilterType.Member);
+	        _leagueFilter = new LeagueFilter();
             _averageFilter = new AverageFilter();
 
             InitializeReport(connectionString);

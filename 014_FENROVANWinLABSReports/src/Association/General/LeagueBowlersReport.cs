@@ -84,8 +84,8 @@ namespace FENROVAN.WinLABS.Reports.Association.General
 
 			ReportStart += LeagueBowlersReportReportStart;
 
-			_bowlerFilter = new BowlerFilter(BowlerFilterType.Association);
-			_leagueFilter = new LeagueFilter(LeagueFilterMode.BowlingYear, LeagueFilterMode.Association);
+			_bowlerFilter = new BowlerFilter(BowlerFilterType.Bowler);
+			_leagueFilter = new LeagueFilter();
 			_averageFilter = new AverageFilter();
 
 			InitializeReport(connectionString);
@@ -157,7 +157,7 @@ namespace FENROVAN.WinLABS.Reports.Association.General
         private void GetSelectionCriteriaDisplay()
 		{
 			var criteria = _bowlerFilter.GetSelectionCriteriaDisplayList();
-			criteria.AddRange(_leagueFilter.GetSelectionCriteriaDisplayList(showHeader: true));
+			criteria.AddRange(_leagueFilter.GetSelectionCriteriaDisplayList());
 			criteria.AddRange(_averageFilter.GetSelectionCriteriaDisplayList());
 
 			//show what bowlers are displayed either active, inactive, or active and inactive
@@ -219,7 +219,7 @@ namespace FENROVAN.WinLABS.Reports.Association.General
 			// applied only for a positive minimum, so the default of 0 filters nothing.
 			if (_averageFilter.MinimumAverage != null && _averageFilter.MinimumAverage > 0)
 			{
-				filterList.AddRange(_averageFilter.GetFilterList(tournamentShare: false, usePrefix: false, removeLast: false, byAverage: true, includeParameter: false));
+				filterList.AddRange(_averageFilter.GetFilterList(false, false, false, true, false, false));
 			}
 
 			var sortList = new List<string> { ReportOption.SortOption.Key };
@@ -238,7 +238,7 @@ namespace FENROVAN.WinLABS.Reports.Association.General
             groupByList.Add("p.EmailAddress");
 
             // The query is built once, and both branches below run the same SQL.
-            QueryHelper.Load(selectList, fromClause, filterList, sortList, groupByList, includeCrossJoin: false, orHavingList: orHavingList);
+            QueryHelper.Load(selectList, fromClause, filterList, sortList, groupByList, havingList: orHavingList);
 
             if (OutputOptions.checkBoxCreatEmailList)
             {

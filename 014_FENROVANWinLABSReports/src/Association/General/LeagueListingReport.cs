@@ -15,7 +15,7 @@ namespace FENROVAN.WinLABS.Reports.Association.General
         , ReportPath = "FENROVAN.WinLABS.Reports.Association.General.LeagueListingReport"
         , Title = "League Listing"
         , SortOrder = 3
-        , Status = Entities.ReportStatuses.Active)
+        , Status = ReportStatus.Active)
     ]
     public partial class LeagueListingReport : ReportBase
     {
@@ -26,7 +26,7 @@ namespace FENROVAN.WinLABS.Reports.Association.General
         {
             InitializeComponent();
             ReportStart += LeagueListingReportReportStart;
-            _leagueFilter = new LeagueFilter(LeagueFilterMode.All, LeagueFilterMode.All);
+            _leagueFilter = new LeagueFilter();
             _leagueFilterQueryService = filterQueryService;
             InitializeReport(connectionString);
         }

@@ -18,11 +18,12 @@ using DDCssLib;
 
 namespace FENROVAN.WinLABS.Reports.Association.General
 {
+    using Data = FENROVAN.Data;
 	/// <summary>
 	/// This report lists the people who are currently suspended.
 	/// </summary>
 	[ReportInfo(RootCategory = "Association", ReportCategory = "General",
-        ReportName = "Suspended People", ReportPath = "FENROVAN.WinLABS.Reports.Association.General.SuspendedPeopleReport", Title = "Suspended Person Listing", SortOrder = 10, Status = Status.FENROVAN_QA)]
+        ReportName = "Suspended People", ReportPath = "FENROVAN.WinLABS.Reports.Association.General.SuspendedPeopleReport", Title = "Suspended Person Listing", SortOrder = 10, Status = ReportStatus.Testing)]
     public class SuspendedPeopleReport : ReportBase
 	{
         #region report controls

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Text;
 using GrapeCity.ActiveReports.SectionReportModel;
 using DDCssLib;
-using FENROVAN.Data;
 using FENROVAN.WinLABS.Reporting.Common;
 using FENROVAN.WinLABS.Reporting.Common.Filters;
 using FENROVAN.WinLABS.Reporting.Common.Filters.Core.Enums;
@@ -36,7 +35,7 @@ namespace FENROVAN.WinLABS.Reports.Association.Membership
             InitializeComponent();
             ReportStart += MembershipAdditionsReportStart;
 
-            _bowlerFilter = new BowlerFilter(BowlerFilterType.MemberAdvanced)
+            _bowlerFilter = new BowlerFilter(BowlerFilterType.Member)
                                 {TabName = "Bowler Criteria"};
             _averageFilter = new AverageFilter();
             _memberCountAndCompareFilter = new MemberCountAndCompareFilter();

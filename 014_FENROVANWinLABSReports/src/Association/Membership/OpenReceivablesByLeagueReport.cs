@@ -6,15 +6,13 @@ using GrapeCity.ActiveReports.SectionReportModel;
 using FENROVAN.WinLABS.Reporting.Common;
 using FENROVAN.WinLABS.Reporting.Common.Filters.Enums;
 using FENROVAN.WinLABS.Reports.Entities;
-using FENROVAN.WinLABS.Reports.Entities.Enums;
-using FENROVAN.WinLABS.Reports.Reporting;
 
 namespace FENROVAN.WinLABS.Reports.Association.Membership
 {
   /// <summary>
   /// Summary description for OpenReceivablesByLeagueReport.
   /// </summary>
-  [ReportInfoAttribute(RootCategory = "Association", ReportCategory = "Membership", ReportName = "Open Receivables by League", ReportPath = "FENROVAN.WinLABS.Reports.Association.Membership.OpenReceivablesByLeagueReport", Title = "Open Receivables by League", SortOrder = 5, Status = ReleaseStatus.Test)]
+  [ReportInfoAttribute(RootCategory = "Association", ReportCategory = "Membership", ReportName = "Open Receivables by League", ReportPath = "FENROVAN.WinLABS.Reports.Association.Membership.OpenReceivablesByLeagueReport", Title = "Open Receivables by League", SortOrder = 5, Status = ReportStatus.Testing)]
   public partial class OpenReceivablesByLeagueReport : ReportBase
 	{
     #region <Class Variables>
@@ -47,7 +45,7 @@ namespace FENROVAN.WinLABS.Reports.Association.Membership
 		// sort choices made after construction are applied.
 		this.ReportStart += OpenReceivablesByLeagueReportReportStart;
 
-		_leagueFilter = new LeagueFilter(LeagueFilterMode.SingleSelection, LeagueFilterMode.None);
+		_leagueFilter = new LeagueFilter();
 		InitializeReport(connectionString);
 	}
 

@@ -17,7 +17,7 @@ namespace FENROVAN.WinLABS.Reports.Association.Membership
      ReportName = "Summary By League", 
      ReportPath = "FENROVAN.WinLABS.Reports.Association.Membership.SummaryByLeagueReport", 
      Title = "Summary By League",
-     SortOrder = 4, Status = ReportStatus.inDevelopment)]
+     SortOrder = 4, Status = ReportStatus.InDevelopment)]
     public class SummaryByLeagueReport : ReportBase
     {
         private readonly LeagueFilter _leagueFilter;
@@ -33,9 +33,8 @@ namespace FENROVAN.WinLABS.Reports.Association.Membership
             InitializeComponent();
 
             ReportStart += SummaryByLeagueReportStart;
-            // Limits the league list to leagues matching the given modes. The filter's where
-            // clauses are added in LoadData.
-            _leagueFilter = new LeagueFilter(LeagueFilterMode.ExportBillingRates, LeagueFilterMode.Active);
+            // The filter's where clauses are added in LoadData.
+            _leagueFilter = new LeagueFilter();
             InitializeReport(connectionString);
 
         }

@@ -12,6 +12,7 @@ using FENROVAN.WinLABS.Reporting.Common.Filters.Shared;
 
 namespace FENROVAN.WinLABS.Reports.Bowler.BowlerVerification
 {
+    using Data = FENROVAN.Data;
   /// <summary>
   /// Lists one bowler's established averages for one year, ordered by average.
   /// </summary>

@@ -135,13 +135,13 @@ namespace FENROVAN.WinLABS.Reports.Tournament.Award_Prizes
                                 ON P.ID = TDP.PersonID ";
 
             QueryHelper.Load(
-                selectFields: selectList,
-                fromTables: textTable,
+                selectList: selectList,
+                fromList: textTable,
                 filterList: filterList,
-                sortByList: sortByList,
+                orderByList: sortByList,
                 groupByList: groupByList,
-                distinct: false,
-                having: _trn1099Filter.GetHavingList());
+                isDistinct: false,
+                havingList: _trn1099Filter.GetHavingList());
 
             DataSource = DataHelper.LoadData(ConnectionString, QueryHelper.ToString());
         }

@@ -6,7 +6,6 @@ using FENROVAN.WinLABS.Reporting.Common;
 using FENROVAN.WinLABS.Reporting.Common.Filters;
 using FENROVAN.WinLABS.Reports.Entities;
 using ReportInfo = FENROVAN.WinLABS.Reporting.Common.ReportInfo;
-using ReportOption = FENROVAN.WinLABS.Reporting.Common.ReportOption;
 namespace FENROVAN.WinLABS.Reports.Tournament.Award_Prizes
 {
     /// <summary>
@@ -18,7 +17,7 @@ namespace FENROVAN.WinLABS.Reports.Tournament.Award_Prizes
         ReportPath = "FENROVAN.WinLABS.Reports.Tournament.Award_Prizes.MISC1099FormsReport",
         Title = "1099-MISC Forms",
         SortOrder = 4,
-        Status = ReportInfo.ReportStatus.Active)]
+        Status = ReportStatus.Active)]
     public class MISC1099FormsReport : ReportBase
     {
         /// <summary>
@@ -147,7 +146,7 @@ CROSS JOIN LocalAssociation LA";
 
             // Filters go in the WHERE clause and the minimum-amount check goes in HAVING, so each
             // prize row is filtered first and the per-person sum is then compared.
-            QueryHelper.Load(columns, from, connection, sort, groupby, having: _trn1099Filter.GetHavingList());
+            QueryHelper.Load(columns, from, connection, sort, groupby, havingList: _trn1099Filter.GetHavingList());
             DataSource = DataHelper.LoadData(ConnectionString, QueryHelper.ToString());
         }
 

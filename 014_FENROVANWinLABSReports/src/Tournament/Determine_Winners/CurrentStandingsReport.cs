@@ -11,7 +11,6 @@ namespace FENROVAN.WinLABS.Reports.Tournament.Determine_Winners
     using FENROVAN.WinLABS.Reporting.Common;
     using FENROVAN.WinLABS.Reporting.Common.Filters.Enums;
     using FENROVAN.WinLABS.Reporting.Common.Filters.Shared;
-    using FENROVAN.WinLABS.Reports.Attributes;
     using FENROVAN.WinLABS.Reports.Entities;
     using System.Linq;
     [ReportInfo(RootCategory = "Tournament",
@@ -72,7 +71,7 @@ namespace FENROVAN.WinLABS.Reports.Tournament.Determine_Winners
             // the filter values the user picked are already set.
             ReportStart += CurrentStandingsReportStart;
 
-            _tournamentFilter = new TournamentFilter(TournamentFilterMode.OnLane, TournamentFilterMode.OnLane);
+            _tournamentFilter = new TournamentFilter();
 
             InitializeReport(connectionString);
         }

@@ -46,8 +46,8 @@ namespace FENROVAN.WinLABS.Reports.Tournament.Determine_Winners
             // Both filters must exist before InitializeReport runs, because
             // InitializeTournamentFilter and InitializeBowlerFilter set them up and add them to
             // ReportFilters.
-            _tournamentFilter = new TournamentFilter(filterMode: TournamentFilterMode.Bowler, sortBy: default(TournamentFilterMode));
-            _bowlerFilter = new BowlerFilter(usBowlerType: BowlerFilterType.MemberNoOnly);
+            _tournamentFilter = new TournamentFilter();
+            _bowlerFilter = new BowlerFilter(BowlerFilterType.Member);
             InitializeReport(connectionString);
         }
 
@@ -59,15 +59,15 @@ namespace FENROVAN.WinLABS.Reports.Tournament.Determine_Winners
         {
             GetSelectionCriteriaDisplay();
             //Set Page Format
-            LoadPageSettings(orientation: PageOrientation.Landscape, topMargin: .25f, bodyFont: Entities.SupportedFonts.TimesNewRoman,
-                        bottomMargin: .17f);
+            LoadPageSettings(pageOrientation: PageOrientation.Landscape, margin: .25f, font: Entities.SupportedFonts.TimesNewRoman,
+                        fontSize: .17f);
             //Some basic Report content
             LoadHeader(reportHeader1);
             // LoadData reads the filter flags and sets DataSource. It has to run here, before
             // rendering, so the report binds to the reshaped table.
             LoadData();
 
-           LoadFooter(pageFooter, y: 0f);
+           LoadFooter(pageFooter, top: 0f);
             //Manage data type to display
 
             detail.Visible = false;
@@ -234,8 +234,8 @@ namespace FENROVAN.WinLABS.Reports.Tournament.Determine_Winners
 
             ReportOption.SortOption = ReportOption.SortOption;
 
-            QueryHelper.Load(fields: fieldList, tables: tableList, filters: filterList,
-                sortBy: sortByFields, groupBy: groupByList);
+            QueryHelper.Load(selectList: fieldList, fromList: tableList, filterList: filterList,
+                orderByList: sortByFields, groupByList: groupByList);
 
             // Columns come from the query result, so every alias used later must be in fieldList.
             DataTable localDataTable = DataHelper.LoadData(ConnectionString, QueryHelper.ToString());

@@ -48,7 +48,7 @@ namespace FENROVAN.WinLABS.Reports.Tournament.Determine_Winners
         {
             InitializeComponent();
             ReportStart += StandingsByCityReportStart;
-            _tournamentFilter = new TournamentFilter(TournamentFilterMode.Standard);
+            _tournamentFilter = new TournamentFilter();
             InitializeReport(connectionString);
         }
 

@@ -29,9 +29,8 @@ namespace FENROVAN.WinLABS.Reports.Tournament.Prepare_for_Squad
         {
             InitializeComponent();
             ReportStart += BowlerswithSquadConflictsReport_ReportStart;
-            // The filter offers a date range and a list choice. Division, event and squad pickers
-            // are hidden in InitializeTournamentFilter.
-            _tournamentFilter = new TournamentFilter(TournamentFilterMode.DateRange, TournamentFilterMode.List);
+            // Division, event and squad pickers are hidden in InitializeTournamentFilter.
+            _tournamentFilter = new TournamentFilter();
             InitializeReport(connectionString);
         }
 

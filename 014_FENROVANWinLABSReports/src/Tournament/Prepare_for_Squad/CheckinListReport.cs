@@ -6,7 +6,6 @@ using FENROVAN.WinLABS.Reports.Entities;
 using FENROVAN.WinLABS.Reports.Utilities;
 using System.Collections.Generic;
 using FENROVAN.WinLABS.Reports.FiltersData;
-using FENROVAN.WinLABS.Reporting.Common.Queries.Base;
 using GrapeCity.ActiveReports.SectionReportModel;
 
 namespace FENROVAN.WinLABS.Reports.Tournament.Prepare_for_Squad
@@ -26,7 +25,7 @@ namespace FENROVAN.WinLABS.Reports.Tournament.Prepare_for_Squad
         {
             InitializeComponent();
             ReportStart += CheckinListReport_ReportStart;
-            _tournamentFilter = new TournamentFilter(TournamentFilterMode.NotAvailable, TournamentFilterMode.Required);
+            _tournamentFilter = new TournamentFilter();
             this._tournamentFilterQueryService = tournamentFilterQueryService;
             InitializeReport(connectionString);
         }
@@ -121,7 +120,7 @@ namespace FENROVAN.WinLABS.Reports.Tournament.Prepare_for_Squad
             var sortList = new List<string> { ReportOption.SortOption.Key };
 
             {
-                QueryHelper.Load(selectColumnList, fromClause: fromClause, filterList: filterList, sortList: sortList);
+                QueryHelper.Load(selectColumnList, fromList: fromClause, filterList: filterList, orderByList: sortList);
             }
 
               base.DataSource = DataHelper.LoadData(ConnectionString, QueryHelper.ToString());

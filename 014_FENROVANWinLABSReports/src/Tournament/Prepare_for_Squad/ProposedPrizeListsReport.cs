@@ -7,17 +7,16 @@ using System.Collections.Generic;
 using System.Data;
 using System.Resources;
 using FENROVAN.WinLABS.Reporting.Common;
-using FENROVAN.WinLABS.Reporting.Common.Entities;
 using FENROVAN.WinLABS.Reporting.Common.Filters.Enums;
 using FENROVAN.WinLABS.Reporting.Common.Filters.Shared;
-using FENROVAN.WinLABS.Reporting.Common.Queries;
 using FENROVAN.WinLABS.Reporting.Common.Reports;
 using FENROVAN.WinLABS.Reports.Entities;
 using FENROVAN.WinLABS.Reports.FiltersData;
 
 namespace FENROVAN.WinLABS.Reports.Tournament.Prepare_for_Squad
 {
-	[ReportInfo(RootCategory = "Tournament", ReportCategory = "Prepare for Squad", ReportName = "Proposed Prize Lists", ReportPath = "FENROVAN.WinLABS.Reports.Tournament.Prepare_for_Squad.ProposedPrizeListsReport", Title = "Proposed Prize Lists", SortOrder = 2, Status = StatusEnum.Active)]
+    using Data = FENROVAN.Data;
+	[ReportInfo(RootCategory = "Tournament", ReportCategory = "Prepare for Squad", ReportName = "Proposed Prize Lists", ReportPath = "FENROVAN.WinLABS.Reports.Tournament.Prepare_for_Squad.ProposedPrizeListsReport", Title = "Proposed Prize Lists", SortOrder = 2, Status = ReportStatus.Active)]
 	public class ProposedPrizeListsReport : ReportBase
 	{
 		private readonly TournamentFilter _tournamentFilter;
@@ -29,8 +28,7 @@ namespace FENROVAN.WinLABS.Reports.Tournament.Prepare_for_Squad
 			ReportStart += ProposedPrizeListsReport_ReportStart;
 			detail.Format += Detail_Format;
 			FetchData += ProposedPrizeListsReport_FetchData;
-			// Multiple events may be chosen; the second mode turns off the other selection.
-			_tournamentFilter = new TournamentFilter(TournamentFilterMode.Multiple, TournamentFilterMode.None);
+			_tournamentFilter = new TournamentFilter();
 			InitializeReport(connectionString);
 		}
 

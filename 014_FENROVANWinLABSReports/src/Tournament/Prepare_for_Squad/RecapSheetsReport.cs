@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using GrapeCity.ActiveReports.Document.Section;
-using FENROVAN.WinLABS.Common.Classes;
 using FENROVAN.WinLABS.Reporting.Common;
 using FENROVAN.WinLABS.Reporting.Common.Filters.Enums;
 using FENROVAN.WinLABS.Reporting.Common.Filters.Shared;
@@ -25,7 +24,7 @@ namespace FENROVAN.WinLABS.Reports.Tournament.Prepare_for_Squad
         ReportPath = "FENROVAN.WinLABS.Reports.Tournament.Prepare_for_Squad.RecapSheetsReport",
         Title = "Recap Sheets",
         SortOrder = 3,
-        Status = ReportInfo.ReportStatus.Released
+        Status = ReportStatus.Released
     )]
     public class RecapSheetsReport : ReportBase
     {
@@ -56,7 +55,7 @@ namespace FENROVAN.WinLABS.Reports.Tournament.Prepare_for_Squad
 
             ReportStart += RecapSheetsReportStart;
 
-            _tournamentFilter = new TournamentFilter(TournamentFilterMode.Tournament, TournamentFilterMode.All);
+            _tournamentFilter = new TournamentFilter();
             _threeGameSubReport = new ThreeGameSubReport(connectionString, _tournamentFilter, ReportOption);
             _sixGameSubReport = new SixGameSubReport(connectionString, _tournamentFilter, ReportOption);
             _singlesFormSubReport = new SinglesFormSubReport(connectionString, _tournamentFilter, ReportOption);

@@ -20,7 +20,7 @@ namespace FENROVAN.WinLABS.Reports.Tournament.Prepare_for_Squad
         ReportPath = "FENROVAN.WinLABS.Reports.Tournament.Prepare_for_Squad.TeamCountByCenterReport",
         Title = "Team Count by Center",
         SortOrder = 7,
-        Status = ReportInfo.ReportStatus.Released
+        Status = ReportStatus.Released
         )]
     public class TeamCountByCenterReport : ReportBase
     {
@@ -53,8 +53,7 @@ namespace FENROVAN.WinLABS.Reports.Tournament.Prepare_for_Squad
             
             ReportStart += TeamCountByCenterReportStart;
 
-            // Filters by OBSession rather than by tournament, across all events.
-            _tournamentFilter = new TournamentFilter(TournamentFilterMode.OBSession, TournamentFilterMode.All);
+            _tournamentFilter = new TournamentFilter();
 
             InitializeReport(connectionString);
             // Runs after InitializeReport; only the three-game stock is offered for this report.

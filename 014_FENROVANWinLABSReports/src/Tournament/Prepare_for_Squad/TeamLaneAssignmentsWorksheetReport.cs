@@ -12,6 +12,7 @@ using FENROVAN.WinLABS.Reports.Entities;
 
 namespace FENROVAN.WinLABS.Reports.Tournament.Prepare_for_Squad
 {
+    using Data = FENROVAN.Data;
     /// <summary>
     /// Summary description for TeamLaneAssignmentsWorksheet.
     /// </summary>
@@ -96,7 +97,7 @@ namespace FENROVAN.WinLABS.Reports.Tournament.Prepare_for_Squad
             ReportStart += TeamLaneAssignmentsWorksheetReportStart;
 
             //Initialize the tournament filter.
-            _tournamentFilter = new TournamentFilter(TournamentFilterMode.SingleTournamentByDate);
+            _tournamentFilter = new TournamentFilter();
 
             //Initailize sort options and report title.
             InitializeReport(connectionString);

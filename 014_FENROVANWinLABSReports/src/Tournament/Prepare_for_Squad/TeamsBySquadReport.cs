@@ -11,7 +11,6 @@ using FENROVAN.WinLABS.Reporting.Common;
 using FENROVAN.WinLABS.Reporting.Common.Filters.Enums;
 using FENROVAN.WinLABS.Reporting.Common.Filters.Shared;
 using FENROVAN.WinLABS.Reports.Entities;
-using FENROVAN.WinLABS.Reports.Extensions;
 
 namespace FENROVAN.WinLABS.Reports.Tournament.Prepare_for_Squad
 {
@@ -22,7 +21,7 @@ namespace FENROVAN.WinLABS.Reports.Tournament.Prepare_for_Squad
         ReportPath = "FENROVAN.WinLABS.Reports.Tournament.Prepare_for_Squad.TeamsBySquadReport",
         Title = "Teams By Squad",
         SortOrder = 6,
-        Status = Status.Final
+        Status = ReportStatus.Released
     )]
 
     public class TeamsBySquadReport : ReportBase
@@ -67,7 +66,7 @@ namespace FENROVAN.WinLABS.Reports.Tournament.Prepare_for_Squad
 
             ReportStart += TeamsBySquadReportStart;
 
-            _tournamentFilter = new TournamentFilter(TournamentFilterMode.ControlledIndividualNotQualifyingNotTeam, TournamentFilterMode.ShowAll);
+            _tournamentFilter = new TournamentFilter();
 
             InitializeReport(connectionString);
         }

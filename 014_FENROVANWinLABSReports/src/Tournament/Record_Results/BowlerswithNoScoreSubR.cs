@@ -11,6 +11,7 @@ using FENROVAN.WinLABS.Reporting.Common;
 
 namespace FENROVAN.WinLABS.Reports.Tournament.Record_Results
 {
+    using Data = FENROVAN.Data;
     public class BowlerswithNoScoreSubR : SubReportBase
     {
         /// <summary>

@@ -19,7 +19,7 @@ namespace FENROVAN.WinLABS.Reports.Tournament.SignUp
         ReportPath = "FENROVAN.WinLABS.Reports.Tournament.SignUp.PossibleProblemsByEntryReport",
         Title = "Possible Problems by Entry",
         SortOrder = 5,
-        Status = FENROVAN.WinLABS.Reporting.Common.Status.Ready)]
+        Status = ReportStatus.Ready)]
     public class PossibleProblemsByEntryReport : ReportBase
     {
         #region Field declarations
@@ -72,9 +72,7 @@ namespace FENROVAN.WinLABS.Reports.Tournament.SignUp
 
             ReportStart += new EventHandler(PossibleProblemsByEntryReport_ReportStart);
 
-            // Both filter modes are Required, so a tournament is always chosen before LoadData
-            // runs.
-            _tournamentFilter = new TournamentFilter(TournamentFilterMode.Required, TournamentFilterMode.Required);
+            _tournamentFilter = new TournamentFilter();
             // The first detail group of the report is shaded WhiteSmoke.
             _silverDetail = true;
             _userSettingManager = userSettingManager;

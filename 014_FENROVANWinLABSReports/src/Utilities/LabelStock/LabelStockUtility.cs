@@ -53,9 +53,12 @@ namespace FENROVAN.WinLABS.Reports.Utilities.LabelStock
 
             if (report.OutputOptions.Stock.IsLabelStock)
             {
+                // No detail height is passed, so the label lines keep the places SetUpControls
+                // gave them.
                 report.LoadPageSettings(GrapeCity.ActiveReports.Document.Section.PageOrientation.Portrait
                         , 0.25f
-                        , SupportedFonts.TimesNewRoman);
+                        , SupportedFonts.TimesNewRoman
+                        , null);
 
                 detail.Height = height;
 

@@ -7,6 +7,7 @@ using GrapeCity.ActiveReports.Document.Section;
 using GrapeCity.ActiveReports.SectionReportModel;
 
 namespace FENROVAN.WinLABS.Reports.Association.Average.Yearbook {
+    using Data = FENROVAN.Data;
     /// <summary>
     /// Prints one row per average record across two columns, showing a bowler's name only on the
     /// first of that bowler's consecutive rows.

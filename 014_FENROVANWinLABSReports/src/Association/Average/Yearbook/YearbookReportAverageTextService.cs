@@ -1,5 +1,4 @@
 using System.Text;
-using FENROVAN.WinLABS.Reporting.Common.Average;
 
 namespace FENROVAN.WinLABS.Reports.Association.Average.Yearbook {
 

@@ -10,6 +10,7 @@ using FENROVAN.WinLABS.Reporting.Common.Filters.Shared;
 
 namespace FENROVAN.WinLABS.Reports.Tournament.Prepare_for_Squad.RecapSheets.TeamForm
 {
+    using Data = FENROVAN.Data;
     /// <summary>
     /// Prints one recap sheet per team. The report's nested groups mirror the query's sort order,
     /// and footers chosen by team size carry the totals and signature lines.
@@ -246,7 +247,7 @@ namespace FENROVAN.WinLABS.Reports.Tournament.Prepare_for_Squad.RecapSheets.Team
             var from = ConfigureCteTrnRecapSheetsSquadsFromList();
             var filter = ConfigureCteTrnRecapSheetsSquadsFilterList();
 
-            QueryHelper.Load(columnNames, from: from, filter: filter);
+            QueryHelper.Load(columnNames, fromList: from, filterList: filter);
 
             return QueryHelper.ToString();
         }
