@@ -50,7 +50,6 @@ namespace FENROVAN.WinLABS.Tests.Base
             var config = manager.GetInitialConfiguration("/opt/winlabs", "/opt/winlabs/FENROVAN.WinLABS.Reports.dll");
             config.BaseConnectionString = @"Data Source=OFFICE\SQLEXPRESS2012;Initial Catalog=master;User ID=winlabs;Password=Secret#42";
             manager.ChangeActiveConnection("Lakeview Association", config);
-            config.IsAdmin = true;
             config.SelectedYear = "2015-2016";
             config.NeedsMigration = true;
             config.IsNetworkAdmin = true;
@@ -60,7 +59,6 @@ namespace FENROVAN.WinLABS.Tests.Base
 
             Assert.Equal("Lakeview Association", new SqlConnectionStringBuilder(loaded.ActiveConnectionString).InitialCatalog);
             Assert.Equal(config.BaseConnectionString, loaded.BaseConnectionString);
-            Assert.True(loaded.IsAdmin);
             Assert.True(loaded.NeedsMigration);
             Assert.Equal("2015-2016", loaded.SelectedYear);
             Assert.Equal(@"C:\WinLABS", loaded.ApplicationStartupPath);

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data.Common;
 using System.IO;
 using System.Linq;
 using FENROVAN.WinLABS.Business;
@@ -17,8 +16,8 @@ namespace FENROVAN.WinLABS.Tests.Business
 {
     /// <summary>
     /// Business jobs as the program's container builds them: pick lists, zipped transmittal
-    /// files, saves that validation refuses, and the database jobs up to the provider they call.
-    /// No SQL Server runs here; the configured server (127.0.0.1 on a closed port) refuses.
+    /// files and saves that validation refuses. No SQL Server runs here; the configured server
+    /// (127.0.0.1 on a closed port) refuses.
     /// </summary>
     public class BusinessJobTests : IDisposable
     {
@@ -68,17 +67,6 @@ namespace FENROVAN.WinLABS.Tests.Business
                 Assert.Equal(string.Empty, genders[0].Code);
                 Assert.Equal(Choice.GetAll<DaysOfTheWeek>().Select(d => d.Code), lookups.GetDayOfWeekCodes().Select(d => d.Code));
                 Assert.Equal(new[] { " ", "Adult" }, lookups.GetDuesWorksheetCategoryCodes(" ").Select(c => c.Name));
-            }
-        }
-
-        [Fact]
-        public void Fixing_a_broken_merger_goes_to_the_database_of_the_open_association()
-        {
-            using (var container = Container(NoServerConfiguration()))
-            {
-                var service = container.Retrieve<IFixBrokenMergerService>();
-
-                Assert.ThrowsAny<DbException>(() => service.ExecuteFixBrokenMerger(12, 34));
             }
         }
 

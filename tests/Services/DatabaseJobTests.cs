@@ -33,6 +33,7 @@ namespace FENROVAN.WinLABS.Tests.Services
         [InlineData("Tools ▸ Convert to Proper Case")]
         [InlineData("Tools ▸ Standardize All Addresses")]
         [InlineData("Fix Broken Merger: record counts")]
+        [InlineData("Fix Broken Merger: fix")]
         [InlineData("Tools ▸ Mailing Groups: group list")]
         [InlineData("recording a deletion for the next transmittal")]
         public void The_job_goes_to_the_database_of_the_open_association(string job)
@@ -50,6 +51,9 @@ namespace FENROVAN.WinLABS.Tests.Services
                         break;
                     case "Fix Broken Merger: record counts":
                         run = () => container.Retrieve<ISystemOfIdCountService>().FindSystemOfRecord();
+                        break;
+                    case "Fix Broken Merger: fix":
+                        run = () => container.Retrieve<IFixBrokenMergerService>().ExecuteFixBrokenMerger(12, 34);
                         break;
                     case "Tools ▸ Mailing Groups: group list":
                         run = () => container.Retrieve<IMailingGroupsService>().Get();
