@@ -31,8 +31,6 @@ using FENROVAN.WinLabs.Presenters.Presenters.Main;
 using FENROVAN.WinLabs.Presenters.Views;
 using FENROVAN.WinLabs.Presenters.Views.Setup;
 using FENROVAN.WinLabs.Presenters.Views.Tools;
-using FENROVAN.WinLABS.WinForms.Forms.AnnualMaintenance;
-using FENROVAN.WinLabs.Presenters.Views.AnnualMaintenance;
 using FENROVAN.WinLabs.Presenters.Workflow.ApplicationWorkflow;
 using FENROVAN.WinLABS.Reporting.Common.ReportServices;
 
@@ -64,7 +62,7 @@ namespace FENROVAN.WinLABS.WinForms
             var configurationService = CreateFenrovanConfigurationManager();
 
             // The settings are derived from the executable's folder and the report assembly.
-            var config = configurationService.GetInitialConfiguration(Application.StartupPath, MainForm.MainReportUtility.GetReportDll());
+            var config = configurationService.GetInitialConfiguration(Application.StartupPath, Forms.MainForm.MainReportUtility.GetReportDll());
 
             // The settings are written back right away, so the settings file exists and holds the
             // loaded values before anything else runs.
@@ -195,6 +193,7 @@ namespace FENROVAN.WinLABS.WinForms
             // One config object serves both as IConfiguration and as IDatabaseConfiguration.
             container.RegisterInstance<IConfiguration, IConfiguration>(config);
             container.RegisterInstance<IDatabaseConfiguration, IConfiguration>(config);
+            container.Register<IUSBCConfigurationManager, FENROVANConfigurationManager>();
             container.Register<IUploadErrorsToHqService, UploadErrorsToHqService, IFtpConfiguration>(config.MigrationErrorFtp);
             var cacheService = new CacheService();
             container.RegisterInstance<ICacheService, CacheService>(cacheService);
@@ -262,6 +261,8 @@ namespace FENROVAN.WinLABS.WinForms
             container.Register<IDuplicatePersonReconciliationView, DuplicatePersonReconciliation>();
             container.Register<IAssociationDetailsView, AssociationDetails>();
             container.Register<FENROVAN.WinLabs.Presenters.Views.Tournaments.SignUp.ISignUpManagerView, WinForms.Forms.Tournaments.SignUpManager>();
+            container.Register<FENROVAN.WinLabs.Presenters.Views.Tournaments.ISetupEventsManagerView, WinForms.Forms.Tournaments.SetupEventsManager>();
+            container.Register<FENROVAN.WinLabs.Presenters.Views.Tournaments.ITournamentProgressBarView, WinForms.Forms.Tournaments.TournamentProgressBar>();
             container.Register<IAwardDetailView, WinForms.Forms.Setup.AwardDetail>();
             container.Register<IAchievementDetailView, WinForms.Forms.Setup.AchievementDetail>();
             container.Register<IAssociationOpenView, AssociationOpen>();

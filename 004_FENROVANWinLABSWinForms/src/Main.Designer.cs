@@ -2120,7 +2120,7 @@ namespace FENROVAN.WinLABS.WinForms
             var form = FormHelper.FindFormByType<Forms.AssociationOptions>();
             form?.Close();
 
-            var ifNetworkChanged = _presenter.SetNetworkAdmin(new Forms.Common.GetInputFromUser());
+            var ifNetworkChanged = _presenter.SetNetworkAdmin(new Forms.Base.GetInputFromUser());
             if (ifNetworkChanged)
             {
                 ShowConnectionString();

@@ -142,7 +142,18 @@ namespace FENROVAN.WinLABS.Common
             foreach (var value in view.GetType().GetInterfaces())
                 args.Set(value, view);
 
-            return _container.GetInstance<TPresenter>(args);
+            var presenter = _container.GetInstance<TPresenter>(args);
+
+            // Presenters take their view through a settable View property, which this container
+            // version does not fill from explicit arguments, so the view is handed on here.
+            var viewProperty = typeof(TPresenter).GetProperty("View");
+            if (viewProperty != null && viewProperty.CanWrite && viewProperty.PropertyType.IsInstanceOfType(view)
+                && viewProperty.GetValue(presenter, null) == null)
+            {
+                viewProperty.SetValue(presenter, view, null);
+            }
+
+            return presenter;
         }
 
         public void AddCallBack<T>(Action<T> callback) where T : class

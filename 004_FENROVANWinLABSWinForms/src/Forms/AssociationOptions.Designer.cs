@@ -445,7 +445,7 @@ namespace FENROVAN.WinLABS.WinForms.Forms
         private Label labelReportAllAges;
         private TextBox textBoxDataLocation;
         private Label labelData;
-        private Common.WinForms.UserControls.DatePickerExtended.DatePickerMax dateTimePickerReportAllAges;
+        private FENROVAN.WinLABS.Common.WinForms.UserControls.DatePickerExtended.DatePickerMax dateTimePickerReportAllAges;
         private BindingSource bindingSource1;
         private BindingSource countryCodesBindingSource;
         private BindingSource genderCodesBindingSource;

@@ -16,7 +16,7 @@ namespace FENROVAN.WinLABS.WinForms.Forms
             InitializeComponent();
             _presenter = Common.ServiceLocator.GetPresenter<AssociationOptionsPresenter>(this);
             Presenter = _presenter;
-            BindingView = this.CreateBindingControl(bindingSource1);
+            BindingView = this.CreateBindingControl<AssociationOptionsViewModel>(bindingSource1);
             ValidatingView = this.CreateValidationControl(bindingSource1, BindingView, buttonSave);
         }
 

@@ -5,31 +5,16 @@ using System.Linq;
 using System.Windows.Forms;
 using FENROVAN.WinLABS.Common;
 using FENROVAN.WinLABS.WinForms.Forms.Base;
-using FENROVAN.WinLABS.WinForms.Forms.Bonding;
-using FENROVAN.WinLABS.WinForms.Forms.Common;
-using FENROVAN.WinLABS.WinForms.Forms.Dues;
-using FENROVAN.WinLABS.WinForms.Helpers;
-using FENROVAN.WinLABS.WinForms.Forms.Reports.Viewers;
-using FENROVAN.WinLABS.WinForms.Forms.ReportsV2.Dues;
-using FENROVAN.WinLABS.WinForms.Forms.Website;
-using FENROVAN.WinLABS.WinForms.Forms.Teams;
 using FENROVAN.WinLABS.WinForms.Forms.Tournaments;
 using FENROVAN.WinLABS.WinForms.UserControls;
-using FENROVAN.WinLABS.WinForms.UserControls.ListControl;
 using FENROVAN.WinLabs.Presenters;
 using FENROVAN.WinLabs.Presenters.Builders;
-using FENROVAN.WinLabs.Presenters.Events;
 using FENROVAN.WinLabs.Presenters.Locking;
 using FENROVAN.WinLabs.Presenters.Views;
-using FENROVAN.WinLabs.Presenters.Settings;
 using FENROVAN.WinLabs.Presenters.ViewModels;
-using FENROVAN.WinLabs.Presenters.ReportPresenters;
-using FENROVAN.WinLABS.ReportRuntime.Common;
 using FENROVAN.WinLABS.Common.Deployment;
-using FENROVAN.WinLABS.WinForms.Forms.Fenrovan;
 using FENROVAN.WinLABS.WinForms.Forms.Setup;
 using FENROVAN.WinLABS.Reporting.Common;
-using FENROVAN.WinLABS.Reporting.Entities;
 using FENROVAN.WinLABS.Entities;
 
 namespace FENROVAN.WinLABS.WinForms.Forms
@@ -45,7 +30,7 @@ namespace FENROVAN.WinLABS.WinForms.Forms
         public AssociationProperties()
         {
             this.InitializeComponent();
-            _presenter = this.GetPresenter<AssociationPropertiesPresenter>();
+            _presenter = ServiceLocator.GetPresenter<AssociationPropertiesPresenter>(this);
             Presenter = _presenter;
             BindingView = this.CreateBindingControl<AssociationPropertiesViewModel>(bindingSource1);
             // The validation control is built from BindingView, so the binding control must be

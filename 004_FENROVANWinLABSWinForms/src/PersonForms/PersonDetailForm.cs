@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using FENROVAN.WinLABS.Business.EntityEvents;
 using FENROVAN.WinLABS.Entities;
 using FENROVAN.WinLABS.Entities.Roles;
-using FENROVAN.WinLABS.WinForms.Common.Base;
 using FENROVAN.WinLABS.WinForms.Forms.Base;
 using FENROVAN.WinLABS.WinForms.UserControls;
 using FENROVAN.WinLabs.Presenters;

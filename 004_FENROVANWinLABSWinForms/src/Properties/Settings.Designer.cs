@@ -59,6 +59,19 @@ namespace FENROVAN.WinLABS.WinForms.Properties {
             }
         }
         
+        /// <summary>
+        /// Where the update check asks for a newer version; the user name and password the server
+        /// asks for go in the address (http://user:password@host/path).
+        /// </summary>
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1/WinLABS/Update")]
+        public string UpdateServerUrl {
+            get {
+                return ((string)(this["UpdateServerUrl"]));
+            }
+        }
+        
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("False")]

@@ -216,7 +216,7 @@ namespace FENROVAN.WinLABS.WinForms.UserControls
             this.StartTime.MinimumWidth = 80;
             this.StartTime.Name = "StartTime";
             this.StartTime.ReadOnly = true;
-            this.StartTime.Width = 75;
+            this.StartTime.Width = 80;
             // 
             // SeasonName
             // 
@@ -227,7 +227,7 @@ namespace FENROVAN.WinLABS.WinForms.UserControls
             this.SeasonName.MinimumWidth = 80;
             this.SeasonName.Name = "SeasonName";
             this.SeasonName.ReadOnly = true;
-            this.SeasonName.Width = 75;
+            this.SeasonName.Width = 80;
             // 
             // teamsDataGridViewTextBoxColumn
             // 
@@ -238,7 +238,7 @@ namespace FENROVAN.WinLABS.WinForms.UserControls
             this.teamsDataGridViewTextBoxColumn.MinimumWidth = 80;
             this.teamsDataGridViewTextBoxColumn.Name = "teamsDataGridViewTextBoxColumn";
             this.teamsDataGridViewTextBoxColumn.ReadOnly = true;
-            this.teamsDataGridViewTextBoxColumn.Width = 75;
+            this.teamsDataGridViewTextBoxColumn.Width = 80;
             // 
             // AccountBalance
             // 

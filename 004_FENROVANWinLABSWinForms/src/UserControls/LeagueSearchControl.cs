@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using FENROVAN.WinLABS.Common;
-using FENROVAN.WinLABS.Common.Utils;
 using FENROVAN.WinLABS.Entities;
 using FENROVAN.WinLABS.WinForms.Forms.Base;
 using FENROVAN.WinLabs.Presenters;

@@ -3,21 +3,17 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using FENROVAN.WinLABS.Business.EntityEvents;
-using FENROVAN.WinLABS.Business.Localization;
 using FENROVAN.WinLABS.Common;
 using FENROVAN.WinLabs.Presenters;
 using FENROVAN.WinLabs.Presenters.Builders;
 using FENROVAN.WinLabs.Presenters.EventArguments;
-using FENROVAN.WinLabs.Presenters.Localization;
 using FENROVAN.WinLabs.Presenters.ViewModels;
 using FENROVAN.WinLabs.Presenters.Views;
 using FENROVAN.WinLabs.Presenters.Views.Base;
 using FENROVAN.WinLABS.Entities.Helpers;
 using FENROVAN.WinLABS.Entities.Roles;
-using FENROVAN.WinLABS.WinForms.Controls.Base;
 using FENROVAN.WinLABS.Entities;
 using FENROVAN.WinLABS.WinForms.Forms.Base;
-using FENROVAN.WinLABS.Common.Extensions;
 
 namespace FENROVAN.WinLABS.WinForms.UserControls
 {

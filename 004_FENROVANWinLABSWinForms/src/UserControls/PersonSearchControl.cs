@@ -7,7 +7,6 @@ using FENROVAN.WinLabs.Presenters.Views;
 using FENROVAN.WinLABS.Common;
 using FENROVAN.WinLABS.WinForms.Utility;
 using FENROVAN.WinLABS.WinForms.Forms.Base;
-using FENROVAN.WinLABS.WinForms.Helper;
 using System.ComponentModel;
 
 namespace FENROVAN.WinLABS.WinForms.UserControls

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using FENROVAN.WinLABS.Business;
 using FENROVAN.WinLABS.Common;
-using FENROVAN.WinLABS.Common.WinForms.ErrorProviding;
 using FENROVAN.WinLABS.WinForms.Utility;
 using FENROVAN.WinLABS.WinForms.Services;
 using FENROVAN.WinLabs.Presenters;

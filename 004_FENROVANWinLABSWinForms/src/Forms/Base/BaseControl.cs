@@ -9,7 +9,6 @@ using FENROVAN.WinLabs.Presenters.Views.Base;
 using FENROVAN.WinLabs.Presenters.ViewModels;
 using System.Threading.Tasks;
 using FENROVAN.WinLABS.Common;
-using FENROVAN.WinLABS.WinForms.Public;
 using FENROVAN.WinLABS.WinForms.Forms.Base;
 
 namespace FENROVAN.WinLABS.WinForms.Forms.Base

@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using FENROVAN.WinLABS.Common;
 using FENROVAN.WinLABS.Common.WinForms.UserControls.DatePickerExtended;
 using FENROVAN.WinLABS.Entities.Enums;
-using FENROVAN.WinLABS.WinForms.Base;
 using FENROVAN.WinLABS.WinForms.UserControls;
 using FENROVAN.WinLABS.WinForms.UserControls.NumericTextbox;
 using FENROVAN.WinLabs.Presenters;
@@ -334,7 +333,7 @@ namespace FENROVAN.WinLABS.WinForms.Forms.Base
             StartPosition = FormStartPosition.CenterParent;
             BringToFront();
             DialogResult viewResult = base.ShowDialog(parent as IWin32Window);
-            DialogResultView = viewResult;
+            DialogResultView = (DialogResultView)viewResult;
             return this;
         }
 

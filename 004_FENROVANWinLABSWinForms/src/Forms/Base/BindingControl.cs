@@ -5,14 +5,10 @@ using FENROVAN.WinLabs.Presenters.Views;
 using FENROVAN.WinLABS.WinForms.Utility;
 
 using FENROVAN.WinLABS.Common.Services;
-using FENROVAN.WinLabs.Presenters.Models;
 using FENROVAN.WinLabs.Presenters.ViewModels;
 using FENROVAN.WinLABS.WinForms.Forms.Base;
 
-using FENROVAN.WinLABS.Common.Extensions;
-using FENROVAN.WinLABS.Common.Utility;
 using FENROVAN.WinLabs.Presenters;
-using FENROVAN.WinLABS.Entities.Models;
 
 namespace FENROVAN.WinLABS.WinForms.Forms.Base
 {
@@ -71,6 +67,11 @@ namespace FENROVAN.WinLABS.WinForms.Forms.Base
             {
                 handle(FormBindingSource.Current, new BindingIssueEventArgs(FormBindingSource.Current, e.Binding.Control.Name));
             }
+        }
+
+        public TViewModel GetBoundViewModel()
+        {
+            return FormBindingSource.Current as TViewModel;
         }
 
         public void Bind(TViewModel viewModel)

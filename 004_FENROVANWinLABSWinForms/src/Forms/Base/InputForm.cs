@@ -53,7 +53,7 @@ namespace FENROVAN.WinLABS.WinForms.Forms.Base
                 prompt.AcceptButton = btnOk;
                 prompt.CancelButton = btnCancel;
 
-                DialogResult dialogResult = prompt.ShowDialog(mainForm);
+                DialogResult dialogResult = prompt.ShowDialog((IWin32Window)mainForm);
                 // Read before the using block disposes the form.
                 inputValue = textBox.Text;
 

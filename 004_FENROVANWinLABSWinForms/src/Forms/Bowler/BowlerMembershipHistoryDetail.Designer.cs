@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using FENROVAN.WinLABS.Business;
 using FENROVAN.WinLABS.Common;
-using FENROVAN.WinLABS.WinForms.Factories;
 using FENROVAN.WinLABS.WinForms.Forms.Base;
 using FENROVAN.WinLABS.WinForms.Properties;
 using FENROVAN.WinLABS.WinForms.UserControls;

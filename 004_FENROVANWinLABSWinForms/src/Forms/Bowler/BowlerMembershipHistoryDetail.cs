@@ -6,7 +6,6 @@ using FENROVAN.WinLabs.Presenters.Views;
 using FENROVAN.WinLABS.Common;
 using FENROVAN.WinLabs.Presenters.ViewModels;
 using FENROVAN.WinLABS.WinForms.Forms.Base;
-using FENROVAN.WinLABS.WinForms.Interfaces;
 
 namespace FENROVAN.WinLABS.WinForms.Forms.Bowler
 {

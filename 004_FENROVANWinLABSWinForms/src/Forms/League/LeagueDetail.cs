@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using FENROVAN.WinLabs.Presenters;
-using FENROVAN.WinLabs.Presenters.Commands;
 using FENROVAN.WinLabs.Presenters.ViewModels;
 using FENROVAN.WinLabs.Presenters.Views;
 using FENROVAN.WinLABS.Common;

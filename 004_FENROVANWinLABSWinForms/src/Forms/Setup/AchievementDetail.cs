@@ -7,7 +7,6 @@ using FENROVAN.WinLABS.Common.WinForms.UserControls.DatePickerExtended;
 using FENROVAN.WinLABS.WinForms.Forms.Base;
 using FENROVAN.WinLABS.WinForms.UserControls;
 using FENROVAN.WinLABS.WinForms.UserControls.NumericTextbox;
-using FENROVAN.WinLABS.Common.WinForms.Extensions;
 using FENROVAN.WinLabs.Presenters;
 using FENROVAN.WinLabs.Presenters.EventArguments;
 using FENROVAN.WinLabs.Presenters.ViewModels;

@@ -33,7 +33,7 @@ namespace FENROVAN.WinLABS.WinForms.Forms.Setup
             _presenter = ServiceLocator.GetPresenter<MembershipProductWizardPresenter>(this);
             Presenter = _presenter;
 
-            BindingView = this.CreateBindingControl(ViewModelBindingSource);
+            BindingView = this.CreateBindingControl<MembershipProductWizardViewModel>(ViewModelBindingSource);
             ValidatingView = this.CreateValidationControl(ViewModelBindingSource,
                                                           BindingView);
 

@@ -8,7 +8,6 @@ using FENROVAN.WinLabs.Presenters.Views;
 using FENROVAN.WinLabs.Presenters.Views.Tools;
 using FENROVAN.WinLABS.Business;
 using FENROVAN.WinLABS.Common;
-using FENROVAN.WinLABS.Common.WinForms.Forms.Base;
 using FENROVAN.WinLABS.WinForms.Forms.Base;
 using FENROVAN.WinLABS.WinForms.Utility;
 
@@ -41,7 +40,7 @@ namespace FENROVAN.WinLABS.WinForms.Forms.Tools
 
             _presenter = ServiceLocator.GetPresenter<ImportAssociationPeoplePresenter>(this);
 
-            BindingView = CreateBindingControl(bindingSource1);
+            BindingView = CreateBindingControl<ImportAssociationPeopleViewModel>(bindingSource1);
 
             _winFormSyncService = ServiceLocator.GetObject<IWinFormSyncService>();
         }

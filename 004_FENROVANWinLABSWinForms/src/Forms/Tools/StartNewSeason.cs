@@ -62,7 +62,7 @@ namespace FENROVAN.WinLABS.WinForms.Forms.Tools
     {
       // BindingView must exist before the validation control, which takes it. Both are built
       // before Load so the presenter can use them.
-      BindingView = this.CreateBindingControl(ViewModelBindingSource);
+      BindingView = this.CreateBindingControl<StartNewSeasonViewModel>(ViewModelBindingSource);
 
       ValidatingView = this.CreateValidationControl(ViewModelBindingSource, BindingView);
 
@@ -106,7 +106,7 @@ namespace FENROVAN.WinLABS.WinForms.Forms.Tools
         case StartNewSeasonTabs.Actions:
           ShowActionPanel();
           break;
-        case StartNewSeasonTabs.Process:
+        case StartNewSeasonTabs.Processing:
           ShowProcessPanel();
           break;
         default:

@@ -11,7 +11,6 @@ using FENROVAN.WinLABS.WinForms.UserControls.Tournaments;
 using FENROVAN.WinLabs.Presenters.ViewModels.Tournaments;
 using FENROVAN.WinLabs.Presenters.ViewModels;
 using FENROVAN.WinLABS.Common.WinForms;
-using FENROVAN.WinLABS.WinForms.UserControls.Base;
 
 namespace FENROVAN.WinLABS.WinForms.Forms.Tournaments
 {

@@ -9,7 +9,6 @@ using FENROVAN.WinLABS.WinForms.Forms.Base;
 using FENROVAN.WinLABS.Common;
 using FENROVAN.WinLABS.Entities;
 using System.Linq;
-using FENROVAN.WinLABS.Entities.Validators;
 using FENROVAN.WinLABS.WinForms.UserControls.Tournaments;
 using FENROVAN.WinLABS.WinForms.UserControls;
 

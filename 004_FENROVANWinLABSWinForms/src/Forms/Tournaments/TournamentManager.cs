@@ -6,7 +6,6 @@ namespace FENROVAN.WinLABS.WinForms.Forms.Tournaments
     using FENROVAN.WinLabs.Presenters.Tournaments;
     using FENROVAN.WinLabs.Presenters.Views;
     using FENROVAN.WinLabs.Presenters.Views.Tournaments;
-    using Shortcut.Library;
     using UserControls.Tournaments;
     using FENROVAN.WinLABS.Common;
     using FENROVAN.WinLABS.WinForms.Forms.Base;

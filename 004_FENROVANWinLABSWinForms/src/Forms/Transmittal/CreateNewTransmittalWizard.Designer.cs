@@ -139,8 +139,8 @@ namespace FENROVAN.WinLABS.WinForms.Forms.Transmittal
             this.transmitPrintReport1.OutputToScreen = false;
             this.transmitPrintReport1.PrinterName = "Microsoft XPS Document Writer";
             this.transmitPrintReport1.PrintOptions = null;
-            this.transmitPrintReport1.SelectedGroupSortBy = FENROVAN.WinLabs.Presenters.Views.GroupSortBy.None;
-            this.transmitPrintReport1.SelectedReportOutput = FENROVAN.WinLabs.Presenters.Views.ReportOutput.PrintPreview;
+            this.transmitPrintReport1.SelectedGroupSortBy = FENROVAN.WinLabs.Presenters.Views.GroupSortBy.ProductName;
+            this.transmitPrintReport1.SelectedReportOutput = FENROVAN.WinLabs.Presenters.Views.ReportOutput.Printer;
             this.transmitPrintReport1.SelectedReportType = FENROVAN.WinLabs.Presenters.Views.ReportType.Detail;
             this.transmitPrintReport1.Size = new System.Drawing.Size(480, 392);
             this.transmitPrintReport1.SortByLeagueAndProductName = false;

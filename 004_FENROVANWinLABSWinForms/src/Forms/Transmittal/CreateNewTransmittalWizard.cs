@@ -10,7 +10,6 @@ using FENROVAN.WinLABS.WinForms.Properties;
 using FENROVAN.WinLABS.WinForms.Utility;
 using FENROVAN.WinLabs.Presenters.Presenters;
 using FENROVAN.WinLabs.Presenters.Views;
-using INeedHelp=FENROVAN.WinLabs.Presenters.Help.INeedHelp;
 using Settings = FENROVAN.WinLABS.WinForms.Properties.Settings;
 
 namespace FENROVAN.WinLABS.WinForms.Forms.Transmittal
@@ -25,6 +24,8 @@ namespace FENROVAN.WinLABS.WinForms.Forms.Transmittal
         public CreateNewTransmittalWizard() {
             InitializeComponent();
             _presenter = ServiceLocator.GetPresenter<CreateNewTransmittalPresenter>(this);
+            // The data selection page asks this presenter for the resend-all password.
+            Presenter = _presenter;
             _presenter.TransmittalFail += _presenter_TransmittalFail;
 
             backgroundWorker = new BackgroundWorker();

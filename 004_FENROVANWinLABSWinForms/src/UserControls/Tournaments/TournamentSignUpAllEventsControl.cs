@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using FENROVAN.WinLABS.Common;
 using FENROVAN.WinLABS.Entities;
 using FENROVAN.WinLABS.WinForms.Forms.Base;
-using FENROVAN.WinLABS.WinForms.Forms.Data;
 using FENROVAN.WinLabs.Presenters.Presenters.Tournaments.SignUp;
 using FENROVAN.WinLabs.Presenters.ViewModels;
 using FENROVAN.WinLabs.Presenters.ViewModels.Tournaments.SignUp;

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using FENROVAN.WinLabs.Entities.Common;
 using FENROVAN.WinLabs.Presenters;
 using FENROVAN.WinLabs.Presenters.EventArguments;
 using FENROVAN.WinLabs.Presenters.ViewModels;
@@ -12,7 +11,6 @@ using FENROVAN.WinLabs.Presenters.Views;
 using FENROVAN.WinLabs.Presenters.Tournaments;
 using FENROVAN.WinLABS.WinForms.Forms.Base;
 using FENROVAN.WinLABS.Common;
-using FENROVAN.WinLABS.Presenters.Common;
 
 namespace FENROVAN.WinLABS.WinForms.UserControls.Tournaments
 {
@@ -62,7 +60,7 @@ namespace FENROVAN.WinLABS.WinForms.UserControls.Tournaments
                 return;
 
             //Bind view
-            BindingView = this.CreateBindingControl(bindingSource1);
+            BindingView = this.CreateBindingControl<TournamentSignUpViewModel>(bindingSource1);
 
             //attach view to presenter
             _presenter.Load();

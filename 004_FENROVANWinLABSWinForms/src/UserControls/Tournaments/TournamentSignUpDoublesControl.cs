@@ -13,7 +13,6 @@ using FENROVAN.WinLabs.Presenters.Presenters.Tournaments.SignUp;
 using FENROVAN.WinLabs.Presenters.ViewModels.Tournaments.SignUp;
 using FENROVAN.WinLabs.Presenters.Views;
 using FENROVAN.WinLabs.Presenters.Views.Tournaments.SignUp;
-using FENROVAN.WinLabs.Presenters.Views.Validation;
 using FENROVAN.WinLABS.Common;
 
 using FENROVAN.WinLABS.Entities;
@@ -21,9 +20,7 @@ using FENROVAN.WinLABS.WinForms.Forms;
 using FENROVAN.WinLABS.Common.WinForms;
 using FENROVAN.WinLABS.WinForms.Forms.Base;
 using FENROVAN.WinLABS.WinForms.Forms.Tournaments;
-using FENROVAN.WinLABS.WinForms.Forms.Users;
 using FENROVAN.WinLABS.WinForms.Properties;
-using FENROVAN.WinLABS.WinForms.Forms.Bowlers;
 
 #endregion
 

@@ -16,7 +16,6 @@ using FENROVAN.WinLabs.Presenters.Views.Tournaments;
 using FENROVAN.WinLabs.Presenters.Views.Tournaments.SignUp;
 using FENROVAN.WinLABS.WinForms.Forms.Base;
 using FENROVAN.WinLABS.WinForms.Forms.Tournaments;
-using FENROVAN.WinLABS.WinForms.Reporting;
 using FENROVAN.WinLabs.Presenters.EventArguments;
 
 namespace FENROVAN.WinLABS.WinForms.UserControls.Tournaments
@@ -100,7 +99,7 @@ namespace FENROVAN.WinLABS.WinForms.UserControls.Tournaments
 		{
 			try
 			{
-				this.BindingView = this.CreateBindingControl(bindingSource1);
+				this.BindingView = this.CreateBindingControl<SignUpGeneralViewModel>(bindingSource1);
 				this.ValidatingView = this.CreateValidationControl(BindingView, this.Controls.Cast<Control>());
 			}
 			catch {}

@@ -84,7 +84,7 @@ namespace FENROVAN.WinLABS.WinForms.UserControls.Tournaments
 			// up.
 			if (!ServiceLocator.HasScanned) { return; }
 
-			BindingView = CreateBindingControl(bindingSource1);
+			BindingView = CreateBindingControl<SignUpRosterViewModel>(bindingSource1);
 			// The validation control is built on the binding view, so it must be created second.
 			ValidatingView = CreateValidationControl(bindingSource1, BindingView);
 			

@@ -11,9 +11,7 @@ namespace FENROVAN.WinLABS.WinForms.UserControls.Transmit
     using FENROVAN.WinLabs.Presenters.Presenters;
     using FENROVAN.WinLabs.Presenters.ViewModels;
     using FENROVAN.WinLabs.Presenters.Views;
-    using FENROVAN.WinLABS.WinForms.Common;
     using FENROVAN.WinLABS.WinForms.Forms.Base;
-    using FENROVAN.WinLABS.WinForms.Forms.Common;
     using FENROVAN.WinLABS.WinForms.Forms.Transmit;
     using FENROVAN.WinLABS.WinForms.Forms.Transmittal;
 

@@ -225,7 +225,7 @@ namespace FENROVAN.WinLABS.WinForms.UserControls.Transmit
                                 SelectedGroupSortBy = GroupSortBy.ProductName;
                                 break;
                             case "League and product name":
-                                SelectedGroupSortBy = GroupSortBy.LeagueAndProductName;
+                                SelectedGroupSortBy = GroupSortBy.LeagueName;
                                 break;
                         }
                     }
@@ -271,10 +271,10 @@ namespace FENROVAN.WinLABS.WinForms.UserControls.Transmit
                         switch (radioButton.Text)
                         {
                             case "Summary report":
-                                SelectedReportType = ReportType.SummaryReport;
+                                SelectedReportType = ReportType.Summary;
                                 break;
                             case "Detail report":
-                                SelectedReportType = ReportType.DetailReport;
+                                SelectedReportType = ReportType.Detail;
                                 break;
                             case "Both summary and detail":
                                 SelectedReportType = ReportType.Both;
@@ -300,7 +300,7 @@ namespace FENROVAN.WinLABS.WinForms.UserControls.Transmit
                                 SelectedGroupSortBy = GroupSortBy.ProductName;
                                 break;
                             case "League and product name":
-                                SelectedGroupSortBy = GroupSortBy.LeagueAndProductName;
+                                SelectedGroupSortBy = GroupSortBy.LeagueName;
                                 break;
                         }
                     }

@@ -1,40 +1,45 @@
-using FENROVAN.WinLabs.Presenters.ViewModels.Tools;
 using FENROVAN.WinLABS.Business;
 using FENROVAN.WinLABS.Entities;
+using FENROVAN.WinLabs.Presenters.ViewModels.Tools;
 
 namespace FENROVAN.WinLabs.Presenters.Builders.Tools
 {
     /// <summary>
-    /// Puts two people side by side for the duplicate person tool. Without a second id the second
-    /// slot is empty and the screen opens the search for it.
+    /// Builds the side-by-side view of two people who may be the same person. A slot without a
+    /// person (none given, or no longer stored) holds an empty person with Id 0.
     /// </summary>
     public class DuplicatePersonReconciliationBuilder : ViewModelBuilder, IDuplicatePersonReconciliationBuilder
     {
         private readonly IPersonService _personService;
-        private readonly IBowlerMembershipService _bowlerMembershipService;
 
-        public DuplicatePersonReconciliationBuilder(IPersonService personService, IBowlerMembershipService bowlerMembershipService)
+        public DuplicatePersonReconciliationBuilder(IPersonService personService)
         {
             _personService = personService;
-            _bowlerMembershipService = bowlerMembershipService;
-        }
-
-        public DuplicatePersonReconciliationViewModel GetViewModel(long? firstBowlerId, long? secondBowlerId = null)
-        {
-            var viewModel = new DuplicatePersonReconciliationViewModel();
-            viewModel.FirstPerson = firstBowlerId.HasValue ? GetPerson(firstBowlerId.Value) : new DuplicatePersonViewModel();
-            viewModel.SecondPerson = secondBowlerId.HasValue ? GetPerson(secondBowlerId.Value) : new DuplicatePersonViewModel();
-            viewModel.MustShowSearchWindowOnLoad = !secondBowlerId.HasValue;
-            return viewModel;
         }
 
         /// <summary>
-        /// The person's details as stored, and the product of the current primary membership.
+        /// With only the first person given, the screen asks for the second one when it opens.
         /// </summary>
+        public DuplicatePersonReconciliationViewModel GetViewModel(long? firstBowlerId, long? secondBowlerId = null)
+        {
+            var viewModel = new DuplicatePersonReconciliationViewModel
+            {
+                FirstPerson = firstBowlerId.HasValue ? GetPerson(firstBowlerId.Value) : new DuplicatePersonViewModel(),
+                SecondPerson = secondBowlerId.HasValue ? GetPerson(secondBowlerId.Value) : new DuplicatePersonViewModel(),
+                MustShowSearchWindowOnLoad = firstBowlerId.HasValue && !secondBowlerId.HasValue
+            };
+            return viewModel;
+        }
+
         public DuplicatePersonViewModel GetPerson(long id)
         {
             Person person = _personService.Get(id, true);
-            var viewModel = new DuplicatePersonViewModel
+            if (person == null)
+            {
+                return new DuplicatePersonViewModel();
+            }
+
+            return new DuplicatePersonViewModel
             {
                 OriginalPerson = person,
                 Id = person.Id,
@@ -56,13 +61,6 @@ namespace FENROVAN.WinLabs.Presenters.Builders.Tools
                 BirthDay = person.Birthdate,
                 Gender = person.Gender
             };
-
-            BowlerMembership membership = _bowlerMembershipService.GetCurrentPrimaryMembership(person.Id);
-            if (membership != null && membership.MembershipProduct != null)
-            {
-                viewModel.Membership = membership.MembershipProduct.Name;
-            }
-            return viewModel;
         }
     }
 }

@@ -1,13 +1,11 @@
 using System;
 using System.Windows.Forms;
-using FENROVAN.WinLabs.Presenters.Base;
 using FENROVAN.WinLabs.Presenters.Presenters.Tools;
 using FENROVAN.WinLabs.Presenters.ViewModels.Tools;
 using FENROVAN.WinLabs.Presenters.Views;
 using FENROVAN.WinLabs.Presenters.Views.Tools;
 using FENROVAN.WinLABS.Business.Tournament;
 using FENROVAN.WinLABS.Common;
-using FENROVAN.WinLABS.Common.WinForms.Forms.Base;
 using FENROVAN.WinLABS.WinForms.Forms.Base;
 using FENROVAN.WinLABS.WinForms.Properties;
 
@@ -39,7 +37,7 @@ namespace FENROVAN.WinLABS.WinForms.Forms.Tools.Import
         {
             InitializeComponent();
             _presenter = ServiceLocator.GetPresenter<ImportTournamentDataPresenter>(this);
-            BindingView = CreateBindingControl(bindingSource1);
+            BindingView = CreateBindingControl<ImportTournamentDataViewModel>(bindingSource1);
             openFileDialogImportTournamentData.FileName = ImportTournamentDataFileName;
             _winFormSyncService = ServiceLocator.GetObject<IWinFormSyncService>();
         }

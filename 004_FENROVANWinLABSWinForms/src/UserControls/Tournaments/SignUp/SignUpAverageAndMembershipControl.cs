@@ -6,10 +6,8 @@ using FENROVAN.WinLabs.Presenters.Presenters.Tournaments.SignUp;
 using FENROVAN.WinLabs.Presenters.ViewModels.Tournaments.SignUp;
 using FENROVAN.WinLabs.Presenters.Views;
 using FENROVAN.WinLabs.Presenters.Views.Tournaments.SignUp;
-using FENROVAN.WinLABS.Common.WinForms.Base.Forms.Base;
 using FENROVAN.WinLABS.WinForms.Forms.Base;
 using FENROVAN.WinLABS.WinForms.Forms.Bowler;
-using FENROVAN.WinLABS.WinForms.Forms.Summary_Sheets;
 using CommonLib = FENROVAN.WinLABS;
 
 namespace FENROVAN.WinLABS.WinForms.UserControls.Tournaments.SignUp

@@ -82,13 +82,13 @@ namespace FENROVAN.WinLABS.Business
             return name;
         }
 
-        public static void StartSqlStarter()
+        public static Process StartSqlStarter()
         {
             string exePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, WinLABS);
             // The "runas" verb asks Windows for elevation; unlike RunAsAdministrator, a refused
             // prompt or a failed start throws to the caller here.
             var startInfo = new ProcessStartInfo(exePath, StartSql) { Verb = "runas" };
-            Process.Start(startInfo);
+            return Process.Start(startInfo);
         }
 
         public static bool StartWinLabsUpdater()

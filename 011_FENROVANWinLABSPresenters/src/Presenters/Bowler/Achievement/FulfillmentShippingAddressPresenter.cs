@@ -59,16 +59,16 @@ namespace FENROVAN.WinLabs.Presenters.Presenters.Bowler.Achievement
         }
 
         /// <summary>
-        /// Fills the local address fields from the picked zip code and rebinds so the controls show
-        /// them.
+        /// Fills the national address fields, the ones that are saved, from the picked zip code and
+        /// rebinds so the controls show them.
         /// </summary>
         private void ZipCodeSelected(object sender, ZipCodeEventArgs args)
         {
             var viewModel = View.BindingView.GetBoundViewModel();
-            viewModel.ZipCode = args.Code;
-            viewModel.City = args.City;
-            viewModel.State = args.State;
-            viewModel.Country = args.Country;
+            viewModel.NationalZip = args.Code;
+            viewModel.NationalCity = args.City;
+            viewModel.NationalState = args.State;
+            viewModel.NationalCountry = args.Country;
             View.BindingView.Bind(viewModel);
         }
 
@@ -85,8 +85,8 @@ namespace FENROVAN.WinLabs.Presenters.Presenters.Bowler.Achievement
                                                var viewModel = View.BindingView.GetBoundViewModel();
 
                                                viewModel.NationalCity = args.City;
-                                               viewModel.State = args.State;
-                                               viewModel.Country = args.Country;
+                                               viewModel.NationalState = args.State;
+                                               viewModel.NationalCountry = args.Country;
                                                viewModel.NationalZip = args.Code;
                                                View.BindingView.Bind(viewModel);
                                            };

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using FENROVAN.WinLabs.Presenters.ViewModels.Tournaments;
-using FENROVAN.WinLABS.WinForms.Views;
 
 namespace FENROVAN.WinLABS.WinForms.UserControls.Tournaments.Setup.Events
 {

@@ -9,7 +9,6 @@ using FENROVAN.WinLabs.Presenters.Views.Tournaments;
 using FENROVAN.WinLABS.Entities;
 using FENROVAN.WinLABS.WinForms.Forms.Tournaments;
 using FENROVAN.WinLABS.WinForms.Forms.Base;
-using FENROVAN.WinLABS.WinForms.Views;
 using FENROVAN.WinLABS.Common;
 
 namespace FENROVAN.WinLABS.WinForms.UserControls.Tournaments.Setup.Events
