@@ -44,6 +44,15 @@ namespace FENROVAN.WinLABS.Reporting.Common
             }
         }
 
+        /// <summary>
+        /// The form called with named arguments: the requirement is taken as the supported modes
+        /// and the state type as the default type.
+        /// </summary>
+        public LeagueFilter(LeagueFilterMode includeRequirement, LeagueFilterMode? includeStateType)
+            : this(includeRequirement, includeStateType.GetValueOrDefault())
+        {
+        }
+
         public LeagueFilterMode SupportedLeagueFilterModes { get; set; }
 
         public LeagueFilterMode LeagueFilterMode { get; set; }

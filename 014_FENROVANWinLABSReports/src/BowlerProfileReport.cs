@@ -33,7 +33,7 @@ namespace FENROVAN.WinLABS.Reports
         {
             InitializeComponent();
             ReportStart += BowlerProfileReportReportStart;
-            _bowlerFilter = new BowlerFilter(BowlerFilterType.Bowler);
+            _bowlerFilter = new BowlerFilter(BowlerFilterType.BowlerTournamentDirector);
 
             _averageFilter = new AverageFilter();
 

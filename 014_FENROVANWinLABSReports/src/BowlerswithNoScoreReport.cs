@@ -25,7 +25,7 @@ namespace FENROVAN.WinLABS.Reports
             FetchData += BowlerswithNoScoreReport_FetchData;
             detail.Format += Detail_Format;
 
-            _tournamentFilter = new TournamentFilter();
+            _tournamentFilter = new TournamentFilter(TournamentFilterMode.Optional, TournamentFilterMode.None);
             _tournamentFilterQueryService = tournamentFilterQueryService;
 
             InitializeReport(connectionString);

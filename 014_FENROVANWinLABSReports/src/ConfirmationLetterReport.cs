@@ -53,7 +53,7 @@ namespace FENROVAN.WinLABS.Reports
             InitializeComponent();
             ReportStart += ConfirmationLetterReportStart;
 
-            _tournamentFilter = new TournamentFilter();
+            _tournamentFilter = new TournamentFilter(TournamentFilterMode.ShowAllRangeWithReprint);
             _associationHeaderSubReport = new AssociationReportHeaderSubR(connectionString);
 
             InitializeReport(connectionString);

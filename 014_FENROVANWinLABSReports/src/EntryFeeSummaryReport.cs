@@ -40,8 +40,10 @@ namespace FENROVAN.WinLABS.Reports
 
             this.ReportStart += new System.EventHandler(EntryFeeSummaryReport_ReportStart);
             
-            // Only the tournament is asked for; events, divisions and squads are not offered.
-            _tournamentFilter = new TournamentFilter(TournamentFilterMode.None);
+            // Only the tournament is asked for; the second mode turns the other filter choice off.
+            _tournamentFilter = new TournamentFilter(
+                TournamentFilterMode.Required,
+                TournamentFilterMode.None);
 
             InitializeReport(connectionString);
         }

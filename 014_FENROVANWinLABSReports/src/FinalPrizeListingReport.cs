@@ -28,7 +28,7 @@ namespace FENROVAN.WinLABS.Reports
             this.ReportStart += FinalPrizeListingReport_ReportStart;
             // The tournament filter is created before InitializeReport, because
             // InitializeTournamentFilter configures it and registers it in ReportFilters.
-            _tournamentFilter = new TournamentFilter();
+            _tournamentFilter = new TournamentFilter(TournamentFilterMode.Required, TournamentFilterMode.None);
             InitializeReport(connectionString);
             InitializeOutputOptions();
         }

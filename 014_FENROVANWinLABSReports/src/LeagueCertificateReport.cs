@@ -33,10 +33,12 @@ namespace FENROVAN.WinLABS.Reports
             // it is built, so filter choices made after construction are used.
             ReportStart += LeagueCertificateReportStart;
 
-            // The single-league and status options are set in InitializeLeagueFilter.
-            _leagueFilter = new LeagueFilter();
-            // The reprint option offers the center and league choices.
-            _reprintOption = new ReprintOption();
+            // Accepts any date range and any game format. The single-league and status options are
+            // set in InitializeLeagueFilter.
+            _leagueFilter = new LeagueFilter(LeagueFilterMode.AnyDateRange, LeagueFilterMode.AnyGameFormat);
+            // Starts with only certificates not yet printed, so a normal run skips leagues already
+            // marked.
+            _reprintOption = new ReprintOption(Reporting.Common.Filters.Core.Enums.ReprintTabOptions.NotPrintedOnly);
             _markLeagueCertificateService = markLeagueCertificateService;
 
             InitializeReport(connectionString);

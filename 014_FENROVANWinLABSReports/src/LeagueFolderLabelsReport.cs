@@ -40,8 +40,8 @@ namespace FENROVAN.WinLABS.Reports
 
             // Both option objects must exist before InitializeReport, which adds them to
             // ReportFilters and ReportOptions.
-            _leagueFilter = new LeagueFilter();
-            _reprintOption = new ReprintOption();
+            _leagueFilter = new LeagueFilter(LeagueFilterMode.ShowAll, LeagueFilterMode.OnlyActive);
+            _reprintOption = new ReprintOption(ReprintTabOptions.ValuesForReprintOption);
             _markLeagueLabelService = markLeagueLabelService;
 
             InitializeReport(connectionString);

@@ -51,8 +51,8 @@ namespace FENROVAN.WinLABS.Reports
             // filters chosen by then.
             ReportStart += LeagueKitLablesReportStart;
 
-            _leagueFilter = new LeagueFilter();
-            _reprintOption = new ReprintOption();
+            _leagueFilter = new LeagueFilter(LeagueFilterMode.ForReport, LeagueFilterMode.ForLabel);
+            _reprintOption = new ReprintOption(ReprintTabOptions.LeagueIKit);
             _markLeagueKitSentFlagService = markLeagueKitSentFlagService;
             // This must come after the filter and reprint fields are assigned, because
             // initialization registers those instances with the report.

@@ -29,7 +29,7 @@ namespace FENROVAN.WinLABS.Reports
             PageStart += LgeDropoutRateByLeagueReport_PageStart;
             
             // Load Filter
-            _leagueFilter = new LeagueFilter();
+            _leagueFilter = new LeagueFilter(LeagueFilterMode.Through, LeagueFilterMode.All);
             _leagueFilterQueryService = filterQueryService;
 
             // Initialize

@@ -25,7 +25,7 @@ namespace FENROVAN.WinLABS.Reports
 
             // Instantiate all of the filters for the report. This way they are defined in one place for all other calls in the report.
             _averageFilter = new AverageFilter();
-            _bowlerFilter = new BowlerFilter(BowlerFilterType.Member);
+            _bowlerFilter = new BowlerFilter(BowlerFilterType.MembershipDropouts);
             _memberCountAndCompareFilter = new MemberCountAndCompareFilter();
 
             // Must follow creation of the three filters, because it configures them and adds them

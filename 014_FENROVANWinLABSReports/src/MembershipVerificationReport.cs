@@ -94,7 +94,7 @@ namespace FENROVAN.WinLABS.Reports
             // starts, after InitializeReport below has registered the filter and reprint option.
             ReportStart += MembershipVerificationReportStart;
             _associationReportHeaderSubR = new AssociationReportHeaderSubR(connectionString);
-            _leagueFilter = new LeagueFilter();
+            _leagueFilter = new LeagueFilter(LeagueFilterMode.Session, LeagueFilterMode.League);
             _reprintOption = new ReprintOption(ReprintTabOptions.All);
             InitializeReport(connectionString);
         }
@@ -291,7 +291,7 @@ namespace FENROVAN.WinLABS.Reports
             ReportOption.ShowSortOrder = false;
             ReportOption.VisibleEditNoteButton = true;
             ReportOption.EnableEditNoteButton = true;
-            ReportOption.EditNoteType = ReportEditNoteType.MembershipVerification;
+            ReportOption.EditNoteType = ReportEditNoteType.HTMLEnterArea;
         }
 
         private void LoadSortOptions()

@@ -74,7 +74,7 @@ namespace FENROVAN.WinLABS.Reports
             // Overrides the detail height set in the designer, so rows print at a fixed 0.17.
             ControlLayoutUtility.EnsureSectionHeightIs(detail, 0.17f);
 
-            _bowlerFilter = new BowlerFilter(BowlerFilterType.Bowler);
+            _bowlerFilter = new BowlerFilter(BowlerFilterType.ShowBowlerMemberBothActiveInactive);
             _averageFilter = new AverageFilter();
 
             InitializeReport(connectionString);

@@ -22,7 +22,7 @@ namespace FENROVAN.WinLABS.Reports {
             //Override report start event
             ReportStart += OpenReceivablesByEntryReport_ReportStart;
             //Initialize filers
-            _tournamentFilter = new TournamentFilter();
+            _tournamentFilter = new TournamentFilter(TournamentFilterMode.AllTournaments, TournamentFilterMode.AllTournaments);
             //Initialize report
             InitializeReport(connectionString);
             //Initialize output options such as stock

@@ -64,7 +64,7 @@ namespace FENROVAN.WinLABS.Reports
             InitializeComponent();
             ReportStart += SquadListingReport_ReportStart;
             // The filter must exist before InitializeReport, which adds it to ReportFilters.
-            _tournamentFilter = new TournamentFilter();
+            _tournamentFilter = new TournamentFilter(TournamentFilterMode.All, TournamentFilterMode.None);
             InitializeReport(connectionString);
         }
 

@@ -22,7 +22,7 @@ namespace FENROVAN.WinLABS.Reports
             ReportStart += TournamentDefinitionReport_ReportStart;
             Sections["detail"].Format += TournamentDefinitionReport_Format;
 
-            _tournamentFilter = new TournamentFilter();
+            _tournamentFilter = new TournamentFilter(TournamentFilterMode.Required, TournamentFilterMode.Disabled);
 
             InitializeReport(connectionString);
         }

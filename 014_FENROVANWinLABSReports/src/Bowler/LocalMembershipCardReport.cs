@@ -56,10 +56,10 @@ namespace FENROVAN.WinLABS.Reports.Bowler
             // construction.
             ReportStart += LocalMembershipCardReportStart;
 
-            _bowlerFilter = new BowlerFilter(BowlerFilterType.Bowler);
-            _leagueFilter = new LeagueFilter();
+            _bowlerFilter = new BowlerFilter(BowlerFilterType.BowlerOrMember);
+            _leagueFilter = new LeagueFilter(LeagueFilterMode.AllCentersExcludeScratch, LeagueFilterMode.OneLeagueOrTournament);
             _averageFilter = new AverageFilter();
-            _reprintOption = new ReprintOption();
+            _reprintOption = new ReprintOption(ReprintTabOptions.ReportForm);
             _markLocalMembershipCardFlagService = markLocalMembershipCardFlagService;
 
             InitializeReport(connectionString);

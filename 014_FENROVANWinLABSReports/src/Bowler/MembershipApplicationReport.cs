@@ -80,7 +80,9 @@ namespace FENROVAN.WinLABS.Reports.Bowler
             InitializeComponent();
 
             ReportStart += MembershipApplicationReportStart;
-            _leagueFilter = new LeagueFilter();
+            // The first mode turns one filter part off and the second makes the league selection
+            // mandatory.
+            _leagueFilter = new LeagueFilter(LeagueFilterMode.Off, LeagueFilterMode.Mandatory);
             InitializeReport(connectionString);
         }
 

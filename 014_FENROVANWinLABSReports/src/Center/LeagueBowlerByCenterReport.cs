@@ -36,8 +36,8 @@ namespace FENROVAN.WinLABS.Reports.Center
             ReportStart += LeagueBowlerByCenterReportStart;
             _leagueFilterQueryService = filterQueryService;
             _bowlerAverageService = bowlerAverageService;
-            _bowlerFilter = new BowlerFilter(BowlerFilterType.Bowler) { TabName = "Bowler Criteria" };
-            _leagueFilter = new LeagueFilter();
+            _bowlerFilter = new BowlerFilter(BowlerFilterType.LeagueAveragesByCenter) { TabName = "Bowler Criteria" };
+            _leagueFilter = new LeagueFilter(LeagueFilterMode.Both, LeagueFilterMode.OnlyLeague);
             _averageFilter = new AverageFilter();
 
             _averageFilterQueryService = averageFilterQueryService;

@@ -53,8 +53,10 @@ namespace FENROVAN.WinLABS.Reports.Center
             ReportStart += LeagueContactsByCenterReportStart;
 
             _leagueFilterQueryService = leagueFilterQueryService;
-            // GetFilterList supplies the WHERE clause that LoadData uses.
-            _leagueFilter = new LeagueFilter();
+            // The filter is built with LeagueFilterMode.Required for the requirement and
+            // OptionalSingle for the state type. GetFilterList supplies the WHERE clause that
+            // LoadData uses.
+            _leagueFilter = new LeagueFilter(includeRequirement: LeagueFilterMode.Required, includeStateType: LeagueFilterMode.OptionalSingle);
             _personLeagueRoleSubR = new PersonLeagueRoleSubR(connectionString);
 
             InitializeReport(connectionString);

@@ -86,7 +86,7 @@ namespace FENROVAN.WinLABS.Reports.Center
 
             // The filter must exist before InitializeReport runs, because InitializeLeagueFilter
             // configures and registers this same instance.
-            _leagueFilter = new LeagueFilter();
+            _leagueFilter = new LeagueFilter(LeagueFilterMode.Include, LeagueFilterMode.All);
             InitializeReport(connectionString);
         }
 

@@ -369,8 +369,9 @@ namespace FENROVAN.WinLABS.Reports.Center
             this.InitializeComponent();
             this.ReportStart += new System.EventHandler(this.LgeDropoutRateByCenterReport_ReportStart);
 
-            // The flags set in InitializeLeagueFilter shape what the league filter offers.
-            this._leagueFilter = new Reporting.Common.LeagueFilter();
+            // The first mode and the second mode are passed to the league filter, and the flags
+            // set in InitializeLeagueFilter further shape what it offers.
+            this._leagueFilter = new Reporting.Common.LeagueFilter(Reporting.Common.Filters.Enums.LeagueFilterMode.All, Reporting.Common.Filters.Enums.LeagueFilterMode.ByLeague);
             this._leagueFilterQueryService = filterQueryService;
             this.InitializeReport(connectionString);
         }

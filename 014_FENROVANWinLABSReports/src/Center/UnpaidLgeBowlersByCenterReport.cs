@@ -30,8 +30,9 @@ namespace FENROVAN.WinLABS.Reports.Center
         {
             InitializeComponent();
             ReportStart += new System.EventHandler(UnpaidLgeBowlersByCenterReportReportStart);
-            // InitializeLeagueFilter turns off the options this report does not use.
-            _leagueFilter = new LeagueFilter();
+            // The filter is limited to unpaid and current leagues; InitializeLeagueFilter then
+            // turns off the options this report does not use.
+            _leagueFilter = new LeagueFilter(LeagueFilterMode.ShowUnPaid, LeagueFilterMode.ShowCurrent);
             _leagueFilterQueryService = leagueFilterQueryService;
             InitializeReport(connectionString);
 

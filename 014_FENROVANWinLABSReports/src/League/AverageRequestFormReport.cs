@@ -56,12 +56,12 @@ namespace FENROVAN.WinLABS.Reports.League
 
             ReportStart += MembershipVerificationReportStart;
 
-            // Allows the single-league and league modes, with league mode as the default.
-            _leagueFilter = new LeagueFilter()
+            // Allows the multiple-league and league modes, with league mode as the default.
+            _leagueFilter = new LeagueFilter(LeagueFilterMode.MultipleLeagues | LeagueFilterMode.Leagues, LeagueFilterMode.Leagues)
             {
             };
 
-            _reprintOption = new ReprintOption();
+            _reprintOption = new ReprintOption(ReprintTabOptions.Both);
             _associationReportHeaderSubR = new AssociationReportHeaderSubR(connectionString);
 
             InitializeReport(connectionString);
@@ -362,7 +362,7 @@ namespace FENROVAN.WinLABS.Reports.League
 
             ReportOption.VisibleEditNoteButton = true;
             ReportOption.EnableEditNoteButton = true;
-            ReportOption.EditNoteType = ReportEditNoteType.AverageRequestForm;
+            ReportOption.EditNoteType = ReportEditNoteType.TeamCaptain;
             
         }
 

@@ -13,6 +13,7 @@ using FENROVAN.WinLABS.Reports.FiltersData;
 namespace FENROVAN.WinLABS.Reports.League
 {
     using Data = FENROVAN.Data;
+    using Common = FENROVAN.WinLABS.Reporting.Common;
     [ReportInfo(RootCategory = "League", ReportCategory = "--", ReportName = "League Bowlers by League", ReportPath = "FENROVAN.WinLABS.Reports.League.LeagueBowlersByLeagueReport", Title = "League Bowlers by League", SortOrder = 1)]
     public partial class LeagueBowlersByLeagueReport : ReportBase
     {
@@ -28,7 +29,7 @@ namespace FENROVAN.WinLABS.Reports.League
             // construction are applied to the query.
             ReportStart += LeagueBowlersByLeagueReportReportStart;
 
-            _leagueFilter = new LeagueFilter();
+            _leagueFilter = new LeagueFilter(Common.Filters.Enums.LeagueFilterMode.Single, Common.Filters.Enums.LeagueFilterMode.Active);
             _averageFilter = new AverageFilter();
 
             _averageFilterQueryService = averageFilterQueryService;
@@ -36,7 +37,7 @@ namespace FENROVAN.WinLABS.Reports.League
             // registers and configures, so settings made there reach the average query.
             _averageFilterQueryService.ConfigureAverageFilterQueryService(connectionString,_averageFilter,ReportOption);
 
-            _reprintOption = new ReprintOption();
+            _reprintOption = new ReprintOption(Common.Filters.Core.Enums.ReprintTabOptions.Name);
             InitializeReport(connectionString);
         }
 
@@ -202,8 +203,8 @@ namespace FENROVAN.WinLABS.Reports.League
             tbNationalID.Text = Fields["NationalID"].Value.ToString();
             tbBowlerAddress.Text = Data.ConcatWithNewLine(Fields["Address1"].Value.ToString(), Fields["Address2"].Value.ToString());
             tbBowlerCityStateZip.Text = Data.GetCityStateZip(Fields["City"].Value.ToString(), Fields["State"].Value.ToString(), Fields["Zip"].Value.ToString());
-            var dayTimePhoneNumber = Data.GetPhoneNumber(Fields["DaytimePhone"].Value.ToString(), Reporting.Common.Filters.Enums.PhoneNumberType.Daytime);
-            var eveningPhoneNumber = Data.GetPhoneNumber(Fields["EveningPhone"].Value.ToString(), Reporting.Common.Filters.Enums.PhoneNumberType.Evening);
+            var dayTimePhoneNumber = Data.GetPhoneNumber(Fields["DaytimePhone"].Value.ToString(), Common.Filters.Enums.PhoneNumberType.DayTime);
+            var eveningPhoneNumber = Data.GetPhoneNumber(Fields["EveningPhone"].Value.ToString(), Common.Filters.Enums.PhoneNumberType.Evening);
             // The evening number takes precedence. The daytime number is shown only when the
             // evening one formats to null or empty.
             if (string.IsNullOrEmpty(eveningPhoneNumber))

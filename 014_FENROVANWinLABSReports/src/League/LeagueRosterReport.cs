@@ -53,9 +53,10 @@ namespace FENROVAN.WinLABS.Reports.League
         {
             InitializeComponent();
             ReportStart += LeagueRosterReportReportStart;
-            LeagueFilter = new LeagueFilter();
+            LeagueFilter = new LeagueFilter(Filters.Enums.LeagueFilterMode.Both,
+                                            Filters.Enums.LeagueFilterMode.Youth);
             AverageFilter = new Filters.Shared.AverageFilter();
-            _reprintOption = new ReprintOption();
+            _reprintOption = new ReprintOption(Filters.Core.Enums.ReprintTabOptions.Newly);
             _resetLeagueRosterChangeFlag = resetLeagueRosterChangeFlag;
 
             _associationReportHeaderSubR = new AssociationReportHeaderSubR(connectionString);
@@ -447,7 +448,7 @@ namespace FENROVAN.WinLABS.Reports.League
                 var firstPhoneNumber = ObjectToString(Fields["DaytimePhone"].Value);
                 var secondPhoneNumber = ObjectToString(Fields["EveningPhone"].Value);
                 _bowlerPhoneNumber = ConcatWithNewLine(
-                        GetPhoneNumber(firstPhoneNumber, Filters.Enums.PhoneNumberType.Daytime), 
+                        GetPhoneNumber(firstPhoneNumber, Filters.Enums.PhoneNumberType.Day), 
                         GetPhoneNumber(secondPhoneNumber, Filters.Enums.PhoneNumberType.Evening));
 
                 // A missing, non-numeric or zero average prints blank instead of 0.

@@ -38,8 +38,8 @@ namespace FENROVAN.WinLABS.Reports.League
             ReportStart += LeagueStatementofAccountReportStart;
             // The filter and reprint option must exist before InitializeReport, which configures
             // them and adds them to the report's filter and option lists.
-            _leagueFilter = new LeagueFilter();
-            _reprintOption = new ReprintOption();
+            _leagueFilter = new LeagueFilter(LeagueFilterMode.RequireCenterLeagueStatementParticipants, LeagueFilterMode.IncludeNonZeroBalances);
+            _reprintOption = new ReprintOption(ReprintTabOptions.TabC);
             _markStatementChangeService = markStatementChangeService;
             _associationReportHeaderSubR = new AssociationReportHeaderSubR(connectionString); 
             InitializeReport(connectionString);

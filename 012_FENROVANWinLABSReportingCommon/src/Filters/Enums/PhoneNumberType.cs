@@ -6,6 +6,8 @@ namespace FENROVAN.WinLABS.Reporting.Common.Filters.Enums
         Evening = 1,
         Fax = 2,
         Primary = 3,
-        Secondary = 4
+        Secondary = 4,
+        DayTime = Daytime,
+        Day = Daytime
     }
 }

@@ -50,6 +50,14 @@ namespace FENROVAN.WinLABS.Reporting.Common.Filters.Shared
             }
         }
 
+        /// <summary>
+        /// The form called with a named argument; it picks the mode as the constructor above does.
+        /// </summary>
+        public BowlerFilter(BowlerFilterType? usBowlerType)
+            : this(usBowlerType.GetValueOrDefault())
+        {
+        }
+
         public bool IsBowlerCriteria
         {
             get { return _isBowlerCriteria; }

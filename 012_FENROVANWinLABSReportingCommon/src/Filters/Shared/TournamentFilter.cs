@@ -48,6 +48,15 @@ namespace FENROVAN.WinLABS.Reporting.Common.Filters.Shared
             InitDefaults();
         }
 
+        /// <summary>
+        /// The form called with named arguments: the filter mode is taken as the supported modes
+        /// and the sort mode as the default type.
+        /// </summary>
+        public TournamentFilter(TournamentFilterMode filterMode, TournamentFilterMode? sortBy)
+            : this(filterMode, sortBy.GetValueOrDefault())
+        {
+        }
+
         public TournamentFilterMode SupportedTournamentFilterModes { get; set; }
 
         public TournamentSortOrder TournamentSortOrder { get; set; }

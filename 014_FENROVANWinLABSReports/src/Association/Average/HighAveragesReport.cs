@@ -41,11 +41,12 @@ namespace FENROVAN.WinLABS.Reports.Association.Average
 
             ReportStart += HighAveragesReportStart;
 
-            // The age options of the bowler filter are set in InitializeBowlerFilter.
-            _bowlerFilter = new BowlerFilter(BowlerFilterType.Bowler);
-            // The league filter starts in its default modes (one league or several, several by
-            // default); its game format is set in InitializeLeagueFilter.
-            _leagueFilter = new LeagueFilter();            
+            // The bowler filter is built to filter by birth date. The age options in
+            // InitializeBowlerFilter rely on this.
+            _bowlerFilter = new BowlerFilter(BowlerFilterType.BowlerBirthDate);
+            // The league filter is built with division and game format modes, which set what it
+            // can add to the WHERE list.
+            _leagueFilter = new LeagueFilter(LeagueFilterMode.Division,LeagueFilterMode.GameFormat);            
             _averageFilter = new AverageFilter();
 
 

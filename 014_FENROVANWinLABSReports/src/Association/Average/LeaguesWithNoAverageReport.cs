@@ -65,7 +65,7 @@ namespace FENROVAN.WinLABS.Reports.Association.Average
             InitializeComponent();
             // The filter must exist before InitializeReport, which configures it and adds it to
             // ReportFilters.
-            _leagueFilter = new LeagueFilter();
+            _leagueFilter = new LeagueFilter(LeagueFilterMode.All, LeagueFilterMode.Active);
             InitializeReport(connectionString);
         }
         #endregion

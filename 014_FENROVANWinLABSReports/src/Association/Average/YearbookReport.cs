@@ -48,9 +48,11 @@ namespace FENROVAN.WinLABS.Reports.Association.Average
             this.InitializeComponent();
             ReportStart += this.YearbookReportReportStart;
 
-            _bowlerFilter = new BowlerFilter(BowlerFilterType.Bowler) { };
+            _bowlerFilter = new BowlerFilter(BowlerFilterType.All_Bowlers_or_Members) { };
 
-            _leagueFilter = new LeagueFilter()
+            _leagueFilter = new LeagueFilter(
+                LeagueFilterMode.Use_One_League_From_Selected_Bowlers_League_List,
+                LeagueFilterMode.Active_Leagues_Only)
             {
             };
 

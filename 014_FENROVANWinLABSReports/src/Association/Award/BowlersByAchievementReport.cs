@@ -45,8 +45,8 @@ namespace FENROVAN.WinLABS.Reports.Association.Award
             ReportStart += BowlersByAchievementReportStart;
 
             _achievementFilter = new AchievementFilter();
-            _bowlerFilter = new BowlerFilter(BowlerFilterType.Bowler);
-            _leagueFilter = new LeagueFilter();
+            _bowlerFilter = new BowlerFilter(BowlerFilterType.OneBowlerOrMember);
+            _leagueFilter = new LeagueFilter(LeagueFilterMode.UseLeagues, LeagueFilterMode.InactiveOnly);
 
             InitializeReport(connectionString);
         }

@@ -69,8 +69,8 @@ namespace FENROVAN.WinLABS.Reports.Association.Award
             this.InitializeComponent();
             ReportStart += BowlersByAwardReportStart;
             _awardFilter = new AwardFilter();
-            _bowlerFilter = new BowlerFilter(BowlerFilterType.People);
-            _leagueFilter = new LeagueFilter();
+            _bowlerFilter = new BowlerFilter(BowlerFilterType.Person);
+            _leagueFilter = new LeagueFilter(LeagueFilterMode.ShowBoth, LeagueFilterMode.UseAll);
             InitializeReport(connectionString);
         }
         public override void SetUpReportByOuputOptions()

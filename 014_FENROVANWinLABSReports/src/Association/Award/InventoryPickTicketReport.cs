@@ -46,8 +46,8 @@ namespace FENROVAN.WinLABS.Reports.Association.Award
             _markBowlerAchievementAwardFulfilledService = markBowlerAchievementAwardFulfilledService;
             InitializeComponent();
             ReportStart += LeagueKitLablesReportStart;
-            _leagueFilter = new LeagueFilter();
-            _reprintOption = new ReprintOption(ReprintTabOptions.CenterLeague | ReprintTabOptions.ReprintPickTickets);
+            _leagueFilter = new LeagueFilter(LeagueFilterMode.SelectedLeaguesAndTournaments, LeagueFilterMode.NotForThisFilter);
+            _reprintOption = new ReprintOption(ReprintTabOptions.ShowRePrintPickTicketDate);
             InitializeReport(connectionString);
         }
         public event Action ResetChangeFlag;

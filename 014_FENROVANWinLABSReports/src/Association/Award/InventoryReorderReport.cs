@@ -27,9 +27,9 @@ namespace FENROVAN.WinLABS.Reports.Association.Award
         {
             InitializeComponent();
             ReportStart += InventoryReorderReportStart;
-            _bowlerFilter = new BowlerFilter(BowlerFilterType.Bowler);
+            _bowlerFilter = new BowlerFilter(BowlerFilterType.Standard);
             _bowlerFilter.TabName = "Bowler Criteria";
-            _reprintOption = new ReprintOption();
+            _reprintOption = new ReprintOption(ReprintTabOptions.Association);
             InitializeReport(connectionString);
         }
 

@@ -9,6 +9,7 @@ using FENROVAN.WinLABS.Reports.FiltersData;
 
 namespace FENROVAN.WinLABS.Reports.Association.Award
 {
+    using Common = FENROVAN.WinLABS.Reporting.Common;
     [ReportInfo(RootCategory = "Association", ReportCategory = "Award", ReportName = "Local Standing",
         ReportPath = "FENROVAN.WinLABS.Reports.Association.Award.LocalStandingReport", Title = "Local Standing",
         SortOrder = 8, Status = ReportStatus.Active)]
@@ -49,8 +50,8 @@ namespace FENROVAN.WinLABS.Reports.Association.Award
             InitializeComponent();
             ReportStart += LocalStandingReportReportStart;
             _achievementFilter = new AchievementFilter();
-            _bowlerFilter = new BowlerFilter(Reporting.Common.Filters.Enums.BowlerFilterType.Bowler);
-            _leagueFilter = new LeagueFilter();
+            _bowlerFilter = new BowlerFilter(Common.Filters.Enums.BowlerFilterType.OneBowlerOrMember);
+            _leagueFilter = new LeagueFilter(Common.Filters.Enums.LeagueFilterMode.ActiveOnly, Common.Filters.Enums.LeagueFilterMode.InactiveOnly);
             _leagueFilterQueryService = leagueFilterQueryService;
             InitializeReport(connectionString);
         }

@@ -35,11 +35,11 @@ namespace FENROVAN.WinLABS.Reports.Association.General
 
       // Set up event handlers
       ReportStart += new EventHandler(FirstYearMembersReportStart);
-      _bowlerFilter = new FENROVAN.WinLABS.Reporting.Common.Filters.Shared.BowlerFilter(Reporting.Common.Filters.Enums.BowlerFilterType.Bowler);
+      _bowlerFilter = new FENROVAN.WinLABS.Reporting.Common.Filters.Shared.BowlerFilter(Reporting.Common.Filters.Enums.BowlerFilterType.Default);
       _firstYearMemberFilter = new Reporting.Common.Filters.Shared.FirstYearMemberFilter();
       _bowlerFilter.TabName = "Bowler Criteria";
       _averageFilter = new Reporting.Common.Filters.Shared.AverageFilter();
-      _reprintOption = new FENROVAN.WinLABS.Reporting.Common.ReprintOption();
+      _reprintOption = new FENROVAN.WinLABS.Reporting.Common.ReprintOption(Reporting.Common.Filters.Core.Enums.ReprintTabOptions.ReportFilter);
       // The filter objects are created first because InitializeReport adds them to ReportFilters.
       InitializeReport(connectionString);
     }

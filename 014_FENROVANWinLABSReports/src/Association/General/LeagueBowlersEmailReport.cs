@@ -58,8 +58,8 @@ namespace FENROVAN.WinLABS.Reports.Association.General
 
 	        // The filters are created before InitializeReport, which configures them and adds them
 	        // to ReportFilters.
-	        _bowlerFilter = new BowlerFilter(BowlerFilterType.Member);
-	        _leagueFilter = new LeagueFilter();
+	        _bowlerFilter = new BowlerFilter(BowlerFilterType.MemberSearch);
+	        _leagueFilter = new LeagueFilter(LeagueFilterMode.SingleAndMultiple, LeagueFilterMode.ActiveAndInactive);
             _averageFilter = new AverageFilter();
 
             InitializeReport(connectionString);

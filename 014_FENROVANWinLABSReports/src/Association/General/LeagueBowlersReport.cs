@@ -84,8 +84,8 @@ namespace FENROVAN.WinLABS.Reports.Association.General
 
 			ReportStart += LeagueBowlersReportReportStart;
 
-			_bowlerFilter = new BowlerFilter(BowlerFilterType.Bowler);
-			_leagueFilter = new LeagueFilter();
+			_bowlerFilter = new BowlerFilter(BowlerFilterType.Association);
+			_leagueFilter = new LeagueFilter(LeagueFilterMode.BowlingYear, LeagueFilterMode.Association);
 			_averageFilter = new AverageFilter();
 
 			InitializeReport(connectionString);

@@ -26,7 +26,7 @@ namespace FENROVAN.WinLABS.Reports.Association.General
         {
             InitializeComponent();
             ReportStart += LeagueListingReportReportStart;
-            _leagueFilter = new LeagueFilter();
+            _leagueFilter = new LeagueFilter(LeagueFilterMode.All, LeagueFilterMode.All);
             _leagueFilterQueryService = filterQueryService;
             InitializeReport(connectionString);
         }

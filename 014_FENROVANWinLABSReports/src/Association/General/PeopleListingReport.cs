@@ -64,8 +64,8 @@ namespace FENROVAN.WinLABS.Reports.Association.General
             ReportStart += PeopleListingReport_ReportStart;
             // The filter and the reprint option must exist before InitializeReport, which
             // configures them and registers them with the report.
-            _bowlerFilter = new BowlerFilter(BowlerFilterType.Bowler);
-            _reprintOption = new ReprintOption();
+            _bowlerFilter = new BowlerFilter(BowlerFilterType.AllActiveBowlers);
+            _reprintOption = new ReprintOption(ReprintTabOptions.None);
             InitializeReport(connectionString);
         }
 

@@ -35,7 +35,7 @@ namespace FENROVAN.WinLABS.Reports.Association.Membership
             InitializeComponent();
             ReportStart += MembershipAdditionsReportStart;
 
-            _bowlerFilter = new BowlerFilter(BowlerFilterType.Member)
+            _bowlerFilter = new BowlerFilter(BowlerFilterType.MemberAdvanced)
                                 {TabName = "Bowler Criteria"};
             _averageFilter = new AverageFilter();
             _memberCountAndCompareFilter = new MemberCountAndCompareFilter();

@@ -45,7 +45,7 @@ namespace FENROVAN.WinLABS.Reports.Association.Membership
 		// sort choices made after construction are applied.
 		this.ReportStart += OpenReceivablesByLeagueReportReportStart;
 
-		_leagueFilter = new LeagueFilter();
+		_leagueFilter = new LeagueFilter(LeagueFilterMode.SingleSelection, LeagueFilterMode.None);
 		InitializeReport(connectionString);
 	}
 

@@ -33,8 +33,9 @@ namespace FENROVAN.WinLABS.Reports.Association.Membership
             InitializeComponent();
 
             ReportStart += SummaryByLeagueReportStart;
-            // The filter's where clauses are added in LoadData.
-            _leagueFilter = new LeagueFilter();
+            // Limits the league list to leagues matching the given modes. The filter's where
+            // clauses are added in LoadData.
+            _leagueFilter = new LeagueFilter(LeagueFilterMode.ExportBillingRates, LeagueFilterMode.Active);
             InitializeReport(connectionString);
 
         }

@@ -106,7 +106,7 @@ namespace FENROVAN.WinLABS.Reports.Bowler.BowlerVerification
             _averageFilter = new AverageFilter();
             // The filter is limited to one bowler, and ReportStart relies on its BowlerOrMemberId
             // being set.
-            _bowlerFilter = new BowlerFilter(BowlerFilterType.Bowler);
+            _bowlerFilter = new BowlerFilter(BowlerFilterType.JustOneBowler);
             _associationHeaderSubReport = new AssociationReportHeaderSubR(connectionString);
             // The averages subreport shares this report's average filter instance, so the filter
             // settings made in InitializeAverageFilter also apply to the subreport.

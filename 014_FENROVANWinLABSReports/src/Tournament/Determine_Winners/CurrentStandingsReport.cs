@@ -71,7 +71,7 @@ namespace FENROVAN.WinLABS.Reports.Tournament.Determine_Winners
             // the filter values the user picked are already set.
             ReportStart += CurrentStandingsReportStart;
 
-            _tournamentFilter = new TournamentFilter();
+            _tournamentFilter = new TournamentFilter(TournamentFilterMode.OnLane, TournamentFilterMode.OnLane);
 
             InitializeReport(connectionString);
         }

@@ -46,8 +46,8 @@ namespace FENROVAN.WinLABS.Reports.Tournament.Determine_Winners
             // Both filters must exist before InitializeReport runs, because
             // InitializeTournamentFilter and InitializeBowlerFilter set them up and add them to
             // ReportFilters.
-            _tournamentFilter = new TournamentFilter();
-            _bowlerFilter = new BowlerFilter(BowlerFilterType.Member);
+            _tournamentFilter = new TournamentFilter(filterMode: TournamentFilterMode.Bowler, sortBy: default(TournamentFilterMode));
+            _bowlerFilter = new BowlerFilter(usBowlerType: BowlerFilterType.MemberNoOnly);
             InitializeReport(connectionString);
         }
 

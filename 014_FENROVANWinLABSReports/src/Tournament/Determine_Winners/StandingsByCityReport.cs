@@ -48,7 +48,7 @@ namespace FENROVAN.WinLABS.Reports.Tournament.Determine_Winners
         {
             InitializeComponent();
             ReportStart += StandingsByCityReportStart;
-            _tournamentFilter = new TournamentFilter();
+            _tournamentFilter = new TournamentFilter(TournamentFilterMode.Standard);
             InitializeReport(connectionString);
         }
 

@@ -37,8 +37,8 @@ namespace FENROVAN.WinLABS.Reports.Tournament.Prepare_for_Squad
 
             ReportStart += BowlersWithScoresReportReportStart;
 
-            _tournamentFilter = new TournamentFilter();
-            _bowlerFilter = new BowlerFilter(BowlerFilterType.Bowler);
+            _tournamentFilter = new TournamentFilter(TournamentFilterMode.AssociationAndCenter,TournamentFilterMode.NotApplicable );
+            _bowlerFilter = new BowlerFilter(BowlerFilterType.Date);
             _bowlerFilterQueryService = bowlerFilterQueryService;
 
             InitializeReport(connectionString);

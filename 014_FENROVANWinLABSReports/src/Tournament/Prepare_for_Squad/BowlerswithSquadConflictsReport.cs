@@ -29,8 +29,9 @@ namespace FENROVAN.WinLABS.Reports.Tournament.Prepare_for_Squad
         {
             InitializeComponent();
             ReportStart += BowlerswithSquadConflictsReport_ReportStart;
-            // Division, event and squad pickers are hidden in InitializeTournamentFilter.
-            _tournamentFilter = new TournamentFilter();
+            // The filter offers a date range and a list choice. Division, event and squad pickers
+            // are hidden in InitializeTournamentFilter.
+            _tournamentFilter = new TournamentFilter(TournamentFilterMode.DateRange, TournamentFilterMode.List);
             InitializeReport(connectionString);
         }
 

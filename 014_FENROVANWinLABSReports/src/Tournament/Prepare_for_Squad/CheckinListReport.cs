@@ -25,7 +25,7 @@ namespace FENROVAN.WinLABS.Reports.Tournament.Prepare_for_Squad
         {
             InitializeComponent();
             ReportStart += CheckinListReport_ReportStart;
-            _tournamentFilter = new TournamentFilter();
+            _tournamentFilter = new TournamentFilter(TournamentFilterMode.NotAvailable, TournamentFilterMode.Required);
             this._tournamentFilterQueryService = tournamentFilterQueryService;
             InitializeReport(connectionString);
         }

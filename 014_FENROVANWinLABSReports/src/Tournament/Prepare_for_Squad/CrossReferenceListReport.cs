@@ -60,7 +60,7 @@ namespace FENROVAN.WinLABS.Reports.Tournament.Prepare_for_Squad
             // report runs, after the filter and sort options have been set.
             this.ReportStart += new System.EventHandler(this.CrossReferenceListReport_ReportStart);
 
-            _tournamentFilter = new TournamentFilter();
+            _tournamentFilter = new TournamentFilter(TournamentFilterMode.Squad, TournamentFilterMode.FilterByCenter);
             _tournamentFilterQueryService = tournamentFilterQueryService;
             InitializeReport(connectionString);
         }

@@ -28,7 +28,8 @@ namespace FENROVAN.WinLABS.Reports.Tournament.Prepare_for_Squad
 			ReportStart += ProposedPrizeListsReport_ReportStart;
 			detail.Format += Detail_Format;
 			FetchData += ProposedPrizeListsReport_FetchData;
-			_tournamentFilter = new TournamentFilter();
+			// Multiple events may be chosen; the second mode turns off the other selection.
+			_tournamentFilter = new TournamentFilter(TournamentFilterMode.Multiple, TournamentFilterMode.None);
 			InitializeReport(connectionString);
 		}
 

@@ -55,7 +55,7 @@ namespace FENROVAN.WinLABS.Reports.Tournament.Prepare_for_Squad
 
             ReportStart += RecapSheetsReportStart;
 
-            _tournamentFilter = new TournamentFilter();
+            _tournamentFilter = new TournamentFilter(TournamentFilterMode.Tournament, TournamentFilterMode.All);
             _threeGameSubReport = new ThreeGameSubReport(connectionString, _tournamentFilter, ReportOption);
             _sixGameSubReport = new SixGameSubReport(connectionString, _tournamentFilter, ReportOption);
             _singlesFormSubReport = new SinglesFormSubReport(connectionString, _tournamentFilter, ReportOption);

@@ -53,7 +53,8 @@ namespace FENROVAN.WinLABS.Reports.Tournament.Prepare_for_Squad
             
             ReportStart += TeamCountByCenterReportStart;
 
-            _tournamentFilter = new TournamentFilter();
+            // Filters by OBSession rather than by tournament, across all events.
+            _tournamentFilter = new TournamentFilter(TournamentFilterMode.OBSession, TournamentFilterMode.All);
 
             InitializeReport(connectionString);
             // Runs after InitializeReport; only the three-game stock is offered for this report.

@@ -97,7 +97,7 @@ namespace FENROVAN.WinLABS.Reports.Tournament.Prepare_for_Squad
             ReportStart += TeamLaneAssignmentsWorksheetReportStart;
 
             //Initialize the tournament filter.
-            _tournamentFilter = new TournamentFilter();
+            _tournamentFilter = new TournamentFilter(TournamentFilterMode.SingleTournamentByDate);
 
             //Initailize sort options and report title.
             InitializeReport(connectionString);

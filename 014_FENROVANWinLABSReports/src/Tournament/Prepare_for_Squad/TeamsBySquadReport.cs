@@ -66,7 +66,7 @@ namespace FENROVAN.WinLABS.Reports.Tournament.Prepare_for_Squad
 
             ReportStart += TeamsBySquadReportStart;
 
-            _tournamentFilter = new TournamentFilter();
+            _tournamentFilter = new TournamentFilter(TournamentFilterMode.ControlledIndividualNotQualifyingNotTeam, TournamentFilterMode.ShowAll);
 
             InitializeReport(connectionString);
         }

@@ -30,9 +30,10 @@ namespace FENROVAN.WinLABS.Reports.Tournament.Prepare_for_Squad
             InitializeComponent();
             ReportStart += TournamentBowlersReportReportStart;
 
-            // Divisions, events and squads are hidden below because the query ignores them.
-            _tournamentFilter = new TournamentFilter();
-            _bowlerFilter = new BowlerFilter(BowlerFilterType.Bowler);
+            // Only the tournament in session is offered. Divisions, events and squads are hidden
+            // below because the query ignores them.
+            _tournamentFilter = new TournamentFilter(TournamentFilterMode.TournamentInSession, TournamentFilterMode.None);
+            _bowlerFilter = new BowlerFilter(BowlerFilterType.TournamentBowler);
             _bowlerFilterQueryService = bowlerFilterQueryService;
             InitializeReport(connectionString);
         }

@@ -72,7 +72,9 @@ namespace FENROVAN.WinLABS.Reports.Tournament.SignUp
 
             ReportStart += new EventHandler(PossibleProblemsByEntryReport_ReportStart);
 
-            _tournamentFilter = new TournamentFilter();
+            // Both filter modes are Required, so a tournament is always chosen before LoadData
+            // runs.
+            _tournamentFilter = new TournamentFilter(TournamentFilterMode.Required, TournamentFilterMode.Required);
             // The first detail group of the report is shaded WhiteSmoke.
             _silverDetail = true;
             _userSettingManager = userSettingManager;
