@@ -110,7 +110,7 @@ namespace FENROVAN.WinLABS.WinForms.UserControls.Tournaments
             }
             else
             {
-                _presenter.SaveGameScoreAndCalculateTotals(row, records.OfType<BaseRecord>().ToList());
+                _presenter.SaveGameScoreAndCalculateTotals(row, records.OfType<BaseRecord>().Where(x => x.TeamId == row.TeamId).ToList());
             }
 
             recordResultsGrid1.Refresh();
