@@ -113,7 +113,7 @@ namespace FENROVAN.WinLABS.WinForms.PersonForms
             // styling below forward to personSearchControl1 and the toolstrip items it creates.
             InitializeComponent();            
             _presenter = ServiceLocator.GetPresenter<PersonSearchParentPresenter>(this);
-            BindingView = CreateBindingControl(bindingSource1);
+            BindingView = CreateBindingControl<PersonSearchViewModel>(bindingSource1);
             ToolStripShortcutManager = new ToolStripShortcutManager(this);
             personSearchControl1.ItemSelected += OnControlItemSelected;
             personSearchControl1.ItemEditStarted += OnControlItemEditStarted;

@@ -417,6 +417,13 @@ namespace FENROVAN.WinLABS.WinForms.UserControls
                 // swallowed by OnSelectionChanged.
                 OnSelectionChanged(e);
 
+                // Mono writes a null selection as DBNull, which the view model's entity property
+                // rejects; a null source value writes it as null, as Windows does.
+                foreach (Binding binding in DataBindings)
+                {
+                    binding.DataSourceNullValue = null;
+                }
+
                 ControlUtility.WriteDataBindings(this);
             }
 

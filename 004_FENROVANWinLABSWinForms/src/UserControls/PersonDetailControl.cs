@@ -558,6 +558,8 @@ namespace FENROVAN.WinLABS.WinForms.UserControls
                     return textBoxAddress1;
                 case PersonFocusControls.LastName:
                     return textBoxLastName;
+                case PersonFocusControls.FirstName:
+                    return textBoxFirstName;
                 default:
                     throw new ArgumentOutOfRangeException("controlKey", controlKey, null);
             }

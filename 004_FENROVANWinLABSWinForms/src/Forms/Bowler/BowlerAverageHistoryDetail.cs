@@ -29,7 +29,7 @@ namespace FENROVAN.WinLABS.WinForms.Forms.Bowler
             InitializeComponent();
             _presenter = ServiceLocator.GetPresenter<BowlerAverageHistoryDetailPresenter>(this);
             Presenter = _presenter;
-            BindingView = CreateBindingControl(bindingSource1);
+            BindingView = CreateBindingControl<WinLabs.Presenters.ViewModels.BowlerAverageHistoryDetailViewModel>(bindingSource1);
             ValidatingView = CreateValidationControl(bindingSource1, BindingView);
         }
 

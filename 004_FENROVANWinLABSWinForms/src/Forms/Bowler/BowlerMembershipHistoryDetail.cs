@@ -39,7 +39,7 @@ namespace FENROVAN.WinLABS.WinForms.Forms.Bowler
             InitializeComponent();
             _presenter = ServiceLocator.GetPresenter<BowlerMembershipHistoryDetailPresenter>(this);
             Presenter = _presenter;
-            BindingView = this.CreateBindingControl(ViewModelBindingSource);
+            BindingView = this.CreateBindingControl<BowlerMembershipHistoryDetailViewModel>(ViewModelBindingSource);
             ValidatingView = this.CreateValidationControl(ViewModelBindingSource, BindingView);
         }
 

@@ -22,7 +22,7 @@ namespace FENROVAN.WinLABS.WinForms.Forms.Setup
             _presenter = Common.ServiceLocator.GetPresenter<AchievementSearchPresenter>(this);
             Presenter = _presenter;
 
-            BindingView = this.CreateBindingControl(bindingSource1);
+            BindingView = this.CreateBindingControl<AchievementSearchViewModel>(bindingSource1);
 
             dataGridViewSearchResults.CellFormatting += DataGridViewSearchResultsOnCellFormatting;
         }

@@ -28,7 +28,7 @@ namespace FENROVAN.WinLABS.WinForms.Forms.Setup
 			_presenter = ServiceLocator.GetPresenter<AwardDetailPresenter>(this);
             Presenter = _presenter;
 
-			BindingView = this.CreateBindingControl(bindingSource1);
+			BindingView = this.CreateBindingControl<AwardDetailViewModel>(bindingSource1);
 			// This must follow CreateBindingControl, because the validation control is given
 			// BindingView and buttonSave.
 			ValidatingView = this.CreateValidationControl(bindingSource1, BindingView, buttonSave);

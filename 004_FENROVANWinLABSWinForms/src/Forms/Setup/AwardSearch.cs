@@ -30,7 +30,7 @@ namespace FENROVAN.WinLABS.WinForms.Forms.Setup
             _presenter = ServiceLocator.GetPresenter<AwardSearchPresenter>(this);
 		    Presenter = _presenter;
             // Register bindings
-            BindingView = CreateBindingControl(bindingSource1);
+            BindingView = CreateBindingControl<AwardSearchViewModel>(bindingSource1);
 
             dataGridViewSearchResults.CellFormatting += DataGridViewSearchResultsOnCellFormatting;
         }

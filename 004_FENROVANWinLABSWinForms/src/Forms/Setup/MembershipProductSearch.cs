@@ -47,12 +47,12 @@ namespace FENROVAN.WinLABS.WinForms.Forms.Setup
 
         private void MembershipProductSearch_Load(object sender, EventArgs e)
         {
-            _presenter.Load();
             buttonSelect.Visible = LookupOnly;
             buttonEdit.Visible = !LookupOnly;
             buttonCopy.Visible = !LookupOnly;
             buttonDelete.Visible = !LookupOnly;
             buttonWizard.Visible = !LookupOnly;
+            _presenter.Load();
         }
 
         private void MembershipProductSearch_Shown(object sender, EventArgs e)

@@ -98,13 +98,14 @@ namespace FENROVAN.WinLABS.WinForms.Forms.Tools
                 }
                 if (e.Error != null)
                 {
-                    throw new Exception("Error processing", e.Error);
+                    // Handed to the thread exception handler rather than thrown: Mono drops an
+                    // exception thrown from this posted callback, Windows would route it there.
+                    Application.OnThreadException(new Exception("Error processing", e.Error));
                 }
             }
             finally
             {
-                // Close runs in finally so the window closes even when the work failed. The
-                // wrapped exception is still thrown after Close.
+                // Close runs in finally so the window closes even when the work failed.
                 Close();
             }
            

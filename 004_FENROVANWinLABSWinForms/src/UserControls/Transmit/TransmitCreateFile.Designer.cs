@@ -39,7 +39,7 @@ namespace FENROVAN.WinLABS.WinForms.UserControls.Transmit
             // 
             this.labelTitle.AutoSize = true;
             this.labelTitle.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.labelTitle.Location = new System.Drawing.Point(30, 30);
+            this.labelTitle.Location = new System.Drawing.Point(24, 30);
             this.labelTitle.Name = "labelTitle";
             this.labelTitle.Size = new System.Drawing.Size(200, 20);
             this.labelTitle.TabIndex = 0;
@@ -47,31 +47,31 @@ namespace FENROVAN.WinLABS.WinForms.UserControls.Transmit
             // 
             // labelText
             // 
-            this.labelText.Location = new System.Drawing.Point(30, 70);
+            this.labelText.Location = new System.Drawing.Point(24, 70);
             this.labelText.Name = "labelText";
-            this.labelText.Size = new System.Drawing.Size(420, 45);
+            this.labelText.Size = new System.Drawing.Size(380, 45);
             this.labelText.TabIndex = 1;
             this.labelText.Text = "Press Next to create the transmittal file. This can take several minutes; do not use WinLABS until it has finished.";
             // 
             // progressBarCreateFile
             // 
-            this.progressBarCreateFile.Location = new System.Drawing.Point(30, 125);
+            this.progressBarCreateFile.Location = new System.Drawing.Point(24, 125);
             this.progressBarCreateFile.Name = "progressBarCreateFile";
-            this.progressBarCreateFile.Size = new System.Drawing.Size(420, 23);
+            this.progressBarCreateFile.Size = new System.Drawing.Size(380, 23);
             this.progressBarCreateFile.TabIndex = 2;
             // 
             // labelStatus
             // 
-            this.labelStatus.Location = new System.Drawing.Point(30, 156);
+            this.labelStatus.Location = new System.Drawing.Point(24, 156);
             this.labelStatus.Name = "labelStatus";
-            this.labelStatus.Size = new System.Drawing.Size(420, 40);
+            this.labelStatus.Size = new System.Drawing.Size(380, 40);
             this.labelStatus.TabIndex = 3;
             // 
             // checkBoxFileCreated
             // 
             this.checkBoxFileCreated.AutoCheck = false;
             this.checkBoxFileCreated.AutoSize = true;
-            this.checkBoxFileCreated.Location = new System.Drawing.Point(30, 205);
+            this.checkBoxFileCreated.Location = new System.Drawing.Point(24, 205);
             this.checkBoxFileCreated.Name = "checkBoxFileCreated";
             this.checkBoxFileCreated.Size = new System.Drawing.Size(150, 17);
             this.checkBoxFileCreated.TabIndex = 4;

@@ -40,7 +40,7 @@ namespace FENROVAN.WinLABS.WinForms.UserControls.Transmit
             // 
             this.labelTitle.AutoSize = true;
             this.labelTitle.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.labelTitle.Location = new System.Drawing.Point(30, 30);
+            this.labelTitle.Location = new System.Drawing.Point(24, 30);
             this.labelTitle.Name = "labelTitle";
             this.labelTitle.Size = new System.Drawing.Size(200, 20);
             this.labelTitle.TabIndex = 0;
@@ -51,9 +51,9 @@ namespace FENROVAN.WinLABS.WinForms.UserControls.Transmit
             this.groupBoxData.Controls.Add(this.radioButtonResendAllData);
             this.groupBoxData.Controls.Add(this.radioButtonSendAwardApplications);
             this.groupBoxData.Controls.Add(this.radioButtonSendAllDataChanged);
-            this.groupBoxData.Location = new System.Drawing.Point(30, 70);
+            this.groupBoxData.Location = new System.Drawing.Point(24, 70);
             this.groupBoxData.Name = "groupBoxData";
-            this.groupBoxData.Size = new System.Drawing.Size(420, 110);
+            this.groupBoxData.Size = new System.Drawing.Size(380, 110);
             this.groupBoxData.TabIndex = 1;
             this.groupBoxData.TabStop = false;
             this.groupBoxData.Text = "Which data do you want to send?";

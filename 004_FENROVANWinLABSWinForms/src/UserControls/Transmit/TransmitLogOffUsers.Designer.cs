@@ -36,7 +36,7 @@ namespace FENROVAN.WinLABS.WinForms.UserControls.Transmit
             // 
             this.labelTitle.AutoSize = true;
             this.labelTitle.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.labelTitle.Location = new System.Drawing.Point(30, 30);
+            this.labelTitle.Location = new System.Drawing.Point(24, 30);
             this.labelTitle.Name = "labelTitle";
             this.labelTitle.Size = new System.Drawing.Size(200, 20);
             this.labelTitle.TabIndex = 0;
@@ -44,9 +44,9 @@ namespace FENROVAN.WinLABS.WinForms.UserControls.Transmit
             // 
             // labelText
             // 
-            this.labelText.Location = new System.Drawing.Point(30, 70);
+            this.labelText.Location = new System.Drawing.Point(24, 70);
             this.labelText.Name = "labelText";
-            this.labelText.Size = new System.Drawing.Size(420, 200);
+            this.labelText.Size = new System.Drawing.Size(380, 200);
             this.labelText.TabIndex = 1;
             this.labelText.Text = "This wizard collects the changes made in WinLABS since your last transmittal into a file and sends it to Bowling HQ.\r\n\r\nBefore you continue, make sure that every other user of this association has closed WinLABS, so that no data changes while the transmittal is being created.\r\n\r\nPress Next when all other users have logged off.";
             // 

@@ -36,7 +36,7 @@ namespace FENROVAN.WinLABS.WinForms.UserControls.Transmit
             // 
             this.labelTitle.AutoSize = true;
             this.labelTitle.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.labelTitle.Location = new System.Drawing.Point(30, 30);
+            this.labelTitle.Location = new System.Drawing.Point(24, 30);
             this.labelTitle.Name = "labelTitle";
             this.labelTitle.Size = new System.Drawing.Size(200, 20);
             this.labelTitle.TabIndex = 0;
@@ -44,9 +44,9 @@ namespace FENROVAN.WinLABS.WinForms.UserControls.Transmit
             // 
             // labelText
             // 
-            this.labelText.Location = new System.Drawing.Point(30, 70);
+            this.labelText.Location = new System.Drawing.Point(24, 70);
             this.labelText.Name = "labelText";
-            this.labelText.Size = new System.Drawing.Size(420, 200);
+            this.labelText.Size = new System.Drawing.Size(380, 200);
             this.labelText.TabIndex = 1;
             this.labelText.Text = "Your transmittal is complete.\r\n\r\nNow is a good time to back up your files. Press Next to make a backup, or Skip to close the wizard without one.";
             // 

@@ -34,7 +34,7 @@ namespace FENROVAN.WinLABS.WinForms.Forms.Bowler.Achievement
         {
             InitializeComponent();
             _presenter = ServiceLocator.GetPresenter<NatinalAwardOrderingPresenter>(this);
-            BindingView = CreateBindingControl(bindingSource1);
+            BindingView = CreateBindingControl<NationalAwardOrderingViewModel>(bindingSource1);
             // The validation control takes BindingView, so BindingView must be created first.
             ValidatingView = CreateValidationControl(bindingSource1, BindingView);
         }
