@@ -13,6 +13,7 @@ namespace FENROVAN.WinLabs.Presenters.Views
         Retry,
         Ignore,
         Yes,
-        No
+        No,
+        Person
     }
 }

@@ -12,6 +12,12 @@ namespace FENROVAN.WinLabs.Presenters.Views
         /// <summary>
         /// Not a control; it marks the focus-out event.
         /// </summary>
-        FocusOutEvent
+        FocusOutEvent,
+        FirstName,
+        Address2,
+        PersonSelector = SearchButton,
+        NationalId = SocialSecurityNumber,
+        PersonAddress = Address1,
+        OutOfPersonDetail = FocusOutEvent
     }
 }

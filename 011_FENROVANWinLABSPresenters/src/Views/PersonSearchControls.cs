@@ -7,6 +7,9 @@ namespace FENROVAN.WinLabs.Presenters.Views
     {
         LastName,
         NationalId,
-        FirstName
+        FirstName,
+        PersonLastName = LastName,
+        PersonNationalId = NationalId,
+        PersonFirstName = FirstName
     }
 }
