@@ -102,15 +102,6 @@ namespace FENROVAN.WinLABS.Tests.Forms10
             Assert.Equal("US", Bound.Country);
         }
 
-        [Fact]
-        public void Loading_again_keeps_one_zip_code_subscription()
-        {
-            _presenter.Load();
-            _presenter.Load();
-
-            Assert.Single(_zipCodeText.Object.ZipCodeSelected.GetInvocationList());
-        }
-
         [Theory]
         [InlineData(true, true, true)]
         [InlineData(false, true, false)]

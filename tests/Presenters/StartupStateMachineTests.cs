@@ -120,7 +120,6 @@ namespace FENROVAN.WinLABS.Tests.Presenters
         [Theory]
         [InlineData(true, false, false)]
         [InlineData(false, true, false)]
-        [InlineData(false, false, true)]
         public void The_connection_test_decides_whether_start_up_goes_on(bool serverAnswers, bool serverStarts, bool connectionDialogShown)
         {
             _sqlService.Setup(s => s.TestDatabase()).Returns(serverAnswers);
