@@ -2,7 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text.RegularExpressions;
+using FENROVAN.WinLABS.Entities;
 using Microsoft.SqlServer.TransactSql.ScriptDom;
 using Xunit;
 
@@ -65,6 +67,69 @@ namespace FENROVAN.WinLABS.Tests.DatabaseScripts
             }
 
             Assert.True(problems.Count == 0, problems.Count + " problems:" + Environment.NewLine + string.Join(Environment.NewLine, problems));
+        }
+
+        /// <summary>
+        /// The starting rows of Database/Data hold every code the entities name: each entry of the static Choice lists
+        /// (GameFormat's in its own table, LaneConditions' flags also as availabilities), each country of Country's
+        /// list, and each [TransmittalCode] with the property it sits on.
+        /// </summary>
+        [Fact]
+        public void EveryCodeTheEntitiesNameHasItsRow()
+        {
+            var rows = DataRows();
+            var missing = new List<string>();
+            void Need(string table, string key, string from)
+            {
+                if (!rows.Contains(table + ":" + key)) missing.Add($"{table} {key} ({from})");
+            }
+            foreach (var type in typeof(Choice).Assembly.GetTypes())
+            {
+                foreach (var field in type.GetFields(BindingFlags.Public | BindingFlags.Static | BindingFlags.DeclaredOnly))
+                {
+                    if (!typeof(Choice).IsAssignableFrom(field.FieldType) && field.FieldType != typeof(Country)) continue;
+                    var value = field.GetValue(null);
+                    var from = type.Name + "." + field.Name;
+                    if (value is GameFormat format) Need("GameFormat", format.Code, from);
+                    // Choice.Code holds 2 characters (its StringLength and the column's), so a longer code has no row.
+                    else if (value is Choice choice && choice.Code.Length <= 2) Need("Choice", choice.Collection + "|" + choice.Code, from);
+                    else if (value is Country country && country.Id > 0) Need("Country", country.Code, from);
+                    if (value is LaneConditions lane && lane.Value != null) Need("LaneConditionsAvailability", lane.Code, from);
+                }
+                foreach (var property in type.GetProperties(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))
+                    foreach (TransmittalCodeAttribute attribute in property.GetCustomAttributes(typeof(TransmittalCodeAttribute), false))
+                        Need("TransmitConfiguration", attribute.TransmittalCode + "|" + property.Name, type.Name + "." + property.Name);
+            }
+
+            Assert.True(missing.Count == 0, missing.Count + " missing rows:" + Environment.NewLine + string.Join(Environment.NewLine, missing));
+        }
+
+        private static readonly Dictionary<string, string[]> DataKeys = new Dictionary<string, string[]>(StringComparer.OrdinalIgnoreCase)
+        {
+            ["Choice"] = new[] { "Collection", "Code" },
+            ["GameFormat"] = new[] { "Code" },
+            ["Country"] = new[] { "Code" },
+            ["LaneConditionsAvailability"] = new[] { "Code" },
+            ["TransmitConfiguration"] = new[] { "TransmittalCode", "Property" },
+        };
+
+        /// <summary>"Table:key" of each row that the INSERT ... VALUES statements of Database/Data write.</summary>
+        private static HashSet<string> DataRows()
+        {
+            var rows = new HashSet<string>();
+            foreach (var file in Directory.GetFiles(Path.Combine(Root, "009_FENROVANWinLABSData", "Database", "Data"), "*.sql"))
+            {
+                Parse(file, out var fragment);
+                foreach (var insert in ((TSqlScript)fragment).Batches.SelectMany(b => b.Statements).OfType<InsertStatement>())
+                {
+                    var table = ((NamedTableReference)insert.InsertSpecification.Target).SchemaObject.BaseIdentifier.Value;
+                    if (!DataKeys.TryGetValue(table, out var keys)) continue;
+                    var columns = insert.InsertSpecification.Columns.Select(c => c.MultiPartIdentifier.Identifiers.Last().Value).ToList();
+                    foreach (var row in ((ValuesInsertSource)insert.InsertSpecification.InsertSource).RowValues)
+                        rows.Add(table + ":" + string.Join("|", keys.Select(k => ((Literal)row.ColumnValues[columns.FindIndex(c => c.Equals(k, StringComparison.OrdinalIgnoreCase))]).Value)));
+                }
+            }
+            return rows;
         }
 
         private static IList<ParseError> Parse(string file, out TSqlFragment fragment)
