@@ -72,7 +72,8 @@ namespace FENROVAN.WinLABS.Tests.DatabaseScripts
         /// <summary>
         /// The starting rows of Database/Data hold every code the entities name: each entry of the static Choice lists
         /// (GameFormat's in its own table, LaneConditions' flags also as availabilities), each country of Country's
-        /// list, and each [TransmittalCode] with the property it sits on.
+        /// list, and each transmittal code ([TransmittalCode] and the other BaseTransmittalCodeAttribute types) with the
+        /// property it sits on.
         /// </summary>
         [Fact]
         public void EveryCodeTheEntitiesNameHasItsRow()
@@ -97,7 +98,7 @@ namespace FENROVAN.WinLABS.Tests.DatabaseScripts
                     if (value is LaneConditions lane && lane.Value != null) Need("LaneConditionsAvailability", lane.Code, from);
                 }
                 foreach (var property in type.GetProperties(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))
-                    foreach (TransmittalCodeAttribute attribute in property.GetCustomAttributes(typeof(TransmittalCodeAttribute), false))
+                    foreach (BaseTransmittalCodeAttribute attribute in property.GetCustomAttributes(typeof(BaseTransmittalCodeAttribute), false))
                         Need("TransmitConfiguration", attribute.TransmittalCode + "|" + property.Name, type.Name + "." + property.Name);
             }
 
