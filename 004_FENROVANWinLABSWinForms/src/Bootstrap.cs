@@ -281,6 +281,7 @@ namespace FENROVAN.WinLABS.WinForms
             container.Register<IUserPasswordView, WinForms.Forms.Setup.UserPasswordForm>();
             container.Register<ITransmitOptionsView, WinForms.Forms.Transmittal.TransmitOptions>();
             container.Register<ITransmitFilesView, WinForms.Forms.Transmittal.TransmitFiles>();
+            container.Register<IAssociationImportData, Forms.Association.AssociationImportData>();
         }
 
         private static void ConfigureReports(ServiceLocatorContainer container)

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using FENROVAN.WinLABS.Common;
 using FENROVAN.WinLABS.Data;
 
 namespace FENROVAN.WinLABS.Business
@@ -11,10 +12,12 @@ namespace FENROVAN.WinLABS.Business
     public class VersionService : IVersionService
     {
         private readonly IVersionProvider _provider;
+        private readonly IDatabaseConfiguration _configuration;
 
-        public VersionService(IVersionProvider provider)
+        public VersionService(IVersionProvider provider, IDatabaseConfiguration configuration)
         {
             _provider = provider;
+            _configuration = configuration;
         }
 
         public List<Entities.Version> Get()
@@ -23,10 +26,15 @@ namespace FENROVAN.WinLABS.Business
         }
 
         /// <summary>
-        /// Null when the table holds no row with a readable version number.
+        /// Null when the table holds no row with a readable version number, or when no association
+        /// database is open (the connection is the server's own, which has no Version table).
         /// </summary>
         public Entities.Version GetLatest()
         {
+            if (_configuration.ActiveConnectionString == _configuration.BaseConnectionString)
+            {
+                return null;
+            }
             System.Version parsed;
             return Get().Where(v => System.Version.TryParse(v.VersionNumber, out parsed))
                         .OrderByDescending(v => v.SystemVersion)

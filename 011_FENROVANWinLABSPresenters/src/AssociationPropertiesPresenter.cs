@@ -250,7 +250,7 @@ namespace FENROVAN.WinLabs.Presenters
             {
                 getInputFromUser.Caption = "Enter Activation Key";
                 getInputFromUser.Message = "Please type your activation key.  The activation key should be provided by FENROVAN and is also used for ordering supplies.";
-                getInputFromUser.ShowDialog();
+                getInputFromUser.ShowDialog(View);
                 if (getInputFromUser.DialogResultView==DialogResultView.OK)
                 {
                     if (IsPasswordCorrect(selection.Password, getInputFromUser.Input.Trim()))

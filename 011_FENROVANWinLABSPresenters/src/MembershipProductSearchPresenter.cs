@@ -120,7 +120,8 @@ namespace FENROVAN.WinLabs.Presenters
 
         /// <summary>
         /// Tells the user why the wizard opens before showing it, then reloads the list after it
-        /// closes.
+        /// closes and validates the association again, as the properties and send/receive screens
+        /// do, so that it is unlocked once products are available.
         /// </summary>
         public void ShowWizardForFirstTime()
         {
@@ -130,6 +131,7 @@ namespace FENROVAN.WinLabs.Presenters
                 detailView.ShowDialog(View);
             }
             Search();
+            View.MainView.ApplicationStateMachine.Validate();
         }
 
         public void ShowWizard()

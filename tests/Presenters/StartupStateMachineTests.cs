@@ -61,7 +61,7 @@ namespace FENROVAN.WinLABS.Tests.Presenters
     /// The start-up workflow as the main window runs it (Start, then each state's entry), with the
     /// services it calls handed in as the container would.
     /// </summary>
-    public class StartupStateMachineTests
+    public partial class StartupStateMachineTests
     {
         private readonly Mock<IMainView> _mainView = new Mock<IMainView>();
         private readonly Mock<IDatabaseService> _databaseService = new Mock<IDatabaseService>();
@@ -171,13 +171,12 @@ namespace FENROVAN.WinLABS.Tests.Presenters
             _restoreView.Verify(v => v.ShowDialog(It.IsAny<IBaseView>()), Times.Once());
         }
 
-        [Fact]
-        public void One_database_is_loaded_without_asking_and_then_validated()
+        /// <summary>
+        /// Runs the action with the services that validation reads from the service locator; the
+        /// association's database is newer than the program, so validation stops at that check.
+        /// </summary>
+        private static void WithValidationServices(Action action)
         {
-            _sqlService.Setup(s => s.TestDatabase()).Returns(true);
-            GivenDatabases("Springfield");
-            // The validation that follows the load reads its services from the service locator;
-            // a database written by a newer program is refused there.
             var versionService = new Mock<IVersionService>();
             versionService.Setup(s => s.GetLatest()).Returns(new FENROVAN.WinLABS.Entities.Version { VersionNumber = "999.0.0.0" });
             var container = new ServiceLocatorContainer(new StructureMap.Container(), true);
@@ -191,13 +190,23 @@ namespace FENROVAN.WinLABS.Tests.Presenters
             ServiceLocator.Container = container;
             try
             {
-                _machine.Start();
+                action();
             }
             finally
             {
                 ServiceLocator.Container = saved;
                 container.Dispose();
             }
+        }
+
+        [Fact]
+        public void One_database_is_loaded_without_asking_and_then_validated()
+        {
+            _sqlService.Setup(s => s.TestDatabase()).Returns(true);
+            GivenDatabases("Springfield");
+            // The validation that follows the load reads its services from the service locator;
+            // a database written by a newer program is refused there.
+            WithValidationServices(_machine.Start);
 
             _mainView.Verify(v => v.ShowAssociation("Springfield"), Times.Once());
             _openView.Verify(v => v.ShowDialog(It.IsAny<IBaseView>()), Times.Never());

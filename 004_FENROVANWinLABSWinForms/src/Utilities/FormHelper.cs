@@ -92,12 +92,12 @@ namespace FENROVAN.WinLABS.WinForms.Utilities
         }
 
         /// <summary>
-        /// Opens the user's e-mail program with a new message.
+        /// Opens the user's e-mail program with a new message. The body comes already encoded for
+        /// the link (its line breaks are %0D%0A), so it goes in as it is.
         /// </summary>
         public static void ShowEmailClient(string to, string subject, string body)
         {
-            Process.Start("mailto:" + to + "?subject=" + Uri.EscapeDataString(subject ?? string.Empty) + "&body=" +
-                          Uri.EscapeDataString(body ?? string.Empty));
+            Process.Start("mailto:" + to + "?subject=" + Uri.EscapeDataString(subject ?? string.Empty) + "&body=" + body);
         }
 
         private static Form GetMdiParent()

@@ -23,10 +23,12 @@ namespace FENROVAN.WinLABS.Business.Tools
         private readonly IFileService _fileService;
         private readonly IBackupService _backupService;
         private readonly IConfiguration _config;
+        private readonly IFtpConfigurationService _ftpConfigurationService;
 
-        public UploadErrorsToHqService(IFtpConfiguration ftpConfiguration, IFtpService ftpService, IFileService fileService, IBackupService backupService, IConfiguration config)
+        public UploadErrorsToHqService(IFtpConfiguration ftpConfiguration, IFtpService ftpService, IFileService fileService, IBackupService backupService, IConfiguration config, IFtpConfigurationService ftpConfigurationService)
         {
             _ftpConfiguration = ftpConfiguration;
+            _ftpConfigurationService = ftpConfigurationService;
             _ftpService = ftpService;
             _fileService = fileService;
             _backupService = backupService;
@@ -39,7 +41,7 @@ namespace FENROVAN.WinLABS.Business.Tools
         public void UploadMigrationErrorsToHq(string associationName, ApplicationOption appOption, LocalAssociation localAssociation)
         {
             var migratedDatabase = Path.Combine(_backupService.GetMigratedDbZipPath(), _backupService.GetMigratedDbZipFileName(associationName));
-            Upload(associationName, localAssociation, "MigrationError", new List<string> { migratedDatabase });
+            Upload(associationName, appOption, localAssociation, "MigrationError", new List<string> { migratedDatabase });
         }
 
         public void UploadErrorsToHq(string associationName, ApplicationOption appOption, LocalAssociation localAssociation, bool includeDatabase, string textDescription)
@@ -58,10 +60,10 @@ namespace FENROVAN.WinLABS.Business.Tools
                     Logger.Error("The database {0} could not be backed up for HQ: {1}", associationName, response.ErrorMessage);
                 }
             }
-            Upload(associationName, localAssociation, textDescription, files);
+            Upload(associationName, appOption, localAssociation, textDescription, files);
         }
 
-        private void Upload(string associationName, LocalAssociation localAssociation, string textDescription, List<string> files)
+        private void Upload(string associationName, ApplicationOption appOption, LocalAssociation localAssociation, string textDescription, List<string> files)
         {
             files.Add(Path.Combine(_config.CommonAppPath, LogFileName));
             var existingFiles = files.Where(File.Exists).ToList();
@@ -74,6 +76,13 @@ namespace FENROVAN.WinLABS.Business.Tools
             var tempZip = _fileService.ZipFile(existingFiles);
             _fileService.Copy(tempZip, zipFilePath, true);
             File.Delete(tempZip);
+
+            // The error site is reached as the association's packages are sent to HQ: its server
+            // and account come from the association's application options.
+            var hq = _ftpConfigurationService.CreateForAssociation(appOption, localAssociation);
+            _ftpConfiguration.FtpAddress = hq.FtpAddress;
+            _ftpConfiguration.Username = hq.Username;
+            _ftpConfiguration.Password = hq.Password;
 
             var ftpConfiguration = _ftpConfiguration as FENROVAN.WinLabs.Presenters.FtpConfiguration;
             var destination = ftpConfiguration == null ? null : ftpConfiguration.DestinationPath;

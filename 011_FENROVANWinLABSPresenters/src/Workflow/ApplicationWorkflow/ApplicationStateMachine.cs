@@ -119,7 +119,7 @@ namespace FENROVAN.WinLabs.Presenters.Workflow.ApplicationWorkflow
         }
 
         /// <summary>
-        /// Valid from the active, validating, open, upgrading-for-loading and no-association
+        /// Valid from the active, validating, open, both upgrading-database and no-association
         /// states; from any other state the pair is not in the table.
         /// </summary>
         public void CloseAssociation()
@@ -208,6 +208,7 @@ namespace FENROVAN.WinLabs.Presenters.Workflow.ApplicationWorkflow
             this.AddTransition(this._checkingDatabaseUpgrade, CheckingDatabaseUpgradeState.DatabaseUpgradeNeeded, this._upgradingDatabase);
             this.AddTransition(this._checkingDatabaseUpgrade, CheckingDatabaseUpgradeState.Continue, this._checkingMigration);
             this.AddTransition(this._upgradingDatabase, UpgradingDatabaseState.Pass, this._checkingMigration);
+            this.AddTransition(this._upgradingDatabase, NoLoadedAssociationState.CloseAssociation, this._noLoadedAssociation);
 
             //Restart Rules
             this.AddTransition(this._noLoadedAssociation, RestartState.Restart, this._restart);

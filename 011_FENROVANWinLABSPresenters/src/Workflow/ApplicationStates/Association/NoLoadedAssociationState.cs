@@ -34,8 +34,9 @@ namespace FENROVAN.WinLabs.Presenters.Workflow.ApplicationStates.Association
             // Ask the current state service what state it is currently in
             RaiseRequestDataItem(StateDataDefinition.AssociationCount);
             // DataItem is filled by the request raised just above, so the request must come before
-            // this read.
-            int count = DataConverter.GetInt(DataItem.Value);
+            // this read. Before the associations were counted (a failed database upgrade at
+            // start-up) there is none, and the count is 0.
+            int count = DataConverter.GetInt(DataItem?.Value);
 
             if (count == 0)
             {

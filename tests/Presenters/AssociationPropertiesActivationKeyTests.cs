@@ -1,0 +1,44 @@
+using FENROVAN.WinLABS.Business;
+using FENROVAN.WinLABS.Common;
+using FENROVAN.WinLABS.Entities;
+using FENROVAN.WinLabs.Presenters;
+using FENROVAN.WinLabs.Presenters.EventArguments;
+using FENROVAN.WinLabs.Presenters.Views;
+using Moq;
+using Xunit;
+
+namespace FENROVAN.WinLABS.Tests.Presenters
+{
+    /// <summary>
+    /// Association Properties, FENROVAN association search: the activation key the user confirms
+    /// is checked against the chosen association's before its properties are taken.
+    /// </summary>
+    public class AssociationPropertiesActivationKeyTests
+    {
+        [Fact]
+        public void A_wrong_activation_key_confirmed_with_OK_is_refused()
+        {
+            // Choosing an association in the search is offered to an administrator; the key is
+            // asked for all the same.
+            var config = new Mock<IConfiguration>();
+            config.SetupGet(c => c.IsAdmin).Returns(true);
+            var search = new Mock<IAssociationSearchView>();
+            search.SetupAllProperties();
+            search.Setup(v => v.ShowDialog(It.IsAny<IBaseView>()))
+                  .Callback(() => search.Object.ItemSelected(search.Object, new IdNameEventArgs(new Association { Password = "#$%" }, "Springfield")));
+            // The dialog records the button the user chose, as BaseForm.ShowDialog(parent) does.
+            var input = new Mock<IGetInputFromUser>();
+            input.SetupAllProperties();
+            input.Setup(v => v.ShowDialog(It.IsAny<IBaseView>()))
+                 .Callback(() => { input.Object.Input = "not the key"; input.Object.DialogResultView = DialogResultView.OK; });
+            var view = new Mock<IAssociationPropertiesView>();
+            var associations = new Mock<ILocalAssociationService>();
+            var presenter = new AssociationPropertiesPresenter(null, associations.Object, config.Object, null, null, () => search.Object, null, null) { View = view.Object };
+
+            presenter.ShowFenrovanSearch(input.Object);
+
+            view.Verify(v => v.SendMessage("Incorrect password"), Times.Once());
+            associations.Verify(s => s.UpdatePropertiesFrom(It.IsAny<Association>()), Times.Never());
+        }
+    }
+}
