@@ -21,9 +21,8 @@ namespace FENROVAN.WinLabs.Presenters.Builders
 
             model.PackagesSent = Get();
             var latestPackageSent = _packageSentService.GetLastTransmittalPackageSent();
-            // latestPackageSent is dereferenced here, so the service has to return a package. If
-            // its id is not among the filtered list, nothing is selected.
-            model.SelectedPackage = model.PackagesSent.FirstOrDefault(p => p.Id == latestPackageSent.Id);
+            // With no transmittal yet, or its id not among the filtered list, nothing is selected.
+            model.SelectedPackage = model.PackagesSent.FirstOrDefault(p => p.Id == latestPackageSent?.Id);
             // This is the count of all listed transmittal and backup packages.
             model.UnsentCount = model.PackagesSent.Count;
 
