@@ -5,6 +5,7 @@ using FENROVAN.WinLABS.Business.FENROVANSystem.Responses;
 using FENROVAN.WinLABS.Business.ImportExport.Export.Transmit;
 using FENROVAN.WinLABS.Common;
 using FENROVAN.WinLABS.Common.Logging;
+using FENROVAN.WinLABS.Data;
 using FENROVAN.WinLABS.Entities;
 
 namespace FENROVAN.WinLABS.Business
@@ -29,6 +30,7 @@ namespace FENROVAN.WinLABS.Business
         private readonly ITransmitFileService _transmitFileService;
         private readonly ITransmittalDataGetService _transmittalDataGetService;
         private readonly ITransmittalDataPackageService _transmittalDataPackageService;
+        private readonly IXmitChangeProvider _xmitChangeProvider;
 
         public event EventHandler<TransmittalProgressEventArgs> Changed;
 
@@ -39,7 +41,8 @@ namespace FENROVAN.WinLABS.Business
                                IBackupService backupService,
                                ITransmitFileService transmitFileService,
                                ITransmittalDataGetService transmittalDataGetService,
-                               ITransmittalDataPackageService transmittalDataPackageService)
+                               ITransmittalDataPackageService transmittalDataPackageService,
+                               IXmitChangeProvider xmitChangeProvider)
             : base(config)
         {
             _localAssociationService = localAssociationService;
@@ -49,6 +52,7 @@ namespace FENROVAN.WinLABS.Business
             _transmitFileService = transmitFileService;
             _transmittalDataGetService = transmittalDataGetService;
             _transmittalDataPackageService = transmittalDataPackageService;
+            _xmitChangeProvider = xmitChangeProvider;
 
             // Gathering takes the progress from 5 to 50 and writing from 50 to 90.
             _transmittalDataGetService.Changed += (s, e) => OnChanged(5 + e.Percent * 45 / 100, e.Status);
@@ -126,6 +130,9 @@ namespace FENROVAN.WinLABS.Business
                     option.TransmittalOption = transmittalParams.IsResendAllData ? TransmittalOptions.ResendAllData.Value : (short?)null;
                     option.HasCreatedWinLABS12TransmittalFile = true;
                     response.AddResponse(_applicationOptionService.Save(option));
+                    // What went out is no longer changed; memberships and achievements keep their
+                    // flags for their own after-transmittal procedures.
+                    _xmitChangeProvider.ResetXmitFlags();
 
                     if (!response.IsSuccessful || transmittalParams.Cancelled)
                     {

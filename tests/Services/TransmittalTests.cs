@@ -42,6 +42,7 @@ namespace FENROVAN.WinLABS.Tests.Services
         private readonly Mock<IBowlerMembershipProvider> _memberships = new Mock<IBowlerMembershipProvider>();
         private readonly Mock<IBowlerAchievementProvider> _achievements = new Mock<IBowlerAchievementProvider>();
         private readonly Mock<ILocalAssociationOfficialService> _officials = new Mock<ILocalAssociationOfficialService>();
+        private readonly Mock<IXmitChangeProvider> _xmitChange = new Mock<IXmitChangeProvider>();
 
         public TransmittalTests()
         {
@@ -99,7 +100,7 @@ namespace FENROVAN.WinLABS.Tests.Services
             var lookups = new AttributeLookupService(new Mock<IPersonService>().Object, new Mock<IOrganizedBowlingService>().Object, new AttributeFactory(),
                 new Mock<IAttributeLookupBowlerMembershipService>().Object, new Mock<IAttributeLookupBowlerAchievementService>().Object);
             return new TransmitService(config, _associationService.Object, _optionService.Object, _packageSent.Object, _backup.Object, new TransmitFileService(),
-                CreateDataGetService(), packageService ?? new TransmittalDataPackageService(config, new AttributeService(config, lookups, new AttributeFactory())));
+                CreateDataGetService(), packageService ?? new TransmittalDataPackageService(config, new AttributeService(config, lookups, new AttributeFactory())), _xmitChange.Object);
         }
 
         private static string ReadZippedText(string zipPath, string key)
@@ -154,6 +155,7 @@ namespace FENROVAN.WinLABS.Tests.Services
             Assert.Equal(5, _association.LastTransmittalBatchNo);
             Assert.Equal(5, _option.LastTransmittalBatchNo);
             Assert.True(_option.HasCreatedWinLABS12TransmittalFile);
+            _xmitChange.Verify(x => x.ResetXmitFlags(), Times.Once());
 
             Assert.Equal(2, backupSeconds);
             Assert.Contains(_savedPackages, p => p.Topic == "Backup" && p.CSZFileName == "000123BU.zip");

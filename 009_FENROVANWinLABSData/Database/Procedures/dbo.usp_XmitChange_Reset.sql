@@ -1,5 +1,6 @@
 -- Clears the "changed since the last transmittal" flag of every record that carries one, so that
 -- the next transmittal starts from nothing changed. The caller gets the number of rows changed.
+-- Memberships and achievements are left to their own after-transmittal procedures.
 CREATE PROCEDURE dbo.usp_XmitChange_Reset
 AS
 BEGIN
@@ -12,8 +13,6 @@ BEGIN
 	UPDATE dbo.OBOfficer SET XmitChangeFlag = 0 WHERE XmitChangeFlag = 1;
 	UPDATE dbo.OBParticipant SET XmitChangeFlag = 0 WHERE XmitChangeFlag = 1;
 	UPDATE dbo.BowlerAverage SET XmitChangeFlag = 0 WHERE XmitChangeFlag = 1;
-	UPDATE dbo.BowlerMembership SET XmitChangeFlag = 0 WHERE XmitChangeFlag = 1;
-	UPDATE dbo.BowlerAchievement SET XmitChangeFlag = 0 WHERE XmitChangeFlag = 1;
 	UPDATE dbo.MembershipProduct SET XmitChangeFlag = 0 WHERE XmitChangeFlag = 1;
 	UPDATE dbo.Achievement SET XmitChangeFlag = 0 WHERE XmitChangeFlag = 1;
 	UPDATE dbo.Award SET XmitChangeFlag = 0 WHERE XmitChangeFlag = 1;
