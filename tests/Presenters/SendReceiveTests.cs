@@ -29,5 +29,28 @@ namespace FENROVAN.WinLABS.Tests.Presenters
             Assert.Single(model.PackagesSent);
             Assert.Null(model.SelectedPackage);
         }
+
+        [Fact]
+        public void Deleting_a_received_package_removes_its_file_from_the_inbox()
+        {
+            var option = new ApplicationOption { LocationOfDataFiles = Path.Combine(Path.GetTempPath(), "winlabs-received-" + Guid.NewGuid().ToString("N")) };
+            var file = Path.Combine(Directory.CreateDirectory(option.InBoxFolder).FullName, "000123N7.scz");
+            File.WriteAllText(file, "package");
+            var options = new Mock<IApplicationOptionService>();
+            options.Setup(o => o.GetOption()).Returns(option);
+            var received = new Mock<IPackageReceivedService>();
+            received.Setup(r => r.Delete(It.IsAny<PackageReceived>())).Returns(new DeleteResponse());
+            var view = new BoundView<IPackagesReceivedView, PackageReceivedViewModel>(new PackageReceivedViewModel { SelectedPackage = new PackageReceived { Id = 3, SCZFileName = "000123N7.scz" } });
+            view.View.Setup(v => v.AskYesNoQuestion(It.IsAny<string>(), It.IsAny<string>(), It.IsAny<bool>())).Returns(true);
+            var builder = new Mock<IPackageReceivedBuilder>();
+            builder.Setup(b => b.Get(It.IsAny<PackageReceivedViewModel>())).Returns<PackageReceivedViewModel>(m => m);
+            var presenter = new PackageReceivedPresenter(builder.Object, received.Object, new Mock<IPackageSentService>().Object, new Mock<IRestoreService>().Object,
+                options.Object, new Mock<INDCReportService>().Object, new Mock<ITransmitService>().Object, new Mock<INDCTransmittalService>().Object, new Mock<IReportFactory>().Object) { View = view.View.Object };
+
+            presenter.Delete();
+
+            Assert.False(File.Exists(file));
+            Directory.Delete(option.LocationOfDataFiles, true);
+        }
     }
 }

@@ -136,9 +136,9 @@ namespace FENROVAN.WinLabs.Presenters.Presenters
 
                 if (response.IsSuccessful)
                 {
-                    // The archive file is removed only after the record is deleted, and only if it
-                    // exists, so a missing file is not an error.
-                    var sczPath = packageReceived.SCZFileName;
+                    // The archive file is removed from the inbox only after the record is deleted,
+                    // and only if it exists, so a missing file is not an error.
+                    var sczPath = System.IO.Path.Combine(this._applicationOptionService.GetOption().InBoxFolder, packageReceived.SCZFileName);
                     if (System.IO.File.Exists(sczPath))
                     {
                         System.IO.File.Delete(sczPath);
