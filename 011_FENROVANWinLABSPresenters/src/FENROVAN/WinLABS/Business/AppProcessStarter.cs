@@ -36,7 +36,7 @@ namespace FENROVAN.WinLABS.Business
         public static void StartMigration(string startUpPath)
         {
             string exePath = GetMigrationPath(startUpPath);
-            var startInfo = new ProcessStartInfo(exePath, startUpPath);
+            var startInfo = new ProcessStartInfo(exePath, QuoteArgument(startUpPath));
             Process.Start(startInfo);
         }
 
