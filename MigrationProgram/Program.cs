@@ -28,6 +28,7 @@ namespace FENROVAN.WinLABS.Notifications
             var jsonService = new JSONService();
             var configurationManager = new FENROVANConfigurationManager(new FileService(), new EncryptionService(), jsonService);
             var config = configurationManager.GetConfiguration();
+            WinForms.Bootstrap.ConfigureLogger(config);
 
             if (args.Length > 1 && args[0] == "MarkAccessAsNonTransmitting")
             {
