@@ -13,6 +13,7 @@ using FENROVAN.WinLABS.Business.AccessMigration.Notifications;
 using FENROVAN.WinLABS.Common.Services;
 using FENROVAN.WinLABS.Data;
 using FENROVAN.WinLABS.Data.AccessMigration;
+using FENROVAN.WinLABS.Data.Interfaces;
 using FENROVAN.WinLABS.Entities;
 
 namespace FENROVAN.WinLABS.Business.AccessMigration
@@ -44,8 +45,49 @@ namespace FENROVAN.WinLABS.Business.AccessMigration
       // One relationship store for the readers that record links and the steps that restore them.
       var relationships = new AccessUpdateRelationshipService();
 
-      _tables.Add(new AccessMigrationProcessService<Person>(saveMigrationProvider, personProvider, new AccessPersonMigrationService(relationships), accessReaderService));
-      _tables.Add(new AccessMigrationProcessService<TrnEvent>(saveMigrationProvider, trnEventProvider, new AccessTrnEventMigrationService(relationships), accessReaderService));
+      // Each table is read into its entity and saved through its provider on the association
+      // database, in dependency order: a row comes after the rows it points to, except the links
+      // that the relationship steps below restore.
+      void Table<TEntity>(IProvider<TEntity> provider, IAccessMigrationService<TEntity> reader = null) where TEntity : EntityBase, new()
+      {
+        _tables.Add(new AccessMigrationProcessService<TEntity>(saveMigrationProvider, provider, reader ?? new AccessEntityMigrationService<TEntity>(), accessReaderService));
+      }
+      var config = parameters.DestinationConfig;
+
+      Table(new LocalAssociationProvider(config));
+      Table(applicationOptionProvider);
+      Table(new LocalAssociationOfficialProvider(config));
+      Table(personProvider, new AccessPersonMigrationService(relationships));
+      Table(new CenterProvider(config));
+      Table(new OrganizedBowlingProvider(config));
+      Table(new OBSessionProvider(config));
+      Table(new OBOfficerProvider(config));
+      Table(new OBParticipantProvider(config));
+      Table(new BowlerAverageProvider(config));
+      Table(new MembershipProductProvider(config));
+      Table(new BowlerMembershipProvider(config));
+      Table(new AchievementProvider(config));
+      Table(new AwardProvider(config));
+      Table(new BowlerAchievementProvider(config));
+      Table(new BulletPointProvider(config));
+      Table(new AssociationBulletPointProvider(config));
+      Table(new MailingGroupProvider(config));
+      Table(new MailingGroupMemberProvider(config));
+      Table(trnEventProvider, new AccessTrnEventMigrationService(relationships));
+      Table(new TrnIncludedEventProvider(config));
+      Table(new TrnDivisionProvider(config));
+      Table(new TrnDivisionPrizeProvider(config));
+      Table(new TrnSquadProvider(config));
+      Table(new TrnTeamProvider(config));
+      Table(new TrnEntryProvider(config));
+      Table(new TrnEntryAcctTransactionProvider(config));
+      Table(new TrnTeamParticipantProvider(config));
+      Table(new TrnRosterParticipantProvider(config));
+      Table(new TrnIndividualGameScoreProvider(config));
+      Table(new TrnIndividualPrizeProvider(config));
+      Table(new TrnCheckProvider(config));
+      Table(new PackageReceivedProvider(config));
+      Table(new PackageSentProvider(config));
 
       _writeServices.Add(new AccessPeopleRelationshipService(personProvider, relationships, saveMigrationProvider));
       _writeServices.Add(new AccessTrnEventRelationshipService(trnEventProvider, relationships, saveMigrationProvider));

@@ -57,13 +57,14 @@ namespace FENROVAN.WinLABS.Tests.Migration
             Directory.Delete(_folder, true);
         }
 
-        private ServiceLocatorContainer Container(IYouthDataChecker youthDataChecker = null)
+        private ServiceLocatorContainer Container(IYouthDataChecker youthDataChecker = null, Action<ServiceLocatorContainer> register = null)
         {
             var container = ServiceLocator.Scan();
             if (youthDataChecker != null)
             {
                 container.RegisterInstance(youthDataChecker);
             }
+            register?.Invoke(container);
             container.RegisterInstance<IConfiguration>(_config);
             container.RegisterInstance<IDatabaseConfiguration>(_config);
             container.RegisterInstance<IUSBCConfigurationManager>(new FENROVANConfigurationManager(new FileService(), new EncryptionService(), new JSONService()));
@@ -90,8 +91,9 @@ namespace FENROVAN.WinLABS.Tests.Migration
                 var migration = container.Retrieve<AccessMigrationProvider>();
                 migration.Startup();
                 // Tables first, their links after them, the data folders before the files copied into them.
-                Assert.Equal(new[] { "Reading Person", "Saving Person", "Reading TrnEvent", "Saving TrnEvent", "Saving People Relationships", "Saving Tournament Event Relationships", "Saving Data Folders", "Saving Files", "Saving NDC Reports", "Saving Transmittal Reports" },
-                    migration.NotificationManifest.Select(p => p.ProcessName));
+                var steps = migration.NotificationManifest.Select(p => p.ProcessName).ToList();
+                Assert.Equal(new[] { "Reading PackageSent", "Saving PackageSent", "Saving People Relationships", "Saving Tournament Event Relationships", "Saving Data Folders", "Saving Files", "Saving NDC Reports", "Saving Transmittal Reports" },
+                    steps.Skip(steps.IndexOf("Saving People Relationships") - 2));
 
                 var notes = new List<INotification>();
                 migration.Notify += (s, e) => notes.Add(e.Notification);
@@ -120,28 +122,13 @@ namespace FENROVAN.WinLABS.Tests.Migration
             people.Columns.Add("PrimaryMembershipId", typeof(int));
             people.Rows.Add(7, "Ann", "Lee", 70);
 
-            var reader = new Mock<IAccessReaderService>();
-            reader.Setup(r => r.GetRecordCount(It.IsAny<string>(), "ID", It.IsAny<ConnectionProvider>())).Returns(1);
-            reader.Setup(r => r.GetItemsFromReader(It.IsAny<MigrationProcessBase>(), "SELECT * FROM [Person]", It.IsAny<Func<IDataReader, Person>>(), 1, It.IsAny<ConnectionProvider>(), It.IsAny<Action<ReadMigrationProgress>>(), It.IsAny<Action<ReadMigrationProgress>>()))
-                .Returns((MigrationProcessBase p, string sql, Func<IDataReader, Person> read, int total, ConnectionProvider c, Action<ReadMigrationProgress> progress, Action<ReadMigrationProgress> completed) =>
-                {
-                    using (var rows = people.CreateDataReader())
-                    {
-                        var items = new List<Person>();
-                        while (rows.Read()) items.Add(read(rows));
-                        return items;
-                    }
-                });
-            reader.Setup(r => r.GetItemsFromReader(It.IsAny<MigrationProcessBase>(), "SELECT * FROM [TrnEvent]", It.IsAny<Func<IDataReader, TrnEvent>>(), 1, It.IsAny<ConnectionProvider>(), It.IsAny<Action<ReadMigrationProgress>>(), It.IsAny<Action<ReadMigrationProgress>>()))
-                .Returns(new List<TrnEvent>());
-
             // The scrub before saving asks whether a person came from youth online; that provider answers no.
             var youthDataChecker = new Mock<IYouthDataChecker>();
             youthDataChecker.Setup(c => c.IsImportedFromYouthOnline(It.IsAny<DatabaseEntity>())).Returns(false);
 
             using (var container = Container(youthDataChecker.Object))
             {
-                container.RegisterInstance(reader.Object);
+                container.RegisterInstance<IAccessReaderService>(new Source(people));
                 var migration = container.Retrieve<AccessMigrationProvider>();
                 migration.Startup();
                 var notes = new List<INotification>();
@@ -160,6 +147,75 @@ namespace FENROVAN.WinLABS.Tests.Migration
                 Assert.Contains("FirstName :: Ann", log);
                 Assert.Contains("LastName :: Lee", log);
                 Assert.Contains("PrimaryMembershipId :: " + Environment.NewLine, log);
+            }
+        }
+
+        /// <summary>
+        /// A source read through the services' own row readers: the people given and no other rows,
+        /// or else one row a table (its ID and a center).
+        /// </summary>
+        private class Source : IAccessReaderService
+        {
+            public readonly List<string> Queries = new List<string>();
+            private readonly DataTable _people;
+
+            public Source(DataTable people = null)
+            {
+                _people = people;
+            }
+
+            public List<TEntity> GetItemsFromReader<TEntity>(MigrationProcessBase readingProcess, string sql, Func<IDataReader, TEntity> process, int total, ConnectionProvider connectionProvider, Action<ReadMigrationProgress> onProgress, Action<ReadMigrationProgress> onCompleted) where TEntity : EntityBase
+            {
+                Queries.Add(sql);
+                var table = _people;
+                if (table == null)
+                {
+                    table = new DataTable();
+                    table.Columns.Add("ID", typeof(int));
+                    table.Columns.Add("CenterId", typeof(int));
+                    table.Rows.Add(Queries.Count, 1);
+                }
+                var items = new List<TEntity>();
+                using (var rows = table.CreateDataReader())
+                {
+                    while ((_people == null || typeof(TEntity) == typeof(Person)) && rows.Read()) items.Add(process(rows));
+                }
+                return items;
+            }
+
+            public int GetRecordCount(string tableName, string fieldName, ConnectionProvider connectionProvider) => 1;
+
+            public IDataReader CreateReader(System.Data.Common.DbConnection con, string sql, ConnectionProvider connectionProvider) => throw new NotSupportedException();
+        }
+
+        [Fact]
+        public void Every_table_of_the_association_is_read_and_saved_in_dependency_order()
+        {
+            var source = new Source();
+            var youthDataChecker = new Mock<IYouthDataChecker>();
+            var db2Achievements = new Mock<IDB2AchievementProvider>();
+            db2Achievements.Setup(p => p.Get()).Returns(new List<DB2Achievement>());
+            var db2Awards = new Mock<IDB2AwardProvider>();
+            db2Awards.Setup(p => p.Get()).Returns(new List<DB2Award>());
+
+            using (var container = Container(youthDataChecker.Object, c => { c.RegisterInstance(db2Achievements.Object); c.RegisterInstance(db2Awards.Object); }))
+            {
+                container.RegisterInstance<IAccessReaderService>(source);
+                var migration = container.Retrieve<AccessMigrationProvider>();
+                migration.Startup();
+                var notes = new List<INotification>();
+                migration.Notify += (s, e) => notes.Add(e.Notification);
+
+                // The relationship step after the tables asks the refused database for the people.
+                Assert.ThrowsAny<Exception>(() => migration.MigrateData(_parameters.SourceConnectionString));
+
+                var tables = new[] { "LocalAssociation", "ApplicationOption", "LocalAssociationOfficial", "Person", "Center", "OrganizedBowling", "OBSession", "OBOfficer", "OBParticipant",
+                    "BowlerAverage", "MembershipProduct", "BowlerMembership", "Achievement", "Award", "BowlerAchievement", "BulletPoint", "AssociationBulletPoint", "MailingGroup", "MailingGroupMember",
+                    "TrnEvent", "TrnIncludedEvent", "TrnDivision", "TrnDivisionPrize", "TrnSquad", "TrnTeam", "TrnEntry", "TrnEntryAcctTransaction", "TrnTeamParticipant", "TrnRosterParticipant",
+                    "TrnIndividualGameScore", "TrnIndividualPrize", "TrnCheck", "PackageReceived", "PackageSent" };
+                Assert.Equal(tables.Select(t => "SELECT * FROM [" + t + "]"), source.Queries);
+                // Each row reached its provider, which the refused database turned down.
+                Assert.All(tables, t => Assert.Equal(1, notes.OfType<MigrationNotification>().Last(n => n.NotificationID == "Saving " + t).FailedRecords));
             }
         }
 
