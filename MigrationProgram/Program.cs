@@ -28,7 +28,8 @@ namespace FENROVAN.WinLABS.Notifications
             var jsonService = new JSONService();
             var configurationManager = new FENROVANConfigurationManager(new FileService(), new EncryptionService(), jsonService);
             var config = configurationManager.GetConfiguration();
-            WinForms.Bootstrap.ConfigureLogger(config);
+            // Its own file beside the program's log, which WinLABS may still hold while it exits.
+            WinForms.Bootstrap.ConfigureLogger(config, "migration.log.txt");
 
             if (args.Length > 1 && args[0] == "MarkAccessAsNonTransmitting")
             {

@@ -139,7 +139,7 @@ namespace FENROVAN.WinLABS.WinForms
             RegisterSpecificConfigurations(config, main, FENROVAN.WinLABS.Common.ServiceLocator.StartNewSeasonContainer);
         }
 
-        public static void ConfigureLogger(IConfiguration config)
+        public static void ConfigureLogger(IConfiguration config, string fileName = @"winlabs.log.txt")
         {
             Hierarchy hier = (Hierarchy)LogManager.GetRepository();
             // Existing root appenders are cleared first, so calling this more than once does not
@@ -156,14 +156,14 @@ namespace FENROVAN.WinLABS.WinForms
             layout.ActivateOptions();
 
             appender.Layout = layout;
-            appender.File = System.IO.Path.Combine(config.CommonAppPath, @"winlabs.log.txt");
+            appender.File = System.IO.Path.Combine(config.CommonAppPath, fileName);
             appender.AppendToFile = true;
             // The log rolls by size, keeping at most 5 backups of 10MB each. That is 6 files and
             // about 60MB in total including the active one.
             appender.RollingStyle = RollingFileAppender.RollingMode.Size;
             appender.MaxSizeRollBackups = 5;
             appender.MaximumFileSize = "10MB";
-            // The active file always keeps the name winlabs.log.txt. Rolled files get numbered
+            // The active file always keeps its name (winlabs.log.txt). Rolled files get numbered
             // suffixes.
             appender.StaticLogFileName = true;
             // ActivateOptions must come after all appender properties are set, or the file
