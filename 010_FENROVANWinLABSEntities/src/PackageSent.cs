@@ -226,8 +226,8 @@ namespace FENROVAN.WinLABS.Entities
 		/// </summary>
 		public long LastTransmittalPackageId { get; set; }
 		/// <summary>
-		/// These shadow the dates of the same names on PackageReceived but are held only in memory
-		/// here.
+		/// The dates of the same names on the response package (ResponseReceivedId), read with the
+		/// sent packages by usp_PackageSent_SelectAll and never saved here.
 		/// </summary>
 		public DateTime? Received { get; set; }
 		public DateTime? ResultsPrinted { get; set; }
