@@ -1,0 +1,56 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using FENROVAN.WinLABS.Business;
+using FENROVAN.WinLABS.Business.FENROVANSystem.Responses;
+using FENROVAN.WinLABS.Entities;
+using FENROVAN.WinLABS.Tests.Forms12;
+using FENROVAN.WinLABS.WinForms.Forms.Reporting;
+using FENROVAN.WinLabs.Presenters.Builders;
+using FENROVAN.WinLabs.Presenters.Presenters;
+using FENROVAN.WinLabs.Presenters.ViewModels;
+using FENROVAN.WinLabs.Presenters.Views;
+using Moq;
+using Xunit;
+
+namespace FENROVAN.WinLABS.Tests.Presenters
+{
+    /// <summary>Tools ▸ Send/Receive Data: the Data Sent list and deleting a received package.</summary>
+    public class SendReceiveTests
+    {
+        [Fact]
+        public void The_sent_list_opens_with_a_backup_and_no_transmittal_yet()
+        {
+            var service = new Mock<IPackageSentService>();
+            service.Setup(s => s.Get()).Returns(new List<PackageSent> { new PackageSent { Id = 5, Topic = "Backup", CSZFileName = "000123BU.zip" } });
+
+            var model = new PackageSentBuilder(service.Object).GetViewModel();
+
+            Assert.Single(model.PackagesSent);
+            Assert.Null(model.SelectedPackage);
+        }
+
+        [Fact]
+        public void Deleting_a_received_package_removes_its_file_from_the_inbox()
+        {
+            var option = new ApplicationOption { LocationOfDataFiles = Path.Combine(Path.GetTempPath(), "winlabs-received-" + Guid.NewGuid().ToString("N")) };
+            var file = Path.Combine(Directory.CreateDirectory(option.InBoxFolder).FullName, "000123N7.scz");
+            File.WriteAllText(file, "package");
+            var options = new Mock<IApplicationOptionService>();
+            options.Setup(o => o.GetOption()).Returns(option);
+            var received = new Mock<IPackageReceivedService>();
+            received.Setup(r => r.Delete(It.IsAny<PackageReceived>())).Returns(new DeleteResponse());
+            var view = new BoundView<IPackagesReceivedView, PackageReceivedViewModel>(new PackageReceivedViewModel { SelectedPackage = new PackageReceived { Id = 3, SCZFileName = "000123N7.scz" } });
+            view.View.Setup(v => v.AskYesNoQuestion(It.IsAny<string>(), It.IsAny<string>(), It.IsAny<bool>())).Returns(true);
+            var builder = new Mock<IPackageReceivedBuilder>();
+            builder.Setup(b => b.Get(It.IsAny<PackageReceivedViewModel>())).Returns<PackageReceivedViewModel>(m => m);
+            var presenter = new PackageReceivedPresenter(builder.Object, received.Object, new Mock<IPackageSentService>().Object, new Mock<IRestoreService>().Object,
+                options.Object, new Mock<INDCReportService>().Object, new Mock<ITransmitService>().Object, new Mock<INDCTransmittalService>().Object, new Mock<IReportFactory>().Object) { View = view.View.Object };
+
+            presenter.Delete();
+
+            Assert.False(File.Exists(file));
+            Directory.Delete(option.LocationOfDataFiles, true);
+        }
+    }
+}
