@@ -35,7 +35,7 @@ namespace FENROVAN.WinLABS.WinForms.Forms.Tools
             this.bindingSource1 = new System.Windows.Forms.BindingSource(this.components);
             this.labelSeason = new System.Windows.Forms.Label();
             this.comboBoxSeason = new FENROVAN.WinLABS.WinForms.UserControls.FENROVANComboBox();
-            this.seasonsBindingSource = new System.Windows.Forms.BindingSource(this.components);
+            this.seasonsBindingSource = new FENROVAN.WinLABS.WinForms.UserControls.PropertyDataMember.BindingSourceEx(this.components);
             this.labelDateAfterDelete = new System.Windows.Forms.Label();
             this.datePickerDateAfterDelete = new FENROVAN.WinLABS.Common.WinForms.UserControls.DatePickerExtended.DatePickerMax();
             this.buttonDelete = new System.Windows.Forms.Button();
@@ -51,7 +51,7 @@ namespace FENROVAN.WinLABS.WinForms.Forms.Tools
             this.labelInstructions.Name = "labelInstructions";
             this.labelInstructions.Size = new System.Drawing.Size(330, 30);
             this.labelInstructions.TabIndex = 0;
-            this.labelInstructions.Text = "Deletes the averages bowled up to and including the average year and season below.";
+            this.labelInstructions.Text = "Deletes the averages bowled in the average year and season below.";
             // 
             // labelAverageYear
             // 
@@ -99,8 +99,8 @@ namespace FENROVAN.WinLABS.WinForms.Forms.Tools
             // 
             // seasonsBindingSource
             // 
-            this.seasonsBindingSource.DataMember = "Seasons";
-            this.seasonsBindingSource.DataSource = this.bindingSource1;
+            this.seasonsBindingSource.PropertyDataMember = "Seasons";
+            this.seasonsBindingSource.PropertyDataSource = this.bindingSource1;
             // 
             // labelDateAfterDelete
             // 
@@ -180,7 +180,7 @@ namespace FENROVAN.WinLABS.WinForms.Forms.Tools
         private System.Windows.Forms.BindingSource bindingSource1;
         private System.Windows.Forms.Label labelSeason;
         private FENROVAN.WinLABS.WinForms.UserControls.FENROVANComboBox comboBoxSeason;
-        private System.Windows.Forms.BindingSource seasonsBindingSource;
+        private FENROVAN.WinLABS.WinForms.UserControls.PropertyDataMember.BindingSourceEx seasonsBindingSource;
         private System.Windows.Forms.Label labelDateAfterDelete;
         private FENROVAN.WinLABS.Common.WinForms.UserControls.DatePickerExtended.DatePickerMax datePickerDateAfterDelete;
         private System.Windows.Forms.Button buttonDelete;

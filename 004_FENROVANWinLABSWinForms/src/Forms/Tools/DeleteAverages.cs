@@ -10,7 +10,7 @@ using FENROVAN.WinLabs.Presenters.Views.Tools;
 namespace FENROVAN.WinLABS.WinForms.Forms.Tools
 {
     /// <summary>
-    /// Tools ▸ Delete Averages: deletes the averages bowled up to an average year and season,
+    /// Tools ▸ Delete Averages: deletes the averages bowled in an average year and season,
     /// optionally only those of leagues ending after a date (DeleteAveragesPresenter).
     /// </summary>
     public partial class DeleteAverages : BaseForm, IDeleteAveragesView

@@ -30,8 +30,8 @@ namespace FENROVAN.WinLABS.WinForms.Forms.Tools
         {
             this.components = new System.ComponentModel.Container();
             this.bindingSource1 = new System.Windows.Forms.BindingSource(this.components);
-            this.duplicateRulesBindingSource = new System.Windows.Forms.BindingSource(this.components);
-            this.duplicatePairsBindingSource = new System.Windows.Forms.BindingSource(this.components);
+            this.duplicateRulesBindingSource = new FENROVAN.WinLABS.WinForms.UserControls.PropertyDataMember.BindingSourceEx(this.components);
+            this.duplicatePairsBindingSource = new FENROVAN.WinLABS.WinForms.UserControls.PropertyDataMember.BindingSourceEx(this.components);
             this.groupBoxFind = new FENROVAN.WinLABS.WinForms.UserControls.FENROVANGroupBox();
             this.checkBoxOnlyTournamentParticipants = new System.Windows.Forms.CheckBox();
             this.buttonFindDuplicates = new System.Windows.Forms.Button();
@@ -205,13 +205,13 @@ namespace FENROVAN.WinLABS.WinForms.Forms.Tools
             // 
             // duplicateRulesBindingSource
             // 
-            this.duplicateRulesBindingSource.DataMember = "DuplicateRules";
-            this.duplicateRulesBindingSource.DataSource = this.bindingSource1;
+            this.duplicateRulesBindingSource.PropertyDataMember = "DuplicateRules";
+            this.duplicateRulesBindingSource.PropertyDataSource = this.bindingSource1;
             // 
             // duplicatePairsBindingSource
             // 
-            this.duplicatePairsBindingSource.DataMember = "DuplicatePairs";
-            this.duplicatePairsBindingSource.DataSource = this.bindingSource1;
+            this.duplicatePairsBindingSource.PropertyDataMember = "DuplicatePairs";
+            this.duplicatePairsBindingSource.PropertyDataSource = this.bindingSource1;
             // 
             // DuplicatePersonSearch
             // 
@@ -241,8 +241,8 @@ namespace FENROVAN.WinLABS.WinForms.Forms.Tools
         #endregion
 
         private System.Windows.Forms.BindingSource bindingSource1;
-        private System.Windows.Forms.BindingSource duplicateRulesBindingSource;
-        private System.Windows.Forms.BindingSource duplicatePairsBindingSource;
+        private FENROVAN.WinLABS.WinForms.UserControls.PropertyDataMember.BindingSourceEx duplicateRulesBindingSource;
+        private FENROVAN.WinLABS.WinForms.UserControls.PropertyDataMember.BindingSourceEx duplicatePairsBindingSource;
         private FENROVAN.WinLABS.WinForms.UserControls.FENROVANGroupBox groupBoxFind;
         private System.Windows.Forms.CheckBox checkBoxOnlyTournamentParticipants;
         private System.Windows.Forms.Button buttonFindDuplicates;

@@ -31,7 +31,7 @@ namespace FENROVAN.WinLABS.WinForms.Forms.Tools
             this.components = new System.ComponentModel.Container();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
             this.ViewModelBindingSource = new System.Windows.Forms.BindingSource(this.components);
-            this.bindingSourceSystemOfRecordIdCounts = new System.Windows.Forms.BindingSource(this.components);
+            this.bindingSourceSystemOfRecordIdCounts = new FENROVAN.WinLABS.WinForms.UserControls.PropertyDataMember.BindingSourceEx(this.components);
             this.buttonClose = new System.Windows.Forms.Button();
             this.fenrovanGroupBoxFixBrokenMerger = new FENROVAN.WinLABS.WinForms.UserControls.FENROVANGroupBox();
             this.buttonFix = new System.Windows.Forms.Button();
@@ -68,8 +68,8 @@ namespace FENROVAN.WinLABS.WinForms.Forms.Tools
             // 
             // bindingSourceSystemOfRecordIdCounts
             // 
-            this.bindingSourceSystemOfRecordIdCounts.DataMember = "SystemOfRecordIdCounts";
-            this.bindingSourceSystemOfRecordIdCounts.DataSource = this.ViewModelBindingSource;
+            this.bindingSourceSystemOfRecordIdCounts.PropertyDataMember = "SystemOfRecordIdCounts";
+            this.bindingSourceSystemOfRecordIdCounts.PropertyDataSource = this.ViewModelBindingSource;
             // 
             // buttonClose
             // 
@@ -395,7 +395,7 @@ namespace FENROVAN.WinLABS.WinForms.Forms.Tools
         private FENROVAN.WinLABS.WinForms.UserControls.NumericTextbox.FENROVANNumericInput fenrovanNumericInputNationalIDPrefix;
         private FENROVAN.WinLABS.WinForms.UserControls.NumericTextbox.FENROVANNumericInput fenrovanNumericInputLastTransmittalNumber;
         private System.Windows.Forms.BindingSource ViewModelBindingSource;
-        private System.Windows.Forms.BindingSource bindingSourceSystemOfRecordIdCounts;
+        private FENROVAN.WinLABS.WinForms.UserControls.PropertyDataMember.BindingSourceEx bindingSourceSystemOfRecordIdCounts;
         private System.Windows.Forms.DataGridViewTextBoxColumn idDataGridViewTextBoxColumn;
         private System.Windows.Forms.DataGridViewTextBoxColumn systemOfRecordIdCountDataGridViewTextBoxColumn;
         private System.Windows.Forms.DataGridViewTextBoxColumn systemOfRecordIdDataGridViewTextBoxColumn;

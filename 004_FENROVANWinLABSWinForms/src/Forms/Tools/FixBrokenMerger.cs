@@ -34,7 +34,7 @@ namespace FENROVAN.WinLABS.WinForms.Forms.Tools
 
             var viewModel = BindingView.GetBoundViewModel();
             fenrovanNumericInputNationalIDPrefix.Value = Convert.ToDecimal(viewModel.NationalIdPrefix);
-            fenrovanNumericInputLastTransmittalNumber.Value = Convert.ToDecimal(viewModel.LastTransmittalNumber);
+            fenrovanNumericInputLastTransmittalNumber.Value = string.IsNullOrEmpty(viewModel.LastTransmittalNumber) ? (decimal?)null : Convert.ToDecimal(viewModel.LastTransmittalNumber);
             // Fix stays disabled until both ID inputs have been left holding values.
             buttonFix.Enabled = false;
         }

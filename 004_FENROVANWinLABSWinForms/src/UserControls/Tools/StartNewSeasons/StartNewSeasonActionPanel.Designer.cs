@@ -41,14 +41,14 @@ namespace FENROVAN.WinLABS.WinForms.UserControls.Tools.StartNewSeasons
             this.dateTimePickerDeleteTransmittals = new FENROVAN.WinLABS.Common.WinForms.UserControls.DatePickerExtended.DatePickerMax();
             this.dateTimePickerDeleteMemberships = new FENROVAN.WinLABS.Common.WinForms.UserControls.DatePickerExtended.DatePickerMax();
             this.fenrovanComboBoxDeleteAverages = new FENROVANComboBox();
-            this.SeasonDelAvrBowlerBindingSource = new System.Windows.Forms.BindingSource(this.components);
+            this.SeasonDelAvrBowlerBindingSource = new FENROVAN.WinLABS.WinForms.UserControls.PropertyDataMember.BindingSourceEx(this.components);
             this.textBoxDeleteAverages = new FENROVANYearRangeTextbox();
             this.checkBoxDeleteAverages = new System.Windows.Forms.CheckBox();
             this.checkBoxDeleteAchievements = new System.Windows.Forms.CheckBox();
             this.checkBoxDeleteNationalDataChanges = new System.Windows.Forms.CheckBox();
             this.checkBoxDeleteTransmittals = new System.Windows.Forms.CheckBox();
             this.checkBoxDeleteMemberships = new System.Windows.Forms.CheckBox();
-            this.SeasonBindingSource = new System.Windows.Forms.BindingSource(this.components);
+            this.SeasonBindingSource = new FENROVAN.WinLABS.WinForms.UserControls.PropertyDataMember.BindingSourceEx(this.components);
             this.groupBoxNewSeason = new System.Windows.Forms.GroupBox();
             this.labelNewSeason = new System.Windows.Forms.Label();
             this.YearTextBox = new FENROVANYearRangeTextbox();
@@ -184,8 +184,8 @@ namespace FENROVAN.WinLABS.WinForms.UserControls.Tools.StartNewSeasons
             // 
             // SeasonDelAvrBowlerBindingSource
             // 
-            this.SeasonDelAvrBowlerBindingSource.DataMember = "Seasons";
-            this.SeasonDelAvrBowlerBindingSource.DataSource = this.ViewModelBindingSource;
+            this.SeasonDelAvrBowlerBindingSource.PropertyDataMember = "Seasons";
+            this.SeasonDelAvrBowlerBindingSource.PropertyDataSource = this.ViewModelBindingSource;
             // 
             // textBoxDeleteAverages
             // 
@@ -269,8 +269,8 @@ namespace FENROVAN.WinLABS.WinForms.UserControls.Tools.StartNewSeasons
             // 
             // SeasonBindingSource
             // 
-            this.SeasonBindingSource.DataMember = "Seasons";
-            this.SeasonBindingSource.DataSource = this.ViewModelBindingSource;
+            this.SeasonBindingSource.PropertyDataMember = "Seasons";
+            this.SeasonBindingSource.PropertyDataSource = this.ViewModelBindingSource;
             // 
             // groupBoxNewSeason
             // 
@@ -381,7 +381,7 @@ namespace FENROVAN.WinLABS.WinForms.UserControls.Tools.StartNewSeasons
         private FENROVANYearRangeTextbox YearTextBox;
         private FENROVANComboBox SeasonComboBox;
         private System.Windows.Forms.Label labelNewYear;
-        private System.Windows.Forms.BindingSource SeasonBindingSource;
-        private System.Windows.Forms.BindingSource SeasonDelAvrBowlerBindingSource;
+        private FENROVAN.WinLABS.WinForms.UserControls.PropertyDataMember.BindingSourceEx SeasonBindingSource;
+        private FENROVAN.WinLABS.WinForms.UserControls.PropertyDataMember.BindingSourceEx SeasonDelAvrBowlerBindingSource;
     }
 }
