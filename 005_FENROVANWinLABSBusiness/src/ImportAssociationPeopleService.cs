@@ -122,10 +122,12 @@ namespace FENROVAN.WinLABS.Business
                                 person.DaytimePhone = personFields[(int)PersonFieldIndices.EveningPhone];
                                 person.EveningPhone = personFields[(int)PersonFieldIndices.DaytimePhone];
                                 DateTime dateTime;
-                                DateTime.TryParseExact(personFields[(int)PersonFieldIndices.Birthdate], "yyyyMMdd",
+                                if (DateTime.TryParseExact(personFields[(int)PersonFieldIndices.Birthdate], "yyyyMMdd",
                                         CultureInfo.InvariantCulture,
-                                        DateTimeStyles.None, out dateTime);
-                                person.Birthdate = dateTime;
+                                        DateTimeStyles.None, out dateTime))
+                                {
+                                    person.Birthdate = dateTime;
+                                }
                                 person.Gender = personFields[(int)PersonFieldIndices.Gender];
                                 person.ExcludeFromEmail = personFields[(int)PersonFieldIndices.ExcludeFromEmail] == "Y";
                                 person.EmailAddress = personFields[(int)PersonFieldIndices.EmailAddress];

@@ -1,0 +1,45 @@
+using System.Collections.Generic;
+using System.IO;
+using FENROVAN.WinLABS.Business;
+using FENROVAN.WinLABS.Business.ImportExport.CleanupRules;
+using FENROVAN.WinLABS.Common;
+using FENROVAN.WinLABS.Data;
+using FENROVAN.WinLABS.Entities;
+using Moq;
+using Xunit;
+
+namespace FENROVAN.WinLABS.Tests.Services
+{
+    /// <summary>
+    /// Import ▸ Association People, the service with its person provider handed in.
+    /// </summary>
+    public class ImportAssociationPeopleTests
+    {
+        [Fact]
+        public void A_person_with_no_birth_date_is_saved_without_one()
+        {
+            var file = Path.GetTempFileName();
+            File.WriteAllText(file, "12,345678,Lee,Ann,,,1 Main St,,Town,ST,12345,US,555-1111,555-2222,,F,N,ann@example.com,\r\n");
+            var personService = new Mock<IPersonService>();
+            personService.Setup(p => p.Get()).Returns(new List<Person>());
+            var scrub = new Mock<IImportExportScrubService>();
+            scrub.Setup(s => s.CleanupEntityForImport<Person>(It.IsAny<EntityBase>())).Returns<EntityBase>(e => (Person)e);
+            var provider = new Mock<IPersonProvider>();
+            var saved = new List<Person>();
+            provider.Setup(p => p.Save(It.IsAny<Person>())).Callback<Person>(saved.Add);
+            var service = new ImportAssociationPeopleService(new Mock<IConfiguration>().Object, personService.Object, scrub.Object, provider.Object);
+            try
+            {
+                service.ImportAssociationPeopleByFileName(new ImportAssociationPeopleRequest { ImportAssociationPeopleDataFilePath = file }, p => { }, () => { });
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+
+            var person = Assert.Single(saved);
+            Assert.Equal("Lee", person.LastName);
+            Assert.Null(person.Birthdate);
+        }
+    }
+}
