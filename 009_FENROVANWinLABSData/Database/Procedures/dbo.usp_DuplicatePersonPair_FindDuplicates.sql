@@ -1,37 +1,44 @@
--- Pairs of people that look like the same person (lower id first), by method:
--- 1 same national id, 2 same first and last name and birthdate, 3 same first and last name and
--- address. A pair can come back under more than one method. With @OnlyTournamentParticipants
--- set, at least one of the two must be on a tournament roster.
+-- Pairs of people that look like the same person (lower id first), by the rules of
+-- DuplicateReconciliationRules, each under its code: 1 initial and address, 2 initial and evening
+-- phone, 3 initial and day phone, 4 birth date and initial, 5 birth date and last name, 6 birth
+-- date and address, 7 birth date and evening phone, 8 birth date and day phone. The initial is the
+-- first letter of the first name; blank values match nothing. A pair can come back under more than
+-- one rule. With @OnlyTournamentParticipants set, at least one of the two must be on a tournament
+-- roster.
 CREATE PROCEDURE dbo.usp_DuplicatePersonPair_FindDuplicates
     @OnlyTournamentParticipants bit
 AS
 BEGIN
     SET NOCOUNT ON;
 
-    WITH Pairs AS
+    WITH Keys AS
     (
-        SELECT p1.ID AS FirstPersonID, p2.ID AS SecondPersonID, 1 AS Method
-        FROM dbo.Person p1
-            INNER JOIN dbo.Person p2 ON p2.NationalIDPrefix = p1.NationalIDPrefix
-                AND p2.NationalIDSuffix = p1.NationalIDSuffix
-                AND p2.ID > p1.ID
-        WHERE p1.NationalIDPrefix <> 0
-            AND p1.NationalIDSuffix <> 0
-        UNION ALL
-        SELECT p1.ID, p2.ID, 2
-        FROM dbo.Person p1
-            INNER JOIN dbo.Person p2 ON p2.FirstName = p1.FirstName
-                AND p2.LastName = p1.LastName
-                AND CAST(p2.Birthdate AS date) = CAST(p1.Birthdate AS date)
-                AND p2.ID > p1.ID
-        UNION ALL
-        SELECT p1.ID, p2.ID, 3
-        FROM dbo.Person p1
-            INNER JOIN dbo.Person p2 ON p2.FirstName = p1.FirstName
-                AND p2.LastName = p1.LastName
-                AND p2.Address1 = p1.Address1
-                AND p2.ID > p1.ID
-        WHERE ISNULL(p1.Address1, N'') <> N''
+        SELECT p.ID, k.Method, k.MatchKey
+        FROM dbo.Person p
+            CROSS APPLY (SELECT NULLIF(LEFT(LTRIM(p.FirstName), 1), N'') AS Initial,
+                                CONVERT(nchar(8), p.Birthdate, 112) AS BirthDate,
+                                NULLIF(LTRIM(RTRIM(p.LastName)), N'') AS LastName,
+                                NULLIF(LTRIM(RTRIM(p.Address1)), N'') AS Address,
+                                NULLIF(LTRIM(RTRIM(p.EveningPhone)), N'') AS EveningPhone,
+                                NULLIF(LTRIM(RTRIM(p.DaytimePhone)), N'') AS DayPhone) v
+            CROSS APPLY (VALUES
+                (1, v.Initial + N'|' + v.Address),
+                (2, v.Initial + N'|' + v.EveningPhone),
+                (3, v.Initial + N'|' + v.DayPhone),
+                (4, v.BirthDate + N'|' + v.Initial),
+                (5, v.BirthDate + N'|' + v.LastName),
+                (6, v.BirthDate + N'|' + v.Address),
+                (7, v.BirthDate + N'|' + v.EveningPhone),
+                (8, v.BirthDate + N'|' + v.DayPhone)) k (Method, MatchKey)
+        WHERE k.MatchKey IS NOT NULL
+    ),
+    Pairs AS
+    (
+        SELECT k1.ID AS FirstPersonID, k2.ID AS SecondPersonID, k1.Method
+        FROM Keys k1
+            INNER JOIN Keys k2 ON k2.Method = k1.Method
+                AND k2.MatchKey = k1.MatchKey
+                AND k2.ID > k1.ID
     )
     SELECT
         CAST(0 AS bigint) AS ID,
