@@ -140,8 +140,8 @@ namespace FENROVAN.WinLABS.Reporting.Common
                 },
                 new ReportCategory
                 {
-                    Key = "Sign up",
-                    Name = "Sign up",
+                    Key = "Sign Up",
+                    Name = "Sign Up",
                     SortOrder = 1,
                     ParentKey = "Tournament"
                 },

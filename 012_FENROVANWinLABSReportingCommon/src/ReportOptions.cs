@@ -19,7 +19,8 @@ namespace FENROVAN.WinLABS.Reporting.Common
     {
         /// <summary>
         /// Stocks and Fonts start empty so LoadStandardStocks can call Clear safely. Printers and
-        /// Outputs stay null until something else sets them.
+        /// Outputs stay null until something else sets them. Font starts as the font the reports
+        /// are designed in, which stays when no font is chosen.
         /// </summary>
         public OutputOption()
         {
@@ -27,6 +28,7 @@ namespace FENROVAN.WinLABS.Reporting.Common
             TabName = "Output Options";
             Stocks = new List<PaperStock>();
             Fonts = new List<string>();
+            Font = "Times New Roman";
             LoadStandardStocks();
         }
 

@@ -51,9 +51,10 @@ namespace FENROVAN.WinLABS.Reporting.WinForms
             comboBoxSortBy.DisplayMember = "Value";
             comboBoxSortBy.Items.Clear();
             comboBoxSortBy.Items.AddRange(_reportOptions.SortOptions.Cast<object>().ToArray());
-            if (_reportOptions.SortOptions.Contains(_reportOptions.SortOption))
+            // The sort the report preset, else the first one.
+            if (_reportOptions.SortOptions.Any())
             {
-                comboBoxSortBy.SelectedIndex = _reportOptions.SortOptions.IndexOf(_reportOptions.SortOption);
+                comboBoxSortBy.SelectedIndex = Math.Max(_reportOptions.SortOptions.IndexOf(_reportOptions.SortOption), 0);
             }
 
             rowShadeRows.Visible = _reportOptions.ShowShadeRows;

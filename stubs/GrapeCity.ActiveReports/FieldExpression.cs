@@ -1,5 +1,6 @@
 // Stand-in for the ActiveReports library: the small expression reader behind calculated fields and "=..." DataFields.
-// It reads field names and quoted text joined by '+' (numbers alone are added up); any other expression gives null.
+// It reads field names and quoted text joined by '+' (numbers alone are added up), and numeric fields joined by
+// '*', '/', '-' and '+' (products first); any other expression gives null.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -11,6 +12,7 @@ namespace GrapeCity.ActiveReports.Data
     internal static class FieldExpression
     {
         private static readonly Regex Name = new Regex(@"^[A-Za-z_][A-Za-z0-9_]*$");
+        private static readonly Regex Arithmetic = new Regex(@"^(?<term>[A-Za-z_]\w*)(\s*(?<op>[-+*/])\s*(?<term>[A-Za-z_]\w*))+$");
 
         internal static object Evaluate(string expression, FieldCollection fields)
         {
@@ -20,6 +22,12 @@ namespace GrapeCity.ActiveReports.Data
             }
 
             expression = expression.Trim().TrimStart('=');
+            var calculated = Calculate(expression, fields);
+            if (calculated != null)
+            {
+                return calculated;
+            }
+
             var terms = new List<object>();
             var allNumbers = true;
             foreach (var part in Split(expression))
@@ -54,6 +62,40 @@ namespace GrapeCity.ActiveReports.Data
             }
 
             return string.Concat(terms.Select(t => t is DBNull ? string.Empty : Convert.ToString(t, CultureInfo.CurrentCulture)));
+        }
+
+        /// <summary>The value of numeric fields joined by operators other than '+' alone, as a double; else null.</summary>
+        private static object Calculate(string expression, FieldCollection fields)
+        {
+            var match = Arithmetic.Match(expression);
+            if (!match.Success || match.Groups["op"].Captures.Cast<Capture>().All(c => c.Value == "+"))
+            {
+                return null;
+            }
+
+            double sum = 0, product = 0;
+            var terms = match.Groups["term"].Captures;
+            for (var i = 0; i < terms.Count; i++)
+            {
+                var field = fields[terms[i].Value]?.Value;
+                if (!IsNumber(field))
+                {
+                    return null;
+                }
+
+                var value = Convert.ToDouble(field, CultureInfo.InvariantCulture);
+                var op = i == 0 ? "+" : match.Groups["op"].Captures[i - 1].Value;
+                if (op == "*" || op == "/")
+                {
+                    product = op == "*" ? product * value : product / value;
+                    continue;
+                }
+
+                sum += product;
+                product = op == "-" ? -value : value;
+            }
+
+            return sum + product;
         }
 
         internal static bool IsNumber(object value)

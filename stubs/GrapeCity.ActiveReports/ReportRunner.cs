@@ -113,6 +113,12 @@ namespace GrapeCity.ActiveReports
             _summaries = sections.SelectMany(s => s.Controls.OfType<TextBox>()).Where(t => t.IsSummary).ToList();
             _summaries.ForEach(t => t.ResetSummary());
 
+            // The first page's headers print with the first row's values.
+            if (rows.Count > 0)
+            {
+                _report.Fields.Load(rows[0]);
+            }
+
             StartPage(sections.OfType<ReportHeader>().FirstOrDefault());
             object[] keys = null;
             object[] previousRow = null;

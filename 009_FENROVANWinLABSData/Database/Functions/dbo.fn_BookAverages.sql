@@ -1,6 +1,7 @@
 -- The book average of each bowler and bowling year: of the averages (not voided) of at least
 -- @MinimumGames games in the seasons chosen, the one with the most games (the higher average on
--- a tie), with the columns of BowlerAverage.
+-- a tie), with the columns of BowlerAverage. Converted is always 0: an average converted from
+-- another game format is worked out when it is read and never stored in BowlerAverage.
 -- @Season is the report filter's choice: A winter only, B summer only, C summer only where the
 -- bowler has no winter average that year, D winter and summer.
 CREATE FUNCTION dbo.fn_BookAverages
@@ -13,7 +14,8 @@ AS
 RETURN
 (
 	SELECT ID, PersonID, BowlingYear, Season, Pins, Games, Average, Hand, VoidedBy, Reason,
-		IsVoided, OBSessionID, GameFormat, OBSessionName, OBSessionSanctionNo, EnteredByNationalID, IsYouth
+		IsVoided, OBSessionID, GameFormat, OBSessionName, OBSessionSanctionNo, EnteredByNationalID, IsYouth,
+		CONVERT(bit, 0) AS Converted
 	FROM (
 		SELECT ba.ID, ba.PersonID, ba.BowlingYear, ba.Season, ba.Pins, ba.Games, ba.Average, ba.Hand, ba.VoidedBy, ba.Reason,
 		ba.IsVoided, ba.OBSessionID, ba.GameFormat, ba.OBSessionName, ba.OBSessionSanctionNo, ba.EnteredByNationalID, ba.IsYouth,

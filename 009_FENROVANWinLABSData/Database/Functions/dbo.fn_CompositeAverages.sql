@@ -1,7 +1,7 @@
 -- The composite average of each bowler and bowling year: all pins over all games of the
 -- averages (not voided) in the seasons chosen, kept when the games come to at least
 -- @MinimumGames. Hand and game format are those of the average with the most games; Season is
--- the one season when only one counted, else NULL.
+-- the one season when only one counted, else NULL. Converted is always 0, as in fn_BookAverages.
 -- @Season is the report filter's choice: A winter only, B summer only, C summer only where the
 -- bowler has no winter average that year, D winter and summer.
 CREATE FUNCTION dbo.fn_CompositeAverages
@@ -22,7 +22,8 @@ RETURN
 		m.Hand,
 		m.GameFormat,
 		CONVERT(bit, 0) AS IsVoided,
-		m.IsYouth
+		m.IsYouth,
+		CONVERT(bit, 0) AS Converted
 	FROM (
 		SELECT ba.PersonID,
 			ba.BowlingYear,

@@ -269,7 +269,7 @@ namespace FENROVAN.WinLABS.Reporting.WinForms.Filters
             GameFormatCombo.Visible = _reportFilter.ShowGameFormat;
             GameFormatLabel.Visible = _reportFilter.ShowGameFormat;
 
-            LeagueTypeComboBox.SelectedItem = (string.IsNullOrEmpty(_reportFilter.LeagueMix) ? "0" : _reportFilter.LeagueMix);
+            LeagueTypeComboBox.SelectedValue = _reportFilter.LeagueMix ?? string.Empty;
 
             SetNullableBool(_reportFilter.OnlyTravel, TravelRadioButton, NonTravelRadioButton, BothTravelRadioButton);
             SetNullableBool(_reportFilter.OnlySenior, SeniorRadioButton, NonSeniorRadioButton, BothSeniorRadioButton);

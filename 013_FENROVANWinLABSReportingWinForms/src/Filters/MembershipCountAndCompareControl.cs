@@ -182,10 +182,10 @@ namespace FENROVAN.WinLABS.Reporting.WinForms.Filters
                     WinForms.UIHelper.LoadComboBox(comboBoxYearOne, dtCompareYears, "BowlingYear", "Text", false, "", "Rank");
                     WinForms.UIHelper.LoadComboBox(comboBoxYearTwo, dtCompareWithYears, "BowlingYear", "Text", false, "", "Rank");
                     
-                    // With no stored years, year one selects index 2 and year two index 1, so the
-                    // query must return at least three rows.
-                    comboBoxYearOne.SelectedIndex = _reportFilter.CompareYear ?? 2;
-                    comboBoxYearTwo.SelectedIndex = _reportFilter.CompareYearWith ?? 1;
+                    // With no stored years, year one selects index 2 and year two index 1, or the
+                    // last year there is when there are fewer.
+                    comboBoxYearOne.SelectedIndex = _reportFilter.CompareYear ?? Math.Min(2, comboBoxYearOne.Items.Count - 1);
+                    comboBoxYearTwo.SelectedIndex = _reportFilter.CompareYearWith ?? Math.Min(1, comboBoxYearTwo.Items.Count - 1);
                 }
             }
         }

@@ -34,7 +34,8 @@ namespace FENROVAN.WinLABS.Reporting.Common.Filters.Enums
         Bowler = (1 << 24),
         AssociationAndCenter = (1 << 25),
         Squad = Squads,
-        All = ~None
+        // The choices a squad listing's query can take: events and squads (it joins no division).
+        All = Events | Squads
     }
 
     [Flags]

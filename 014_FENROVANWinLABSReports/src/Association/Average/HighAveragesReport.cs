@@ -60,6 +60,8 @@ namespace FENROVAN.WinLABS.Reports.Association.Average
         /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
         private void HighAveragesReportStart(object sender, EventArgs e)
         {
+            // With no year chosen ("All"), the report takes the current bowling year.
+            _averageFilter.AverageYear = _averageFilter.AverageYear ?? FilterHelper.LoadBowlingYearList(1)[0].Key;
             GetSelectionCriteriaDisplay();
             // InitializeLocalVariables must run before LoadData, because the membership filter in
             // the query reads _organization, _asOfDate and the flags.
@@ -90,8 +92,7 @@ namespace FENROVAN.WinLABS.Reports.Association.Average
         {
             _organization = 'B';
             // The membership check date is July 31 of the year after the average year, so an
-            // AverageYear of 2023 gives 2024-07-31. AverageYear must have a value here, or .Value
-            // throws.
+            // AverageYear of 2023 gives 2024-07-31.
             _asOfDate = new DateTime(_averageFilter.AverageYear.Value + 1, 7, 31);
             _isSportMembershipOnly = false;
             _allowsGracePeriod = false;
