@@ -1,8 +1,9 @@
 // Stand-in for the ActiveReports library: the plain text renderer behind SectionReport.Run().
-// Order of a run: ReportStart, DataInitialize, NoData (bound data without rows), then per row FetchData, the group
-// footers and headers whose DataField value changed, the detail; each section raises Format, BeforePrint and
-// AfterPrint as it prints; PageStart at each page; ReportEnd. A section prints as lines of text: a line is a sixth of
-// an inch, a column a tenth. A subreport runs the same way and its lines go into the section that holds it.
+// Order of a run: ReportStart, DataInitialize, NoData (bound data without rows), the first row's values loaded for the
+// first page's headers, then per row FetchData, the group footers and headers whose DataField value changed, the
+// detail; each section raises Format, BeforePrint and AfterPrint as it prints; PageStart at each page; ReportEnd.
+// A section prints as lines of text: a line is a sixth of an inch, a column a tenth. A subreport runs the same way
+// and its lines go into the section that holds it.
 using System;
 using System.Collections;
 using System.Collections.Generic;
