@@ -458,7 +458,7 @@ namespace FENROVAN.WinLabs.Presenters
                 var handler = View.LeagueSelectButton;
                 var args = new CenterIdSessionIdEventArg
                                {
-                                   CenterId = selectedLeague.League.CenterId.GetValueOrDefault(),
+                                   CenterId = selectedLeague.League.CenterId,
                                    CenterName = selectedLeague.CenterName,
                                    SessionId = selectedLeague.Id,
                                    SessionName = selectedLeague.Name

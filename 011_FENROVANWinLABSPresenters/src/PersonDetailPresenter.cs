@@ -104,9 +104,6 @@ namespace FENROVAN.WinLabs.Presenters
 
         protected override BaseResponse SaveViewModel(PersonDetailViewModel viewModel)
         {
-            // The primary membership comes from the view, not the bound model, so it is copied in
-            // before the person is built.
-            viewModel.PrimaryMembershipId = View.PrimaryMembershipId;
             Person person = _builder.GetPerson(viewModel);
             SaveResponse response = _personService.Save(person);
 

@@ -150,7 +150,7 @@ namespace FENROVAN.WinLABS.Tests.Forms10
             _presenter.Load();
             var pairs = Bound.DuplicatePairs;
             var reconciliation = new DuplicatePersonReconciliationPresenter(
-                new DuplicatePersonReconciliationBuilder(_personService.Object), _personService.Object,
+                new DuplicatePersonReconciliationBuilder(_personService.Object, new Mock<IBowlerMembershipService>().Object), _personService.Object,
                 () => null, new Mock<IReportFactory>().Object)
             {
                 View = _reconciliationView.Object
@@ -173,7 +173,7 @@ namespace FENROVAN.WinLABS.Tests.Forms10
         [Fact]
         public void Combining_one_bowler_asks_for_the_second()
         {
-            var viewModel = new DuplicatePersonReconciliationBuilder(_personService.Object).GetViewModel(10);
+            var viewModel = new DuplicatePersonReconciliationBuilder(_personService.Object, new Mock<IBowlerMembershipService>().Object).GetViewModel(10);
 
             Assert.Equal(10, viewModel.FirstPerson.Id);
             Assert.Equal(0, viewModel.SecondPerson.Id);

@@ -65,6 +65,8 @@ namespace FENROVAN.WinLABS.WinForms.UserControls
             this.textBoxManager = new System.Windows.Forms.TextBox();
             this.labelOwner = new System.Windows.Forms.Label();
             this.textBoxOwner = new System.Windows.Forms.TextBox();
+            this.buttonSelectManager = new System.Windows.Forms.Button();
+            this.buttonSelectOwner = new System.Windows.Forms.Button();
             this.buttonSave = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.bindingSource1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.statesBindingSource)).BeginInit();
@@ -107,6 +109,8 @@ namespace FENROVAN.WinLABS.WinForms.UserControls
             this.groupBoxCenter.Controls.Add(this.textBoxManager);
             this.groupBoxCenter.Controls.Add(this.labelOwner);
             this.groupBoxCenter.Controls.Add(this.textBoxOwner);
+            this.groupBoxCenter.Controls.Add(this.buttonSelectManager);
+            this.groupBoxCenter.Controls.Add(this.buttonSelectOwner);
             this.groupBoxCenter.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.groupBoxCenter.Location = new System.Drawing.Point(6, 6);
             this.groupBoxCenter.Name = "groupBoxCenter";
@@ -388,6 +392,7 @@ namespace FENROVAN.WinLABS.WinForms.UserControls
             // textBoxManager
             // 
             this.textBoxManager.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource1, "ManagerName", true));
+            this.textBoxManager.ReadOnly = true;
             this.textBoxManager.Location = new System.Drawing.Point(130, 270);
             this.textBoxManager.Name = "textBoxManager";
             this.textBoxManager.Size = new System.Drawing.Size(300, 20);
@@ -405,10 +410,31 @@ namespace FENROVAN.WinLABS.WinForms.UserControls
             // textBoxOwner
             // 
             this.textBoxOwner.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource1, "OwnerName", true));
+            this.textBoxOwner.ReadOnly = true;
             this.textBoxOwner.Location = new System.Drawing.Point(130, 298);
             this.textBoxOwner.Name = "textBoxOwner";
             this.textBoxOwner.Size = new System.Drawing.Size(300, 20);
             this.textBoxOwner.TabIndex = 31;
+            // 
+            // buttonSelectManager
+            // 
+            this.buttonSelectManager.Location = new System.Drawing.Point(436, 268);
+            this.buttonSelectManager.Name = "buttonSelectManager";
+            this.buttonSelectManager.Size = new System.Drawing.Size(75, 23);
+            this.buttonSelectManager.TabIndex = 32;
+            this.buttonSelectManager.Text = "Select...";
+            this.buttonSelectManager.UseVisualStyleBackColor = true;
+            this.buttonSelectManager.Click += new System.EventHandler(this.buttonSelectManager_Click);
+            // 
+            // buttonSelectOwner
+            // 
+            this.buttonSelectOwner.Location = new System.Drawing.Point(436, 296);
+            this.buttonSelectOwner.Name = "buttonSelectOwner";
+            this.buttonSelectOwner.Size = new System.Drawing.Size(75, 23);
+            this.buttonSelectOwner.TabIndex = 33;
+            this.buttonSelectOwner.Text = "Select...";
+            this.buttonSelectOwner.UseVisualStyleBackColor = true;
+            this.buttonSelectOwner.Click += new System.EventHandler(this.buttonSelectOwner_Click);
             // 
             // buttonSave
             // 
@@ -493,6 +519,8 @@ namespace FENROVAN.WinLABS.WinForms.UserControls
         private System.Windows.Forms.TextBox textBoxManager;
         private System.Windows.Forms.Label labelOwner;
         private System.Windows.Forms.TextBox textBoxOwner;
+        private System.Windows.Forms.Button buttonSelectManager;
+        private System.Windows.Forms.Button buttonSelectOwner;
         private System.Windows.Forms.Button buttonSave;
     }
 }

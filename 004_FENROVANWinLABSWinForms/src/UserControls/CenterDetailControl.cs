@@ -89,5 +89,33 @@ namespace FENROVAN.WinLABS.WinForms.UserControls
         {
             _presenter.Save();
         }
+
+        private void buttonSelectManager_Click(object sender, EventArgs e)
+        {
+            SelectPerson("Select the Center Manager", (viewModel, args) => { viewModel.ManagerId = args.Id; viewModel.ManagerName = args.Name; });
+        }
+
+        private void buttonSelectOwner_Click(object sender, EventArgs e)
+        {
+            SelectPerson("Select the Center Owner", (viewModel, args) => { viewModel.OwnerId = args.Id; viewModel.OwnerName = args.Name; });
+        }
+
+        /// <summary>
+        /// The manager and owner are people chosen with the person search, as the other person
+        /// pickers do; the names shown are read-only.
+        /// </summary>
+        private void SelectPerson(string title, Action<CenterDetailViewModel, IdNameEventArgs> choose)
+        {
+            var viewModel = BindingView.GetBoundViewModel();
+            using (var personSearch = ServiceLocator.GetObject<IPersonSearchView>())
+            {
+                personSearch.Title = title;
+                personSearch.IsEditPersonVisible = false;
+                personSearch.IsClosedOnSelection = true;
+                personSearch.ItemSelected += (s, args) => choose(viewModel, args);
+                personSearch.ShowDialog(this);
+            }
+            BindingView.Bind(viewModel);
+        }
     }
 }

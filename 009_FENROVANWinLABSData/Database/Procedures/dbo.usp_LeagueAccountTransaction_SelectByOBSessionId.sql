@@ -13,7 +13,9 @@ BEGIN
         StatementChangeFlag,
         XmitChangeFlag,
         Amount,
-        OBSessionID
+        OBSessionID,
+        -- The league's running balance after each entry, in the register's order.
+        SUM(ISNULL(Amount, 0)) OVER (ORDER BY TransactionDate, ID ROWS UNBOUNDED PRECEDING) AS Balance
     FROM dbo.LeagueAccountTransaction
     WHERE OBSessionID = @ID
     ORDER BY TransactionDate, ID;

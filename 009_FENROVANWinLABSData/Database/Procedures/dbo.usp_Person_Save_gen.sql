@@ -78,6 +78,18 @@ BEGIN
     END
     ELSE IF ISNULL(@ID, 0) = 0
     BEGIN
+        -- A new person without a national id (saved as -1/-1) gets the association's prefix and
+        -- the next suffix not yet used under it.
+        IF @NationalIDPrefix = -1 AND @NationalIDSuffix = -1
+        BEGIN
+            SELECT @NationalIDPrefix = NationalIDPrefix FROM dbo.LocalAssociation WHERE NationalIDPrefix IS NOT NULL;
+            SELECT @NationalIDSuffix = ISNULL(MAX(s.Suffix), 0) + 1
+            FROM dbo.Person WITH (UPDLOCK, HOLDLOCK)
+            CROSS APPLY (VALUES (NationalIDSuffix), (SuffixCounter)) AS s(Suffix)
+            WHERE NationalIDPrefix = @NationalIDPrefix;
+            SET @SuffixCounter = @NationalIDSuffix;
+        END
+
         INSERT INTO dbo.Person (NationalIDPrefix, NationalIDSuffix, SuffixCounter, LastName, FirstName, MiddleInit, Lineage, Address1, Address2, City, State, Zip, DaytimePhone, Birthdate, Gender, ExcludeFromMailings, XmitChangeFlag, PrimaryMembershipID, Transmitted, StoredBookPins, StoredCompositePins, EveningPhone, SuspensionDate, SuspensionType, DeceasedDate, EmailAddress, SystemOfRecordID, SystemOfRecordKey, AccountPassword, ExcludeFromEmail, Country, SSN, IsYouth)
         VALUES (@NationalIDPrefix, @NationalIDSuffix, @SuffixCounter, @LastName, @FirstName, @MiddleInit, @Lineage, @Address1, @Address2, @City, @State, @Zip, @DaytimePhone, @Birthdate, @Gender, @ExcludeFromMailings, @XmitChangeFlag, @PrimaryMembershipID, @Transmitted, @StoredBookPins, @StoredCompositePins, @EveningPhone, @SuspensionDate, @SuspensionType, @DeceasedDate, @EmailAddress, @SystemOfRecordID, @SystemOfRecordKey, @AccountPassword, @ExcludeFromEmail, @Country, @SSN, @IsYouth);
 

@@ -178,12 +178,12 @@ namespace FENROVAN.WinLabs.Presenters.Builders
         }
 
         /// <summary>
-        /// Builds a fresh Award from the form. Sponsor comes from IsLocal alone, not from any
-        /// stored value.
+        /// Builds the Award from the form, starting from the stored one so that what the form does
+        /// not show is kept. Sponsor comes from IsLocal alone, not from any stored value.
         /// </summary>
         public Award GetAward(AwardDetailViewModel viewModel)
         {
-            var award = new Award();
+            var award = _awardService.Get(viewModel.Id, true) ?? new Award();
 
             award.Id = viewModel.Id;
             if (viewModel.IsLocal)
@@ -209,11 +209,6 @@ namespace FENROVAN.WinLabs.Presenters.Builders
             award.OnOrderQty           = viewModel.OnOrderQty;
             award.ReorderPoint         = viewModel.ReorderPoint;
             award.ReorderQty           = viewModel.ReorderQty;
-            // These three fields are always written as null or empty here, whatever the stored
-            // award held.
-            award.InitialTrackingDate  = null;
-            award.AwardMaximumCategory = "";
-            award.SendTo               = null;
 
             return award;
         }

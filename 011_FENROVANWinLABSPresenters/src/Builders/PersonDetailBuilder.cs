@@ -203,7 +203,6 @@ namespace FENROVAN.WinLabs.Presenters.Builders
                 person.NationalIDSuffix = -1;
             }
 
-            person.PrimaryMembershipId = viewModel.PrimaryMembershipId;
             person.SSN = viewModel.SSN;
             person.State = viewModel.State;
             person.SuspensionType = viewModel.SuspensionType;

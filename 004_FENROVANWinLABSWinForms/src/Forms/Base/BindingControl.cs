@@ -69,8 +69,15 @@ namespace FENROVAN.WinLABS.WinForms.Forms.Base
             }
         }
 
+        /// <summary>
+        /// The focused control's bindings are written first, so a grid's selection reaches the
+        /// view model before a toolbar button or double-click reads it. A binding control taken
+        /// off its form has no controls to write.
+        /// </summary>
         public TViewModel GetBoundViewModel()
         {
+            if (Parent != null)
+                WriteDataBindings();
             return FormBindingSource.Current as TViewModel;
         }
 

@@ -11,10 +11,12 @@ namespace FENROVAN.WinLabs.Presenters.Builders.Tools
     public class DuplicatePersonReconciliationBuilder : ViewModelBuilder, IDuplicatePersonReconciliationBuilder
     {
         private readonly IPersonService _personService;
+        private readonly IBowlerMembershipService _bowlerMembershipService;
 
-        public DuplicatePersonReconciliationBuilder(IPersonService personService)
+        public DuplicatePersonReconciliationBuilder(IPersonService personService, IBowlerMembershipService bowlerMembershipService)
         {
             _personService = personService;
+            _bowlerMembershipService = bowlerMembershipService;
         }
 
         /// <summary>
@@ -39,6 +41,7 @@ namespace FENROVAN.WinLabs.Presenters.Builders.Tools
                 return new DuplicatePersonViewModel();
             }
 
+            BowlerMembership membership = _bowlerMembershipService.GetCurrentPrimaryMembership(person);
             return new DuplicatePersonViewModel
             {
                 OriginalPerson = person,
@@ -59,7 +62,8 @@ namespace FENROVAN.WinLabs.Presenters.Builders.Tools
                 DayPhone = person.DaytimePhone,
                 Email = person.EmailAddress,
                 BirthDay = person.Birthdate,
-                Gender = person.Gender
+                Gender = person.Gender,
+                Membership = membership != null && membership.MembershipProduct != null ? membership.MembershipProduct.Name : ""
             };
         }
     }
