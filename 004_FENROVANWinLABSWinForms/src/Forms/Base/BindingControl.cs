@@ -72,12 +72,19 @@ namespace FENROVAN.WinLABS.WinForms.Forms.Base
         /// <summary>
         /// The focused control's bindings are written first, so a grid's selection reaches the
         /// view model before a toolbar button or double-click reads it. A binding control taken
-        /// off its form has no controls to write.
+        /// off its form has no controls to write. Mono writes DBNull for a grid with no row
+        /// selected and throws, where .NET reports it through BindingComplete and goes on.
         /// </summary>
         public TViewModel GetBoundViewModel()
         {
-            if (Parent != null)
-                WriteDataBindings();
+            try
+            {
+                if (Parent != null)
+                    WriteDataBindings();
+            }
+            catch (ArgumentException)
+            {
+            }
             return FormBindingSource.Current as TViewModel;
         }
 

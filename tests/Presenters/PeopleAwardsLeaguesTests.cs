@@ -1,0 +1,103 @@
+using System.Collections.Generic;
+using FENROVAN.WinLABS.Business;
+using FENROVAN.WinLABS.Business.FENROVANSystem.Responses;
+using FENROVAN.WinLABS.Business.Validation;
+using FENROVAN.WinLABS.Entities;
+using FENROVAN.WinLABS.Tests.Forms10;
+using FENROVAN.WinLabs.Presenters;
+using FENROVAN.WinLabs.Presenters.Builders;
+using FENROVAN.WinLabs.Presenters.Builders.Tools;
+using FENROVAN.WinLabs.Presenters.EventArguments;
+using FENROVAN.WinLabs.Presenters.ViewModels;
+using FENROVAN.WinLabs.Presenters.Views;
+using Moq;
+using Xunit;
+
+namespace FENROVAN.WinLABS.Tests.Presenters
+{
+    /// <summary>
+    /// People, awards, Combine and View ▸ Leagues without a window: what a save writes, what the
+    /// Combine screen shows and what opening a league hands to the main window.
+    /// </summary>
+    public class PeopleAwardsLeaguesTests
+    {
+        [Fact]
+        public void Saving_a_bowler_keeps_the_membership_linked_since_the_screen_opened()
+        {
+            var stored = new Person { Id = 12, LastName = "Lee", FirstName = "Ann", NationalIDPrefix = 5, NationalIDSuffix = 77 };
+            var people = new Mock<IPersonService>();
+            people.Setup(p => p.Get(12, true)).Returns(stored);
+            Person saved = null;
+            people.Setup(p => p.Save(It.IsAny<Person>())).Callback<Person>(p => saved = p).Returns(new SaveResponse { Payload = stored });
+            var lookup = new Mock<ILookupService>();
+            lookup.Setup(l => l.GetGenderCodes("")).Returns(new List<SimpleLookup>());
+            lookup.Setup(l => l.GetStates(It.IsAny<string>())).Returns(new List<SimpleLookup>());
+            lookup.Setup(l => l.GetCountryCodes(It.IsAny<string>())).Returns(new List<SimpleLookup>());
+            var association = new Mock<ILocalAssociationService>();
+            association.Setup(a => a.GetOptions()).Returns(new LocalAssociationOptions());
+            var view = ViewMocks.Create<IPersonDetailView, PersonDetailViewModel>();
+            view.SetupGet(v => v.ZipCodeText).Returns(new Mock<IZipCodeTextView>().Object);
+            view.Object.PersonId = 12;
+            var presenter = new PersonDetailPresenter(new PersonDetailBuilder(people.Object, lookup.Object, association.Object, null, new Mock<IPersonValidationService>().Object),
+                people.Object, null, new Mock<ISocialSecurityService>().Object, association.Object, null, null, null) { View = view.Object };
+            presenter.Load();
+            // The bowler save links the membership it sold before the person is saved.
+            stored.PrimaryMembershipId = 40;
+
+            Assert.True(presenter.Save());
+
+            Assert.Equal(40, saved.PrimaryMembershipId);
+        }
+
+        [Fact]
+        public void Saving_an_award_keeps_what_its_form_does_not_show()
+        {
+            var stored = new Award { Id = 9, Name = "300 Ring", VerifyName = true, IsPinPoints = true, MinimumRingSize = 5, AwardType = "R", AwardMaximumCategory = "RING" };
+            var awards = new Mock<IAwardService>();
+            awards.Setup(a => a.Get(9, true)).Returns(stored);
+            var achievements = new Mock<IAchievementService>();
+            achievements.Setup(a => a.Get()).Returns(new List<Achievement>());
+            var builder = new AwardDetailBuilder(new Mock<ILookupService>().Object, awards.Object, achievements.Object);
+            var viewModel = builder.GetViewModel(9, false);
+            viewModel.Name = "Perfect Game Ring";
+
+            var award = builder.GetAward(viewModel);
+
+            Assert.Equal("Perfect Game Ring", award.Name);
+            Assert.True(award.VerifyName && award.IsPinPoints);
+            Assert.Equal(5f, award.MinimumRingSize);
+            Assert.Equal("R", award.AwardType);
+            Assert.Equal("RING", award.AwardMaximumCategory);
+        }
+
+        [Fact]
+        public void Combine_shows_each_persons_current_membership()
+        {
+            var person = new Person { Id = 10, LastName = "Lee" };
+            var people = new Mock<IPersonService>();
+            people.Setup(p => p.Get(10, true)).Returns(person);
+            var memberships = new Mock<IBowlerMembershipService>();
+            memberships.Setup(m => m.GetCurrentPrimaryMembership(person)).Returns(new BowlerMembership { MembershipProduct = new MembershipProduct { Name = "Adult" } });
+
+            var viewModel = new DuplicatePersonReconciliationBuilder(people.Object, memberships.Object).GetViewModel(10);
+
+            Assert.Equal("Adult", viewModel.FirstPerson.Membership);
+        }
+
+        [Fact]
+        public void Opening_a_league_without_a_center_hands_on_no_center()
+        {
+            var view = ViewMocks.Create<ILeagueSearchView, LeagueSearchViewModel>();
+            view.Object.IsSelectable = true;
+            CenterIdSessionIdEventArg opened = null;
+            view.Object.LeagueSelectButton = (sender, args) => opened = args;
+            var presenter = new LeagueSearchPresenter(null, null, null, null, null, new Mock<FENROVAN.WinLABS.Business.EntityEvents.IEntityDomainEvents>().Object, null) { View = view.Object };
+            view.Object.BindingView.Bind(new LeagueSearchViewModel { SelectedLeague = new LeagueSearchItemViewModel { Id = 3, League = new League { Id = 3 } } });
+
+            presenter.StartLeagueEditOrSelect();
+
+            Assert.Equal(3, opened.SessionId);
+            Assert.Null(opened.CenterId);
+        }
+    }
+}
