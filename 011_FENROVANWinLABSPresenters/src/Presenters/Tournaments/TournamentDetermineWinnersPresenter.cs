@@ -94,10 +94,9 @@ namespace FENROVAN.WinLabs.Presenters.Presenters.Tournaments
                 progressBar.IsRemoveDuplicateMarkerFromAllTeams = removeDuplicateMarkers;
                 if (viewModel.SelectedEventDivision != null)
                 {
-                    long eventId;
                     progressBar.SelectedEventDivisionCode = viewModel.SelectedEventDivision.Code;
                     progressBar.SelectedEventDivisionId = viewModel.SelectedEventDivision.Id.GetValueOrDefault();
-                    progressBar.SelectedEventId = long.TryParse(viewModel.SelectedEventDivision.Code, out eventId) ? eventId : 0;
+                    progressBar.SelectedEventId = long.Parse(viewModel.SelectedEventDivision.Code);
                 }
 
                 if (allEvents)
@@ -120,12 +119,8 @@ namespace FENROVAN.WinLabs.Presenters.Presenters.Tournaments
             var manager = View.TournamentManagerView;
             if (manager != null && viewModel.SelectedEventDivision != null)
             {
-                long eventId;
                 manager.DivisionId = viewModel.SelectedEventDivision.Id;
-                if (long.TryParse(viewModel.SelectedEventDivision.Code, out eventId))
-                {
-                    manager.EventId = eventId;
-                }
+                manager.EventId = long.Parse(viewModel.SelectedEventDivision.Code);
             }
         }
     }
