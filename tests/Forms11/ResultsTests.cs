@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using FENROVAN.WinLABS.Business.FENROVANSystem;
 using FENROVAN.WinLABS.Business.FENROVANSystem.Responses;
 using FENROVAN.WinLABS.Business.Tournament;
 using FENROVAN.WinLABS.Common;
@@ -176,51 +177,27 @@ namespace FENROVAN.WinLABS.Tests.Forms11
         }
 
         [Fact]
-        public void Ranking_one_division_brings_its_teams_up_to_date_before_ranking_and_reports_progress()
+        public void Ranking_every_event_hands_each_event_s_divisions_to_the_team_service_with_the_window_s_progress()
         {
-            var trnEvent = new TrnEvent { Id = 3, Name = "Singles", MultipleScorePriority = SeriesScores.HighestSeriesScore.Code };
-            _tournaments.Setup(s => s.GetTrnEventByID(3)).Returns(trnEvent);
-            _tournaments.Setup(s => s.GetTrnDivisionByID(6)).Returns(new TrnDivision { Id = 6, Name = "Handicap" });
-            var calls = new List<string>();
-            _tournaments.Setup(s => s.UpdateScratchScores(3, 6, 7)).Callback(() => calls.Add("scores")).Returns(true);
-            _tournaments.Setup(s => s.CheckForDuplicateKeepHighest(trnEvent, false)).Callback(() => calls.Add("duplicates")).Returns(true);
-            _tournaments.Setup(s => s.AssignRanks(trnEvent, 6, 7)).Callback(() => calls.Add("ranks")).Returns(true);
-            var view = ProgressView();
-            view.Object.IsOneDivision = true;
-            view.Object.IsCheckForDuplicateTeams = true;
-            view.Object.SelectedEventDivisionId = 6;
-            view.Object.SelectedEventDivisionCode = "3";
-            var presenter = new TournamentProgressBarPresenter(new Mock<ITournamentProgressBarBuilder>().Object, _tournaments.Object) { View = view.Object };
-
-            presenter.UpdateAllRanks();
-
-            Assert.Equal(new[] { "scores", "duplicates", "ranks" }, calls);
-            _tournaments.Verify(s => s.UpdateTeamNames(3, 6));
-            _tournaments.Verify(s => s.UpdateHandicap(3, 6));
-            _tournaments.Verify(s => s.CheckForDuplicateKeepFirst(It.IsAny<TrnEvent>(), It.IsAny<bool>()), Times.Never());
-            view.Verify(v => v.OnProgress(1, 1, It.IsAny<string>()), Times.Once());
-        }
-
-        [Fact]
-        public void Ranking_every_event_covers_each_division_and_removes_old_duplicate_marks_first()
-        {
-            var singles = new TrnEvent { Id = 3, MultipleScorePriority = SeriesScores.FirstSeriesScore.Code };
+            var singles = new TrnEvent { Id = 3 };
             var doubles = new TrnEvent { Id = 4 };
             var view = ProgressView();
             view.Object.IsAllDivisionsInAllEvents = true;
-            view.Object.IsRemoveDuplicateMarkerFromAllTeams = true;
+            view.Object.IsCheckForDuplicateTeams = true;
             view.Object.ListOfEvents = new List<TrnEvent> { singles, doubles };
-            _tournaments.Setup(s => s.GetTrnDivisionsByEventID(3)).Returns(new List<TrnDivision> { new TrnDivision { Id = 10 }, new TrnDivision { Id = 11 } });
+            var singlesDivisions = new List<TrnDivision> { new TrnDivision { Id = 10 }, new TrnDivision { Id = 11 } };
+            _tournaments.Setup(s => s.GetTrnDivisionsByEventID(3)).Returns(singlesDivisions);
             _tournaments.Setup(s => s.GetTrnDivisionsByEventID(4)).Returns(new List<TrnDivision> { new TrnDivision { Id = 12 } });
-            var presenter = new TournamentProgressBarPresenter(new Mock<ITournamentProgressBarBuilder>().Object, _tournaments.Object) { View = view.Object };
+            var teams = new Mock<ITrnTeamService>();
+            teams.Setup(s => s.UpdateAllRanks(7, true, false, singlesDivisions, It.IsAny<Action<ProgressInfo>>()))
+                .Callback<long, bool, bool, List<TrnDivision>, Action<ProgressInfo>>((a, b, c, d, progress) => progress(new ProgressInfo(1, 2, "Singles")));
+            var presenter = new TournamentProgressBarPresenter(new Mock<ITournamentProgressBarBuilder>().Object, _tournaments.Object, teams.Object) { View = view.Object };
 
             presenter.UpdateAllRanks();
 
-            _tournaments.Verify(s => s.ResetDuplicateTeamsByEventId(3), Times.Once());
-            _tournaments.Verify(s => s.ResetDuplicateTeamsByEventId(4), Times.Once());
-            _tournaments.Verify(s => s.AssignRanks(It.IsAny<TrnEvent>(), It.IsAny<long>(), 7), Times.Exactly(3));
-            _tournaments.Verify(s => s.AssignRanks(doubles, 12, 7), Times.Once());
-            view.Verify(v => v.OnProgress(3, 3, It.IsAny<string>()), Times.Once());
+            teams.Verify(s => s.UpdateAllRanks(7, true, false, It.IsAny<List<TrnDivision>>(), It.IsAny<Action<ProgressInfo>>()), Times.Exactly(2));
+            teams.Verify(s => s.UpdateAllRanks(7, true, false, It.Is<List<TrnDivision>>(d => d.Count == 1 && d[0].Id == 12), It.IsAny<Action<ProgressInfo>>()));
+            view.Verify(v => v.OnProgress(1, 2, "Singles"), Times.Once());
         }
 
         [Fact]

@@ -20,13 +20,15 @@ namespace FENROVAN.WinLabs.Presenters.Presenters.Tournaments
     {
         private readonly ITournamentProgressBarBuilder _builder;
         private readonly ITournamentService _tournamentService;
+        private readonly ITrnTeamService _teamService;
 
         public ITournamentProgressBarView View { get; set; }
 
-        public TournamentProgressBarPresenter(ITournamentProgressBarBuilder builder, ITournamentService tournamentService)
+        public TournamentProgressBarPresenter(ITournamentProgressBarBuilder builder, ITournamentService tournamentService, ITrnTeamService teamService)
         {
             _builder = builder;
             _tournamentService = tournamentService;
+            _teamService = teamService;
         }
 
         protected override TournamentProgressBarViewModel GetViewModelBindings()
@@ -40,79 +42,26 @@ namespace FENROVAN.WinLabs.Presenters.Presenters.Tournaments
         }
 
         /// <summary>
-        /// For each event: team names, entering averages, handicaps and scratch scores are brought
-        /// up to date per division, duplicate teams are marked (or the marks removed), and the
-        /// teams of each division are ranked. One step of progress is one division.
+        /// For each event the team service brings team names, scores, entering averages and
+        /// handicaps up to date per division, marks duplicate teams by the event's own rule (or
+        /// removes the marks) and ranks the teams, reporting each division to this window.
         /// </summary>
         public void UpdateAllRanks()
         {
             try
             {
-                var work = GetWork();
-                int maximum = Math.Max(1, work.Sum(x => x.Value.Count));
-                int step = 0;
-
-                foreach (var item in work)
+                foreach (var item in GetWork())
                 {
-                    var trnEvent = item.Key;
-                    var divisions = item.Value;
-
-                    if (View.IsRemoveDuplicateMarkerFromAllTeams)
-                    {
-                        _tournamentService.ResetDuplicateTeamsByEventId(trnEvent.Id);
-                    }
-
-                    foreach (var division in divisions)
-                    {
-                        _tournamentService.UpdateTeamNames(trnEvent.Id, division.Id);
-                        _tournamentService.UpdateEnteringAverage(trnEvent.Id, division.Id);
-                        _tournamentService.UpdateHandicap(trnEvent.Id, division.Id);
-                        _tournamentService.UpdateScratchScores(trnEvent.Id, division.Id, View.SelectedSessionId);
-                    }
-
-                    if (View.IsCheckForDuplicateTeams)
-                    {
-                        CheckForDuplicates(trnEvent, divisions);
-                    }
-
-                    foreach (var division in divisions)
-                    {
-                        View.OnProgress(step, maximum, string.Format("Ranking {0} - {1}", trnEvent.Name, division.Name));
-                        _tournamentService.AssignRanks(trnEvent, division.Id, View.SelectedSessionId);
-                        step++;
-                    }
+                    _teamService.UpdateAllRanks(View.SelectedSessionId, View.IsCheckForDuplicateTeams, View.IsRemoveDuplicateMarkerFromAllTeams,
+                        item.Value, p => View.OnProgress(p.CurrentItem, p.TotalItems, p.Description));
                 }
 
-                View.OnProgress(maximum, maximum, "Ranks updated.");
+                View.OnProgress(1, 1, "Ranks updated.");
             }
             catch (Exception ex)
             {
                 Logger.Error(ex.ToString());
                 View.Sync(() => View.SendWarningMessage("Updating the ranks failed: " + ex.Message));
-            }
-        }
-
-        /// <summary>
-        /// The event's multiple score priority decides which of a bowler's teams is kept: the first
-        /// or the highest series; with neither, the team that paid the division's fee.
-        /// </summary>
-        private void CheckForDuplicates(TrnEvent trnEvent, List<TrnDivision> divisions)
-        {
-            var removeExisting = View.IsRemoveDuplicateMarkerFromAllTeams;
-            if (trnEvent.MultipleScorePriority == SeriesScores.FirstSeriesScore.Code)
-            {
-                _tournamentService.CheckForDuplicateKeepFirst(trnEvent, removeExisting);
-            }
-            else if (trnEvent.MultipleScorePriority == SeriesScores.HighestSeriesScore.Code)
-            {
-                _tournamentService.CheckForDuplicateKeepHighest(trnEvent, removeExisting);
-            }
-            else
-            {
-                foreach (var division in divisions)
-                {
-                    _tournamentService.CheckForDuplicateKeepPaid(trnEvent, division.Id, removeExisting);
-                }
             }
         }
 
@@ -131,15 +80,7 @@ namespace FENROVAN.WinLabs.Presenters.Presenters.Tournaments
                 return work;
             }
 
-            long eventId = View.SelectedEventId;
-            long parsedEventId;
-            if (eventId == 0 && long.TryParse(View.SelectedEventDivisionCode, out parsedEventId))
-            {
-                // The code of an event division lookup is the id of its event.
-                eventId = parsedEventId;
-            }
-
-            var selectedEvent = _tournamentService.GetTrnEventByID(eventId);
+            var selectedEvent = _tournamentService.GetTrnEventByID(View.SelectedEventId);
             if (selectedEvent == null)
             {
                 return work;
