@@ -89,7 +89,7 @@ namespace FENROVAN.WinLABS.WinForms.UserControls.Tournaments
         private void recordResultsGrid1_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
             var row = SelectedRow;
-            var records = recordResultsGrid1.DataSource as IEnumerable;
+            var records = recordResultsGrid1.DataSource as IList;
             if (row == null || records == null)
             {
                 return;
@@ -107,6 +107,19 @@ namespace FENROVAN.WinLABS.WinForms.UserControls.Tournaments
             else if (column == "StartingLane" || column == "DisplayStartingLane")
             {
                 _presenter.UpdateStartingLane(row);
+            }
+            else if (column == "EnteringAverage")
+            {
+                // The bowler's row on another team gets the new average too while it has no scores.
+                var sameBowler = records.OfType<BaseRecord>().FirstOrDefault(x => x.RosterParticipantId == row.RosterParticipantId && x.TeamId != row.TeamId);
+                foreach (var record in _presenter.ChangeEnteringAvg(row, sameBowler))
+                {
+                    var old = records.OfType<BaseRecord>().FirstOrDefault(x => x.TeamId == record.TeamId && x.TeamParticipantId == record.TeamParticipantId);
+                    if (old != null)
+                    {
+                        records[records.IndexOf(old)] = record;
+                    }
+                }
             }
             else
             {
