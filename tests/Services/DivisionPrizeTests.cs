@@ -23,6 +23,9 @@ namespace FENROVAN.WinLABS.Tests.Services
         private readonly Mock<ITrnDivisionPrizeProvider> _prizes = new Mock<ITrnDivisionPrizeProvider>();
         private readonly Mock<ITrnDivisionService> _divisions = new Mock<ITrnDivisionService>();
         private readonly Mock<ITrnTeamService> _teams = new Mock<ITrnTeamService>();
+        private readonly Mock<ITrnIndividualPrizeService> _individualPrizes = new Mock<ITrnIndividualPrizeService>();
+        private readonly Mock<ITrnTeamParticipantService> _participants = new Mock<ITrnTeamParticipantService>();
+        private readonly Mock<ITrnRosterParticipantService> _roster = new Mock<ITrnRosterParticipantService>();
         private readonly List<TrnTeam> _saved = new List<TrnTeam>();
 
         private TrnDivisionPrizeService CreateService(TrnDivision division, params float[] cashByRank)
@@ -31,9 +34,13 @@ namespace FENROVAN.WinLABS.Tests.Services
             _prizes.Setup(p => p.GetByDivisionId(division.Id)).Returns(
                 cashByRank.Select((cash, i) => new TrnDivisionPrize { TrnDivisionId = division.Id, WinningRank = (short)(i + 1), CashAmount = cash }).ToList());
             _teams.Setup(t => t.Save(It.IsAny<TrnTeam>())).Callback<TrnTeam>(_saved.Add).Returns(new SaveResponse());
+            _individualPrizes.Setup(p => p.DeleteByDivisionId(division.Id)).Returns(new DeleteResponse());
+            _participants.Setup(p => p.GetTrnTeamParticipantsByTeamID(It.IsAny<long>())).Returns(new List<TrnTeamParticipant>());
             return new TrnDivisionPrizeService(new Mock<IConfiguration>().Object, new Mock<ICacheService>().Object,
                 new Mock<ITrnDivisionPrizeValidationService>().Object, _prizes.Object,
                 new Lazy<ITrnDivisionService>(() => _divisions.Object), new Lazy<ITrnTeamService>(() => _teams.Object),
+                new Lazy<ITrnIndividualPrizeService>(() => _individualPrizes.Object), new Lazy<ITrnTeamParticipantService>(() => _participants.Object),
+                new Lazy<ITrnRosterParticipantService>(() => _roster.Object),
                 new Mock<IDeletedObjectService>().Object, new Mock<IXmitChangeService<TrnDivisionPrize>>().Object);
         }
 
@@ -54,6 +61,28 @@ namespace FENROVAN.WinLABS.Tests.Services
 
             Assert.Equal(new float?[] { 100, 50, 50, 20, 0 }, teams.Select(t => t.ScratchPrize));
             Assert.Equal(teams.Count, _saved.Count);
+        }
+
+        [Fact]
+        public void Each_bowler_of_a_paid_team_gets_an_individual_prize_for_the_checks_after_the_old_ones_are_cleared()
+        {
+            var division = new TrnDivision { Id = 9, Type = DivisionTypes.Scratch.Code };
+            var service = CreateService(division, 100);
+            _teams.Setup(t => t.GetTrnTeamsByDivisionID(9)).Returns(new List<TrnTeam> { ScratchTeam(1, 1), ScratchTeam(2, 2) });
+            _participants.Setup(p => p.GetTrnTeamParticipantsByTeamID(1)).Returns(new List<TrnTeamParticipant>
+                { new TrnTeamParticipant { Id = 11, TrnRosterParticipantId = 31 }, new TrnTeamParticipant { Id = 12, TrnRosterParticipantId = 32 } });
+            _roster.Setup(r => r.GetTrnRosterParticipantByID(It.IsAny<long>())).Returns<long>(id => new TrnRosterParticipant { Id = id, PersonId = id + 100 });
+            var calls = new List<string>();
+            var prizes = new List<TrnIndividualPrize>();
+            _individualPrizes.Setup(p => p.DeleteByDivisionId(9)).Callback(() => calls.Add("delete")).Returns(new DeleteResponse());
+            _individualPrizes.Setup(p => p.Save(It.IsAny<TrnIndividualPrize>())).Callback<TrnIndividualPrize>(p => { calls.Add("save"); prizes.Add(p); }).Returns(new SaveResponse());
+
+            Assert.True(service.AssignPrizes(9));
+
+            Assert.Equal(new[] { "delete", "save", "save" }, calls);
+            Assert.Equal(new long?[] { 11, 12 }, prizes.Select(p => p.TrnTeamParticipantId));
+            Assert.Equal(new long[] { 131, 132 }, prizes.Select(p => p.PersonId));
+            Assert.All(prizes, p => { Assert.Equal(9, p.TrnDivisionId); Assert.Equal(1, p.WinningRank); Assert.Equal(50f, p.CashAmount); });
         }
 
         [Fact]

@@ -18,6 +18,9 @@ namespace FENROVAN.WinLABS.Business.Tournament
         private readonly ITrnDivisionPrizeProvider _divisionPrizeProvider;
         private readonly Lazy<ITrnDivisionService> _divisionService;
         private readonly Lazy<ITrnTeamService> _teamService;
+        private readonly Lazy<ITrnIndividualPrizeService> _individualPrizeService;
+        private readonly Lazy<ITrnTeamParticipantService> _teamParticipantService;
+        private readonly Lazy<ITrnRosterParticipantService> _rosterParticipantService;
 
         public TrnDivisionPrizeService(IConfiguration config,
                                        ICacheService cacheService,
@@ -25,6 +28,9 @@ namespace FENROVAN.WinLABS.Business.Tournament
                                        ITrnDivisionPrizeProvider provider,
                                        Lazy<ITrnDivisionService> divisionService,
                                        Lazy<ITrnTeamService> teamService,
+                                       Lazy<ITrnIndividualPrizeService> individualPrizeService,
+                                       Lazy<ITrnTeamParticipantService> teamParticipantService,
+                                       Lazy<ITrnRosterParticipantService> rosterParticipantService,
                                        IDeletedObjectService deletedObjectService,
                                        IXmitChangeService<TrnDivisionPrize> xmitChangeService)
             : base(config, validationService, provider, cacheService, deletedObjectService, xmitChangeService)
@@ -32,6 +38,9 @@ namespace FENROVAN.WinLABS.Business.Tournament
             _divisionPrizeProvider = provider;
             _divisionService = divisionService;
             _teamService = teamService;
+            _individualPrizeService = individualPrizeService;
+            _teamParticipantService = teamParticipantService;
+            _rosterParticipantService = rosterParticipantService;
         }
 
         public List<TrnDivisionPrize> GetTrnDivisionPrizesByTrnDivisionIds(IEnumerable<long> TrnDivisionIds)
@@ -77,8 +86,10 @@ namespace FENROVAN.WinLABS.Business.Tournament
         /// other team's prize becomes 0. Teams tied at a rank take the places from that rank on
         /// and share the prizes of those places equally, e.g. two teams tied at rank 2 of prizes
         /// 100, 60 and 40 get 50 each. When a tie runs past the last paid rank and the division
-        /// adds cash for last-place ties, that cash joins the shared amount. False when the
-        /// division is not found or a team cannot be saved.
+        /// adds cash for last-place ties, that cash joins the shared amount. The division's
+        /// individual prizes are made again: each bowler of a paid team gets an equal share of the
+        /// team's prize, from which the checks are written. False when the division is not found
+        /// or a team or prize cannot be saved.
         /// </summary>
         public bool AssignPrizes(long divisionId)
         {
@@ -131,6 +142,23 @@ namespace FENROVAN.WinLABS.Business.Tournament
                     team.HandicappedPrize = prizeByTeam[team.Id];
                 }
                 response.AddResponse(_teamService.Value.Save(team));
+            }
+
+            response.AddResponse(_individualPrizeService.Value.DeleteByDivisionId(divisionId));
+            foreach (var team in teams.Where(t => prizeByTeam[t.Id] > 0))
+            {
+                var participants = _teamParticipantService.Value.GetTrnTeamParticipantsByTeamID(team.Id);
+                foreach (var participant in participants)
+                {
+                    response.AddResponse(_individualPrizeService.Value.Save(new TrnIndividualPrize
+                    {
+                        TrnDivisionId = divisionId,
+                        TrnTeamParticipantId = participant.Id,
+                        PersonId = _rosterParticipantService.Value.GetTrnRosterParticipantByID(participant.TrnRosterParticipantId).PersonId,
+                        WinningRank = (short)GetRank(team, isScratch),
+                        CashAmount = (float)Math.Round(prizeByTeam[team.Id] / participants.Count, 2)
+                    }));
+                }
             }
 
             return response.IsSuccessful;
