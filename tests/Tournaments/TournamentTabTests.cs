@@ -101,5 +101,34 @@ namespace FENROVAN.WinLABS.Tests.Tournaments
             world.GameScores.Verify(s => s.Save(It.IsAny<TrnIndividualGameScore>()), Times.Never());
             world.GameScores.Verify(s => s.Delete(It.IsAny<TrnIndividualGameScore>()), Times.Never());
         }
+
+        /// <summary>Define tab: the entering-average rules are stored on the tournament, seasons included.</summary>
+        [Fact]
+        public void Entering_average_rules_are_stored_on_the_tournament_with_the_seasons_chosen()
+        {
+            var tournaments = new Mock<ITournamentService>();
+            var tournament = new Tournament { Id = 12, Name = "City Open", CurrentAvgYear = 2025 };
+            tournaments.Setup(s => s.Get(12)).Returns(tournament);
+            tournaments.Setup(s => s.Save(tournament)).Returns(12);
+            var associations = new Mock<ILocalAssociationService>();
+            associations.Setup(a => a.GetOptions()).Returns(new LocalAssociationOptions());
+            var bound = new Forms12.BoundView<FENROVAN.WinLabs.Presenters.Views.Tournaments.ITournamentEnteringAveragesView, TournamentEnteringAveragesViewModel>();
+            bound.View.SetupProperty(v => v.TournamentId, 12L);
+            bound.View.SetupProperty(v => v.ItemChanged);
+            bound.View.SetupGet(v => v.ValidatingView).Returns(Mock.Of<FENROVAN.WinLabs.Presenters.Views.IValidatingView<TournamentEnteringAveragesViewModel>>(v => v.ValidateControls()));
+            var changed = false;
+            bound.View.Object.ItemChanged = (sender, args) => changed = args.Id == 12;
+            var presenter = new FENROVAN.WinLabs.Presenters.Presenters.Tournaments.TournamentEnteringAveragesPresenter(
+                new TournamentEnteringAveragesBuilder(new Mock<ILookupService>().Object, associations.Object, tournaments.Object), tournaments.Object) { View = bound.View.Object };
+
+            presenter.Load();
+            bound.ViewModel.Winter = false;
+            bound.ViewModel.SummerNoWinter = true;
+            presenter.Save();
+
+            tournaments.Verify(s => s.Save(tournament));
+            Assert.Equal(DefaultAverageSeasons.SummerIfNoWinter.Code, tournament.EstAvgSeasons);
+            Assert.True(changed);
+        }
     }
 }

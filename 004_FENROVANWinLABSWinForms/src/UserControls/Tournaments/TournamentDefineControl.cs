@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using FENROVAN.WinLABS.Common;
 using FENROVAN.WinLABS.WinForms.Forms.Base;
+using FENROVAN.WinLABS.WinForms.Forms.Tournaments;
 using FENROVAN.WinLabs.Presenters.EventArguments;
 using FENROVAN.WinLabs.Presenters.Presenters.Tournaments;
 using FENROVAN.WinLabs.Presenters.ViewModels.Tournaments;
@@ -72,6 +73,7 @@ namespace FENROVAN.WinLABS.WinForms.UserControls.Tournaments
             buttonSave.Visible = IsEditable;
             buttonSelectDirector.Enabled = IsEditable;
             buttonSetupEvents.Enabled = IsEditable;
+            buttonEnteringAverages.Enabled = IsEditable;
         }
 
         private void buttonSave_Click(object sender, EventArgs e)
@@ -87,6 +89,14 @@ namespace FENROVAN.WinLABS.WinForms.UserControls.Tournaments
         private void buttonSetupEvents_Click(object sender, EventArgs e)
         {
             _presenter.SetupEvents();
+        }
+
+        private void buttonEnteringAverages_Click(object sender, EventArgs e)
+        {
+            using (var enteringAverages = new TournamentEnteringAverages())
+            {
+                _presenter.EnteringAverages(enteringAverages);
+            }
         }
 
         private void dateTimePickerStartOfBowling_ValueChanged(object sender, EventArgs e)

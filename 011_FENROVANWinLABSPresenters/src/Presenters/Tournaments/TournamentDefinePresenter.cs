@@ -106,6 +106,29 @@ namespace FENROVAN.WinLabs.Presenters.Presenters.Tournaments
         }
 
         /// <summary>
+        /// Opens the entering-average rules of the tournament; a tournament not stored yet is saved
+        /// first. The summary shows them defined once they are stored.
+        /// </summary>
+        public void EnteringAverages(ITournamentEnteringAveragesView enteringAverages)
+        {
+            var viewModel = View.BindingView.GetBoundViewModel();
+            if (viewModel.Id == 0 && !Save())
+            {
+                return;
+            }
+
+            viewModel = View.BindingView.GetBoundViewModel();
+            enteringAverages.ItemChanged += (sender, args) =>
+            {
+                enteringAverages.Close();
+                _builder.UpdateEnteringAverageSummary(viewModel);
+                View.BindingView.Bind(viewModel);
+            };
+            enteringAverages.TournamentId = viewModel.Id;
+            enteringAverages.ShowDialog(View);
+        }
+
+        /// <summary>
         /// Stores the tournament and then its director, and tells the manager with the stored
         /// tournament.
         /// </summary>
