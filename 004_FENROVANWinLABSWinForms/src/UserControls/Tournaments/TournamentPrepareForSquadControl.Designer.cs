@@ -37,6 +37,9 @@ namespace FENROVAN.WinLABS.WinForms.UserControls.Tournaments
             this.averageVerifiedColumn = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.memberVerifiedColumn = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.dataGridViewTeams = new System.Windows.Forms.DataGridView();
+            this.buttonAutoAssignLanes = new System.Windows.Forms.Button();
+            this.buttonVerifyAverages = new System.Windows.Forms.Button();
+            this.buttonVerifyMemberships = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.bindingSource1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.eventsAndSquadsBindingSource)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.teamsBindingSource)).BeginInit();
@@ -161,6 +164,33 @@ namespace FENROVAN.WinLABS.WinForms.UserControls.Tournaments
             this.dataGridViewTeams.CurrentCellDirtyStateChanged += new System.EventHandler(this.dataGridViewTeams_CurrentCellDirtyStateChanged);
             this.dataGridViewTeams.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dataGridViewTeams_DataError);
             // 
+            // buttonAutoAssignLanes
+            // 
+            this.buttonAutoAssignLanes.Location = new System.Drawing.Point(374, 7);
+            this.buttonAutoAssignLanes.Name = "buttonAutoAssignLanes";
+            this.buttonAutoAssignLanes.Size = new System.Drawing.Size(120, 23);
+            this.buttonAutoAssignLanes.TabIndex = 3;
+            this.buttonAutoAssignLanes.Text = "Auto-Assign Lanes...";
+            this.buttonAutoAssignLanes.Click += new System.EventHandler(this.buttonAutoAssignLanes_Click);
+            // 
+            // buttonVerifyAverages
+            // 
+            this.buttonVerifyAverages.Location = new System.Drawing.Point(500, 7);
+            this.buttonVerifyAverages.Name = "buttonVerifyAverages";
+            this.buttonVerifyAverages.Size = new System.Drawing.Size(120, 23);
+            this.buttonVerifyAverages.TabIndex = 4;
+            this.buttonVerifyAverages.Text = "Verify Averages...";
+            this.buttonVerifyAverages.Click += new System.EventHandler(this.buttonVerifyAverages_Click);
+            // 
+            // buttonVerifyMemberships
+            // 
+            this.buttonVerifyMemberships.Location = new System.Drawing.Point(626, 7);
+            this.buttonVerifyMemberships.Name = "buttonVerifyMemberships";
+            this.buttonVerifyMemberships.Size = new System.Drawing.Size(126, 23);
+            this.buttonVerifyMemberships.TabIndex = 5;
+            this.buttonVerifyMemberships.Text = "Verify Memberships...";
+            this.buttonVerifyMemberships.Click += new System.EventHandler(this.buttonVerifyMemberships_Click);
+            // 
             // TournamentPrepareForSquadControl
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -168,6 +198,9 @@ namespace FENROVAN.WinLABS.WinForms.UserControls.Tournaments
             this.Controls.Add(this.labelEventSquad);
             this.Controls.Add(this.comboBoxEventSquad);
             this.Controls.Add(this.dataGridViewTeams);
+            this.Controls.Add(this.buttonAutoAssignLanes);
+            this.Controls.Add(this.buttonVerifyAverages);
+            this.Controls.Add(this.buttonVerifyMemberships);
             this.Name = "TournamentPrepareForSquadControl";
             this.Size = new System.Drawing.Size(760, 480);
             this.Load += new System.EventHandler(this.TournamentPrepareForSquadControl_Load);
@@ -193,6 +226,9 @@ namespace FENROVAN.WinLABS.WinForms.UserControls.Tournaments
         private System.Windows.Forms.DataGridViewTextBoxColumn confirmedAverageColumn;
         private System.Windows.Forms.DataGridViewCheckBoxColumn averageVerifiedColumn;
         private System.Windows.Forms.DataGridViewCheckBoxColumn memberVerifiedColumn;
+        private System.Windows.Forms.Button buttonAutoAssignLanes;
+        private System.Windows.Forms.Button buttonVerifyAverages;
+        private System.Windows.Forms.Button buttonVerifyMemberships;
         private System.Windows.Forms.DataGridView dataGridViewTeams;
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using FENROVAN.WinLABS.Common;
 using FENROVAN.WinLABS.WinForms.Forms.Base;
+using FENROVAN.WinLABS.WinForms.Forms.Tournaments;
 using FENROVAN.WinLabs.Presenters.Tournaments;
 using FENROVAN.WinLabs.Presenters.ViewModels;
 using FENROVAN.WinLabs.Presenters.ViewModels.Tournaments;
@@ -70,6 +71,30 @@ namespace FENROVAN.WinLABS.WinForms.UserControls.Tournaments
         {
             comboBoxEventSquad.DataBindings[0].WriteValue();
             _presenter.SelectEventAndSquad();
+        }
+
+        private void buttonAutoAssignLanes_Click(object sender, EventArgs e)
+        {
+            using (var autoAssignLanes = new TournamentAutoAssignLanes())
+            {
+                _presenter.AutoAssignLanes(autoAssignLanes);
+            }
+        }
+
+        private void buttonVerifyAverages_Click(object sender, EventArgs e)
+        {
+            using (var verifyAverages = new TournamentVerifyAverages())
+            {
+                _presenter.VerifyAverages(verifyAverages);
+            }
+        }
+
+        private void buttonVerifyMemberships_Click(object sender, EventArgs e)
+        {
+            using (var verifyMemberships = new TournamentVerifyMemberships())
+            {
+                _presenter.VerifyMemberships(verifyMemberships);
+            }
         }
 
         private void dataGridViewTeams_CurrentCellDirtyStateChanged(object sender, EventArgs e)

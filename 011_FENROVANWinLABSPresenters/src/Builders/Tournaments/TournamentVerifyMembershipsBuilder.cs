@@ -15,79 +15,33 @@ namespace FENROVAN.WinLabs.Presenters.Builders.Tournaments
   /// </summary>
   public class TournamentVerifyMembershipsBuilder : ITournamentVerifyMembershipsBuilder
   {
-    private readonly ICenterService _centerService;
-    private readonly ITournamentService _tournamentService;
-    public TournamentVerifyMembershipsBuilder(
-      ICenterService centerService,
-      ITournamentService tournamentService)
+    private readonly ITournamentVerifyAveragesBuilder _averagesBuilder;
+    public TournamentVerifyMembershipsBuilder(ITournamentVerifyAveragesBuilder averagesBuilder)
     {
-      _centerService = centerService;
-      _tournamentService = tournamentService;
+      _averagesBuilder = averagesBuilder;
     }
     /// <summary>
     /// With no session the model comes back empty, with no events, squads or selection. With a
-    /// session the default options are one squad and skip memberships.
+    /// session the events, squads and selection load as the verify-averages screen loads them,
+    /// and the default options are one squad and skip memberships.
     /// </summary>
     public TournamentVerifyMembershipsViewModel GetViewModel(long? sessionId = null, long? selectedSquadId = null)
     {
       var result = new TournamentVerifyMembershipsViewModel();
       if (sessionId.HasValue)
       {
-        result.SelectedSessionId = sessionId.Value;
-        result.trnEvents = _tournamentService.GetTrnEventsByOBsessionID(sessionId.Value);
-        foreach (TrnEvent item in result.trnEvents)
-        {
-          result.trnSquads.AddRange(_tournamentService.GetTrnSquadsByEventID(item.Id));
-        }
-        result.EventsAndSquads = GetEventAndSquadList(result.trnSquads);
-        // A missing squad id falls back to 0, so the first pick is the entry whose SquadId is 0,
-        // if any. Otherwise nothing is selected and SelectedSquadId is set to 0.
-        result.SelectedEventSquad = result.EventsAndSquads.FirstOrDefault(x => x.SquadId == selectedSquadId.GetValueOrDefault());
-        result.SelectedSquadId = result.SelectedEventSquad != null ? result.SelectedEventSquad.SquadId : 0;
+        var loaded = _averagesBuilder.GetViewModel(sessionId, selectedSquadId);
+        result.SelectedSessionId = loaded.SelectedSessionId;
+        result.trnEvents = loaded.trnEvents;
+        result.trnSquads = loaded.trnSquads;
+        result.EventsAndSquads = loaded.EventsAndSquads;
+        result.SelectedEventSquad = loaded.SelectedEventSquad;
+        result.SelectedSquadId = loaded.SelectedSquadId;
         result.IsOneSquad = true;
         result.SkipMemberships = true;
-        // Defaults the "all squads bowling from" date to the current local time when the screen
-        // opens.
-        result.AllSquadsBowlingFrom = DateTime.Now;
+        result.AllSquadsBowlingFrom = loaded.AllSquadsBowlingFrom;
       }
       return result;
-    }
-    /// <summary>
-    /// Builds one display entry per squad. It makes one event lookup and one center lookup per
-    /// squad, so a session with n squads costs 2n service calls.
-    /// </summary>
-    private List<EventSquad> GetEventAndSquadList(List<TrnSquad> squadList)
-    {
-      var eventAndSquadList = new List<EventSquad>();
-      var counter = 0;
-      foreach (TrnSquad t in squadList)
-      {
-        counter++;
-        TrnEvent evt = _tournamentService.GetTrnEventByID(t.TrnEventId);
-        var evtName = "";
-        var centerName = "";
-        short? playersPerTeam = null;
-        if (evt != null)
-        {
-          evtName = evt.Name;
-          playersPerTeam = evt.PlayersPerTeam;
-        }
-        // A squad with no center looks up center id 0. A null center leaves the name blank and
-        // does not fail.
-        Center center = _centerService.Get(t.CenterId.GetValueOrDefault(), true);
-        if (center != null)
-        {
-          centerName = center.Name;
-        }
-        eventAndSquadList.Add(new EventSquad
-              {
-                EventId = t.TrnEventId,
-                PlayersPerTeam = playersPerTeam.GetValueOrDefault(),
-                SquadId = t.Id,
-                Name = (string.Concat(evtName, " Event, Squad ", t.ChoiceNumber, "  ", t.BowlingBegins.GetValueOrDefault().ToString("MMM dd yy HH:mm"), " at ", centerName))
-              });
-      }
-      return eventAndSquadList;
     }
     /// <summary>
     /// Copies the radio choices from the view so exactly one squad scope and one membership mode is
