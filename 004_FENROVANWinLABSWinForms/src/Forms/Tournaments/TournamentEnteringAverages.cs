@@ -148,14 +148,14 @@ namespace FENROVAN.WinLABS.WinForms.Forms.Tournaments
             textBoxRerate.TabIndex = 2;
             // checkBoxCurrentLeague
             checkBoxCurrentLeague.AutoSize = true;
-            checkBoxCurrentLeague.DataBindings.Add(new Binding("Checked", bindingSource1, "RerateUsingCurrentLeagueAvgs", true));
+            checkBoxCurrentLeague.DataBindings.Add(new Binding("Checked", bindingSource1, "RerateUsingCurrentLeagueAvgs", true, DataSourceUpdateMode.OnPropertyChanged));
             checkBoxCurrentLeague.Location = new Point(15, 94);
             checkBoxCurrentLeague.Name = "checkBoxCurrentLeague";
             checkBoxCurrentLeague.TabIndex = 3;
             checkBoxCurrentLeague.Text = "Rerate using current league averages";
             // checkBoxPriorLeague
             checkBoxPriorLeague.AutoSize = true;
-            checkBoxPriorLeague.DataBindings.Add(new Binding("Checked", bindingSource1, "RerateUsingPriorLeagueAvgs", true));
+            checkBoxPriorLeague.DataBindings.Add(new Binding("Checked", bindingSource1, "RerateUsingPriorLeagueAvgs", true, DataSourceUpdateMode.OnPropertyChanged));
             checkBoxPriorLeague.Location = new Point(15, 117);
             checkBoxPriorLeague.Name = "checkBoxPriorLeague";
             checkBoxPriorLeague.TabIndex = 4;
@@ -185,28 +185,28 @@ namespace FENROVAN.WinLABS.WinForms.Forms.Tournaments
             textBoxMinGames.TabIndex = 0;
             // radioWinter
             radioWinter.AutoSize = true;
-            radioWinter.DataBindings.Add(new Binding("Checked", bindingSource1, "Winter", true));
+            radioWinter.DataBindings.Add(new Binding("Checked", bindingSource1, "Winter", true, DataSourceUpdateMode.OnPropertyChanged));
             radioWinter.Location = new Point(9, 46);
             radioWinter.Name = "radioWinter";
             radioWinter.TabIndex = 1;
             radioWinter.Text = "Winter only";
             // radioSummer
             radioSummer.AutoSize = true;
-            radioSummer.DataBindings.Add(new Binding("Checked", bindingSource1, "Summer", true));
+            radioSummer.DataBindings.Add(new Binding("Checked", bindingSource1, "Summer", true, DataSourceUpdateMode.OnPropertyChanged));
             radioSummer.Location = new Point(9, 67);
             radioSummer.Name = "radioSummer";
             radioSummer.TabIndex = 2;
             radioSummer.Text = "Summer only";
             // radioSummerNoWinter
             radioSummerNoWinter.AutoSize = true;
-            radioSummerNoWinter.DataBindings.Add(new Binding("Checked", bindingSource1, "SummerNoWinter", true));
+            radioSummerNoWinter.DataBindings.Add(new Binding("Checked", bindingSource1, "SummerNoWinter", true, DataSourceUpdateMode.OnPropertyChanged));
             radioSummerNoWinter.Location = new Point(9, 88);
             radioSummerNoWinter.Name = "radioSummerNoWinter";
             radioSummerNoWinter.TabIndex = 3;
             radioSummerNoWinter.Text = "Summer if no winter";
             // radioSummerAndWinter
             radioSummerAndWinter.AutoSize = true;
-            radioSummerAndWinter.DataBindings.Add(new Binding("Checked", bindingSource1, "SummerAndWinter", true));
+            radioSummerAndWinter.DataBindings.Add(new Binding("Checked", bindingSource1, "SummerAndWinter", true, DataSourceUpdateMode.OnPropertyChanged));
             radioSummerAndWinter.Location = new Point(9, 109);
             radioSummerAndWinter.Name = "radioSummerAndWinter";
             radioSummerAndWinter.TabIndex = 4;

@@ -15,9 +15,9 @@ namespace FENROVAN.WinLABS.WinForms.Forms.Tournaments
     public class TournamentSquadOptions : BaseForm
     {
         protected readonly BindingSource bindingSource1 = new BindingSource();
-        protected readonly Button buttonOK = new Button { Text = "OK", Size = new Size(75, 23) };
-        protected readonly ComboBox comboBoxEventSquad = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(110, 12), Size = new Size(300, 21) };
-        private readonly Button buttonCancel = new Button { Text = "Cancel", Size = new Size(75, 23) };
+        protected readonly Button buttonOK = new Button { Name = "buttonOK", Text = "OK", Size = new Size(75, 23) };
+        protected readonly ComboBox comboBoxEventSquad = new ComboBox { Name = "comboBoxEventSquad", DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(110, 12), Size = new Size(300, 21) };
+        private readonly Button buttonCancel = new Button { Name = "buttonCancel", Text = "Cancel", Size = new Size(75, 23) };
         private readonly RadioButton radioOneSquad;
         private readonly RadioButton radioAllSquadsBowling;
         private readonly RadioButton radioAllSquads;
@@ -38,6 +38,8 @@ namespace FENROVAN.WinLABS.WinForms.Forms.Tournaments
             comboBoxEventSquad.ValueMember = "SquadId";
             comboBoxEventSquad.DataBindings.Add(new Binding("DataSource", bindingSource1, "EventsAndSquads", true));
             comboBoxEventSquad.DataBindings.Add(new Binding("SelectedValue", bindingSource1, "SelectedSquadId", true));
+            // With no squad chosen the binding cannot parse the empty choice, which would keep the dialog from closing.
+            comboBoxEventSquad.CausesValidation = false;
             comboBoxEventSquad.SelectionChangeCommitted += comboBoxEventSquad_SelectionChangeCommitted;
             Controls.Add(comboBoxEventSquad);
             var squads = AddGroup("Squads");
@@ -69,16 +71,16 @@ namespace FENROVAN.WinLABS.WinForms.Forms.Tournaments
         /// </summary>
         protected GroupBox AddGroup(string title)
         {
-            var group = new GroupBox { Text = title, Location = new Point(12, _top), Size = new Size(398, 20) };
+            var group = new GroupBox { Text = title, Location = new Point(12, _top), Size = new Size(398, 24) };
             Controls.Add(group);
             return group;
         }
 
         protected RadioButton AddOption(GroupBox group, string text)
         {
-            var radio = new RadioButton { Text = text, AutoSize = true, Location = new Point(10, group.Height) };
+            var radio = new RadioButton { Text = text, AutoSize = true, Location = new Point(10, group.Height - 4) };
             group.Controls.Add(radio);
-            group.Height += 23;
+            group.Height += 24;
             _top = group.Bottom + 6;
             return radio;
         }
