@@ -62,8 +62,8 @@ namespace FENROVAN.WinLABS.Business.AccessMigration
       Table(new OrganizedBowlingProvider(config));
       Table(new OBSessionProvider(config));
       Table(new OBOfficerProvider(config));
-      Table(new OBParticipantProvider(config));
       Table(new BowlerAverageProvider(config));
+      Table(new OBParticipantProvider(config));
       Table(new MembershipProductProvider(config));
       Table(new BowlerMembershipProvider(config));
       Table(new AchievementProvider(config));
@@ -78,14 +78,14 @@ namespace FENROVAN.WinLABS.Business.AccessMigration
       Table(new TrnDivisionProvider(config));
       Table(new TrnDivisionPrizeProvider(config));
       Table(new TrnSquadProvider(config));
-      Table(new TrnTeamProvider(config));
       Table(new TrnEntryProvider(config));
       Table(new TrnEntryAcctTransactionProvider(config));
-      Table(new TrnTeamParticipantProvider(config));
+      Table(new TrnTeamProvider(config));
       Table(new TrnRosterParticipantProvider(config));
+      Table(new TrnTeamParticipantProvider(config));
       Table(new TrnIndividualGameScoreProvider(config));
-      Table(new TrnIndividualPrizeProvider(config));
       Table(new TrnCheckProvider(config));
+      Table(new TrnIndividualPrizeProvider(config));
       Table(new PackageReceivedProvider(config));
       Table(new PackageSentProvider(config));
 

@@ -209,10 +209,10 @@ namespace FENROVAN.WinLABS.Tests.Migration
                 // The relationship step after the tables asks the refused database for the people.
                 Assert.ThrowsAny<Exception>(() => migration.MigrateData(_parameters.SourceConnectionString));
 
-                var tables = new[] { "LocalAssociation", "ApplicationOption", "LocalAssociationOfficial", "Person", "Center", "OrganizedBowling", "OBSession", "OBOfficer", "OBParticipant",
-                    "BowlerAverage", "MembershipProduct", "BowlerMembership", "Achievement", "Award", "BowlerAchievement", "BulletPoint", "AssociationBulletPoint", "MailingGroup", "MailingGroupMember",
-                    "TrnEvent", "TrnIncludedEvent", "TrnDivision", "TrnDivisionPrize", "TrnSquad", "TrnTeam", "TrnEntry", "TrnEntryAcctTransaction", "TrnTeamParticipant", "TrnRosterParticipant",
-                    "TrnIndividualGameScore", "TrnIndividualPrize", "TrnCheck", "PackageReceived", "PackageSent" };
+                var tables = new[] { "LocalAssociation", "ApplicationOption", "LocalAssociationOfficial", "Person", "Center", "OrganizedBowling", "OBSession", "OBOfficer", "BowlerAverage",
+                    "OBParticipant", "MembershipProduct", "BowlerMembership", "Achievement", "Award", "BowlerAchievement", "BulletPoint", "AssociationBulletPoint", "MailingGroup", "MailingGroupMember",
+                    "TrnEvent", "TrnIncludedEvent", "TrnDivision", "TrnDivisionPrize", "TrnSquad", "TrnEntry", "TrnEntryAcctTransaction", "TrnTeam", "TrnRosterParticipant", "TrnTeamParticipant",
+                    "TrnIndividualGameScore", "TrnCheck", "TrnIndividualPrize", "PackageReceived", "PackageSent" };
                 Assert.Equal(tables.Select(t => "SELECT * FROM [" + t + "]"), source.Queries);
                 // Each row reached its provider, which the refused database turned down.
                 Assert.All(tables, t => Assert.Equal(1, notes.OfType<MigrationNotification>().Last(n => n.NotificationID == "Saving " + t).FailedRecords));
