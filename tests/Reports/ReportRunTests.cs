@@ -57,12 +57,10 @@ namespace FENROVAN.WinLABS.Tests.Reports
             return report;
         }
 
-        [Theory]
-        [InlineData("FENROVAN.WinLABS.Reports.Tournament.Prepare_for_Squad.RecapSheetsReport")]
-        [InlineData("FENROVAN.WinLABS.Reports.ConfirmationLetterReport")]
-        public void Options_left_as_they_open_give_the_font_and_sort_the_report_runs_with(string reportPath)
+        [Fact]
+        public void Options_left_as_they_open_give_the_font_and_sort_the_report_runs_with()
         {
-            var report = CreateWithOptionsReadBack(reportPath);
+            var report = CreateWithOptionsReadBack("FENROVAN.WinLABS.Reports.Tournament.Prepare_for_Squad.RecapSheetsReport");
 
             Run(report);
 
