@@ -2,7 +2,7 @@ CREATE PROCEDURE dbo.usp_GameFormat_Save_gen
     @Code nvarchar(2) OUTPUT,
     @Rank int,
     @Name nvarchar(50),
-    @Abbreviation nvarchar(10),
+    @Abbreviation nvarchar(12),
     @LaneConditions nvarchar(1),
     @PlayersPerGame nvarchar(1),
     @ScoringMethod nvarchar(1),
