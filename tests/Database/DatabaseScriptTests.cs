@@ -73,12 +73,14 @@ namespace FENROVAN.WinLABS.Tests.DatabaseScripts
         /// The starting rows of Database/Data hold every code the entities name: each entry of the static Choice lists
         /// (GameFormat's in its own table, LaneConditions' flags also as availabilities), each country of Country's
         /// list, and each transmittal code ([TransmittalCode] and the other BaseTransmittalCodeAttribute types) with the
-        /// property it sits on.
+        /// property it sits on. Each string value of those rows fits its column's declared length, as SQL Server
+        /// undoes the whole INSERT when one does not.
         /// </summary>
         [Fact]
         public void EveryCodeTheEntitiesNameHasItsRow()
         {
-            var rows = DataRows();
+            var tooLong = new List<string>();
+            var rows = DataRows(tooLong);
             var missing = new List<string>();
             void Need(string table, string key, string from)
             {
@@ -103,6 +105,7 @@ namespace FENROVAN.WinLABS.Tests.DatabaseScripts
             }
 
             Assert.True(missing.Count == 0, missing.Count + " missing rows:" + Environment.NewLine + string.Join(Environment.NewLine, missing));
+            Assert.True(tooLong.Count == 0, tooLong.Count + " values too long:" + Environment.NewLine + string.Join(Environment.NewLine, tooLong));
         }
 
         private static readonly Dictionary<string, string[]> DataKeys = new Dictionary<string, string[]>(StringComparer.OrdinalIgnoreCase)
@@ -114,9 +117,19 @@ namespace FENROVAN.WinLABS.Tests.DatabaseScripts
             ["TransmitConfiguration"] = new[] { "TransmittalCode", "Property" },
         };
 
-        /// <summary>"Table:key" of each row that the INSERT ... VALUES statements of Database/Data write.</summary>
-        private static HashSet<string> DataRows()
+        /// <summary>
+        /// "Table:key" of each row that the INSERT ... VALUES statements of Database/Data write; each string value
+        /// longer than its column's (n)char/(n)varchar length in Database/Tables goes into tooLong.
+        /// </summary>
+        private static HashSet<string> DataRows(List<string> tooLong)
         {
+            var lengths = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase);
+            foreach (var file in Directory.GetFiles(Path.Combine(Root, "009_FENROVANWinLABSData", "Database", "Tables"), "*.sql"))
+                if (Parse(file, out var fragment).Count == 0)
+                    foreach (var create in ((TSqlScript)fragment).Batches.SelectMany(b => b.Statements).OfType<CreateTableStatement>())
+                        foreach (var column in create.Definition.ColumnDefinitions)
+                            if (column.DataType is SqlDataTypeReference type && type.Name.BaseIdentifier.Value.EndsWith("char", StringComparison.OrdinalIgnoreCase) && type.Parameters.FirstOrDefault() is IntegerLiteral length)
+                                lengths[create.SchemaObjectName.BaseIdentifier.Value + "." + column.ColumnIdentifier.Value] = int.Parse(length.Value);
             var rows = new HashSet<string>();
             foreach (var file in Directory.GetFiles(Path.Combine(Root, "009_FENROVANWinLABSData", "Database", "Data"), "*.sql"))
             {
@@ -124,10 +137,15 @@ namespace FENROVAN.WinLABS.Tests.DatabaseScripts
                 foreach (var insert in ((TSqlScript)fragment).Batches.SelectMany(b => b.Statements).OfType<InsertStatement>())
                 {
                     var table = ((NamedTableReference)insert.InsertSpecification.Target).SchemaObject.BaseIdentifier.Value;
-                    if (!DataKeys.TryGetValue(table, out var keys)) continue;
                     var columns = insert.InsertSpecification.Columns.Select(c => c.MultiPartIdentifier.Identifiers.Last().Value).ToList();
                     foreach (var row in ((ValuesInsertSource)insert.InsertSpecification.InsertSource).RowValues)
-                        rows.Add(table + ":" + string.Join("|", keys.Select(k => ((Literal)row.ColumnValues[columns.FindIndex(c => c.Equals(k, StringComparison.OrdinalIgnoreCase))]).Value)));
+                    {
+                        for (int i = 0; i < columns.Count; i++)
+                            if (row.ColumnValues[i] is StringLiteral text && lengths.TryGetValue(table + "." + columns[i], out var max) && text.Value.Length > max)
+                                tooLong.Add($"{table}.{columns[i]} ({max}): '{text.Value}'");
+                        if (DataKeys.TryGetValue(table, out var keys))
+                            rows.Add(table + ":" + string.Join("|", keys.Select(k => ((Literal)row.ColumnValues[columns.FindIndex(c => c.Equals(k, StringComparison.OrdinalIgnoreCase))]).Value)));
+                    }
                 }
             }
             return rows;
