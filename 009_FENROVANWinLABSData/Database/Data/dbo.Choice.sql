@@ -346,3 +346,14 @@ VALUES
 	(N'LM', N'C', NULL, 3, N'Credit', N'Credit'), -- TransactionPaymentMethods.Credit
 	(N'LM', N'D', NULL, 4, N'Other', N'Other'), -- TransactionPaymentMethods.Other
 	(N'TO', N'R', 1, 1, N'Resend all data', N'ResendAllData'); -- TransmittalOptions.ResendAllData
+-- The dues worksheet categories: Membership Product Detail lists collection DW, League Dues Worksheet joins
+-- a product's category to collection MG, so both hold the same codes. The code names no values; these are
+-- the kinds of member it names (AgeCategories' Adult and Youth, the worksheet's Women's and Youth sections).
+INSERT INTO dbo.Choice (Collection, Code, Value, Rank, Name, CodeName)
+VALUES
+	(N'DW', N'A', NULL, 1, N'Adult', N'Adult'), -- AgeCategories.Adult
+	(N'DW', N'W', NULL, 2, N'Women', N'Women'), -- LeagueDuesWorksheetReport's Women's section
+	(N'DW', N'Y', NULL, 3, N'Youth', N'Youth'), -- AgeCategories.Youth
+	(N'MG', N'A', NULL, 1, N'Adult', N'Adult'), -- AgeCategories.Adult
+	(N'MG', N'W', NULL, 2, N'Women', N'Women'), -- LeagueDuesWorksheetReport's Women's section
+	(N'MG', N'Y', NULL, 3, N'Youth', N'Youth'); -- AgeCategories.Youth
