@@ -64,13 +64,14 @@ namespace FENROVAN.WinLABS.Tests.Services
         }
 
         [Fact]
-        public void Each_bowler_of_a_paid_team_gets_an_individual_prize_for_the_checks_after_the_old_ones_are_cleared()
+        public void Each_bowler_of_a_paid_team_who_shares_the_team_prize_gets_an_individual_prize_for_the_checks_after_the_old_ones_are_cleared()
         {
             var division = new TrnDivision { Id = 9, Type = DivisionTypes.Scratch.Code };
             var service = CreateService(division, 100);
             _teams.Setup(t => t.GetTrnTeamsByDivisionID(9)).Returns(new List<TrnTeam> { ScratchTeam(1, 1), ScratchTeam(2, 2) });
             _participants.Setup(p => p.GetTrnTeamParticipantsByTeamID(1)).Returns(new List<TrnTeamParticipant>
-                { new TrnTeamParticipant { Id = 11, TrnRosterParticipantId = 31 }, new TrnTeamParticipant { Id = 12, TrnRosterParticipantId = 32 } });
+                { new TrnTeamParticipant { Id = 11, TrnRosterParticipantId = 31 }, new TrnTeamParticipant { Id = 12, TrnRosterParticipantId = 32 },
+                  new TrnTeamParticipant { Id = 13, TrnRosterParticipantId = 33, SharesTeamPrize = false } });
             _roster.Setup(r => r.GetTrnRosterParticipantByID(It.IsAny<long>())).Returns<long>(id => new TrnRosterParticipant { Id = id, PersonId = id + 100 });
             var calls = new List<string>();
             var prizes = new List<TrnIndividualPrize>();

@@ -87,8 +87,8 @@ namespace FENROVAN.WinLABS.Business.Tournament
         /// and share the prizes of those places equally, e.g. two teams tied at rank 2 of prizes
         /// 100, 60 and 40 get 50 each. When a tie runs past the last paid rank and the division
         /// adds cash for last-place ties, that cash joins the shared amount. The division's
-        /// individual prizes are made again: each bowler of a paid team gets an equal share of the
-        /// team's prize, from which the checks are written. False when the division is not found
+        /// individual prizes are made again: each bowler of a paid team who shares the team prize
+        /// gets an equal share of it, from which the checks are written. False when the division is not found
         /// or a team or prize cannot be saved.
         /// </summary>
         public bool AssignPrizes(long divisionId)
@@ -147,7 +147,7 @@ namespace FENROVAN.WinLABS.Business.Tournament
             response.AddResponse(_individualPrizeService.Value.DeleteByDivisionId(divisionId));
             foreach (var team in teams.Where(t => prizeByTeam[t.Id] > 0))
             {
-                var participants = _teamParticipantService.Value.GetTrnTeamParticipantsByTeamID(team.Id);
+                var participants = _teamParticipantService.Value.GetTrnTeamParticipantsByTeamID(team.Id).Where(p => p.SharesTeamPrize).ToList();
                 foreach (var participant in participants)
                 {
                     response.AddResponse(_individualPrizeService.Value.Save(new TrnIndividualPrize
