@@ -92,12 +92,14 @@ namespace FENROVAN.WinLABS.WinForms.Utilities
         }
 
         /// <summary>
-        /// Opens the user's e-mail program with a new message. The body comes already encoded for
-        /// the link (its line breaks are %0D%0A), so it goes in as it is.
+        /// Opens the user's e-mail program with a new message. The body's line breaks come encoded
+        /// for the link (%0D%0A, each followed by a real newline, which is dropped); the rest of its
+        /// text is escaped here, once.
         /// </summary>
         public static void ShowEmailClient(string to, string subject, string body)
         {
-            Process.Start("mailto:" + to + "?subject=" + Uri.EscapeDataString(subject ?? string.Empty) + "&body=" + body);
+            Process.Start("mailto:" + to + "?subject=" + Uri.EscapeDataString(subject ?? string.Empty) + "&body=" +
+                          Uri.EscapeDataString((body ?? string.Empty).Replace(Environment.NewLine, string.Empty)).Replace("%250D%250A", "%0D%0A"));
         }
 
         private static Form GetMdiParent()
