@@ -17,6 +17,7 @@ namespace FENROVAN.WinLABS.Business.Tools
     public class UploadErrorsToHqService : IUploadErrorsToHqService
     {
         private const string LogFileName = "winlabs.log.txt";
+        private const string MigrationLogFileName = "migration.log.txt";
 
         private readonly IFtpConfiguration _ftpConfiguration;
         private readonly IFtpService _ftpService;
@@ -36,12 +37,12 @@ namespace FENROVAN.WinLABS.Business.Tools
         }
 
         /// <summary>
-        /// Sends the backup the migration error left of the migrated database.
+        /// Sends the backup the migration error left of the migrated database and the migration's log.
         /// </summary>
         public void UploadMigrationErrorsToHq(string associationName, ApplicationOption appOption, LocalAssociation localAssociation)
         {
             var migratedDatabase = Path.Combine(_backupService.GetMigratedDbZipPath(), _backupService.GetMigratedDbZipFileName(associationName));
-            Upload(associationName, appOption, localAssociation, "MigrationError", new List<string> { migratedDatabase });
+            Upload(associationName, appOption, localAssociation, "MigrationError", new List<string> { migratedDatabase, Path.Combine(_config.CommonAppPath, MigrationLogFileName) });
         }
 
         public void UploadErrorsToHq(string associationName, ApplicationOption appOption, LocalAssociation localAssociation, bool includeDatabase, string textDescription)
