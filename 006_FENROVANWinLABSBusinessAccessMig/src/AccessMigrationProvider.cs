@@ -56,8 +56,8 @@ namespace FENROVAN.WinLABS.Business.AccessMigration
 
       Table(new LocalAssociationProvider(config));
       Table(applicationOptionProvider);
-      Table(new LocalAssociationOfficialProvider(config));
       Table(personProvider, new AccessPersonMigrationService(relationships));
+      Table(new LocalAssociationOfficialProvider(config));
       Table(new CenterProvider(config));
       Table(new OrganizedBowlingProvider(config));
       Table(new OBSessionProvider(config));

@@ -209,7 +209,7 @@ namespace FENROVAN.WinLABS.Tests.Migration
                 // The relationship step after the tables asks the refused database for the people.
                 Assert.ThrowsAny<Exception>(() => migration.MigrateData(_parameters.SourceConnectionString));
 
-                var tables = new[] { "LocalAssociation", "ApplicationOption", "LocalAssociationOfficial", "Person", "Center", "OrganizedBowling", "OBSession", "OBOfficer", "BowlerAverage",
+                var tables = new[] { "LocalAssociation", "ApplicationOption", "Person", "LocalAssociationOfficial", "Center", "OrganizedBowling", "OBSession", "OBOfficer", "BowlerAverage",
                     "OBParticipant", "MembershipProduct", "BowlerMembership", "Achievement", "Award", "BowlerAchievement", "BulletPoint", "AssociationBulletPoint", "MailingGroup", "MailingGroupMember",
                     "TrnEvent", "TrnIncludedEvent", "TrnDivision", "TrnDivisionPrize", "TrnSquad", "TrnEntry", "TrnEntryAcctTransaction", "TrnTeam", "TrnRosterParticipant", "TrnTeamParticipant",
                     "TrnIndividualGameScore", "TrnCheck", "TrnIndividualPrize", "PackageReceived", "PackageSent" };
