@@ -40,6 +40,7 @@ namespace FENROVAN.WinLABS.Tests.Forms12
             var counts = new Mock<ISystemOfIdCountService>();
             counts.Setup(c => c.FindSystemOfRecord()).Returns(Counts);
             var saved = ServiceLocator.Container;
+            var main = Main.Instance;
             var thrown = new List<Exception>();
             ThreadExceptionEventHandler onThrown = (s, e) => thrown.Add(e.Exception);
             ServiceLocator.Container = new ServiceLocatorContainer(new StructureMap.Container(c =>
@@ -70,6 +71,7 @@ namespace FENROVAN.WinLABS.Tests.Forms12
             {
                 Application.ThreadException -= onThrown;
                 ServiceLocator.Container = saved;
+                Main.Instance = main;
             }
         }
 
