@@ -17,6 +17,7 @@ namespace FENROVAN.WinLABS.WinForms.Forms.Base
         {
             public readonly MessageHandler MessageHandler;
             public readonly MessageFader MessageFader;
+            public FENROVANPanel Panel;
 
             public MessageInfo(MessageHandler messageHandler, MessageFader messageFader)
             {
@@ -46,8 +47,9 @@ namespace FENROVAN.WinLABS.WinForms.Forms.Base
             {
                 MessageInfo existingMessageInfo;
                 // This lookup shares the lock with the removal in ChangeControlColour. A repeat
-                // therefore either resets a live fader or finds no entry and builds a new banner.
-                if (_messages.TryGetValue(message, out existingMessageInfo))
+                // therefore either resets the fader of a displayed banner or builds a new banner.
+                if (_messages.TryGetValue(message, out existingMessageInfo) &&
+                    _form.Controls.Contains(existingMessageInfo.Panel))
                 {
                     existingMessageInfo.MessageFader.ResetToMiddle();
                     return existingMessageInfo.MessageHandler;
@@ -70,7 +72,7 @@ namespace FENROVAN.WinLABS.WinForms.Forms.Base
 
                     lock (_syncObject)
                     {
-                        _messages.Add(message, new MessageInfo(messageHandler, messageFader));
+                        _messages[message] = new MessageInfo(messageHandler, messageFader) { Panel = panel };
                     }
 
                     ChangeControlColour(message, messageFader);
@@ -92,7 +94,9 @@ namespace FENROVAN.WinLABS.WinForms.Forms.Base
                 // closing.
                 if (!messageFader.IsAlive)
                 {
-                    _messages.Remove(message);
+                    MessageInfo currentMessageInfo;
+                    if (_messages.TryGetValue(message, out currentMessageInfo) && currentMessageInfo.MessageFader == messageFader)
+                        _messages.Remove(message);
                     return;
                 }
             }
