@@ -131,6 +131,7 @@ namespace FENROVAN.WinLABS.WinForms.Forms.Bowler
             // groupBoxTop
             // 
             this.groupBoxTop.AutoSize = true;
+            this.groupBoxTop.Controls.Add(this.btnLeague);
             this.groupBoxTop.Controls.Add(this.grpLeagueInfo);
             this.groupBoxTop.Controls.Add(this.fenrovanComboBox1);
             this.groupBoxTop.Controls.Add(this.textBoxPins1);
@@ -149,7 +150,6 @@ namespace FENROVAN.WinLABS.WinForms.Forms.Bowler
             // grpLeagueInfo
             // 
             this.grpLeagueInfo.AutoSize = true;
-            this.grpLeagueInfo.Controls.Add(this.btnLeague);
             this.grpLeagueInfo.Controls.Add(this.labelLeague);
             this.grpLeagueInfo.Controls.Add(this.textBoxGameFormat);
             this.grpLeagueInfo.Controls.Add(this.labelLeagueNumber);
@@ -172,7 +172,7 @@ namespace FENROVAN.WinLABS.WinForms.Forms.Bowler
             this.btnLeague.DataBindings.Add(new System.Windows.Forms.Binding("Enabled", this.bindingSource1, "IsLeagueAverage", true, System.Windows.Forms.DataSourceUpdateMode.Never));
             this.btnLeague.DataBindings.Add(new System.Windows.Forms.Binding("Visible", this.bindingSource1, "IsLeagueAverage", true));
             this.btnLeague.Image = global::FENROVAN.WinLABS.WinForms.Properties.Resources.Find;
-            this.btnLeague.Location = new System.Drawing.Point(355, 18);
+            this.btnLeague.Location = new System.Drawing.Point(361, 37);
             this.btnLeague.Name = "btnLeague";
             this.btnLeague.Size = new System.Drawing.Size(27, 23);
             this.btnLeague.TabIndex = 1;
