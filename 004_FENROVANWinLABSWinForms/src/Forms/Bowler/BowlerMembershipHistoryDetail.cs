@@ -90,7 +90,7 @@ namespace FENROVAN.WinLABS.WinForms.Forms.Bowler
                 textBoxStateDues.ReadOnly = true;
             }
 
-            checkBoxValidated.AutoCheck = true;
+            checkBoxValidated.AutoCheck = viewModel.CanChangeMembershipProduct;
         }
 
         private void btnSave_Click(object sender, EventArgs e)
