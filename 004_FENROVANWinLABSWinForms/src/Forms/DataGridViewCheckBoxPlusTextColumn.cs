@@ -5,7 +5,7 @@ namespace FENROVAN.WinLABS.WinForms.Forms
 
 	public class DataGridViewCheckBoxPlusTextCell : System.Windows.Forms.DataGridViewCheckBoxCell
 	{
-		private bool _enabled;
+		private bool _enabled = true;
 		public bool Enabled
 		{
 			get { return _enabled; }
@@ -57,10 +57,13 @@ namespace FENROVAN.WinLABS.WinForms.Forms
 				,
 				X = cellBounds.X + imgContentBounds.Right + 2
 			};
-			graphics.DrawString(this.Text
-				, this.Font
-				, new SolidBrush(cellColor)
-				,pos);
+			using (SolidBrush brush = new SolidBrush(cellColor))
+			{
+				graphics.DrawString(this.Text
+					, this.Font
+					, brush
+					,pos);
+			}
 		}
 
 		private Color GetColorToUse(DataGridViewCellStyle cellStyle)
