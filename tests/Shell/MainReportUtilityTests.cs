@@ -76,6 +76,22 @@ namespace FENROVAN.WinLABS.Tests.Shell
             Assert.Empty(tree.Nodes.Find("Reports.NoName", true));
         }
 
+        [Fact]
+        public void A_report_missing_from_the_tree_is_looked_up_without_a_selected_node()
+        {
+            var navPane = new VIBlend.WinForms.Controls.vNavPane();
+            var manager = new MainNavPaneManager(navPane);
+            var tree = new TreeView();
+            manager.CreateNavigationPanel(MainNavPaneManager.ReportKey, "Reports", item => item.ItemPanel.Controls.Add(tree));
+            MainReportUtility.FillTreeWithReports(ReportCategoryHelper.GetReportCategories(), Reports(), tree.Nodes);
+
+            // A report window whose title is in no node, opened before any node was selected.
+            manager.SetNavigationPanelTreeviewNodeByText(MainNavPaneManager.ReportKey, "Lane Report");
+            manager.SetNavigationPanelTreeviewNode(MainNavPaneManager.ReportKey, "Reports.Lanes");
+
+            Assert.Null(tree.SelectedNode);
+        }
+
         private static IEnumerable<ToolStripItem> AllItems(ToolStripMenuItem parent)
         {
             foreach (ToolStripItem item in parent.DropDownItems)

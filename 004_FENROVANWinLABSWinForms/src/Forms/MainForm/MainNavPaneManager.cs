@@ -96,8 +96,11 @@ namespace FENROVAN.WinLABS.WinForms.Forms.MainForm
             }
 
             treeView.Focus();
-            // Throws if no node was ever selected, since SelectedNode is then null.
-            treeView.SelectedNode.EnsureVisible();
+            // SelectedNode is null if no node was ever selected; there is then nothing to show.
+            if (treeView.SelectedNode != null)
+            {
+               treeView.SelectedNode.EnsureVisible();
+            }
          }
       }
 
@@ -120,7 +123,10 @@ namespace FENROVAN.WinLABS.WinForms.Forms.MainForm
                treeView.SelectedNode = tn;
             }
 
-            treeView.SelectedNode.EnsureVisible();
+            if (treeView.SelectedNode != null)
+            {
+               treeView.SelectedNode.EnsureVisible();
+            }
          }
       }
 
