@@ -52,7 +52,7 @@ namespace FENROVAN.WinLABS.WinForms.Forms.MainForm
                {
                   categoryRoot.DropDownItems.Add(new ToolStripMenuItem
                   {
-                     Name = info.Name,
+                     Name = info.Key,
                      Text = info.Name,
                   });
                }
@@ -60,7 +60,7 @@ namespace FENROVAN.WinLABS.WinForms.Forms.MainForm
                {
                   root.DropDownItems.Add(new ToolStripMenuItem
                   {
-                     Name = info.Name,
+                     Name = info.Key,
                      Text = info.Name,
                   });
                }
@@ -111,7 +111,7 @@ namespace FENROVAN.WinLABS.WinForms.Forms.MainForm
                continue;
             }
 
-            // Unlike the menu, nodes are keyed by category Key, and a missing parent puts the
+            // As in the menu, nodes are keyed by category Key, and a missing parent puts the
             // category at the top level.
             var root = treeNodeCollection[info.ParentKey];
             if (root == null)
