@@ -35,7 +35,7 @@ namespace FENROVAN.WinLABS.WinForms.Forms.Setup
         private void DataGridViewSearchResultsOnCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             //Name column is the first column.
-            if (e.ColumnIndex == 0)
+            if (e.ColumnIndex == 0 && e.RowIndex >= 0)
             {
                 DataGridViewRow achievementRow = dataGridViewSearchResults.Rows[e.RowIndex];
                 var model = achievementRow.DataBoundItem as AchievementSearchRowModel;
