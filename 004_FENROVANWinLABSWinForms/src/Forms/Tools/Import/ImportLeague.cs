@@ -197,6 +197,7 @@ namespace FENROVAN.WinLABS.WinForms.Forms.Tools.Import
                                     // and the map points at its Id.
                                     if (leagueImportPerson.PersonId > 0)
                                     {
+                                        helper.LeagueImportMap.WinLABSObjectId = leagueImportPerson.PersonId;
                                         _presenter.SaveLeagueImportMap(helper);
                                     }
                                     else
