@@ -87,7 +87,7 @@ namespace FENROVAN.WinLABS.WinForms.Forms.Tools
                     // A new request is made for each run. Cancel and FormClosed set Cancelled on
                     // it, and OnCompleteCore reads it, assuming it is set.
                     _importAssociationPeopleRequest = new ImportAssociationPeopleRequest();
-                    buttonOK.Enabled = false;
+                    _winFormSyncService.Syncronize(() => buttonOK.Enabled = false);
                     _presenter.Execute(_importAssociationPeopleRequest);
                 }
                 catch (Exception ex)
@@ -98,14 +98,6 @@ namespace FENROVAN.WinLABS.WinForms.Forms.Tools
                 }
                 
             });
-            
-            if (checkBoxDuplicateBowlerToolAfter.Checked)
-            {
-                using (var tool = new DuplicatePersonSearch())
-                {
-                    tool.ShowDialog(this);
-                }
-            }
         }
 
         private void ImportAssociationPeople_Activated(object sender, EventArgs e)
@@ -178,6 +170,14 @@ namespace FENROVAN.WinLABS.WinForms.Forms.Tools
             if (!_importAssociationPeopleRequest.Cancelled)
             {
                 SendMessage("File imported successfully!");
+
+                if (checkBoxDuplicateBowlerToolAfter.Checked)
+                {
+                    using (var tool = new DuplicatePersonSearch())
+                    {
+                        tool.ShowDialog(this);
+                    }
+                }
             }
 
             Close();
