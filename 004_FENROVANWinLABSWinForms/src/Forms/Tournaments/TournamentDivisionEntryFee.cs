@@ -147,16 +147,24 @@ namespace FENROVAN.WinLABS.WinForms.Forms.Tournaments
         }
 
         /// <summary>
-        /// The bound fee is written back on validation, so totals are recalculated on leaving the
-        /// box rather than on each keystroke.
+        /// The bound fee is written back when leaving the box, so totals are recalculated on
+        /// leaving the box rather than on each keystroke.
         /// </summary>
         private void textBoxPrizeFeePerPerson_Leave(object sender, EventArgs e)
         {
+            foreach (Binding binding in textBoxPrizeFeePerPerson.DataBindings)
+            {
+                binding.WriteValue();
+            }
             _presenter.UpdateRequiredFeesProperties();
         }
 
         private void textBoxExpenseFeePerPerson_Leave(object sender, EventArgs e)
         {
+            foreach (Binding binding in textBoxExpenseFeePerPerson.DataBindings)
+            {
+                binding.WriteValue();
+            }
             _presenter.UpdateRequiredFeesProperties();
         }
 
