@@ -130,6 +130,7 @@ namespace FENROVAN.WinLABS.WinForms.Forms.Tournaments
 
         private void buttonCancel_Click(object sender, EventArgs e)
         {
+            IsCancel = true;
             Close();
         }
 
