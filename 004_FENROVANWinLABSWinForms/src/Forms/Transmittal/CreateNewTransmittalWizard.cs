@@ -315,7 +315,8 @@ namespace FENROVAN.WinLABS.WinForms.Forms.Transmittal
                 Close();
                 return;
             }
-            _presenter.MoveNext(SelectedView);
+            if (e.Error == null)
+                _presenter.MoveNext(SelectedView);
             buttonNext.Enabled = true;
             buttonCancel.Enabled = true;
             buttonHelp.Enabled = true;
