@@ -206,9 +206,9 @@ namespace FENROVAN.WinLABS.WinForms.Forms.Transmittal
             var tabText = "Sent";
 
             var tabControl = (TabControl)sender;
-            // This is an exact text match, so it holds only while the tab reads plain "Sent",
-            // which happens when the unsent count is zero.
-            if (tabControl.SelectedTab.Text == tabText)
+            // This is a prefix match, so it holds whether the tab reads plain "Sent" or also
+            // shows an unsent count.
+            if (tabControl.SelectedTab.Text.StartsWith(tabText, StringComparison.Ordinal))
             {
                 MainView.ShowSendAndReceived();
             }
