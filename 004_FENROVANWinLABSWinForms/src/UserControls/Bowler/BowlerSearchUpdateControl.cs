@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using FENROVAN.WinLabs.Presenters;
 using FENROVAN.WinLabs.Presenters.EventArguments;
@@ -213,7 +214,7 @@ namespace FENROVAN.WinLABS.WinForms.UserControls.Bowler
         private void dataGridViewSearchResults_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             DataGridViewColumn currentCol = dataGridViewSearchResults.Columns[e.ColumnIndex];
-            if (IsButtonColumn(currentCol))
+            if (IsButtonColumn(currentCol) || e.RowIndex < 0)
             {
                 return;
             }
@@ -365,8 +366,8 @@ namespace FENROVAN.WinLABS.WinForms.UserControls.Bowler
             dataGridViewSearchResults.SelectionMode = DataGridViewSelectionMode.CellSelect;
             dataGridViewSearchResults.ReadOnly = false;
 
-            // The button column is taken to be the last visible column in display order.
-            var btnColumn = dataGridViewSearchResults.Columns.GetLastColumn(DataGridViewElementStates.Visible, DataGridViewElementStates.None);
+            // The button column is taken to be the last column of button type.
+            var btnColumn = dataGridViewSearchResults.Columns.OfType<DataGridViewButtonColumn>().LastOrDefault();
             if (btnColumn == null)
             {
                 throw new Exception("Button was not found");
