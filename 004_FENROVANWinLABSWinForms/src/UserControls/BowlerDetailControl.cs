@@ -194,7 +194,7 @@ namespace FENROVAN.WinLABS.WinForms.UserControls
             {
                 fenrovanCoboBox.SelectedIndex += 1;
             }
-            else
+            else if (fenrovanCoboBox.Items.Count > 0)
             {
                 fenrovanCoboBox.SelectedIndex = 0;
             }
