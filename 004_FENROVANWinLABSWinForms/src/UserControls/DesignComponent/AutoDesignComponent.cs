@@ -57,7 +57,13 @@ namespace FENROVAN.WinLABS.WinForms.UserControls.DesignComponent
 
         public void SetAutoHeight(Control control, bool value)
         {
-            EnsurePropertiesExists(control).AutoHeight = value;
+            var props = EnsurePropertiesExists(control);
+            if (props.AutoHeight == value)
+            {
+                return;
+            }
+            props.AutoHeight = value;
+            SetEvents(control, value);
         }
 
         private Properties EnsurePropertiesExists(object key)
@@ -76,7 +82,6 @@ namespace FENROVAN.WinLABS.WinForms.UserControls.DesignComponent
             return props;
         }
 
-        [Conditional("DEBUG")]
         private void SetEvents(Control control, bool set)
         {
             if (DesignMode == false)
