@@ -79,6 +79,12 @@ namespace FENROVAN.WinLABS.WinForms.UserControls
                         return;
                     }
 
+                    if (parent.Parent == null)
+                    {
+                        parent.ParentChanged -= FENROVANButtonPanel_ParentChanged;
+                        parent.ParentChanged += FENROVANButtonPanel_ParentChanged;
+                    }
+
                     parent = parent.Parent;
                 }
             }
@@ -200,9 +206,8 @@ namespace FENROVAN.WinLABS.WinForms.UserControls
 
                 if (previousButtonItem == null)
                 {
-                    // Starts from the panel's own Location.X, which is in parent coordinates, not
-                    // from 0.
-                    x = Location.X + ButtonMargin;
+                    // Starts ButtonMargin from the panel's own left edge, in panel coordinates.
+                    x = ButtonMargin;
                 }
                 else
                 {
@@ -234,12 +239,12 @@ namespace FENROVAN.WinLABS.WinForms.UserControls
                 if (previousButtonItem == null)
                 {
                     // The first right button sits ButtonMargin from the right edge; each next one
-                    // moves left by padding plus the previous width.
+                    // ends padding to the left of the previous one.
                     x = Width - bi.Button.Width - ButtonMargin;
                 }
                 else
                 {
-                    x = previousButtonItem.Button.Location.X - ButtonPadding - previousButtonItem.Button.Width;
+                    x = previousButtonItem.Button.Location.X - ButtonPadding - bi.Button.Width;
                 }
 
                 previousButtonItem = bi;
