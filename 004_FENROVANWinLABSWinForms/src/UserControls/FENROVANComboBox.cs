@@ -104,13 +104,16 @@ namespace FENROVAN.WinLABS.WinForms.UserControls
 
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
-            // Events before the handle exists and before any data source was set are dropped
-            // entirely.
+            // Events before the handle exists are dropped entirely; without a data source they
+            // pass straight through.
             if (!Created)
                 return;
 
             if (_lastDataSourceData == null)
+            {
+                base.OnSelectedIndexChanged(e);
                 return;
+            }
 
             bool allowEvent = _lastDataSourceData.Changed(DataSource, SelectedIndex);
 
