@@ -72,7 +72,7 @@ namespace FENROVAN.WinLABS.WinForms.UserControls
 
         private bool _doNotTryForSuspendedOrDeceased;
         private bool _justBinded;
-        private int _lastRowIndex;
+        private int _lastRowIndex = -1;
         private bool _movingWithKeyboard;
         private bool _disposed;
         private HashSet<int> _hashRows = new HashSet<int>();
@@ -645,7 +645,7 @@ namespace FENROVAN.WinLABS.WinForms.UserControls
         {
             try
             {
-                if (_doNotTryForSuspendedOrDeceased)
+                if (_doNotTryForSuspendedOrDeceased || e.RowIndex < 0)
                 {
                     return;
                 }
@@ -1056,8 +1056,8 @@ namespace FENROVAN.WinLABS.WinForms.UserControls
             // display position.
             for (int ri = currentRowIndex; ri >= 0 && ri < RowCount; ri--)
             {
-                // The loop stops at i > 0, so display position 0 is never a candidate.
-                for (int i = ci; i > 0; i--)
+                // The loop runs down to display position 0, which is also a candidate.
+                for (int i = ci; i >= 0; i--)
                 {
                     int columnIndex = displayColumnIndexes[i];
                     DataGridViewCell cell = Rows[ri].Cells[columnIndex];
