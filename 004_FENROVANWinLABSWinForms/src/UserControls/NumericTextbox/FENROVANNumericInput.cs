@@ -263,7 +263,7 @@ namespace FENROVAN.WinLABS.WinForms.UserControls.NumericTextbox
         protected override void OnValidated(EventArgs e)
         {
             // Re-applies currency formatting once the edited text has been validated.
-            UpdateTextForCurrency(Value);
+            if (!UseSpinButton) UpdateTextForCurrency(Value);
             base.OnValidated(e);
         }
 
@@ -275,8 +275,7 @@ namespace FENROVAN.WinLABS.WinForms.UserControls.NumericTextbox
         {
             if (DisplayAsCurrency)
             {
-                // Currency text applies only to the plain field; with the spin button this throws,
-                // including when called from OnValidated.
+                // Currency text applies only to the plain field; with the spin button this throws.
                 if (UseSpinButton) throw new NotImplementedException("Not implemented for the upDownSpin, try using the binding format instead");
                 if (value.HasValue)
                 {
@@ -336,11 +335,11 @@ namespace FENROVAN.WinLABS.WinForms.UserControls.NumericTextbox
 
         private string GetRawNumberText()
         {
-            string currencySymbol = CultureInfo.CurrentUICulture.NumberFormat.CurrencySymbol;
+            string currencySymbol = CultureInfo.CurrentCulture.NumberFormat.CurrencySymbol;
             string text = NumericTextbox.Text.Replace(currencySymbol, "");
-            text = text.Replace(CultureInfo.CurrentUICulture.NumberFormat.CurrencyGroupSeparator, "");
-            text = text.Replace(CultureInfo.CurrentUICulture.NumberFormat.NumberGroupSeparator, "");
-            text = text.Replace(CultureInfo.CurrentUICulture.NumberFormat.PercentGroupSeparator, "");
+            text = text.Replace(CultureInfo.CurrentCulture.NumberFormat.CurrencyGroupSeparator, "");
+            text = text.Replace(CultureInfo.CurrentCulture.NumberFormat.NumberGroupSeparator, "");
+            text = text.Replace(CultureInfo.CurrentCulture.NumberFormat.PercentGroupSeparator, "");
             return text;
         }
 
