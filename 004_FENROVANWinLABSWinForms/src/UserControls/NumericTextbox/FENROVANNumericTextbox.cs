@@ -19,11 +19,11 @@ namespace FENROVAN.WinLABS.WinForms.UserControls.NumericTextbox
         public FENROVANNumericTextbox()
         {
             this.InitializeComponent();
-            // Both values come from the currency format of the UI culture, so the separator and
-            // the default decimal places follow the user's regional settings rather than a fixed
+            // Both values come from the currency format of the formatting culture, so the separator
+            // and the default decimal places follow the user's regional settings rather than a fixed
             // "." and 2.
-            this.DecimalSeparator = CultureInfo.CurrentUICulture.NumberFormat.CurrencyDecimalSeparator;
-            this.DecimalPlaces = CultureInfo.CurrentUICulture.NumberFormat.CurrencyDecimalDigits;
+            this.DecimalSeparator = CultureInfo.CurrentCulture.NumberFormat.CurrencyDecimalSeparator;
+            this.DecimalPlaces = CultureInfo.CurrentCulture.NumberFormat.CurrencyDecimalDigits;
             // Key presses are compared to this single char, while Contains and the position maths
             // use the whole string. Only the first char of a multi-char separator can be typed.
             _separator = this.DecimalSeparator[0];
@@ -156,7 +156,7 @@ namespace FENROVAN.WinLABS.WinForms.UserControls.NumericTextbox
 
             //on Russian and some other systems there can be (e.g.) a decimal separator of "," and a group separator of " "
             //We need to take account of all possibilities, or the app won't pass validation
-            NumberFormatInfo Nfi = CultureInfo.CurrentUICulture.NumberFormat;
+            NumberFormatInfo Nfi = CultureInfo.CurrentCulture.NumberFormat;
             str = str.Replace(Nfi.CurrencyGroupSeparator, "");
             str = str.Replace(Nfi.CurrencySymbol, "");
             str = str.Replace(Nfi.PercentSymbol, "");
