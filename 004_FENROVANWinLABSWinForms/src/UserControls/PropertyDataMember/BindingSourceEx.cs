@@ -137,6 +137,7 @@ namespace FENROVAN.WinLABS.WinForms.UserControls.PropertyDataMember
             }
 
             newBindingSource.DataSourceChanged += new EventHandler(propertyBindingSource_DataSourceChanged);
+            propertyBindingSource_DataSourceChanged(newBindingSource, EventArgs.Empty);
         }
 
         private void propertyBindingSource_DataSourceChanged(object sender, EventArgs e)
