@@ -334,6 +334,7 @@ namespace FENROVAN.WinLABS.WinForms.UserControls
 
             if (currentCell.ColumnIndex == colIndexOfDisplayStartingLane)
             {
+                GetIndexOfGridType(recordItem);
                 return SelectGameOneOnCurrentRow();
             }
 
@@ -370,6 +371,7 @@ namespace FENROVAN.WinLABS.WinForms.UserControls
 
             if (currentCell.ColumnIndex == colIndexOfDisplayStartingLane)
             {
+                GetIndexOfGridType(recordItem);
                 return SelectGameOneOnCurrentRow();
             }
 
@@ -379,6 +381,7 @@ namespace FENROVAN.WinLABS.WinForms.UserControls
             // value is rejected with a warning naming both numbers.
             if (
                 currentCell.ColumnIndex == colIndexOfHcapScore &&
+                colIndexOfIsEditableHcapScore >= 0 &&
                 this[colIndexOfIsEditableHcapScore, CurrentCell.RowIndex].Value != null
             )
             {
