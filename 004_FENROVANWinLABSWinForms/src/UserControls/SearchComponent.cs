@@ -314,7 +314,8 @@ namespace FENROVAN.WinLABS.WinForms.UserControls
                     return baseForm.Presenter;
                 }
             }
-            return null;
+            var view = control as IBaseView;
+            return view != null ? view.Presenter : null;
         }
         #endregion
     }
@@ -372,7 +373,7 @@ namespace FENROVAN.WinLABS.WinForms.UserControls
 
         private void OnTextChanged(object sender, EventArgs eventArgs)
         {
-            if (!Focused)
+            if (!(sender is Control) || !((Control) sender).Focused)
                 return;
             if (sender is TextBox)
             {
@@ -405,12 +406,12 @@ namespace FENROVAN.WinLABS.WinForms.UserControls
         private ISearchable BaseSearchPresenter { get; set; }
 
         /// <summary>
-        /// Walks up the parent chain, returning the presenter of an IBaseView found as the parent
-        /// of the current control, or null at the top.
+        /// Walks up the parent chain of the wrapped text box, or of this one, returning the
+        /// presenter of the first IBaseView ancestor, or null at the top.
         /// </summary>
         private ISearchable GetSearchableComponent()
         {
-            Control control = Parent;
+            Control control = (_decoratedTextBox ?? this).Parent;
             while (control.IsNotA<IBaseView>())
             {
                 if (control == null)
@@ -418,7 +419,7 @@ namespace FENROVAN.WinLABS.WinForms.UserControls
                 control = control.Parent;
                 if (control == null) return null;
 
-                var intView = control.Parent as IBaseView;
+                var intView = control as IBaseView;
                 if (intView != null)
                 {
                     var baseView = intView.Presenter as ISearchable;
@@ -426,7 +427,8 @@ namespace FENROVAN.WinLABS.WinForms.UserControls
                         return baseView;
                 }
             }
-            return null;
+            var parentView = control as IBaseView;
+            return parentView != null ? parentView.Presenter as ISearchable : null;
 
         }
     }
