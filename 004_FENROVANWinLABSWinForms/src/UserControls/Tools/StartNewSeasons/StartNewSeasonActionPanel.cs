@@ -79,7 +79,8 @@ namespace FENROVAN.WinLABS.WinForms.UserControls.Tools.StartNewSeasons
 
         private void buttonOK_Click(object sender, EventArgs e)
         {
-            _presenter.StartProcess();
+            if (_presenter != null)
+                _presenter.StartProcess();
         }
 
         private void buttonCancel_Click(object sender, EventArgs e)
@@ -135,6 +136,8 @@ namespace FENROVAN.WinLABS.WinForms.UserControls.Tools.StartNewSeasons
 
             // BeginInvoke queues the presenter call so it runs after the current TextChanged or
             // SelectedIndexChanged handling has finished, not inside it.
+            if (_presenter == null)
+                return;
             BeginInvoke(new Action(_presenter.YearOrSeasonChanged));
         }
         #endregion
