@@ -495,22 +495,25 @@ namespace FENROVAN.WinLABS.WinForms.UserControls.Tournaments.SignUp.Divisions
         /// </summary>
         private void textBoxMinTeamAverage_Leave(object sender, EventArgs e)
         {
+            textBoxMinTeamAverage.DataBindings["Text"].WriteValue();
             _presenter.Save();
         }
 
         private void textBoxMaxTeamAverage_Leave(object sender, EventArgs e)
         {
+            textBoxMaxTeamAverage.DataBindings["Text"].WriteValue();
             _presenter.Save();
         }
 
         private void textBoxMaxAge_Leave(object sender, EventArgs e)
         {
-
+            textBoxMaxAge.DataBindings["Text"].WriteValue();
             _presenter.Save();
         }
 
         private void textBoxMinAge_Leave(object sender, EventArgs e)
         {
+            textBoxMinAge.DataBindings["Text"].WriteValue();
             _presenter.Save();
         }
 
@@ -530,16 +533,19 @@ namespace FENROVAN.WinLABS.WinForms.UserControls.Tournaments.SignUp.Divisions
 
         private void textBoxHandicapOne_Leave(object sender, EventArgs e)
         {
+            textBoxHandicapOne.DataBindings["Text"].WriteValue();
             _presenter.Save();
         }
 
         private void textBoxHandicapTwo_Leave(object sender, EventArgs e)
         {
+            textBoxHandicapTwo.DataBindings["Text"].WriteValue();
             _presenter.Save();
         }
 
         private void textBoxHandicapMax_Leave(object sender, EventArgs e)
         {
+            textBoxHandicapMax.DataBindings["Text"].WriteValue();
             _presenter.Save();
             // Moves focus to the Fees button, the next control after the handicap fields in tab
             // order. Focus returns false and nothing moves if the button's Enabled binding to Id
