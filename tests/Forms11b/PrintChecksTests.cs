@@ -197,5 +197,62 @@ namespace FENROVAN.WinLABS.Tests.Forms11b
                 ""
             }, lines);
         }
+
+        [Fact]
+        public void A_second_create_checks_run_left_without_a_starting_number_creates_no_checks()
+        {
+            var builder = new Mock<ITournamentPrintChecksBuilder>();
+            builder.Setup(b => b.GetViewModel(It.IsAny<long?>())).Returns(() => new TournamentPrintChecksViewModel { TrnIndividualPrizes = new List<TrnIndividualPrize> { new TrnIndividualPrize { Id = 1 } } });
+            var starts = new List<long>();
+            builder.Setup(b => b.CreateChecks(It.IsAny<TournamentPrintChecksViewModel>(), SessionId, It.IsAny<long>()))
+                   .Callback<TournamentPrintChecksViewModel, long, long>((v, session, start) => starts.Add(start));
+            var tournaments = new System.Windows.Forms.ListBox();
+            tournaments.Items.Add(new Tournament { Id = SessionId, OBType = OBSessionTypes.Tournament.Code });
+            tournaments.SelectedIndex = 0;
+            var navPane = new FENROVAN.WinLABS.WinForms.Forms.MainForm.MainNavPaneManager(new VIBlend.WinForms.Controls.vNavPane());
+            navPane.CreateNavigationPanel(FENROVAN.WinLABS.WinForms.Forms.MainForm.MainNavPaneManager.TournamentKey, "Tournaments", item => item.ItemPanel.Controls.Add(tournaments));
+            var main = FENROVAN.WinLABS.WinForms.Main.Instance;
+            FENROVAN.WinLABS.WinForms.Main.Instance = (FENROVAN.WinLABS.WinForms.Main)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(FENROVAN.WinLABS.WinForms.Main));
+            GC.SuppressFinalize(FENROVAN.WinLABS.WinForms.Main.Instance);
+            typeof(FENROVAN.WinLABS.WinForms.Main).GetField("_navPaneManager", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(FENROVAN.WinLABS.WinForms.Main.Instance, navPane);
+            var saved = FENROVAN.WinLABS.Common.ServiceLocator.Container;
+            FENROVAN.WinLABS.Common.ServiceLocator.Container = new FENROVAN.WinLABS.Common.ServiceLocatorContainer(new StructureMap.Container(), true);
+            // The first dialog gets 1001, the second is left empty; both are closed with OK.
+            var answers = new Queue<string>(new[] { "1001", "" });
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (o, e) =>
+            {
+                var popup = System.Windows.Forms.Application.OpenForms.OfType<FENROVAN.WinLABS.WinForms.Forms.Tournaments.TournamentStartingCheckNumber>().FirstOrDefault(f => f.Visible);
+                if (popup == null || answers.Count == 0) return;
+                popup.Controls.Find("textBoxCheckNumber", true)[0].Text = answers.Dequeue();
+                ((System.Windows.Forms.Button)popup.Controls.Find("buttonOK", true)[0]).PerformClick();
+            };
+            try
+            {
+                FENROVAN.WinLABS.Common.ServiceLocator.RegisterInstance(builder.Object);
+                FENROVAN.WinLABS.Common.ServiceLocator.RegisterInstance(new Mock<IApplicationOptionService>().Object);
+                FENROVAN.WinLABS.Common.ServiceLocator.RegisterInstance(new Mock<IWinFormSyncService>().Object);
+                using (var host = new FENROVAN.WinLABS.WinForms.Forms.Base.BaseForm { ShowInTaskbar = false })
+                {
+                    var control = new FENROVAN.WinLABS.WinForms.UserControls.Tournaments.TournamentPrintChecksControl();
+                    host.Controls.Add(control);
+                    host.ShowNonDialog();
+                    control.Reload(SessionId);
+                    var create = (System.Windows.Forms.Button)control.Controls.Find("buttonCreateChecks", true)[0];
+                    timer.Start();
+                    create.PerformClick();
+                    create.PerformClick();
+                }
+            }
+            finally
+            {
+                timer.Dispose();
+                FENROVAN.WinLABS.Common.ServiceLocator.Container = saved;
+                FENROVAN.WinLABS.WinForms.Main.Instance = main;
+            }
+
+            Assert.Empty(answers);
+            Assert.Equal(new long[] { 1001 }, starts);
+        }
     }
 }

@@ -154,6 +154,7 @@ namespace FENROVAN.WinLABS.WinForms.UserControls.Tournaments
             if(MainView.SelectedTournament.OBType== OBSessionTypes.Tournament.Code)
             {
                 // ask for starting checknumber, display the popup form
+                StartingCheckNo = null;
                 using (var popup = new TournamentStartingCheckNumber())
                 {
                     // The number is captured while the user types, before OK. The sender's
@@ -165,8 +166,8 @@ namespace FENROVAN.WinLABS.WinForms.UserControls.Tournaments
                 }
 
             
-                // StartingCheckNo is only set by the popup's text event and is never cleared, so a
-                // value typed in an earlier dialog carries over. Zero or below creates nothing.
+                // StartingCheckNo is only set by the popup's text event and is cleared before each
+                // dialog, so a value typed in an earlier dialog does not carry over. Zero or below creates nothing.
                 if (StartingCheckNo != null && StartingCheckNo > 0)
                 {
                     Cursor = Cursors.WaitCursor;
