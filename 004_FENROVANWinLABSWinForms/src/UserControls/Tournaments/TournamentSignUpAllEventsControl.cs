@@ -176,7 +176,9 @@ namespace FENROVAN.WinLABS.WinForms.UserControls.Tournaments
             // Skips the header and the first row, so the first group gets no double top border.
             if (e.RowIndex < 1 || e.ColumnIndex < 0)
                 return;
-            // Assumes every row has a Number value; a null value throws here.
+            // A row without a Number value is painted as is.
+            if (fenrovanGridAllEvents[colIndexOfNumber, e.RowIndex].Value == null)
+                return;
             if (fenrovanGridAllEvents[colIndexOfNumber, e.RowIndex].Value.ToString() == "1")
                 e.AdvancedBorderStyle.Top = DataGridViewAdvancedCellBorderStyle.OutsetDouble;
             else
