@@ -205,7 +205,7 @@ namespace FENROVAN.WinLABS.WinForms.Utility
         }
 
         /// <summary>
-        /// The LogonUser result is not checked here, and the token handle is never closed in this
+        /// A failed LogonUser throws, and the token handle is never closed in this
         /// method.
         /// </summary>
         public WindowsImpersonationContext Impersonate(string domain, string userName, string password)
@@ -220,7 +220,10 @@ namespace FENROVAN.WinLABS.WinForms.Utility
                     domain = Environment.MachineName;
                 }
 
-                LogonUser(userName, domain, password, 2, 0, ref userHandle);
+                var loggedOn = LogonUser(userName, domain, password, 2, 0, ref userHandle);
+
+                if (!loggedOn)
+                    throw new Exception("Exception impersonating user, error code: " + Marshal.GetLastWin32Error());
 
                 impersonatedUser = WindowsIdentity.Impersonate(userHandle);
             }
