@@ -373,8 +373,8 @@ namespace FENROVAN.WinLABS.Business
         {
             if (!String.IsNullOrEmpty(achievement.GenderAvailableFor))
             {
-                // Per IsMatch, a gender match with GenderAvailableFor returns false here.
-                if (person.Gender.IsMatch(achievement.GenderAvailableFor))
+                // Per IsMatch, a gender mismatch with GenderAvailableFor returns false here.
+                if (!person.Gender.IsMatch(achievement.GenderAvailableFor))
                 {
                     return false;
                 }
@@ -382,12 +382,13 @@ namespace FENROVAN.WinLABS.Business
             if (!String.IsNullOrEmpty(achievement.ProgressiveCategory))
             {
                 // Only awards from the same season year and bowled strictly earlier count; any of
-                // those with an equal or higher rank blocks this one.
+                // those in the same category with an equal or higher rank blocks this one.
                 existingAchievements = existingAchievements.Where(x => x.DateBowled.IsSameSeasonYear(dateBowled)).ToList();
                 existingAchievements = existingAchievements.Where(x => x.DateBowled < dateBowled).ToList();
                 foreach (var achievementInfo in existingAchievements)
                 {
-                    if (achievementInfo.Achievement.ProgressiveRank >= achievement.ProgressiveRank)
+                    if (achievement.ProgressiveCategory.IsMatch(achievementInfo.Achievement.ProgressiveCategory) &&
+                        achievementInfo.Achievement.ProgressiveRank >= achievement.ProgressiveRank)
                     {
                         return false;
                     }

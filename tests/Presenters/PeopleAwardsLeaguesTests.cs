@@ -99,5 +99,18 @@ namespace FENROVAN.WinLABS.Tests.Presenters
             Assert.Equal(3, opened.SessionId);
             Assert.Null(opened.CenterId);
         }
+
+        [Fact]
+        public void An_achievement_for_women_only_is_offered_to_women_and_not_to_men()
+        {
+            var service = new AchievementService(new Mock<FENROVAN.WinLABS.Common.IConfiguration>().Object, new Mock<FENROVAN.WinLABS.Common.ICacheService>().Object, new Mock<ILocalAssociationService>().Object,
+                new System.Lazy<IPersonService>(() => null), new System.Lazy<IValidationService<Achievement>>(() => null), new Mock<FENROVAN.WinLABS.Data.IScholasticAchievementProvider>().Object,
+                new Mock<FENROVAN.WinLABS.Data.IBowlopolisAchievementProvider>().Object, new Mock<FENROVAN.WinLABS.Data.IAchievementProvider>().Object,
+                new Mock<IXmitChangeService<Achievement>>().Object, new Mock<IDeletedObjectService>().Object);
+            var womenOnly = new Achievement { GenderAvailableFor = PeopleGenderChoices.Female.Code };
+
+            Assert.True(service.IsEligible(new Person { Gender = PeopleGenderChoices.Female.Code }, womenOnly, new List<BowlerAchievement>(), System.DateTime.Today));
+            Assert.False(service.IsEligible(new Person { Gender = PeopleGenderChoices.Male.Code }, womenOnly, new List<BowlerAchievement>(), System.DateTime.Today));
+        }
     }
 }
