@@ -232,5 +232,20 @@ namespace FENROVAN.WinLABS.Tests.Services
             Assert.StartsWith("0001:0000017,000000000000042,P", text);
             Assert.EndsWith("end:" + Environment.NewLine, text);
         }
+
+        [Fact]
+        public void A_bowler_achievement_whose_person_is_not_found_sends_no_mail_to_values()
+        {
+            var people = new Mock<IPersonService>();
+            people.Setup(p => p.Get(It.IsAny<IEnumerable<long>>())).Returns(new List<Person>());
+            var awards = new Mock<IAwardService>();
+            awards.Setup(a => a.GetRingDesignTops()).Returns(new List<RingDesignTop>());
+            var lookup = new AttributeLookupBowlerAchievementService(new Mock<IAttributeFactory>().Object, new Mock<IAchievementService>().Object, awards.Object,
+                new Mock<ILookupService>().Object, people.Object);
+            var bowlerAchievement = new BowlerAchievement { Id = 4, PersonId = 8 };
+            lookup.PrepareFor(new List<BowlerAchievement> { bowlerAchievement });
+
+            Assert.Empty(lookup.GetBowlerAchievementLookUpAttributes(typeof(BowlerAchievement).GetProperty("SecondPlusAwardOfSeason"), bowlerAchievement));
+        }
     }
 }

@@ -284,11 +284,11 @@ namespace FENROVAN.WinLABS.Business.AttributeServices
                 }
             }
 
-            // _people indexer throws KeyNotFoundException if the person was not in the batch
-            // passed to PrepareFor.
+            // A person that was not in the batch passed to PrepareFor yields no mail-to values.
             if (propName == "secondplusawardofseason" && bowlerAchievement.PersonId > 0)
             {
-                Person person = _people[bowlerAchievement.PersonId];
+                Person person;
+                _people.TryGetValue(bowlerAchievement.PersonId, out person);
                 if (person != null)
                 {
                     var firstNameFirst = NameCreator.GetFirstNameFirst(person);
