@@ -104,7 +104,7 @@ namespace FENROVAN.WinLABS.Business.AttributeServices
                 TransmittalCodeValue tranCodePersCountry = GetTransmittalCodeValue<BowlerMembershipPersonCountryTransmitCodeAttribute>(person, "Country", countryName);
                 tranCodeVals.Add(tranCodePersCountry);
             }
-            else if (propName == "membershipproductid" && bowlerMembership.MembershipProductId >= 0)
+            else if (propName == "membershipproductid" && bowlerMembership.MembershipProductId > 0)
             {
                 MembershipProduct product = _productCache[bowlerMembership.MembershipProductId];
                 TransmittalCodeValue tranProViderType = GetTransmittalCodeValue<BowlerMembershipMembershipProductOwnerTransmitCodeAttribute>(product, "ProductOwner", product.ProductOwner);
@@ -112,7 +112,7 @@ namespace FENROVAN.WinLABS.Business.AttributeServices
                 TransmittalCodeValue tranCodeProductName = GetTransmittalCodeValue<BowlerMembershipMembershipProductNameTransmitCodeAttribute>(product, "Name", product.Name);
                 tranCodeVals.Add(tranCodeProductName);
             }
-            if (propName == "purchasedfromnationalid")
+            if (propName == "purchasedfromnationalid" && bowlerMembership.MembershipProductId > 0)
             {
                 string nationalCode = string.Empty;
                 // The indexer throws for a missing key, so the null check below only guards a
