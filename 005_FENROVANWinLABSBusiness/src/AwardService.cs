@@ -92,7 +92,7 @@ namespace FENROVAN.WinLABS.Business
             // replaced. If the same award is kept, the block below handles the change.
             if (originalAward != null && originalAward.TrackInventory)
             { // Remove original or no longer valid award.
-                if (award == null || award.Id != originalAward.Id)
+                if ((award == null || award.Id != originalAward.Id) && originalEntity != null && originalEntity.IsValidAchievement)
                 {
                     originalAward.RemoveAllocatedQuantity();
                     response.AddResponse(Save(originalAward));
@@ -101,9 +101,11 @@ namespace FENROVAN.WinLABS.Business
             if (award != null && award.TrackInventory)
             {
                 // The allocation is added only when the achievement goes from not valid, or new,
-                // to valid. Saving an achievement that is already valid adds nothing, so repeat
+                // to valid, or when a valid achievement moves to another award. Saving an
+                // achievement that is already valid with the same award adds nothing, so repeat
                 // saves do not count twice.
-                if (entity.IsValidAchievement && (originalEntity == null || originalEntity.IsValidAchievement == false))
+                if (entity.IsValidAchievement && (originalEntity == null || originalEntity.IsValidAchievement == false
+                    || originalAward == null || originalAward.Id != award.Id))
                 {
                     award.AddAllocatedQuantity();
                     response.AddResponse(Save(award));
