@@ -303,7 +303,7 @@ namespace FENROVAN.WinLABS.Business
                     if (bowlerAchievement.HasInvalidAwardReasons == true)
                         bowlerAchievement.NationalAwardDateAccepted = null;
                     else if (bowlerAchievement.NationalAwardDateAccepted == null)
-                        return;
+                        bowlerAchievement.NationalAwardDateAccepted = DateTime.Today;
                 }
             }
             else
