@@ -608,9 +608,9 @@ namespace FENROVAN.WinLABS.Business
             // Voided memberships never count.
             memberships = memberships.Where(x => x.Voided == false).ToList();
             if (allowGracePeriod)
-                memberships = memberships.Where(x => bowlerAchievement.DateBowled >= x.GoodThrough && bowlerAchievement.DateBowled <= x.GoodThrough.AddDays(x.GracePeriod)).ToList();
+                memberships = memberships.Where(x => bowlerAchievement.DateBowled >= x.GoodFrom && bowlerAchievement.DateBowled <= x.GoodThrough.AddDays(x.GracePeriod)).ToList();
             else
-                memberships = memberships.Where(x => bowlerAchievement.DateBowled >= x.GoodThrough && bowlerAchievement.DateBowled <= x.GoodThrough).ToList();
+                memberships = memberships.Where(x => bowlerAchievement.DateBowled >= x.GoodFrom && bowlerAchievement.DateBowled <= x.GoodThrough).ToList();
             foreach (var membership in memberships.Where(x => x.MembershipProduct != null))
             {
                 // A membership qualifies only when its product is eligible as a primary membership
@@ -686,7 +686,7 @@ namespace FENROVAN.WinLABS.Business
                     allow = _bowlopolisAwardService.GetAllowUserToSelectAward(person, award);
                     // The scholastic test uses the session's mix type, so it applies only to
                     // achievements marked scholastic.
-                    if (allow && bowlerAchievement.Achievement.Scholastic != null)
+                    if (allow && bowlerAchievement.Achievement.Scholastic != null && session != null)
                     {
                         var mixType = Choice.Get<LeagueMixTypes>(session.MixType);
                         allow = _leagueTypeService.GetScholasticLeagueMixTypes().Contains(mixType);

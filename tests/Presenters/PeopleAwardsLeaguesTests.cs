@@ -112,5 +112,38 @@ namespace FENROVAN.WinLABS.Tests.Presenters
             Assert.True(service.IsEligible(new Person { Gender = PeopleGenderChoices.Female.Code }, womenOnly, new List<BowlerAchievement>(), System.DateTime.Today));
             Assert.False(service.IsEligible(new Person { Gender = PeopleGenderChoices.Male.Code }, womenOnly, new List<BowlerAchievement>(), System.DateTime.Today));
         }
+
+        [Fact]
+        public void A_national_award_is_offered_to_a_member_whose_membership_covers_the_day_bowled_in_a_basic_league()
+        {
+            var person = new Person { Id = 5 };
+            var membership = new BowlerMembership { GoodFrom = new System.DateTime(2024, 8, 1), GoodThrough = new System.DateTime(2025, 7, 31), MembershipProduct = new MembershipProduct { IncludesNational = true } };
+            var memberships = new Mock<IBowlerMembershipService>();
+            memberships.Setup(m => m.GetByPersonId(5)).Returns(new List<BowlerMembership> { membership });
+            memberships.Setup(m => m.IsMembershipStateTypeOk(It.IsAny<Award>(), It.IsAny<BowlerAchievement>(), It.IsAny<List<BowlerMembership>>())).Returns(true);
+            var products = new Mock<IMembershipProductService>();
+            products.Setup(p => p.IsMembershipProductEligibleForPrimaryMembership(membership.MembershipProduct)).Returns(true);
+            var leagueTypes = new Mock<ILeagueTypeService>();
+            leagueTypes.Setup(l => l.GetBasicLeagueMixTypes()).Returns(new List<LeagueMixTypes> { LeagueMixTypes.ABC });
+            var awardRules = new Mock<IAwardValidationService>();
+            awardRules.Setup(a => a.IsEligibleNational(It.IsAny<BowlerAchievement>(), It.IsAny<Award>(), It.IsAny<List<BowlerAchievement>>())).Returns(true);
+            var provider = new Mock<FENROVAN.WinLABS.Data.IBowlerAchievementProvider>();
+            provider.Setup(p => p.GetBowlerAchievementsByPersonId(5)).Returns(new List<BowlerAchievement>());
+            var awards = new Mock<IAwardService>();
+            awards.Setup(a => a.Get()).Returns(new List<Award>());
+            var achievements = new Mock<IAchievementService>();
+            achievements.Setup(a => a.Get()).Returns(new List<Achievement>());
+            var associations = new Mock<ILocalAssociationService>();
+            associations.Setup(a => a.GetAssociation()).Returns(new LocalAssociation());
+            var service = new BowlerAchievementService(new Mock<FENROVAN.WinLABS.Common.IConfiguration>().Object, provider.Object, memberships.Object, awards.Object, associations.Object,
+                new System.Lazy<IPersonService>(() => null), achievements.Object, products.Object, new Mock<FENROVAN.WinLABS.Business.FENROVANSystem.BaseServices.Validation.IBowlerAchievementValidationService>().Object, null,
+                new Mock<FENROVAN.WinLABS.Common.ICacheService>().Object, new Mock<IDeletedObjectService>().Object, leagueTypes.Object, awardRules.Object, new Mock<IBowlopolisAwardService>().Object);
+            var award = new Award { Sponsor = SponsorChoices.ABC.Code, AchievementId = 7, AvailableFrom = new System.DateTime(2000, 1, 1), AvailableThru = new System.DateTime(2100, 1, 1) };
+            var bowlerAchievement = new BowlerAchievement { AchievementId = 7, Person = person, PersonId = 5, DateBowled = new System.DateTime(2025, 1, 15) };
+
+            var offered = service.GetAvailableNationalAwards(new List<Award> { award }, person, bowlerAchievement, new League { MixType = LeagueMixTypes.ABC.Code });
+
+            Assert.Same(award, Assert.Single(offered));
+        }
     }
 }
