@@ -345,9 +345,17 @@ namespace FENROVAN.WinLABS.Business
         {
             var response = new SaveResponse();
 
+            var previousSkipValidation = _participantService.Value.SkipValidation;
             _participantService.Value.SkipValidation = true;
 
-            UpdatePrimaryAverageCore(sessionId, personId, primaryAverageId);
+            try
+            {
+                response.AddResponse(UpdatePrimaryAverageCore(sessionId, personId, primaryAverageId));
+            }
+            finally
+            {
+                _participantService.Value.SkipValidation = previousSkipValidation;
+            }
 
             return response;
         }
@@ -616,7 +624,7 @@ namespace FENROVAN.WinLABS.Business
 
         public short GetBookAverage(long personId, string sGameFormat, short? year, string season, short? iMinGames)
         {
-            var ob = GetBookAverage(personId, GameFormat.AmericanTenPin, year, DefaultAverageSeasons.WinterOnly, iMinGames);
+            var ob = GetBookAverage(personId, GameFormat.Get(sGameFormat), year, DefaultAverageSeasons.GetSeason(season), iMinGames);
 
             if (ob != null)
 
