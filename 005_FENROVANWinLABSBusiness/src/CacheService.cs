@@ -13,6 +13,7 @@ namespace FENROVAN.WinLABS.Business
     {
         static Dictionary<string, object> _cache;
         static List<Timer> _timers;
+        static readonly object _cacheLock = new object();
         bool _canCache = true;
 
         public CacheService()
@@ -44,7 +45,10 @@ namespace FENROVAN.WinLABS.Business
         
         public void InvalidateCache()
         {
-            _cache.Clear();
+            lock (_cacheLock)
+            {
+                _cache.Clear();
+            }
         }
 
         /// <summary>
@@ -64,11 +68,14 @@ namespace FENROVAN.WinLABS.Business
             var removeItems = new List<KeyValuePair<string,object>>();
             // Keys are gathered first because the dictionary cannot be changed while it is being
             // enumerated.
-            foreach (var keyValuePair in _cache)
+            lock (_cacheLock)
             {
-                if (keyValuePair.Value is T)
+                foreach (var keyValuePair in _cache)
                 {
-                    removeItems.Add(keyValuePair);
+                    if (keyValuePair.Value is T)
+                    {
+                        removeItems.Add(keyValuePair);
+                    }
                 }
             }
 
@@ -80,9 +87,12 @@ namespace FENROVAN.WinLABS.Business
 
         public void RemoveFromCache(string key)
         {
-            if (_cache.ContainsKey(key))
+            lock (_cacheLock)
             {
-                _cache.Remove(key);
+                if (_cache.ContainsKey(key))
+                {
+                    _cache.Remove(key);
+                }
             }
         }
 
@@ -110,42 +120,49 @@ namespace FENROVAN.WinLABS.Business
                 return;
             }
 
-            //if we are tracking only one timer, see if one exists, else create one
-            if (IsOnlyOneTimer)
+            lock (_cacheLock)
             {
-                var timer01 = _timers.FirstOrDefault();
-                if (timer01 == null)
+                //if we are tracking only one timer, see if one exists, else create one
+                if (IsOnlyOneTimer)
                 {
-                    timer01 = new Timer(milliseconds);
+                    var timer01 = _timers.FirstOrDefault();
+                    if (timer01 == null)
+                    {
+                        timer01 = new Timer(milliseconds);
+                        timer01.Start();
+                        timer01.Elapsed += timer_Elapsed;
+                        _timers.Add(timer01);
+                    }
+                }
+                else
+                {
+                    var timer01 = new Timer(milliseconds);
                     timer01.Start();
                     timer01.Elapsed += timer_Elapsed;
                     _timers.Add(timer01);
                 }
-            }
-            else
-            {
-                var timer01 = new Timer(milliseconds);
-                timer01.Start();
-                timer01.Elapsed += timer_Elapsed;
-                _timers.Add(timer01);
-            }
 
-            //see if we already added this to the cache, 
-            //if we did, remove it so we can update it in the cache
-            if (_cache.ContainsKey(key))
-            {
-                RemoveFromCache(key);
-            }
+                //see if we already added this to the cache, 
+                //if we did, remove it so we can update it in the cache
+                if (_cache.ContainsKey(key))
+                {
+                    RemoveFromCache(key);
+                }
 
-            //add the cache item
-            _cache.Add(key, cacheItem);
+                //add the cache item
+                _cache.Add(key, cacheItem);
+            }
         }
 
         public object GetFromCache(string key)
         {
             object value;
 
-            var found = _cache.TryGetValue(key, out value);
+            bool found;
+            lock (_cacheLock)
+            {
+                found = _cache.TryGetValue(key, out value);
+            }
             if(found)
                 return value;
             return null;
@@ -155,7 +172,11 @@ namespace FENROVAN.WinLABS.Business
         {
             object value;
 
-            var found = _cache.TryGetValue(key, out value);
+            bool found;
+            lock (_cacheLock)
+            {
+                found = _cache.TryGetValue(key, out value);
+            }
             if (found)
                 return value as T;
             return null;
@@ -184,10 +205,13 @@ namespace FENROVAN.WinLABS.Business
             {
                 timer.Stop();
 
-                if (_timers.Count > 0)
+                lock (_cacheLock)
                 {
-                    InvalidateCache();
-                    _timers.Clear();
+                    if (_timers.Count > 0)
+                    {
+                        InvalidateCache();
+                        _timers.Clear();
+                    }
                 }
             }
         }
