@@ -366,12 +366,13 @@ namespace FENROVAN.WinLABS.Business
                     _entityDomainEvents.QueueAndRaiseEvents(transaction, entity, true);
                 }
             }
-            // Done outside the scope and only on success; just the list entry is dropped and a
-            // per-id entry is left in place.
+            // Done outside the scope and only on success; both the list entry and the per-id
+            // entry are dropped.
             if (response.IsSuccessful && IsCacheable())
             {
-                // There is no need to delete a single cache but the generic, it is unknown if this is the desired existence.
+                // Both the generic list and the single-id entry are removed.
                 CacheService.RemoveFromCache<T>();
+                CacheService.RemoveFromCache(GetCacheIdKey(entity.Id));
             }
 
             return response;
