@@ -363,12 +363,17 @@ namespace FENROVAN.WinLABS.Business
             string newLogPath = Path.Combine(fileInfo.DirectoryName, Path.GetFileNameWithoutExtension(newDbPath) + "_log.ldf");
             newLogPath = GetNonExistingFile(newLogPath);
 
-            File.Copy(dbFile, newDbPath, false);
-            File.Copy(logFile, newLogPath, false);
-
-            if (sourceDatabaseName != DefaultWinLABSDatabaseName)
+            try
             {
-                AttachDatabase(sourceDatabaseName, dbFile, logFile);
+                File.Copy(dbFile, newDbPath, false);
+                File.Copy(logFile, newLogPath, false);
+            }
+            finally
+            {
+                if (sourceDatabaseName != DefaultWinLABSDatabaseName)
+                {
+                    AttachDatabase(sourceDatabaseName, dbFile, logFile);
+                }
             }
 
             return new CopyDatabaseResult(newDbPath, newLogPath);
