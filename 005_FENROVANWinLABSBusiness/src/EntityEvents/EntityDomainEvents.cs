@@ -68,14 +68,28 @@ namespace FENROVAN.WinLABS.Business.EntityEvents
             }
             else
             {
+                IDomainEvent queued;
+                lock (_syncObject)
+                {
+                    GetEntityList<TEntity>().TryGetValue(entity.Id, out queued);
+                }
                 // One handler is attached per call, so each save inside a transaction raises the
                 // whole queue again on completion; later handlers find it already cleared.
                 ambient.TransactionCompleted += (s, e) =>
                 {
-                    // An aborted transaction leaves its events in the queue, so they are raised by
-                    // the next successful RaiseEvents call.
+                    // An aborted transaction removes the event it queued, unless a later save has
+                    // already replaced it.
                     if (e.Transaction.TransactionInformation.Status == TransactionStatus.Aborted)
                     {
+                        lock (_syncObject)
+                        {
+                            var list = GetEntityList<TEntity>();
+                            IDomainEvent current;
+                            if (list.TryGetValue(entity.Id, out current) && ReferenceEquals(current, queued))
+                            {
+                                list.Remove(entity.Id);
+                            }
+                        }
                         return;
                     }
                     RaiseEvents();
