@@ -41,7 +41,9 @@ namespace FENROVAN.WinLABS.Business
                         if (att.IsNullable)
                         {
                             dynamic logicProvider = GetProvider(att.PrimaryKeyTable, config);
+                            if (logicProvider is Person) continue;
                             dynamic val = prop.GetValue(entity, null);
+                            if (val == null) continue;
                             dynamic fkEntity;
 
                             // A lookup returning null is taken to mean the linked row no longer
