@@ -156,9 +156,9 @@ namespace FENROVAN.WinLABS.Business
                         case "1026":
                             {
                                 var countryCodes = _lookupService.GetCountryCodes(string.Empty);
-                                // Unlike the center and bowler achievement cases, there is no null
-                                // check before ToString here.
-                                var matchingCountryCode = countryCodes.FirstOrDefault(c => c.Code == child.Value.ToString());
+                                // As in the center and bowler achievement cases, a null value is
+                                // left as is.
+                                var matchingCountryCode = countryCodes.FirstOrDefault(c => child.Value != null && c.Code == child.Value.ToString());
                                 if (matchingCountryCode != null)
                                     child.Value = matchingCountryCode.Name;
                                 break;
@@ -257,9 +257,8 @@ namespace FENROVAN.WinLABS.Business
                     switch (child.TransmittalCode)
                     {
                         case "0418":
-                            // The day code is cast straight to string; Length is then read, so the
-                            // value must be a non-null string.
-                            string dayCodeInNumbers = (string)child.Value;
+                            // The day code is converted to a string; a null value becomes empty.
+                            string dayCodeInNumbers = Convert.ToString(child.Value);
 
                             // An empty day code is kept empty instead of being looked up.
                             if (dayCodeInNumbers.Length > 0)
