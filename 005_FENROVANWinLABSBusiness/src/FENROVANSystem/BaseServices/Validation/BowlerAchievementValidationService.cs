@@ -287,7 +287,10 @@ namespace FENROVAN.WinLABS.Business.FENROVANSystem.BaseServices.Validation
                 if (bowlerAchievement.ApplicationClosed)
                 {
                     // For closed applications, the stored reason is reported again as is.
-                    response.AddErrorMessage(bowlerAchievement.NationalAwardNotAcceptedReasons);
+                    if (!string.IsNullOrEmpty(bowlerAchievement.NationalAwardNotAcceptedReasons))
+                    {
+                        response.AddErrorMessage(bowlerAchievement.NationalAwardNotAcceptedReasons);
+                    }
                 }
                 else
                 {
@@ -297,6 +300,11 @@ namespace FENROVAN.WinLABS.Business.FENROVANSystem.BaseServices.Validation
                     }
                     else
                     {
+                        if (bowlerAchievement.NationalAward == null)
+                        {
+                            bowlerAchievement.NationalAward = _awardService.Get(bowlerAchievement.NationalAwardId.Value, true);
+                        }
+
                         if (bowlerAchievement.Achievement != null)
                         {
                             // An FENROVAN fulfillment address is required only when the award is
