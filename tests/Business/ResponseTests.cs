@@ -85,5 +85,20 @@ namespace FENROVAN.WinLABS.Tests.Business
             cancelled.AddErrorMessage("and something else");
             Assert.False(cancelled.IsCancelled);
         }
+
+        [Fact]
+        public void A_failure_added_to_a_child_after_the_parent_was_read_makes_the_parent_fail()
+        {
+            var child = new ValidationResponse();
+            var save = new SaveResponse();
+            save.AddResponse(child);
+            Assert.True(save.IsSuccessful);
+
+            var grandChild = new ValidationResponse();
+            grandChild.AddErrorMessage("Name is required");
+            child.AddResponse(grandChild);
+
+            Assert.False(save.IsSuccessful);
+        }
     }
 }

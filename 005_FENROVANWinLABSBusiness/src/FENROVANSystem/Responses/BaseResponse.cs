@@ -257,20 +257,23 @@ namespace FENROVAN.WinLABS.Business.FENROVANSystem.Responses
 
 
         /// <summary>
-        /// Sets the child's Parent and clears the cache so the next read rebuilds the flattened
-        /// list.
+        /// Sets the child's Parent and clears the cache of this response and its ancestors so the
+        /// next read rebuilds the flattened list.
         /// </summary>
         public void AddResponse(IResponse response)
         {
             response.Parent = this;
             _responses.Add(response);
-            _flattenedResponses = null;
+            for (var ancestor = this; ancestor != null; ancestor = ancestor.Parent as BaseResponse)
+            {
+                ancestor._flattenedResponses = null;
+            }
         }
 
         /// <summary>
         /// Builds the list only once per change; a message added directly to a child after
-        /// flattening is still seen, but a grandchild added to a child is not, because only this
-        /// node's AddResponse clears the cache.
+        /// flattening is still seen, and so is a grandchild added to a child, because AddResponse
+        /// clears the cache up the parent chain.
         /// </summary>
         private void CreateFlattenedResponses()
         {
