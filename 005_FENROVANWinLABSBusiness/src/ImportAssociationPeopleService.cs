@@ -119,8 +119,8 @@ namespace FENROVAN.WinLABS.Business
                                 person.State = personFields[(int)PersonFieldIndices.State];
                                 person.Zip = personFields[(int)PersonFieldIndices.Zip];
                                 person.Country = personFields[(int)PersonFieldIndices.Country];
-                                person.DaytimePhone = personFields[(int)PersonFieldIndices.EveningPhone];
-                                person.EveningPhone = personFields[(int)PersonFieldIndices.DaytimePhone];
+                                person.DaytimePhone = personFields[(int)PersonFieldIndices.DaytimePhone];
+                                person.EveningPhone = personFields[(int)PersonFieldIndices.EveningPhone];
                                 DateTime dateTime;
                                 if (DateTime.TryParseExact(personFields[(int)PersonFieldIndices.Birthdate], "yyyyMMdd",
                                         CultureInfo.InvariantCulture,
