@@ -76,14 +76,13 @@ namespace FENROVAN.WinLABS.Business
 
             try
             {
-                // A non-nullable float whose value lacks a leading "+" has its first character
-                // dropped and is negated, so "-1234" gives -12.34, but "1234" also drops its first
-                // digit.
+                // A non-nullable float whose value has a leading "-" has that character dropped
+                // and is negated, so "-1234" gives -12.34; other values are parsed as is.
                 if (propertyInfo.PropertyType == typeof(float) && !isNullableType && transmitValue.Length > 0)
                 {
                     setPropertyValue = true;
                     float average;
-                    if (!transmitValue.StartsWith("+"))
+                    if (transmitValue.StartsWith("-"))
                     {
                         string val = transmitValue.Remove(0, 1);
                         average = -float.Parse(val);
@@ -95,7 +94,7 @@ namespace FENROVAN.WinLABS.Business
                     average = average / 100f;
                     propertyInfo.SetValue(entity, average, null);
                 }
-                // Unlike the non-nullable case, an unsigned value here is parsed as is and stays
+                // As in the non-nullable case, an unsigned value here is parsed as is and stays
                 // positive.
                 if (propertyInfo.PropertyType == typeof(float?) && !String.IsNullOrEmpty(transmitValue))
                 {

@@ -179,5 +179,18 @@ namespace FENROVAN.WinLABS.Tests.Business
             Assert.Equal(-1, saved);
             Assert.Single(_saved);
         }
+
+        [Fact]
+        public void An_imported_amount_without_a_sign_is_read_as_positive_cents()
+        {
+            var configurations = new Mock<ITransmitConfigurationService>();
+            configurations.Setup(c => c.GetDictionaryByTransmitCode()).Returns(
+                new Dictionary<string, TransmitConfiguration> { { "3209", new TransmitConfiguration { Property = "Amount" } } });
+            var transaction = new TrnEntryAcctTransaction();
+
+            new ImportEntityValueService(configurations.Object).SetImportPropertyValue(transaction, "3209", "2500");
+
+            Assert.Equal(25f, transaction.Amount);
+        }
     }
 }
