@@ -192,5 +192,35 @@ namespace FENROVAN.WinLABS.Tests.Business
 
             Assert.Equal(25f, transaction.Amount);
         }
+
+        [Fact]
+        public void A_merging_import_saves_the_record_that_an_unknown_line_separates_from_the_next()
+        {
+            var configurations = new Mock<ITransmitConfigurationService>();
+            configurations.Setup(c => c.GetDictionaryByTransmitCode()).Returns(new[] { "0100", "0101" }.ToDictionary(code => code, code => new TransmitConfiguration()));
+            var processing = new Mock<IImportEntityProcessingService>();
+            processing.Setup(p => p.ProcessEntity(It.IsAny<string>(), It.IsAny<string>(), It.IsAny<string>(), It.IsAny<ProcessedEntity>()))
+                .Returns((string owner, string code, string value, ProcessedEntity last) => last ?? new ProcessedEntity(new Person(), EntityState.New));
+            var duplicates = new Mock<IResolveDuplicatesService>();
+            duplicates.Setup(d => d.ResolveDuplicateEntity(It.IsAny<EntityBase>())).Returns((EntityBase e) => new ResolveDuplicateResponse { Entity = e });
+            var scrub = new Mock<IImportExportScrubService>();
+            scrub.Setup(c => c.CleanupEntityForImport(It.IsAny<EntityBase>())).Returns((EntityBase e) => e);
+            var save = new Mock<IImportSaveService>();
+            save.Setup(c => c.SaveEntity(It.IsAny<EntityBase>(), It.IsAny<int?>(), It.IsAny<PackageReceived>(), It.IsAny<Action<int>>()))
+                .Returns((EntityBase entity, int? line, PackageReceived package, Action<int> count) =>
+                {
+                    _saved.Add(entity);
+                    return new SaveResponse();
+                });
+            var file = Path.Combine(_folder, "merge.txt");
+            File.WriteAllLines(file, new[] { "0100:1", "0101:Smith", "0999:not known here", "0100:2", "0101:Jones" });
+            var service = new FENROVAN.WinLABS.Business.ImportExport.Import.MergeAssociations.ImportMergingAssociationDataService(new Mock<IConfiguration>().Object, duplicates.Object,
+                scrub.Object, processing.Object, save.Object, configurations.Object, new Mock<ICacheService>().Object, new Mock<IImporExportErrorLoggger>().Object);
+
+            var result = service.ImportMergingAssociationDataByFileName(new ImportMergingAssociationRequest { MergingAssociationDataFilePath = file }, p => { });
+
+            Assert.Equal(2, result.SuccessCount);
+            Assert.Equal(2, _saved.Count);
+        }
     }
 }

@@ -104,6 +104,10 @@ namespace FENROVAN.WinLABS.Business.ImportExport.Import.MergeAssociations
                         // a code, separator and data.
                         if (logLine.Length < 5)
                         {
+                            if (SavePendingGroup(currentKeyCode, lastProcessedEntity, sr.PeekLine(), currentLine, result))
+                            {
+                                currentKeyCode = null;
+                            }
                             continue;
                         }
 
@@ -115,10 +119,14 @@ namespace FENROVAN.WinLABS.Business.ImportExport.Import.MergeAssociations
 
                         trasnmitConfigByTransmitCode.TryGetValue(transmitCode, out transmitConfig);
 
-                        // Lines with an unknown transmit code are ignored and do not end the
-                        // current group.
+                        // Lines with an unknown transmit code are ignored; the current group is
+                        // saved here when the next line starts a new one.
                         if (transmitConfig == null)
                         {
+                            if (SavePendingGroup(currentKeyCode, lastProcessedEntity, sr.PeekLine(), currentLine, result))
+                            {
+                                currentKeyCode = null;
+                            }
                             continue;
                         }
 
@@ -185,6 +193,30 @@ namespace FENROVAN.WinLABS.Business.ImportExport.Import.MergeAssociations
 
             return result;
 
+        }
+
+        private bool SavePendingGroup(string currentKeyCode, ProcessedEntity processedEntity, string nextLine, int lineNumber, MergeImportResult result)
+        {
+            // A group is pending while it has a key code and an entity not yet saved.
+            if (string.IsNullOrEmpty(currentKeyCode) || processedEntity == null || !IsSaveNeeded(nextLine))
+            {
+                return false;
+            }
+            SaveResponse saveResponse = SaveAndLogEntity(processedEntity.Entity, lineNumber);
+            processedEntity.Entity = saveResponse.Payload as EntityBase;
+            if (saveResponse.IsSuccessful)
+            {
+                result.SuccessCount++;
+            }
+            else
+            {
+                result.NotSavedCount++;
+            }
+            if (saveResponse.HasValidationWarning)
+            {
+                LogWarningMessage(saveResponse, lineNumber);
+            }
+            return true;
         }
 
         private void SetupLog(string importMergingAssociationDataFileName, string logFileTimestampFormat)
