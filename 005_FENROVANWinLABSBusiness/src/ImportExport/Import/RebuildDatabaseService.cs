@@ -112,9 +112,7 @@ namespace FENROVAN.WinLABS.Business.ImportExport.Import
             {
                 const string logFileTimestampFormat = "MM/dd/yyyy h:mm tt";
                 var sourceFolder = rebuildDatabaseOptions.FilesPath;
-                // The log name uses a 12-hour clock ("hh") with no AM/PM marker, so runs twelve
-                // hours apart within the same day share a name.
-                var logFileName = String.Format("RebuildDatabase_{0}.log", DateTime.Now.ToString("yyyyMMddhhmmss"));
+                var logFileName = String.Format("RebuildDatabase_{0}.log", DateTime.Now.ToString("yyyyMMddHHmmss"));
 
                 // The logger's file path is static and shared, so it is set again here and in
                 // ImportReceivedPackages.
@@ -139,12 +137,13 @@ namespace FENROVAN.WinLABS.Business.ImportExport.Import
                     response.AddWarningMessage("No packages found to import."); return response;
                 }
 
-                // Nothing is written before the user confirms the counts. Declining returns only a
-                // warning.
+                // Nothing is written before the user confirms the counts. Declining returns a
+                // warning and sets the shared Cancelled flag, so the caller stops without committing.
                 var confirmMessage = string.Format("There are {0} transmittals and {1} national data changes and confirmations.  Continue?", tempSentList.Count, tempPackageReceiveds.Count);
                 var confirmed = rebuildDatabaseOptions.GetConfirmation(confirmMessage, _errorBoxTitle);
                 if (!confirmed)
                 {
+                    rebuildDatabaseOptions.Cancelled = true;
                     response.AddWarningMessage("Rebuild cancelled"); return response;
                 }
 
@@ -515,7 +514,7 @@ namespace FENROVAN.WinLABS.Business.ImportExport.Import
                     var fileName = rebuildDatabaseOptions.GetInputFromUser(msg, _errorBoxTitle);
                     if (!string.IsNullOrEmpty(fileName) && fileName.Length != 0)
                     {
-                        if (File.Exists(fileName))
+                        if (File.Exists(Path.Combine(rebuildDatabaseOptions.FilesPath, fileName)))
                         {
 
                             tempSent.FileName = Path.GetFileName(fileName);
