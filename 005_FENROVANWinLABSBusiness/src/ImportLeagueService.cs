@@ -105,6 +105,12 @@ namespace FENROVAN.WinLABS.Business
                         objectToSave = null;
                     }
 
+                    // Lines too short to hold a record type and separator carry no payload.
+                    if (line.Length < 5)
+                    {
+                        continue;
+                    }
+
                     // Actual saving and validations for objects.
                     var aboveData = line.Substring(0, 4);
                     // The payload starts after the four-character record type and the separator
