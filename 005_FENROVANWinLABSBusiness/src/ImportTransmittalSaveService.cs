@@ -82,6 +82,10 @@ namespace FENROVAN.WinLABS.Business
                                 hadSaveError = true;
                             }
                         }
+                        else
+                        {
+                            hadSaveError = true;
+                        }
                     }
                     else
                     {
