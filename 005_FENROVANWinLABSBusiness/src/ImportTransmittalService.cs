@@ -120,7 +120,9 @@ namespace FENROVAN.WinLABS.Business
 
                         TransmitConfiguration matchingConfig;
                         transmitConfigDictionary.TryGetValue(transmitCode, out matchingConfig);
-                        if (matchingConfig == null)
+                        // An unknown code is skipped, but as a record's last line it still closes
+                        // the pending record when a key record or end of file follows.
+                        if (matchingConfig == null && (lastProcessedEntity == null || string.IsNullOrEmpty(ownershipCode)))
                             continue;
 
                         // After a save ownershipCode is null, so the first line of the next record
@@ -138,7 +140,7 @@ namespace FENROVAN.WinLABS.Business
                         }
 
 
-                        var result = _processingService.ProcessEntity(
+                        var result = matchingConfig == null ? lastProcessedEntity : _processingService.ProcessEntity(
                             ownershipCode,
                             transmitCode,
                             transmitValue,
@@ -219,7 +221,7 @@ namespace FENROVAN.WinLABS.Business
         private bool IsSaveNeeded(string nextLine)
         {
             //hit end of file
-            bool hasMoreData = !(string.IsNullOrEmpty(nextLine));
+            bool hasMoreData = !(string.IsNullOrEmpty(nextLine) || nextLine == EndOfFile);
             if (!hasMoreData)
                 return true;
 

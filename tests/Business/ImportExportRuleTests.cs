@@ -222,5 +222,27 @@ namespace FENROVAN.WinLABS.Tests.Business
             Assert.Equal(2, result.SuccessCount);
             Assert.Equal(2, _saved.Count);
         }
+
+        [Fact]
+        public void The_last_record_is_saved_when_the_end_marker_follows_it_directly()
+        {
+            var request = Request(false, "0100:1", "0101:Smith", "0400:7", "0401:Monday Men", "end:");
+
+            var saved = TransmittalImport().ImportTransmittalFromFile(request, p => { });
+
+            Assert.Equal(2, saved);
+            Assert.Equal(2, _saved.Count);
+        }
+
+        [Fact]
+        public void A_record_whose_last_line_has_an_unknown_code_is_saved_before_the_next_record()
+        {
+            var request = Request(false, "0100:1", "0101:Smith", "0999:not known here", "0400:7", "0401:Monday Men");
+
+            var saved = TransmittalImport().ImportTransmittalFromFile(request, p => { });
+
+            Assert.Equal(2, saved);
+            Assert.Equal(2, _saved.Count);
+        }
     }
 }
