@@ -96,7 +96,7 @@ namespace FENROVAN.WinLABS.Business
             return new DateRangeOfficial(new DateRange()
                                          {
                                              From = officer.GoodFromDate,
-                                             To = officer.GoodThroughDate.GetValueOrDefault()
+                                             To = officer.GoodThroughDate.GetValueOrDefault(DateTime.MaxValue)
                                          }, officer);
         }
 

@@ -494,5 +494,20 @@ namespace FENROVAN.WinLABS.Tests.Business
 
             Assert.Equal(valid, service.ValidateAverage(games, pins, average).IsSuccessful);
         }
+
+        [Fact]
+        public void A_sitting_official_with_no_end_date_counts_in_every_later_period()
+        {
+            var provider = new Mock<FENROVAN.WinLABS.Data.ILocalAssociationOfficialProvider>();
+            provider.Setup(p => p.GetInRangeByRole(It.IsAny<DateTime>(), It.IsAny<DateTime>(), "P")).Returns(new List<LocalAssociationOfficial>
+            {
+                new LocalAssociationOfficial { Id = 1, GoodFromDate = new DateTime(2020, 8, 1), GoodThroughDate = null }
+            });
+            var service = new LocalAssociationOfficialInDateRangeService(Config(), provider.Object);
+
+            var result = service.GetMaxInRange(new DateRange { From = new DateTime(2021, 8, 1), To = new DateTime(2022, 7, 31) }, 2, "P");
+
+            Assert.Equal(1, result.HighestCount);
+        }
     }
 }
