@@ -454,11 +454,11 @@ namespace FENROVAN.WinLABS.Business
                         stateDues = wbaAdultDues;
                     }
 
-                    // A missing state maximum is treated as 0, so such a product always ends with
-                    // zero state dues.
+                    // A missing state maximum leaves the entered state dues uncapped, as with
+                    // local dues.
                     float max = product.MaxStateDues ?? 0;
 
-                    if (stateDues > max)
+                    if (product.MaxStateDues != null && stateDues > max)
                     {
                         stateDues = max;
                     }
@@ -509,7 +509,7 @@ namespace FENROVAN.WinLABS.Business
         /// <returns>True if available; false otherwise</returns>
         public bool IsAvailableOnDate(MembershipProduct product, DateTime compareDate, bool showNational)
         {
-            return this.IsAvailableOnDateCore(product, compareDate, false, showNational);
+            return this.IsAvailableOnDateCore(product, compareDate, true, showNational);
         }
 
         /// <summary>
@@ -658,9 +658,9 @@ namespace FENROVAN.WinLABS.Business
                 return false;
             }
 
-            // Hidden products are rejected only when showHidden is true, so the default false lets
-            // hidden products through.
-            if (showHidden && product.Hidden)
+            // Hidden products are rejected unless showHidden is true, so the default false keeps
+            // hidden products out.
+            if (!showHidden && product.Hidden)
             {
                 return false;
             }

@@ -57,5 +57,28 @@ namespace FENROVAN.WinLABS.Tests.Presenters
             view.Verify(v => v.Close(), succeeds ? Times.Once() : Times.Never());
             view.Verify(v => v.SendWarningMessage(It.IsAny<string>()), succeeds ? Times.Never() : Times.Once());
         }
+
+        [Fact]
+        public void The_wizard_keeps_the_entered_state_dues_of_a_product_with_no_state_maximum()
+        {
+            var seasonStart = new DateTime(2024, 8, 1);
+            var product = new MembershipProduct
+            {
+                Id = 5, Name = "Adult", NationalCode = "AD", AgeCategory = AgeCategories.Adult.Code,
+                IncludesState = true, StateType = MembershipTypeChoices.State_Merged.Code, MaxStateDues = null
+            };
+            var provider = new Mock<FENROVAN.WinLABS.Data.IMembershipProductProvider>();
+            provider.Setup(p => p.GetExpiringOnOrAfter(seasonStart)).Returns(new System.Collections.Generic.List<MembershipProduct>());
+            provider.Setup(p => p.GetUniqueByNationalCodeByNationalDate(seasonStart, It.IsAny<DateTime>())).Returns(new System.Collections.Generic.List<MembershipProduct> { product });
+            var service = new MembershipProductService(new Mock<FENROVAN.WinLABS.Common.IConfiguration>().Object, provider.Object,
+                new Mock<IMembershipProductValidationService>().Object, new Mock<FENROVAN.WinLABS.Common.ICacheService>().Object,
+                new Mock<ILeagueTypeService>().Object, new Mock<IStateAndStandardService>().Object, new Mock<IDeletedObjectService>().Object,
+                new Mock<IXmitChangeService<MembershipProduct>>().Object);
+
+            Assert.True(service.RunMembershipProductWizard(seasonStart, 12.5f, "A", true, 0f, 0f, 20f).IsSuccessful);
+
+            provider.Verify(p => p.Save(product), Times.Once());
+            Assert.Equal(20f, product.StateDues);
+        }
     }
 }
