@@ -71,8 +71,8 @@ namespace FENROVAN.WinLABS.Business
         }
 
         /// <summary>
-        /// Exceptions thrown while writing or importing are swallowed, so the caller then gets back
-        /// the empty response created at the start, with no message at all.
+        /// Exceptions thrown while writing or importing are caught and reported to the caller as an
+        /// error message on the response.
         /// </summary>
         public SaveResponse Import(PackageReceived packageReceived, Func<string, string, bool> getConfirmation)
         {
@@ -92,16 +92,17 @@ namespace FENROVAN.WinLABS.Business
                         return response;
                     }
 
-                    ImportCore(memoryStream, packageReceived);
+                    SaveResponse importResponse = ImportCore(memoryStream, packageReceived);
 
-                    // The response from ImportCore is discarded here, so the per-line errors do
-                    // not reach the caller of Import.
-                    response = new SaveResponse();
+                    // The response from ImportCore is passed on, so the per-line errors reach the
+                    // caller of Import.
+                    response.AddResponse(importResponse);
                     response.AddInformationMessage("Import completed.");
                 }
             }
             catch (Exception)
             {
+                response.AddErrorMessage("Import failed!");
             }
 
             return response;
@@ -394,6 +395,8 @@ namespace FENROVAN.WinLABS.Business
                 {
                     processedPackage.Entity.ValidationMessages.Add(message);
                 }
+                response.AddErrorMessage("Failed to save at line {0}: {1}", lineNumber, e.Message);
+                response.ProcessedPackage = processedPackage;
             }
 
             return response;

@@ -52,5 +52,42 @@ namespace FENROVAN.WinLABS.Tests.Presenters
             Assert.False(File.Exists(file));
             Directory.Delete(option.LocationOfDataFiles, true);
         }
+
+        [Fact]
+        public void A_national_data_changes_import_whose_record_fails_to_save_is_not_reported_as_successful()
+        {
+            var received = new Mock<IPackageReceivedService>();
+            received.Setup(s => s.WriteToStream(It.IsAny<PackageReceived>(), It.IsAny<MemoryStream>()))
+                .Callback<PackageReceived, MemoryStream>((p, ms) =>
+                {
+                    var bytes = System.Text.Encoding.ASCII.GetBytes("0100:1\r\n0101:Smith\r\n");
+                    ms.Write(bytes, 0, bytes.Length);
+                    ms.Position = 0;
+                })
+                .Returns(new BaseResponse());
+            var configurations = new Mock<FENROVAN.WinLABS.Business.ImportExport.ITransmitConfigurationService>();
+            configurations.Setup(c => c.GetDictionaryByTransmitCode()).Returns(new Dictionary<string, TransmitConfiguration>
+            {
+                { "0100", new TransmitConfiguration() }, { "0101", new TransmitConfiguration() }
+            });
+            var processing = new Mock<IImportEntityProcessingService>();
+            processing.Setup(p => p.ProcessEntity(It.IsAny<string>(), It.IsAny<string>(), It.IsAny<string>(), It.IsAny<ProcessedEntity>()))
+                .Returns((string owner, string code, string value, ProcessedEntity last) => last ?? new ProcessedEntity(new Person(), EntityState.New));
+            var saves = new Mock<IImportSaveService>();
+            saves.Setup(s => s.ProcessMidSeasonBowlerAverageUpdate(It.IsAny<EntityBase>())).Returns<EntityBase>(e => e);
+            saves.Setup(s => s.ProcessBowlingYear(It.IsAny<EntityBase>())).Returns<EntityBase>(e => e);
+            var refused = new SaveResponse();
+            refused.AddErrorMessage("failed to save person.");
+            saves.Setup(s => s.SaveEntity(It.IsAny<EntityBase>(), It.IsAny<int?>(), It.IsAny<PackageReceived>(), It.IsAny<Action<int>>())).Returns(refused);
+            var service = new NDCTransmittalService(new Mock<FENROVAN.WinLABS.Common.IConfiguration>().Object,
+                new Mock<FENROVAN.WinLABS.Business.ImportExport.CleanupRules.IImportExportScrubService>().Object, new Mock<INDCReportService>().Object,
+                processing.Object, saves.Object, configurations.Object, new Lazy<ITransmitService>(() => new Mock<ITransmitService>().Object),
+                new Mock<IApplicationOptionService>().Object, received.Object, new Mock<ILocalAssociationService>().Object,
+                new Mock<FENROVAN.WinLABS.Business.Tools.IUploadErrorsToHqService>().Object, new Mock<FENROVAN.WinLABS.Business.Tools.ISendMigrationErrorEmailToHqService>().Object);
+
+            var response = service.Import(new PackageReceived { Id = 1, SequenceNo = 3, FileName = "N0003.scz" }, null);
+
+            Assert.False(response.IsSuccessful);
+        }
     }
 }
