@@ -326,7 +326,8 @@ namespace FENROVAN.WinLABS.Tests.Business
         [InlineData(false, null, null, true)]
         [InlineData(true, null, null, false)]
         [InlineData(false, "B", "2019-01-01", false)]
-        [InlineData(false, "A", null, false)]
+        [InlineData(false, "A", null, true)]
+        [InlineData(false, "A", "2019-01-01", false)]
         public void A_league_officer_may_not_be_deceased_or_suspended_from_office(bool deceased, string suspensionType, string suspensionDate, bool valid)
         {
             var person = new Person

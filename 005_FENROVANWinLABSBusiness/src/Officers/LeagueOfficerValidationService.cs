@@ -39,10 +39,9 @@ namespace FENROVAN.WinLABS.Business.Officers
             }
             else
             {
-                // Because && binds tighter than ||, a MayNotHoldOffice suspension type blocks the
-                // role even when IsSuspended is false, while MayNotBowlOrHoldOffice blocks it only
+                // A MayNotHoldOffice or MayNotBowlOrHoldOffice suspension type blocks the role only
                 // while IsSuspended is true. Both checks apply only when a role is filled in.
-                if ((person.IsSuspended && person.SuspensionType == SuspensionChoices.MayNotBowlOrHoldOffice.Code || person.SuspensionType == SuspensionChoices.MayNotHoldOffice.Code) && !string.IsNullOrEmpty(entity.Role))
+                if ((person.IsSuspended && (person.SuspensionType == SuspensionChoices.MayNotBowlOrHoldOffice.Code || person.SuspensionType == SuspensionChoices.MayNotHoldOffice.Code)) && !string.IsNullOrEmpty(entity.Role))
                 {
                     response.AddErrorMessage("({0}) may not be an officer because they are suspended.", person.FullNameLastFirstWithInitialAndLineage);
                 }
