@@ -89,13 +89,12 @@ namespace FENROVAN.WinLABS.Business
             BaseResponse ErrorResponse = new BaseResponse();
 
             var fullPath =  GetFullInboxPath(packageReceived.SCZFileName,option);
-            // A missing file only adds an error; execution continues and ZipFile.Read then throws
-            // for the missing path, so the error response is never returned in that case.
+            // A missing file adds an error and the error response is returned at once.
             if (!File.Exists(fullPath))
             {
                 ErrorResponse = new BaseResponse();
                 ErrorResponse.AddErrorMessage("File not found");
-              
+                return ErrorResponse;
             }
             string fileName = GetFileName(packageReceived);
             // Everything after the first dot is dropped, e.g. "AB12.34.scz" gives "AB12" as the

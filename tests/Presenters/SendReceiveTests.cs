@@ -54,6 +54,24 @@ namespace FENROVAN.WinLABS.Tests.Presenters
         }
 
         [Fact]
+        public void A_received_package_whose_file_is_gone_from_the_inbox_is_reported_not_found()
+        {
+            var options = new Mock<IApplicationOptionService>();
+            options.Setup(o => o.GetOption()).Returns(new ApplicationOption { LocationOfDataFiles = Path.GetTempPath() });
+            var service = new PackageReceivedService(new Mock<FENROVAN.WinLABS.Common.IConfiguration>().Object,
+                new Mock<FENROVAN.WinLABS.Business.FENROVANSystem.BaseServices.Validation.IPackageReceivedValidationService>().Object,
+                new Mock<FENROVAN.WinLABS.Common.ICacheService>().Object, new Mock<FENROVAN.WinLABS.Data.IPackageReceivedProvider>().Object,
+                new Mock<ILocalAssociationService>().Object, options.Object, new Mock<IDeletedObjectService>().Object,
+                new Lazy<IPackageSentService>(() => new Mock<IPackageSentService>().Object), new Mock<ITransmitFileService>().Object,
+                new Mock<ITransmittalReportService>().Object, new Mock<FENROVAN.WinLABS.Common.Services.IFileService>().Object, new Mock<INDCReportService>().Object);
+
+            var response = service.WriteToStream(new PackageReceived { SCZFileName = "missing-" + Guid.NewGuid().ToString("N") + ".scz" }, new MemoryStream());
+
+            Assert.False(response.IsSuccessful);
+            Assert.Contains("File not found", response.ErrorMessage);
+        }
+
+        [Fact]
         public void A_national_data_changes_import_whose_record_fails_to_save_is_not_reported_as_successful()
         {
             var received = new Mock<IPackageReceivedService>();
