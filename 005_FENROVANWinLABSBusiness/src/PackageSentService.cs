@@ -129,9 +129,10 @@ namespace FENROVAN.WinLABS.Business
 
         public string GetLastFileSent()
         {
-            // Throws when no package qualifies, because GetLastPackageSent returns null in that
-            // case.
-            return this.GetLastPackageSent().CSZFileName;
+            // Returns an empty string when no package qualifies, because GetLastPackageSent
+            // returns null in that case.
+            var lastPackage = this.GetLastPackageSent();
+            return lastPackage == null ? string.Empty : lastPackage.CSZFileName;
         }
 
         public SaveResponse MatchReceivedPackage(PackageReceived packageReceived)
