@@ -280,6 +280,7 @@ namespace FENROVAN.WinLABS.Business
         public List<Person> FindByNameAndBirthDay(string firstName, string lastName, DateTime? birthDay)
         {
             var people = _provider.FindByNameAndBirthDay(firstName, lastName, birthDay);
+            people = PrepareForGet(people);
             return people;
         }
 
@@ -318,11 +319,14 @@ namespace FENROVAN.WinLABS.Business
                 }
             }
             
-            var age = endDate.Value.Subtract(birthDate);
-            // Days divided by 365 ignores leap days, so the age can come out a year high just
-            // before a birthday. For example, 7304 days is 20, even where the twentieth birthday
-            // is one day away.
-            return age.Days/365;
+            // Whole years between the dates, less one if the birthday in the end year has not
+            // been reached yet.
+            var age = endDate.Value.Year - birthDate.Year;
+            if (birthDate.AddYears(age) > endDate.Value)
+            {
+                age--;
+            }
+            return age;
         }
 
         /// <summary>

@@ -127,5 +127,18 @@ namespace FENROVAN.WinLABS.Tests.Presenters
 
             _view.Verify(v => v.SendWarningMessage("A bowler must have a valid league to be saved"), Times.Once());
         }
+
+        [Fact]
+        public void A_bowler_a_few_days_before_the_eighteenth_birthday_is_still_17()
+        {
+            var people = new PersonService(new Mock<FENROVAN.WinLABS.Common.IConfiguration>().Object, new Mock<FENROVAN.WinLABS.Data.IPersonProvider>().Object,
+                new Mock<ILocalAssociationService>().Object, new Mock<IBowlerAverageService>().Object, new System.Lazy<IBowlerMembershipService>(() => _membershipService.Object),
+                _participantService.Object, new Mock<FENROVAN.WinLABS.Business.Validation.IPersonValidationService>().Object, null,
+                new Mock<FENROVAN.WinLABS.Common.ICacheService>().Object, new Mock<ISocialSecurityService>().Object, new Mock<IBowlerAchievementService>().Object,
+                new Mock<IDeletedObjectService>().Object, new System.Lazy<IRoleService>(() => null), new System.Lazy<FENROVAN.WinLABS.Business.Tournament.ITournamentService>(() => null),
+                new Mock<IMailingGroupMembersService>().Object, new Mock<IDuplicatePersonPairService>().Object);
+
+            Assert.Equal(17, people.CalculateAge(new Person { Birthdate = new System.DateTime(2002, 3, 1) }, new System.DateTime(2020, 2, 27)));
+        }
     }
 }
