@@ -311,7 +311,7 @@ namespace FENROVAN.WinLABS.Business
 			{
 				return membershipProductIdToLoad;
 			}
-			MergingImportMap map = GetMergingImportMap<Center>(membershipProductIdToLoad, systemOfRecordId);
+			MergingImportMap map = GetMergingImportMap<MembershipProduct>(membershipProductIdToLoad, systemOfRecordId);
 			long? returnId = GetReturnIdFromMergingMap(map, membershipProductIdToLoad);
 			return returnId;
 		}

@@ -244,5 +244,23 @@ namespace FENROVAN.WinLABS.Tests.Business
             Assert.Equal(2, saved);
             Assert.Equal(2, _saved.Count);
         }
+
+        [Fact]
+        public void An_imported_membership_takes_the_product_its_import_id_was_mapped_to_not_a_center_with_that_id()
+        {
+            var maps = new Mock<FENROVAN.WinLABS.Business.Unimplemented.IMergingImportMapService>();
+            maps.Setup(m => m.Get()).Returns(new List<MergingImportMap>
+            {
+                new MergingImportMap { SystemOfRecordId = 0, ImportObjectId = 77, ImportObjectType = new Center().BaseTransmittalCodeNumber, ObjectId = 12 },
+                new MergingImportMap { SystemOfRecordId = 0, ImportObjectId = 77, ImportObjectType = new MembershipProduct().BaseTransmittalCodeNumber, ObjectId = 5 }
+            });
+            var service = new ResolveDuplicatesService(new Mock<IConfiguration>().Object, new Mock<IPersonService>().Object, new Mock<ICenterService>().Object,
+                new Mock<IMembershipProductService>().Object, new Mock<IOBSessionService>().Object, new Mock<IZipCodeService>().Object,
+                new Mock<IMultiExistsService>().Object, maps.Object);
+
+            var response = service.ResolveDuplicateEntity(new BowlerMembership { PersonId = 3, MembershipProductId = 77 });
+
+            Assert.Equal(5, ((BowlerMembership)response.Entity).MembershipProductId);
+        }
     }
 }
