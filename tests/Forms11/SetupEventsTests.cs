@@ -271,5 +271,22 @@ namespace FENROVAN.WinLABS.Tests.Forms11
             Assert.Equal(12, view.Object.SelectedTournamentId);
             main.Verify(m => m.ShowTournamentManager(12), Times.Once());
         }
+
+        [Fact]
+        public void A_tournament_the_session_service_refuses_to_store_comes_back_as_id_0()
+        {
+            var sessions = new Mock<ITournamentSessionService>();
+            var refused = new SaveResponse();
+            refused.AddErrorMessage("The tournament could not be stored.");
+            sessions.Setup(s => s.Save(It.IsAny<Tournament>())).Returns(refused);
+            var service = new TournamentService(new Mock<FENROVAN.WinLABS.Common.IConfiguration>().Object, new Mock<FENROVAN.WinLABS.Business.IPersonService>().Object,
+                new Mock<ITrnEntryService>().Object, new Mock<FENROVAN.WinLABS.Business.ISequenceNumberService>().Object, sessions.Object,
+                new Mock<ITrnRosterParticipantService>().Object, new Mock<ITrnTeamParticipantService>().Object, new Mock<ITrnSquadService>().Object,
+                new Mock<ITrnEventService>().Object, new Mock<ITrnIncludedEventService>().Object, new Mock<ITrnDivisionService>().Object,
+                new Mock<ITrnDivisionPrizeService>().Object, new Mock<ITrnTeamService>().Object, new Mock<ITrnEntryAcctTransactionService>().Object,
+                new Mock<ITrnIndividualGameScoreService>().Object, new Mock<ITrnIndividualPrizeService>().Object, new Mock<FENROVAN.WinLABS.Business.IBackupService>().Object);
+
+            Assert.Equal(0, service.Save(new Tournament { Id = 44, Name = "City Open" }));
+        }
     }
 }

@@ -514,9 +514,8 @@ namespace FENROVAN.WinLABS.Business.Tournament
         {
             var response = _tournamentSessionService.Save(tournament);
 
-            // The save response is not checked here: both branches return tournament.Id, so a
-            // failed save still returns the id the tournament held before the call.
-            return response.IsSuccessful ? tournament.Id : tournament.Id;
+            // A failed save returns 0, which callers take as the save having failed.
+            return response.IsSuccessful ? tournament.Id : 0;
         }
 
         /// <summary>
