@@ -131,12 +131,13 @@ namespace FENROVAN.WinLABS.Business.Tournament
                     check.Address5 = person.Country;
                 }
                 // The check is saved once per prize, so a grouped check is re-saved with its
-                // running total. It is also added to the response once per prize.
+                // running total. It is added to the response only once.
                 Save(check);
                 // The check id is read after Save so that the prize links to the stored check.
                 prize.TrnCheckId = check.Id;
                 _individualPrizeService.Save(prize);
-                response.Add(check);
+                if (response.Count == 0 || !ReferenceEquals(response[response.Count - 1], check))
+                    response.Add(check);
             }
 
             return response;
