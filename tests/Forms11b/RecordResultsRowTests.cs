@@ -209,5 +209,28 @@ namespace FENROVAN.WinLABS.Tests.Forms11b
             Assert.Equal(new short?[] { 200 }, rows[0].GameScores.Select(g => g.Score));
             Assert.True(rows[0].AverageVerified);
         }
+
+        /// <summary>
+        /// A team with more bowlers than the event's team size: a bowler who bowled part of the
+        /// series gets the division handicap scaled by frames bowled over a full series.
+        /// </summary>
+        [Fact]
+        public void A_bowler_of_a_larger_team_gets_the_handicap_scaled_by_the_frames_bowled()
+        {
+            var divisions = new TrnDivisionService(new Mock<FENROVAN.WinLABS.Common.IConfiguration>().Object, new Mock<FENROVAN.WinLABS.Common.ICacheService>().Object,
+                new Mock<FENROVAN.WinLABS.Business.Validation.Tournament.ITrnDivisionValidationService>().Object, new Mock<FENROVAN.WinLABS.Data.ITrnDivisionProvider>().Object,
+                new Lazy<ITrnDivisionPrizeService>(() => null), new Lazy<ITrnTeamService>(() => null), new Lazy<ITrnIndividualPrizeService>(() => null),
+                new Mock<IDeletedObjectService>().Object, new Mock<IXmitChangeService<TrnDivision>>().Object);
+            var division = new TrnDivision { HandicapBaseAverage = 220, HandicapPercentage = 1 };
+            var trnEvent = new TrnEvent { HandicapMethod = HandicapMethods.IndividualMethod.Code, PlayersPerTeam = 1, GamesPerSeries = 3 };
+            var games = new List<TrnIndividualGameScore>
+            {
+                new TrnIndividualGameScore { GameNumber = 1, StartingFrame = 1, EndingFrame = 10 },
+                new TrnIndividualGameScore { GameNumber = 2, StartingFrame = 1, EndingFrame = 10 }
+            };
+
+            // A full series would give (220 - 180) * 3 = 120; 20 of 30 frames give 80.
+            Assert.Equal(80, divisions.GetIndividualHandicap(new TrnTeamParticipant { EnteringAverage = 180 }, division, trnEvent, games, 2));
+        }
     }
 }

@@ -139,13 +139,12 @@ namespace FENROVAN.WinLABS.Business.Tournament
 							{
                                 if ((Event.GamesPerSeries ?? 0) != 0)
                                 {
-									// Integer division: with 3 games per series and 20 frames
-									// bowled, 20 / 30 is 0, so the handicap is 0 until a full
-									// series of frames (30) is reached; 30 to 59 frames give one
-									// times the handicap.
-									handicap =
-										getHandicap(HandicappedDivision, Participant.EnteringAverage ?? 0,
-											Event.GamesPerSeries ?? 0) * (totalGames/((Event.GamesPerSeries ?? 0)*10));
+									// Scaled by the share of a full series bowled: with 3 games
+									// per series and 20 frames bowled, the handicap is 20 / 30 of
+									// the full handicap, truncated toward zero.
+									handicap = (int)
+										(getHandicap(HandicappedDivision, Participant.EnteringAverage ?? 0,
+											Event.GamesPerSeries ?? 0) * ((decimal)totalGames/((Event.GamesPerSeries ?? 0)*10)));
                                 }
 							}
 						}
