@@ -163,6 +163,7 @@ namespace FENROVAN.WinLABS.Business.Tournament
                         // row saved just above.
                         trnEntry.AccountBalance = (float)GetAccountBalance(trnEntry.Id);
                         trnEntry.StatementChangedFlag = false;
+                        _entryService.Value.Save(trnEntry);
                     }
                 }
             }
