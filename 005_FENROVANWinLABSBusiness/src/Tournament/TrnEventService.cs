@@ -396,7 +396,8 @@ namespace FENROVAN.WinLABS.Business.Tournament
 
         /// <summary>
         /// Every existing event in the target tournament is deleted first, and each delete cascades
-        /// through DeleteBeforeCore. After that, the source session's events are copied. The delete
+        /// through DeleteBeforeCore. If any of them remains, nothing is copied; otherwise the source
+        /// session's events are copied. The delete
         /// responses are collected but never checked or returned.
         /// </summary>
         public void CopyEvents(long tournamentId, long copiedSessionId)
@@ -407,6 +408,10 @@ namespace FENROVAN.WinLABS.Business.Tournament
             foreach (var ev in toReplaceEvents)
             {
                 response.AddResponse(Delete(ev));
+            }
+            if (GetTrnEventsByOBsessionID(tournamentId).Any())
+            {
+                return;
             }
 
             // All new events must exist before any divisions, squad sharing or included events are
