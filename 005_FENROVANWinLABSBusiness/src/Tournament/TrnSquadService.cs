@@ -351,9 +351,8 @@ namespace FENROVAN.WinLABS.Business.Tournament
                 }
                 else
                 {
-                    // EnteringAverage.Value throws if any team in the squad has no entering
-                    // average.
-                    teamsList = teamsList.OrderBy(x => x.EnteringAverage.Value).ToList();
+                    // A team in the squad with no entering average sorts as 0.
+                    teamsList = teamsList.OrderBy(x => x.EnteringAverage.GetValueOrDefault()).ToList();
                 }
 
                 List<TrnTeam> teamsList2 = null;
@@ -370,7 +369,7 @@ namespace FENROVAN.WinLABS.Business.Tournament
                 }
                 else
                 {
-                    teamsList = teamsList.OrderBy(x => x.EnteringAverage.Value).ToList();
+                    teamsList = teamsList.OrderBy(x => x.EnteringAverage.GetValueOrDefault()).ToList();
                 }
             }
             else
@@ -381,7 +380,7 @@ namespace FENROVAN.WinLABS.Business.Tournament
                 }
                 else
                 {
-                    teamsList = teamsList.OrderByDescending(x => x.EnteringAverage.Value).ToList();
+                    teamsList = teamsList.OrderByDescending(x => x.EnteringAverage.GetValueOrDefault()).ToList();
                 }
             }
 
