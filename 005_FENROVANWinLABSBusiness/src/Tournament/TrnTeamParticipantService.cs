@@ -162,10 +162,10 @@ namespace FENROVAN.WinLABS.Business.Tournament
                             }
                         }
 
-                        // The refund is taken from every transaction of the entry tied to this
+                        // The refund is taken from the first transaction of the entry tied to this
                         // event with a non-negative amount. Negative amounts, which are earlier
-                        // credits, are left alone. With several such transactions, each one is
-                        // reduced by the full total.
+                        // credits, are left alone. With several such transactions, only the first
+                        // is reduced by the full total.
                         var transactions = _entryAcctTransactionService.Value.GetTrnEntryAcctTransactionsByTrnEntryId(trParticipant.TrnEntryId);
                         foreach (var transaction in transactions)
                         {
@@ -177,6 +177,7 @@ namespace FENROVAN.WinLABS.Business.Tournament
                                 // Amount. Amount can go negative if it was smaller than the total.
                                 transaction.Amount = transaction.Amount - (float)totalFees;
                                 response.AddResponse(_entryAcctTransactionService.Value.Save(transaction));
+                                break;
                             }
                         }
                     }
