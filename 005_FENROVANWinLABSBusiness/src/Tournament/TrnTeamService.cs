@@ -920,8 +920,8 @@ namespace FENROVAN.WinLABS.Business.Tournament
             var gameScores = _individualGameScoreService.Value
                                         .GetTrnIndividualGameScoresByTrnTeamParticipantID(selectedTeamParticipant.Id);
 
-            // Reverse changes the order in place. The index used later for the new game number
-            // comes from this reversed list.
+            // Reverse changes the order in place. The new game number is taken from the split
+            // game itself, not from this order.
             gameScores.Reverse();
 
             foreach (var gameScore in gameScores)
@@ -933,13 +933,14 @@ namespace FENROVAN.WinLABS.Business.Tournament
                         if (FirstSubFrameBowled != 1)
                         {
                             gameScore.EndingFrame = fromFrameNumber;
-                            // The amount subtracted is FirstSubGameBowled, not a score.
-                            gameScore.Score = (short)(gameScore.Score.GetValueOrDefault() - FirstSubGameBowled.GetValueOrDefault());
+                            // The substitute's score is taken off the original bowler's game.
+                            gameScore.Score = (short)(gameScore.Score.GetValueOrDefault() - FirstSubGameScore.GetValueOrDefault());
+                            _individualGameScoreService.Value.Save(gameScore);
 
                             TrnIndividualGameScore igs = new TrnIndividualGameScore();
                             igs.PersonId = sub.PersonId;
                             igs.TrnTeamParticipantId = newTeamParticipant.Id;
-                            igs.GameNumber = (short)gameScores.IndexOf(gameScore);
+                            igs.GameNumber = gameScore.GameNumber;
                             igs.StartingFrame = FirstSubFrameBowled;
                             igs.Score = FirstSubGameScore;
                             
@@ -956,9 +957,16 @@ namespace FENROVAN.WinLABS.Business.Tournament
                 }
             }
 
-            // Deleted after the game scores are moved, so the scores are not lost with the
-            // participant.
-            _teamParticipantService.Value.Delete(selectedTeamParticipant);
+            // A bowler who bowled nothing is deleted after the game scores are moved, so the
+            // scores are not lost with the participant; any other bowler is kept.
+            if (fromGameNumber == 0)
+            {
+                _teamParticipantService.Value.Delete(selectedTeamParticipant);
+            }
+            else
+            {
+                _teamParticipantService.Value.Save(selectedTeamParticipant);
+            }
 
             {
 
@@ -1150,6 +1158,7 @@ namespace FENROVAN.WinLABS.Business.Tournament
                 groupedEvent = new List<long>();
 
                 int prevEventPlayersPerTeam = 0;
+                short groupGamesPerSeries = 0;
 
                 var includedEvents = _includedEventService.Value
                                             .GetTrnIncludedEventsByVirtualEventId(Event.Id);
@@ -1163,18 +1172,18 @@ namespace FENROVAN.WinLABS.Business.Tournament
                     {
                         groupedEvent.Add(virtualEvent.Id);
 
-                            virtualEvent.GamesPerSeries.GetValueOrDefault();
+                            groupGamesPerSeries = virtualEvent.GamesPerSeries.GetValueOrDefault();
                     }
                     else if (Event.MultipleEventsGrouping == MultipleEventsGrouping.MultipleEventsGroupingSeparate.Code)
                     {
                         // Separate grouping puts each included event in its own group, so the
                         // group collected so far is closed here.
-                        handicapTotal = handicapTotal + VirtualEventHandicap(Team, Event, handicappedDivision, groupedEvent, virtualEvent.GamesPerSeries.GetValueOrDefault());
+                        handicapTotal = handicapTotal + VirtualEventHandicap(Team, Event, handicappedDivision, groupedEvent, groupGamesPerSeries);
 
                         groupedEvent = new List<long>();
                         groupedEvent.Add(virtualEvent.Id);
 
-                            virtualEvent.GamesPerSeries.GetValueOrDefault();
+                            groupGamesPerSeries = virtualEvent.GamesPerSeries.GetValueOrDefault();
                     }
                     else if (Event.MultipleEventsGrouping == MultipleEventsGrouping.MultipleEventsGroupingTeamSize.Code)
                     {
@@ -1240,8 +1249,8 @@ namespace FENROVAN.WinLABS.Business.Tournament
         /// Works out one bowler's handicap from the division formula at their average, scaled by
         /// frames bowled over frames in a full series. For example, handicap 40, 45 frames, and 3
         /// games gives 40 * 45 / 30 = 60. Only the first game-score Id returned for each bowler is
-        /// read. playerTotal is replaced for each bowler, not added to, so the value returned comes
-        /// from the last bowler whose average and series are positive.
+        /// read. The handicaps of all bowlers whose average and series are positive are added
+        /// together.
         /// </summary>
         private int VirtualEventHandicap(TrnTeam trnTeam, TrnEvent trnEvent, TrnDivision trnDivision,
                                                                 List<long> groupedEvents, short gamesPerSeries)
@@ -1290,8 +1299,8 @@ namespace FENROVAN.WinLABS.Business.Tournament
                 {
                     _divisionService.Value.getHandicap(trnDivision, teamAverage, gamesPerSeries, true);
                  
-                    playerTotal = (short)(((decimal)_divisionService.Value.getHandicap(trnDivision, teamAverage, gamesPerSeries, true))
-                                            * ((decimal)teamGames / (decimal)(gamesPerSeries * 10))); 
+                    playerTotal = (short)(playerTotal + (short)(((decimal)_divisionService.Value.getHandicap(trnDivision, teamAverage, gamesPerSeries, true))
+                                            * ((decimal)teamGames / (decimal)(gamesPerSeries * 10)))); 
                  }
             
             }
@@ -1457,7 +1466,7 @@ namespace FENROVAN.WinLABS.Business.Tournament
 
         /// <summary>
         /// Adds up bowler scratch scores and saves them to the team. A virtual event looks up
-        /// included events by bowled event Id, not by virtual Id, and for each bowler adds the
+        /// included events by virtual Id, and for each bowler adds the
         /// virtual score of each group that gets processed.
         /// </summary>
         public void CalculateScratchScore(TrnTeam trnTeam, TrnEvent trnEvent)
@@ -1488,7 +1497,7 @@ namespace FENROVAN.WinLABS.Business.Tournament
                 {
          
                     var includedEvents = _includedEventService.Value
-                                            .GetTrnIncludedEventsByTrnBowledEventId(trnEvent.Id);
+                                            .GetTrnIncludedEventsByVirtualEventId(trnEvent.Id);
 
                     List<long> eventsList = new List<long>();
 
