@@ -134,7 +134,7 @@ namespace FENROVAN.WinLABS.Business.AccessMigration
           {
             helper.AppendLine(string.Format("item.{0} = DataConverter.GetNullableDouble(reader[{1}]);", names[idx], LowerName(names[idx])));
           }
-          else if (type.ToLower().Contains("float"))
+          else if (type.ToLower().Contains("float") || type.ToLower().Contains("single"))
           {
             helper.AppendLine(string.Format("item.{0} = DataConverter.GetNullableFloat(reader[{1}]);", names[idx], LowerName(names[idx])));
           }
