@@ -116,9 +116,12 @@ namespace FENROVAN.WinLABS.Business.AccessMigration.AccessReaders
                     using (var reader = CreateReader(connection, formattedSql, connectionProvider))
                         while (reader.Read())
                         {
+                            var rowId = lastRecord;
                             try
                             {
+                                rowId = DataConverter.GetLong(reader["ID"]);
                                 var item = process(reader);
+                                lastRecord = rowId;
                                 if (item != null)
                                 {
                                     items.Add(item);
@@ -134,6 +137,7 @@ namespace FENROVAN.WinLABS.Business.AccessMigration.AccessReaders
                             }
                             catch (Exception e)
                             {
+                                lastRecord = rowId;
                                 DataMigrationErrorLogger.LogReader<TEntity>(reader, e);
                                 Logger.ApplicationException(e);
                                 failed++;
@@ -152,7 +156,7 @@ namespace FENROVAN.WinLABS.Business.AccessMigration.AccessReaders
 
         private static string GetNextIdSql(MigrationProcessBase readingProcess, long lastRecord)
         {
-            var sql = string.Format("SELECT TOP 1 CAST(ID as decimal) FROM {0} WHERE Id > {1} ORDER BY ID", readingProcess.GetItemName(), lastRecord);
+            var sql = string.Format("SELECT TOP 1 CAST(ID as decimal) AS ID FROM {0} WHERE Id > {1} ORDER BY ID", readingProcess.GetItemName(), lastRecord);
             return sql;
         }
 
