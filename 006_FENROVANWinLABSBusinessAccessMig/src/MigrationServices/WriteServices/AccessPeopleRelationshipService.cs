@@ -47,7 +47,6 @@ namespace FENROVAN.WinLABS.Business.AccessMigration.MigrationServices.WriteServi
 
                 if (person == null) {
                     DataMigrationErrorLogger.Log("Membership not found: " + relationship.MainId);
-                    persons.Add(null);
                     continue;
                 }
 
