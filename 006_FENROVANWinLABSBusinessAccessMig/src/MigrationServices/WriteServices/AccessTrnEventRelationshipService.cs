@@ -49,7 +49,6 @@ namespace FENROVAN.WinLABS.Business.AccessMigration.MigrationServices.WriteServi
 
                 if (trnEvent == null) {
                     DataMigrationErrorLogger.Log("Event's not found: " + relationship.MainId);
-                    events.Add(null);
                     continue;
                 }
 
