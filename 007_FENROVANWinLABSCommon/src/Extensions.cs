@@ -94,9 +94,8 @@ namespace FENROVAN.WinLABS.Common
 
         public static string GetFileStamp(this DateTime date)
         {
-            // "hh" is the 12-hour clock with no AM/PM, so 01:00 and 13:00 on the same day give the
-            // same stamp.
-            return date.ToString("yyyyMMddhhmmss");
+            // "HH" is the 24-hour clock, so 01:00 and 13:00 on the same day give different stamps.
+            return date.ToString("yyyyMMddHHmmss");
 
         }
 
