@@ -382,9 +382,8 @@ namespace FENROVAN.WinLABS.Common.Logging
                 return  ex as FENROVANException;
 
 
-            // Calls the Error(string, params object[]) overload, so ex is passed as the first
-            // format argument, not as the exception to log.
-            Error(messageFormat, ex, parms);
+            // Formats the message from its arguments and passes ex as the exception to log.
+            Error(string.Format(messageFormat, parms), ex);
             return new FENROVANException( messageFormat, ex, parms);
         }
 
