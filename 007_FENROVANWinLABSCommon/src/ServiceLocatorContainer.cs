@@ -113,6 +113,11 @@ namespace FENROVAN.WinLABS.Common
             var arg = new ExplicitArguments();
             arg.Set(param);
 
+            var paramType = param.GetType();
+            foreach (var value in paramType.GetInterfaces())
+                arg.Set(value, param);
+            arg.Set(paramType, param);
+
             var obj = _container.GetInstance<T>(arg);
 
             return obj;
