@@ -225,7 +225,10 @@ namespace FENROVAN.WinLABS.Common.Utilities
             // Single-digit hour variant, e.g. "2023010193000" for 9:30:00.
             if (!success)
             {
-                success = DateTime.TryParseExact(value.ToString(), "yyyyMMddHmmss", CultureInfo.InvariantCulture, DateTimeStyles.None, out result);
+                string padded = value.ToString();
+                if (padded.Length == 13)
+                    padded = padded.Insert(8, "0");
+                success = DateTime.TryParseExact(padded, "yyyyMMddHHmmss", CultureInfo.InvariantCulture, DateTimeStyles.None, out result);
             }
 
             if (!success)
