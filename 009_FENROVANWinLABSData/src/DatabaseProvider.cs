@@ -73,19 +73,19 @@ namespace FENROVAN.WinLABS.Data
 				SELECT @IsSingleUser = 1
 				WHERE (SELECT TOP 1 IsSingleMode 
 					   FROM #table 
-					   WHERE   Name = ''' + Name + ''') = 1 
+					   WHERE   Name = ''' + REPLACE(Name, '''', '''''') + ''') = 1 
 
 		        IF (@IsSingleUser = 0) BEGIN 
 				 
 					SELECT @CanDelete = 1
 					WHERE NOT EXISTS(
 							SELECT 1 as IsWinLABS
-							FROM [' + Name + '].INFORMATION_SCHEMA.TABLES 
+							FROM ' + QUOTENAME(Name) + '.INFORMATION_SCHEMA.TABLES 
 							WHERE TABLE_SCHEMA = ''dbo'' AND  TABLE_NAME = ''Version'')
 							
 					IF (@CanDelete = 1) BEGIN 
 						DELETE FROM #table 
-						WHERE   Name = ''' + Name + ''' 
+						WHERE   Name = ''' + REPLACE(Name, '''', '''''') + ''' 
 					END 
 		        END '
         FROM #table  
@@ -115,7 +115,7 @@ namespace FENROVAN.WinLABS.Data
 		        SET @sql = '
 			        INSERT INTO #versionInfo 
 			        SELECT VersionNumber, Status, DatabaseLock, ' + CAST(@i AS nvarchar(10)) + ' 
-			        FROM [' + @dbName + '].dbo.Version '
+			        FROM ' + QUOTENAME(@dbName) + '.dbo.Version '
 		        exec sp_executesql  @sql
 	        END 
 	     
@@ -159,19 +159,19 @@ namespace FENROVAN.WinLABS.Data
             string pathToMdf = System.IO.Path.Combine(filePath, associationName + ".mdf");
             string pathToLdf = System.IO.Path.Combine(filePath, associationName + ".ldf");
 
-            // The logical names become "<name>_data" and "<name>_log". RenameLogicalFile and
-            // RestoreDatabase build the log name by adding "_log" to the data name, so changing
-            // these suffixes breaks them.
-            var fullCleanDbName = cleanAssociationName 
-                                  + "_data, FILENAME = '" 
-                                  + EscapeLiteral(pathToMdf) + "', SIZE = 2GB, MAXSIZE = 10GB, FILEGROWTH = 10%) LOG ON (NAME = " 
-                                  + cleanAssociationName 
-                                  + "_log, FILENAME = '" 
+            // The logical names become "<name>_data" and "<name>_log". RenameLogicalFile adds "_log"
+            // to the name it is given and RestoreDatabase puts "_log" in place of the data name's
+            // "_data", so changing these suffixes breaks them.
+            var fullCleanDbName = EscapeIdentifier(cleanAssociationName) 
+                                  + "_data], FILENAME = '" 
+                                  + EscapeLiteral(pathToMdf) + "', SIZE = 2GB, MAXSIZE = 10GB, FILEGROWTH = 10%) LOG ON (NAME = [" 
+                                  + EscapeIdentifier(cleanAssociationName) 
+                                  + "_log], FILENAME = '" 
                                   + EscapeLiteral(pathToLdf) 
                                   + "', SIZE = 1MB, MAXSIZE = 100MB, FILEGROWTH = 10%);";
             string commandText = "CREATE DATABASE " 
                                   + GetBracketedAssociationName(associationName) 
-                                  + " ON PRIMARY (NAME = " 
+                                  + " ON PRIMARY (NAME = [" 
                                   + fullCleanDbName;
 
             return commandText;
@@ -226,11 +226,11 @@ namespace FENROVAN.WinLABS.Data
             var DatabaseBackupIsolationSQL = new StringBuilder();
 
             // Sets the database backup mode
-            DatabaseBackupIsolationSQL.AppendLine(string.Format("ALTER DATABASE {0} SET RECOVERY SIMPLE", GetBracketedAssociationName(DatabaseLogicalName)));
+            DatabaseBackupIsolationSQL.AppendLine(string.Format("ALTER DATABASE {0} SET RECOVERY SIMPLE", GetBracketedAssociationName(databaseName)));
             // Shrinks the databases log file
             DatabaseBackupIsolationSQL.AppendLine(string.Format("DBCC SHRINKFILE({0}) ", GetBracketedAssociationName(DatabaseLogicalLogName)));
             // Sets the database back to normal backup mode
-            DatabaseBackupIsolationSQL.AppendLine(string.Format("ALTER DATABASE {0} SET RECOVERY FULL", GetBracketedAssociationName(DatabaseLogicalName)));
+            DatabaseBackupIsolationSQL.AppendLine(string.Format("ALTER DATABASE {0} SET RECOVERY FULL", GetBracketedAssociationName(databaseName)));
             
 
             var SQL = DatabaseBackupIsolationSQL.ToString();
@@ -596,9 +596,9 @@ namespace FENROVAN.WinLABS.Data
             var dbFile = Path.Combine(rootDir, associationName + ".mdf");
             var ldfFile = Path.Combine(rootDir, associationName + ".ldf");
 
-            // Stale files are deleted only when no listed database has the backup's logical name
-            // as its name, so the files of a live database are not removed.
-            if (!dbs.Any(db => db.Name.Equals(header.LogicalName, StringComparison.InvariantCultureIgnoreCase)))
+            // Stale files are deleted only when no listed database has the restored name as its
+            // name, so the files of a live database are not removed.
+            if (!dbs.Any(db => db.Name.Equals(header.AssociationName, StringComparison.InvariantCultureIgnoreCase)))
             {
                 if (File.Exists(dbFile))
                 {
@@ -615,9 +615,10 @@ namespace FENROVAN.WinLABS.Data
             sb.AppendLine(string.Format("FROM DISK = '{0}'", EscapeLiteral(backupPath)));
             sb.AppendLine("WITH REPLACE");
             sb.AppendLine(string.Format(", MOVE '{0}' TO '{1}',", EscapeLiteral(header.LogicalName), EscapeLiteral(dbFile)));
-            // The log's logical name is assumed to be the data name followed by "_log", which is
-            // the convention CreateDatabase uses.
-            sb.AppendLine(string.Format("MOVE '{0}' TO '{1}'", EscapeLiteral(header.LogicalName + "_log"), EscapeLiteral(ldfFile)));
+            // The log's logical name is assumed to be the data name, without any "_data" suffix,
+            // followed by "_log", which is the convention CreateDatabase uses.
+            var logBaseName = header.LogicalName != null && header.LogicalName.EndsWith("_data", StringComparison.OrdinalIgnoreCase) ? header.LogicalName.Substring(0, header.LogicalName.Length - 5) : header.LogicalName;
+            sb.AppendLine(string.Format("MOVE '{0}' TO '{1}'", EscapeLiteral(logBaseName + "_log"), EscapeLiteral(ldfFile)));
 
             string scriptText = sb.ToString();
 
