@@ -261,7 +261,7 @@ namespace FENROVAN.WinLABS.Data.Helpers
 							}
 							else
 							{
-								entity = (T)Convert.ChangeType(val, underlyingType);
+								entity = val is DBNull ? default(T) : (T)Convert.ChangeType(val, underlyingType);
 							}
 							entityList.Add(entity);
 						}
