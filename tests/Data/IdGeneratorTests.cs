@@ -27,5 +27,18 @@ namespace FENROVAN.WinLABS.Tests.Data
         {
             Assert.Equal(DateTime.MinValue, IdGenerator.GetCreatedDate(100000000000000L));
         }
+
+        [Fact]
+        public void Ids_made_past_the_ten_thousandth_of_a_run_still_carry_the_time_they_were_made()
+        {
+            var before = DateTime.Now.AddSeconds(-1);
+
+            // Exactly 10000 ids, so the sequence ends where it began for the other tests.
+            for (var i = 0; i < 10000; i++)
+            {
+                var id = IdGenerator.CreateId();
+                Assert.InRange(IdGenerator.GetCreatedDate(id), before, DateTime.Now.AddSeconds(1));
+            }
+        }
     }
 }

@@ -31,7 +31,7 @@ namespace FENROVAN.WinLABS.Data.Helpers
 
         lSeconds = (long)ts.TotalSeconds;
 
-        iSequence++;
+        iSequence = (iSequence + 1) % 10000;
 
         // Example: 100 seconds with sequence 7 gives "100" + "0007", so the id is 1000007.
         sId = lSeconds.ToString() + iSequence.ToString("0000");
