@@ -120,7 +120,7 @@ namespace FENROVAN.WinLABS.Data
             var sqlStoredProcName = "usp_MergingImportMap_Save_gen";
             var paramList = new List<DbParameter>()
             {
-                this.ProviderFactory.CreateParameter().SetParameter("@Id", DbType.Int32, ParameterDirection.InputOutput, entity.Id),
+                this.ProviderFactory.CreateParameter().SetParameter("@Id", DbType.Int64, ParameterDirection.InputOutput, entity.Id),
                 this.ProviderFactory.CreateParameter().SetParameter("@ImportObjectId", DbType.Int64, ParameterDirection.Input, entity.ImportObjectId),
                 this.ProviderFactory.CreateParameter().SetParameter("@ImportObjectType", DbType.Int32, ParameterDirection.Input, entity.ImportObjectType),
                 this.ProviderFactory.CreateParameter().SetParameter("@ObjectId", DbType.Int64, ParameterDirection.Input, entity.ObjectId),
