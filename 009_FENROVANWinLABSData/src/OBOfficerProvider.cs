@@ -242,14 +242,15 @@ namespace FENROVAN.WinLABS.Data
         public List<OBOfficer> GetByPersonAndSession(Int64 personId, Int64 sessionId)
         {
             // Calls the same procedure as GetOBOfficersByPersonId, passing only the person id
-            // under "@Id". The sessionId argument is never sent to the database.
+            // under "@Id". The sessionId argument is never sent to the database; the returned
+            // rows are narrowed to that session here.
             var sqlStoredProcName = "usp_OBOfficer_SelectByPersonId_gen";
             var paramList = new List<DbParameter>()
             {
                 this.ProviderFactory.CreateParameter().SetParameter("@Id", DbType.Int64, ParameterDirection.Input, personId)
             };
 
-            var oBOfficer = this.GetList<OBOfficer>(sqlStoredProcName, paramList);
+            var oBOfficer = this.GetList<OBOfficer>(sqlStoredProcName, paramList).Where(x => x.OBSessionId == sessionId).ToList();
 
             return oBOfficer;
         }
