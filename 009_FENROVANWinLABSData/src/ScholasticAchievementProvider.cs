@@ -108,7 +108,7 @@ namespace FENROVAN.WinLABS.Data
       const string spName = "usp_ScholasticAchievement_Save_gen";
       var parameters = new List<DbParameter>
 						{
-							ProviderFactory.CreateParameter().SetParameter("@ID", DbType.Int32, ParameterDirection.InputOutput, entity.Id),
+							ProviderFactory.CreateParameter().SetParameter("@ID", DbType.Int64, ParameterDirection.InputOutput, entity.Id),
 							ProviderFactory.CreateParameter().SetParameter("@DB2AchievementId", DbType.Int64, ParameterDirection.Input, entity.DB2AchievementId),
 							ProviderFactory.CreateParameter().SetParameter("@NationalCode", DbType.String, ParameterDirection.Input, entity.NationalCode)
 						};
