@@ -51,7 +51,7 @@ namespace FENROVAN.WinLABS.Data
 			{
 				ProviderFactory.CreateParameter().SetParameter("@Year", DbType.Int16, ParameterDirection.Input, year),
 				ProviderFactory.CreateParameter().SetParameter("@Season", DbType.String, ParameterDirection.Input, season),
-				ProviderFactory.CreateParameter().SetParameter("@EndingAfter", DbType.String, ParameterDirection.Input, endingAfterDate)
+				ProviderFactory.CreateParameter().SetParameter("@EndingAfter", DbType.DateTime, ParameterDirection.Input, endingAfterDate)
 			};
 			ExecuteNonQuery("usp_Tools_DeleteAverages", parms);
         }
