@@ -101,7 +101,7 @@ namespace FENROVAN.WinLABS.Data
             // same parameter.
             var parms = new List<DbParameter>
                 {
-                    (base.ProviderFactory.CreateParameter()).SetParameter("@Id", DbType.Int32, ParameterDirection.InputOutput, (object)entity.Id),
+                    (base.ProviderFactory.CreateParameter()).SetParameter("@Id", DbType.Int64, ParameterDirection.InputOutput, (object)entity.Id),
                     (base.ProviderFactory.CreateParameter()).SetParameter("@VersionNumber", DbType.String, ParameterDirection.Input, (object)entity.VersionNumber),
                     (base.ProviderFactory.CreateParameter()).SetParameter("@Status", DbType.String, ParameterDirection.Input, (object)entity.Status),    
                     (base.ProviderFactory.CreateParameter()).SetParameter("@DatabaseLock", DbType.Boolean, ParameterDirection.Input, (object)entity.DatabaseLock)  
