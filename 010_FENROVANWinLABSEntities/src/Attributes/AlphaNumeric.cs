@@ -21,10 +21,10 @@ namespace FENROVAN.WinLABS.Entities.Attributes
 
             string text = value.ToString();
 
-            // An empty string passes the check below even when EmptyIsValid is false, because All
-            // returns true for no characters.
-            if (EmptyIsValid && string.IsNullOrEmpty(text))
-                return true;
+            // An empty string would pass the check below, because All returns true for no
+            // characters, so it is decided here by EmptyIsValid.
+            if (string.IsNullOrEmpty(text))
+                return EmptyIsValid;
 
             if (text.All(char.IsLetterOrDigit))
                 return true;
