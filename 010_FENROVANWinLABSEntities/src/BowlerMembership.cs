@@ -952,19 +952,18 @@ namespace FENROVAN.WinLABS.Entities
                 
                 if (Voided) return 0;
                
-                // This check compares against the choice's Name, whereas TotalLeagueDues compares
-                // against Code, so CollectLocalFrom must hold the matching form for each total to
-                // count it.
+                // This check compares against the choice's Code, as TotalLeagueDues does, so
+                // CollectLocalFrom holds the same form for each total to count it.
                 if (LocalDues.HasValue)
-                    if (CollectLocalFrom == CollectFromChoices.ABC.Name || CollectLocalFrom == CollectFromChoices.WIBC.Name || CollectLocalFrom == CollectFromChoices.YABA.Name)              
+                    if (CollectLocalFrom == CollectFromChoices.ABC.Code || CollectLocalFrom == CollectFromChoices.WIBC.Code || CollectLocalFrom == CollectFromChoices.YABA.Code)              
                     dues = dues + LocalDues.Value;
                 
                 if (StateDues.HasValue)
-                    if (CollectStateFrom == CollectFromChoices.ABC.Name || CollectStateFrom == CollectFromChoices.WIBC.Name || CollectStateFrom == CollectFromChoices.YABA.Name)                    
+                    if (CollectStateFrom == CollectFromChoices.ABC.Code || CollectStateFrom == CollectFromChoices.WIBC.Code || CollectStateFrom == CollectFromChoices.YABA.Code)                    
                     dues = dues + StateDues.Value;
 
                 if (NationalDues.HasValue)
-                    if (CollectNationalFrom == CollectFromChoices.Member.Name || CollectNationalFrom == CollectFromChoices.League.Name || CollectNationalFrom == CollectFromChoices.Local.Name || CollectNationalFrom == CollectFromChoices.State.Name)                    
+                    if (CollectNationalFrom == CollectFromChoices.Member.Code || CollectNationalFrom == CollectFromChoices.League.Code || CollectNationalFrom == CollectFromChoices.Local.Code || CollectNationalFrom == CollectFromChoices.State.Code)                    
                     dues = dues - NationalDues.Value;
                 return dues;
             }

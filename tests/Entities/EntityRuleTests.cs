@@ -90,5 +90,18 @@ namespace FENROVAN.WinLABS.Tests.Entities
         {
             Assert.Equal(zero, amount.IsZero());
         }
+
+        [Fact]
+        public void Dues_collected_for_national_count_toward_and_national_dues_kept_locally_against_the_dues_paid_to_the_association()
+        {
+            var membership = new BowlerMembership
+            {
+                LocalDues = 10, CollectLocalFrom = CollectFromChoices.ABC.Code,
+                StateDues = 5, CollectStateFrom = CollectFromChoices.League.Code,
+                NationalDues = 20, CollectNationalFrom = CollectFromChoices.League.Code
+            };
+
+            Assert.Equal(-10f, membership.TotalDuesFromNational);
+        }
     }
 }
