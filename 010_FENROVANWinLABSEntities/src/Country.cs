@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
+using System.Reflection;
 
 namespace FENROVAN.WinLABS.Entities
 {
@@ -303,6 +304,13 @@ namespace FENROVAN.WinLABS.Entities
             defaultState.Code="Select State";
             defaultState.Name="Select State";
             DefaultState=defaultState;
+            // Static entries were built before the fields they list were assigned, so their lists
+            // are rebuilt here now that every field is set.
+            foreach (FieldInfo field in typeof(Country).GetFields(BindingFlags.Public | BindingFlags.Static))
+            {
+                if (field.FieldType == typeof(Country))
+                    ((Country)field.GetValue(null)).Countries = new Country().Countries;
+            }
         }
         
         #region Fields
