@@ -72,17 +72,22 @@ namespace FENROVAN.WinLABS.Entities
 
         public T Clone<T>() where T : EntityBase, new()
         {
-            // MemberwiseClone is shallow: the copy shares this instance's ValidationMessages list,
-            // change tracker and PropertyChanged subscribers. The result is null if the runtime
-            // type is not T.
-            return this.MemberwiseClone() as T;
+            // The result is null if the runtime type is not T.
+            return Clone() as T;
         }
 
         public EntityBase Clone()
         {
-            // Shallow copy, as in Clone<T>; state in the shared tracker and list stays linked
-            // between original and copy.
-            return this.MemberwiseClone() as EntityBase;
+            // MemberwiseClone is shallow, so the copy is given its own ValidationMessages list and
+            // change tracker, and no PropertyChanged subscribers.
+            EntityBase copy = this.MemberwiseClone() as EntityBase;
+            if (copy != null)
+            {
+                copy._changeTracker = new ChangeTracker();
+                copy.ValidationMessages = ValidationMessages == null ? null : new List<ValidationMessage>(ValidationMessages);
+                copy.PropertyChanged = null;
+            }
+            return copy;
         }
 
         private string _baseTransmittalCode = null;
@@ -131,7 +136,7 @@ namespace FENROVAN.WinLABS.Entities
 
         public bool DoNotTrackChanges { get; set; }
 
-        private readonly ChangeTracker _changeTracker = new ChangeTracker();
+        private ChangeTracker _changeTracker = new ChangeTracker();
 
         #region INotifyPropertyChanged Implementation
 
