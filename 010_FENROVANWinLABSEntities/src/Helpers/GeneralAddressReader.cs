@@ -17,7 +17,7 @@ namespace FENROVAN.WinLABS.Entities.Helpers
             {
                 return result;
             }
-            var parts = address.Split(' ');
+            var parts = address.Split(new[] { ' ' }, System.StringSplitOptions.RemoveEmptyEntries);
             var i = 0;
             var j = 0;
             var number = "";
@@ -52,7 +52,7 @@ namespace FENROVAN.WinLABS.Entities.Helpers
                 i += 1;
                 result.StreetDirection = streetDir;
             }
-            if (parts.Length == i)
+            if (parts.Length == i && string.IsNullOrWhiteSpace(result.Number))
             {
                 return result;
             }
@@ -124,7 +124,7 @@ namespace FENROVAN.WinLABS.Entities.Helpers
                 name += parts[k];
             }
             // With no name left, a direction used as the street name is moved into Name. An
-            // example is "100 North", which gives the name "North".
+            // example is "100 North", which gives the name "N".
             if (string.IsNullOrWhiteSpace(name))
             {
                 if(!string.IsNullOrWhiteSpace(result.Number) && !string.IsNullOrWhiteSpace(result.StreetDirection) &&
