@@ -118,7 +118,7 @@ namespace FENROVAN.WinLABS.Entities
 		public void AddOBSession(OBSession obsession)
 		{
 			//Only add if it doesn't already exist
-			if (OBSessions.Any(x => x.Id == obsession.Id || obsession.Id == EntityBase.NewId)) return;
+			if (OBSessions.Any(x => ReferenceEquals(x, obsession) || (obsession.Id != EntityBase.NewId && x.Id == obsession.Id))) return;
 			
 			// Parent is set before the session joins the list, so every session in OBSessions
 			// points back to this record.
