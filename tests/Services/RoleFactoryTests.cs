@@ -55,5 +55,17 @@ namespace FENROVAN.WinLABS.Tests.Services
             Assert.True(role.IsAnAssociationOfficer);
             Assert.False(role.IsCurrent);
         }
+
+        [Fact]
+        public void A_tournament_bowler_whose_entry_has_no_status_yet_is_an_unconfirmed_bowler()
+        {
+            var tournament = new FENROVAN.WinLABS.Entities.Tournament { Id = 50, Name = "City Open", ScheduleBegins = DateTime.Today.AddDays(-1), ScheduleEnds = DateTime.Today.AddDays(30) };
+            var entry = new TrnEntry { Id = 9, OBSessionId = 50 };
+            var participant = new TrnRosterParticipant { Id = 3, PersonId = 12, TrnEntryId = 9 };
+
+            var role = new RoleTournamentFactoryService().CreateTournamentBowlerRole(tournament, entry, participant);
+
+            Assert.Equal(TournamentRoles.TournamentUnConfirmedBowler.Code, role.RoleCode);
+        }
     }
 }

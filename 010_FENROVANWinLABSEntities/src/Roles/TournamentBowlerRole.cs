@@ -48,14 +48,13 @@ namespace FENROVAN.WinLABS.Entities.Roles
         }
 
         /// <summary>
-        /// Any status other than the confirmed code, including null, gives the unconfirmed code; a
-        /// null status throws on Equals.
+        /// Any status other than the confirmed code, including null, gives the unconfirmed code.
         /// </summary>
         public override string RoleCode
         {
             get
             {
-                return _trnEntry.Status.Equals(Entities.EntryStatusTypes.Confirmed.Code)
+                return Equals(_trnEntry.Status, Entities.EntryStatusTypes.Confirmed.Code)
                     ? TournamentRoles.TournamentConfirmedBowler.Code
                     : TournamentRoles.TournamentUnConfirmedBowler.Code;
             }
