@@ -197,8 +197,8 @@ namespace FENROVAN.WinLABS.Entities
         }
 
         /// <summary>
-        /// MultipleScorePriority (code 1831) and MultipleEventsGrouping (code 1835) both claim
-        /// position 14. Any change to these positions must keep that pairing in mind.
+        /// MultipleScorePriority (code 1831) claims position 14 and MultipleEventsGrouping (code 1835)
+        /// claims position 15. Any change to these positions must keep that pairing in mind.
         /// </summary>
         private System.String _multipleScorePriority;
         [XmitChange]
@@ -265,7 +265,7 @@ namespace FENROVAN.WinLABS.Entities
 
         private System.String _multipleEventsGrouping;
         [XmitChange]
-        [TransmittalCode("1835", 0, 0, 14, 0, 14)]
+        [TransmittalCode("1835", 0, 0, 15, 0, 15)]
         [StringLength(1, ErrorMessage = "Max Length is 1")]
         public System.String MultipleEventsGrouping
         {
