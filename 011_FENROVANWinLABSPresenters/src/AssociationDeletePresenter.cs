@@ -112,6 +112,12 @@ namespace FENROVAN.WinLabs.Presenters
                 }
                 View.Close();
             }
+            else
+            {
+                // Nothing was deleted, so go back to the previously open association, or to master
+                // when the open one was closed above.
+                _configurationManager.ChangeActiveConnection(databaseToDelete != localAssociationName ? localAssociationName : "master", _config);
+            }
         }
 
         /// <summary>
