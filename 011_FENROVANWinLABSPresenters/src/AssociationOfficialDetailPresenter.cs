@@ -83,6 +83,7 @@ namespace FENROVAN.WinLabs.Presenters
                     {
                         return BaseResponse.Failure;
                     }
+                    official.PersonId = View.PersonDetailView.PersonId;
                 }                
 
                 SaveResponse response = _officialService.Save(official);
