@@ -112,6 +112,8 @@ namespace FENROVAN.WinLabs.Presenters
             if (_databaseNameChanged && _databaseService.GetDatabaseExists(viewModel.Name))
             {
                 response.AddErrorMessage("A database by this name already exists");
+                ShowValidations(response);
+                return false;
 
                 
             }

@@ -40,5 +40,24 @@ namespace FENROVAN.WinLABS.Tests.Presenters
             view.Verify(v => v.SendMessage("Incorrect password"), Times.Once());
             associations.Verify(s => s.UpdatePropertiesFrom(It.IsAny<Association>()), Times.Never());
         }
+
+        [Fact]
+        public void A_new_association_named_like_an_existing_database_is_not_saved()
+        {
+            var config = new Mock<IConfiguration>();
+            config.SetupGet(c => c.IsAdmin).Returns(true);
+            var associations = new Mock<ILocalAssociationService>();
+            associations.Setup(s => s.IsNewAssociation()).Returns(true);
+            associations.Setup(s => s.SaveProperties(It.IsAny<LocalAssociationProperties>())).Returns(new FENROVAN.WinLABS.Business.FENROVANSystem.Responses.BaseResponse());
+            var databases = new Mock<IDatabaseService>();
+            databases.Setup(s => s.GetDatabaseExists("Springfield")).Returns(true);
+            var view = new Mock<IAssociationPropertiesView> { DefaultValue = DefaultValue.Mock };
+            FENROVAN.WinLABS.Tests.Forms11.SignUpTests.Bound(view, new FENROVAN.WinLabs.Presenters.ViewModels.AssociationPropertiesViewModel { Name = "Springfield" });
+            var presenter = new AssociationPropertiesPresenter(new Mock<FENROVAN.WinLabs.Presenters.Builders.IAssociationPropertiesBuilder> { DefaultValue = DefaultValue.Mock }.Object, associations.Object, config.Object, null, null, null, databases.Object, null) { View = view.Object };
+
+            Assert.False(presenter.SaveWithAssociationName(true));
+
+            associations.Verify(s => s.SaveProperties(It.IsAny<LocalAssociationProperties>()), Times.Never());
+        }
     }
 }
