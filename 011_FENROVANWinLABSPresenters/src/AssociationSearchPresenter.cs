@@ -63,10 +63,12 @@ namespace FENROVAN.WinLabs.Presenters
   /// meanwhile, so the finished result is dropped and the search runs again.
   /// </summary>
   private bool _initialSearchDone;
-  private bool _searching;
-  private bool _searchIsValid;
+  private volatile bool _searching;
+  private volatile bool _searchIsValid;
+  private string _latestSearchString;
   private void Search(AssociationSearchViewModel viewModel, string searchString)
   {
+   _latestSearchString = searchString;
    // A request made while a search is running is not queued; it only invalidates the running one,
    // whose completion then searches again.
    if (_searching)
@@ -74,14 +76,13 @@ namespace FENROVAN.WinLabs.Presenters
     _searchIsValid = false;
     return;
    }
+   // The flags are set before the background work starts, so a second request sees the search.
+   _searching = true;
+   _searchIsValid = true;
    _syncService.StartBackground(() =>
    {
-    // The flag is set inside the background work, so two requests made before it starts can both
-    // start a search.
-    _searching = true;
     try
     {
-     _searchIsValid = true;
      var result = _builder.Search(searchString);
      return result;
     }
@@ -106,11 +107,10 @@ namespace FENROVAN.WinLabs.Presenters
       View.MakeSelectionTopOfList();
      }
     }
-    else
+    else if (!_searchIsValid)
     {
-     // A discarded or null result retries with the term this call was given, not the one the view
-     // shows now; a builder that keeps returning null keeps retrying.
-     Search(searchString);
+     // A discarded result retries with the most recently requested term.
+     Search(viewModel, _latestSearchString);
     }
    });
   }
