@@ -58,8 +58,11 @@ namespace FENROVAN.WinLabs.Presenters
             {
                 BowlerAverageHistorySearchViewModel viewModel = View.BindingView.GetBoundViewModel();
                 detailView.PersonId = viewModel.PersonId;
-                // Dereferences SelectedAverage without a null check, so Edit assumes a row is
-                // selected.
+                // Edit does nothing when no row is selected.
+                if (viewModel.SelectedAverage == null)
+                {
+                    return;
+                }
                 detailView.AverageId = viewModel.SelectedAverage.Id;
                 detailView.LeagueId = viewModel.LeagueId;
                 // Re-runs the search after a save so the grid reflects the new or changed average.
