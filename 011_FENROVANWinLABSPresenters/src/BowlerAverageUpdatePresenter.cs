@@ -85,6 +85,10 @@ namespace FENROVAN.WinLabs.Presenters
         /// </summary>
         protected override BaseResponse SaveViewModel(BowlerAverageUpdateViewModel viewModel)
         {
+            if (viewModel.SelectedBowler == null)
+            {
+                return BaseResponse.Success;
+            }
             var obParticipant = _obParticipantService.Get(viewModel.SelectedBowler.Id, true);
             var ba = _builder.GetAverage(viewModel, obParticipant);
             // An empty average is saved as 0.
