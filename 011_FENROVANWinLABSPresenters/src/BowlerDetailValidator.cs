@@ -73,7 +73,7 @@ namespace FENROVAN.WinLabs.Presenters
         /// </summary>
         private bool CanActivateUser(ViewModels.BowlerDetailViewModel detailModel, IBaseView view)
         {
-            if (detailModel.IsActive == true && !detailModel.League.Active)
+            if (detailModel.IsActive == true && detailModel.League != null && !detailModel.League.Active)
             {
                 view.SendWarningMessage("You cannot activate bowlers in an inactive league.");
                 detailModel.IsActive = false;

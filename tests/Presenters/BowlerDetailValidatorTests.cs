@@ -140,5 +140,17 @@ namespace FENROVAN.WinLABS.Tests.Presenters
 
             Assert.Equal(17, people.CalculateAge(new Person { Birthdate = new System.DateTime(2002, 3, 1) }, new System.DateTime(2020, 2, 27)));
         }
+
+        [Fact]
+        public void An_active_bowler_without_a_league_gets_the_missing_league_warning()
+        {
+            _builder.Setup(b => b.GetBowler(It.IsAny<BowlerDetailViewModel>())).Returns((OBParticipant)null);
+            var model = NewBowlerInLeague(true);
+            model.League = null;
+
+            Assert.False(_validator.Validatate(model, _view.Object));
+
+            _view.Verify(v => v.SendWarningMessage("A bowler must have a valid league to be saved"), Times.Once());
+        }
     }
 }
