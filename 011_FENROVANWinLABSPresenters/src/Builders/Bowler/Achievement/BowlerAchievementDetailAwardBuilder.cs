@@ -38,8 +38,8 @@ namespace FENROVAN.WinLabs.Presenters.Builders.Bowler.Achievement
 
             if (resetDates)
             {
-                viewModel.LocalAwardAcceptedDate = DateTime.Now;
-                viewModel.LocalAwardFulfilledDate = null;
+                viewModel.NationalAwardAcceptedDate = DateTime.Now;
+                viewModel.NationalAwardFulfilledDate = null;
             }
         }
 
