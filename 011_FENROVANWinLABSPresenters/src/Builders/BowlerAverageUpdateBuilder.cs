@@ -57,26 +57,24 @@ namespace FENROVAN.WinLabs.Presenters.Builders
             viewModel.LeagueName = league.Name;
             viewModel.LeagueYear = league.BowlingYear;
             viewModel.LeagueYearRange = _seasonService.GetBowlingYearRangeString(league.BowlingYear);
-            // An empty season gives "" instead of calling the lookup. The overload at line 401 has
-            // no such guard.
+            // An empty season gives "" instead of calling the lookup.
             viewModel.LeagueSeason = String.IsNullOrEmpty(league.Season) ? "" : Choice.Get<LeagueSeasons>(league.Season).Name;
             viewModel.CanAddBowlers = CanAddBowlers(league);
             return viewModel;
         }
 
         /// <summary>
-        /// This overload neither uses the bowlers argument nor sets SearchViewModel.
-        /// LoadBowlersCore therefore searches with whatever the new view model holds by default.
+        /// This overload builds the rows from the bowlers argument and does not run a search.
         /// </summary>
         public BowlerAverageUpdateViewModel GetViewModel(SortableBindingList<BowlerSearchPersonViewModel> bowlers, long leagueId)
         {
             BowlerAverageUpdateViewModel viewModel = new BowlerAverageUpdateViewModel();
             League league = _leagueService.Get(leagueId, true);
-            LoadBowlersCore(viewModel, league);
+            LoadBowlerRows(viewModel, league, bowlers);
             viewModel.LeagueId = leagueId;
             viewModel.LeagueName = league.Name;
             viewModel.LeagueYear = league.BowlingYear;
-            viewModel.LeagueSeason = Choice.Get<LeagueSeasons>(league.Season).Name;
+            viewModel.LeagueSeason = String.IsNullOrEmpty(league.Season) ? "" : Choice.Get<LeagueSeasons>(league.Season).Name;
             return viewModel;
         }
 
@@ -118,6 +116,11 @@ namespace FENROVAN.WinLabs.Presenters.Builders
             // ResultsCount comes from the search and may differ from the number of rows listed.
             viewModel.ResultsCount = results.ResultsCount;
             SortableBindingList<BowlerSearchPersonViewModel> foundBowlers = results.Bowlers;
+            LoadBowlerRows(viewModel, league, foundBowlers);
+        }
+
+        private void LoadBowlerRows(BowlerAverageUpdateViewModel viewModel, League league, SortableBindingList<BowlerSearchPersonViewModel> foundBowlers)
+        {
 
             SortableBindingList<BowlerPersonAverageViewModel> bowlers = new SortableBindingList<BowlerPersonAverageViewModel>();
             foreach (BowlerSearchPersonViewModel bowler in foundBowlers)
