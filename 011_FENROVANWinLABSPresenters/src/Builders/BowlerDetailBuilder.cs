@@ -371,6 +371,8 @@ namespace FENROVAN.WinLabs.Presenters.Builders
         {
             if (person == null)
             {
+                viewModel.Person = null;
+                viewModel.PersonId = 0;
                 return;
             }
 
@@ -402,7 +404,7 @@ namespace FENROVAN.WinLabs.Presenters.Builders
 
         /// <summary>
         /// Returns at most one entry, the participant's primary average, looked up as id 0 when
-        /// none is set. Whatever the service returns for that id is added, even if it is null.
+        /// none is set. Nothing is added when the service returns null for that id.
         /// </summary>
         private List<BowlerAverage> GetBowlerAverages(OBParticipant participant)
         {
@@ -410,7 +412,10 @@ namespace FENROVAN.WinLabs.Presenters.Builders
             if (participant != null)
             {
                 var average = _bowlerAverageService.Get(participant.PrimaryAverageId ?? 0);
-                averages.Add(average);
+                if (average != null)
+                {
+                    averages.Add(average);
+                }
             }
             return averages;
         }
