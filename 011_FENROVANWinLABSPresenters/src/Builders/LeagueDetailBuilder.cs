@@ -208,6 +208,10 @@ namespace FENROVAN.WinLabs.Presenters.Builders
             SimpleLookup travelCenterLookup = GetTravelCenterLookup(viewModel);
 
             bool isTraveling = viewModel.IsTraveling;
+            if (travelCenterLookup == null)
+            {
+                return isTraveling;
+            }
             // The center changed. Moving into the traveling center forces traveling on, and moving
             // out of it forces traveling off. Any other move keeps the checkbox value.
             if (viewModel.CenterId != viewModel.InitialCenterId)
