@@ -161,12 +161,8 @@ namespace FENROVAN.WinLabs.Presenters.Builders
                 var leagueOfficerType = Choice.Get<LeagueOfficers>(officer.Role);
 
                 var viewModel = CreateLeagueOfficerViewModel(officer, leagueOfficerType);
-                // Only officers whose role is outside the league's current role list get the flag
-                // set here; all others keep the view model's default.
-                if (!roles.Contains(leagueOfficerType))
-                {
-                    viewModel.IsRoleValid = true;
-                }
+                // The role is valid only when it is among the league's current roles.
+                viewModel.IsRoleValid = roles.Contains(leagueOfficerType);
 
                 list.Add(viewModel);
             }
