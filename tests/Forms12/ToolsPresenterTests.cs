@@ -141,5 +141,19 @@ namespace FENROVAN.WinLABS.Tests.Forms12
 
             Assert.Equal(42, view.ViewModel.SystemOfRecordIdCounts.Single().SystemOfRecordIdCount);
         }
+
+        [Fact]
+        public void Fix_broken_merger_opens_with_no_association_record()
+        {
+            var view = new BoundView<IFixBrokenMergerView, FixBrokenMergerViewModel>();
+            var counts = new Mock<ISystemOfIdCountService>();
+            counts.Setup(c => c.FindSystemOfRecord()).Returns(new List<SystemOfIdCount>());
+            var presenter = new FixBrokenMergerPresenter(view.View.Object, new FixBrokenMergerBuilder(new Mock<ILocalAssociationService>().Object, new Mock<IPackageSentService>().Object, counts.Object));
+
+            presenter.Load();
+
+            Assert.Equal("", view.ViewModel.NationalIdPrefix);
+            Assert.Equal("", view.ViewModel.LastTransmittalNumber);
+        }
     }
 }

@@ -34,7 +34,7 @@ namespace FENROVAN.WinLabs.Presenters.Builders.Tools
         private string GetNationalIdPrefix()
         {
             var association = _localAssociationService.GetAssociation();
-            return association.NationalIDPrefix.ToString();
+            return association == null ? string.Empty : association.NationalIDPrefix.ToString();
         }
 
         private int? GetLastTransmittalBatchNumber()
