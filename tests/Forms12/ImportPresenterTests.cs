@@ -197,6 +197,44 @@ namespace FENROVAN.WinLABS.Tests.Forms12
             builder.Verify(b => b.ImportLeagueByFileNameStandardFormat(viewModel), Times.Once());
         }
 
+        [Fact]
+        public void One_character_lines_end_league_records_without_stopping_the_import()
+        {
+            var file = System.IO.Path.GetTempFileName();
+            try
+            {
+                System.IO.File.WriteAllLines(file, new[] { "77", "77", "400:77", "*", "1000:1234567", "*" });
+                var viewModel = new ImportLeagueViewModel { ImportLeagueDataFilePath = file };
+                var view = new BoundView<IImportLeagueView, ImportLeagueViewModel>(viewModel);
+                var association = new Mock<ILocalAssociationService>();
+                association.Setup(a => a.GetAssociation()).Returns(new LocalAssociation { NationalIDPrefix = 12 });
+                var leagueService = new Mock<ILeagueService>();
+                leagueService.Setup(s => s.Save(It.IsAny<League>())).Returns(new FENROVAN.WinLABS.Business.FENROVANSystem.Responses.SaveResponse());
+                var builder = new ImportLeagueBuilder(new Mock<IApplicationOptionService>().Object, association.Object, leagueService.Object,
+                    new Mock<ICenterService>().Object, new Mock<ILookupService>().Object, new Mock<ILeagueSeasonService>().Object, new Mock<IImportEntityProcessingService>().Object);
+
+                var presenter = LeaguePresenter(view, new Mock<IImportLeagueService>(), leagueService, builder: builder);
+                var saved = FENROVAN.WinLABS.Common.ServiceLocator.Container;
+                FENROVAN.WinLABS.Common.ServiceLocator.Container = new FENROVAN.WinLABS.Common.ServiceLocatorContainer(new StructureMap.Container(), true);
+                try
+                {
+                    FENROVAN.WinLABS.Common.ServiceLocator.RegisterInstance(association.Object);
+                    presenter.ImportLeagueDataByFileName();
+                }
+                finally
+                {
+                    FENROVAN.WinLABS.Common.ServiceLocator.Container = saved;
+                }
+
+                Assert.Equal(new[] { "77", "1234567" }, System.Linq.Enumerable.Select(viewModel.ImportLeagueHelperQueue, h => h.LeagueImportMap.LeaguSoftwareObjectId));
+                leagueService.Verify(s => s.Save(It.IsAny<League>()), Times.Once());
+            }
+            finally
+            {
+                System.IO.File.Delete(file);
+            }
+        }
+
         #endregion
     }
 }

@@ -410,14 +410,26 @@ namespace FENROVAN.WinLabs.Presenters.Builders.Tools
 
                         viewModel.ImportLeagueHelperQueue.Enqueue(leagueImportMap);
 
-                        // saveObject is never reset here. Once a one-character line has been seen,
-                        // every later line flushes again with an empty item key.
+                        // Both flags are reset, so only the next header or one-character line
+                        // flushes again. A record ended by a one-character line leaves no group
+                        // open, so the next header does not flush it a second time.
+                        if (!hasKeyChanged)
+                        {
+                            saveOldObject = string.Empty;
+                        }
                         hasKeyChanged = false;
+                        saveObject = false;
 
                         entity = null;
                         importLeaguePersonChanges = null;
 
                         itemKey = string.Empty;
+                    }
+
+                    // A one-character line only marks the end of a record and carries no data.
+                    if (inputReadLine.Length == 1)
+                    {
+                        continue;
                     }
 
                     lineItems = inputReadLine.Split(Convert.ToChar(":"));
