@@ -252,6 +252,22 @@ namespace FENROVAN.WinLABS.Tests.Forms11
         }
 
         [Fact]
+        public void A_scratch_division_switched_to_handicap_takes_its_events_handicap_method()
+        {
+            var tournaments = new Mock<ITournamentService>();
+            tournaments.Setup(s => s.GetTrnEventByID(4)).Returns(new TrnEvent { Id = 4, HandicapMethod = HandicapMethods.TeamMethod.Code });
+            var view = new Mock<FENROVAN.WinLabs.Presenters.Views.Tournaments.SignUp.IDivisionDetailView>();
+            view.SetupGet(v => v.IsHandicap).Returns(true);
+            var builder = new FENROVAN.WinLabs.Presenters.Builders.Tournaments.SignUp.DivisionDetailBuilder(new Mock<FENROVAN.WinLABS.Business.ILookupService>().Object, tournaments.Object);
+
+            var viewModel = builder.UpdateHandicapAndScratchProperties(
+                new FENROVAN.WinLabs.Presenters.ViewModels.Tournaments.SignUp.DivisionDetailViewModel { TrnEventId = 4, HandicapMethod = "" }, view.Object);
+
+            Assert.Equal(DivisionTypes.Handicapped.Code, viewModel.Type);
+            Assert.Equal(HandicapMethods.TeamMethod.Code, viewModel.HandicapMethod);
+        }
+
+        [Fact]
         public void Selecting_a_tournament_in_the_search_hands_it_on_and_open_shows_its_manager()
         {
             var main = new Mock<IMainView>();

@@ -353,9 +353,9 @@ namespace FENROVAN.WinLabs.Presenters.Builders.Tournaments.SignUp
             {
                 viewModel.Type = DivisionTypes.Handicapped.Code;
 
-                // CreateTrnEvent overwrites the event's handicap method with the view model's
-                // method, so the check below reads back what the view model already held.
-                TrnEvent eventModel = CreateTrnEvent(viewModel);
+                // The stored event is read as is, so the check below sees the event's own
+                // handicap method.
+                TrnEvent eventModel = _tournamentService.GetTrnEventByID(viewModel.TrnEventId);
                 if(eventModel != null && !string.IsNullOrEmpty(eventModel.HandicapMethod))
                 {
                     viewModel.HandicapMethod = eventModel.HandicapMethod;
