@@ -340,6 +340,9 @@ namespace FENROVAN.WinLabs.Presenters.Builders.Tournaments.SignUp
             TrnDivision handDiv = _tournamentService.GetTrnDivisionByID(team.HandicappedDivisionId.GetValueOrDefault());
             TrnDivision scratch = _tournamentService.GetTrnDivisionByID(team.ScratchDivisionId.GetValueOrDefault());
 
+            bool wasPaidHandicappedFee = team.PaidHandicappedFee;
+            bool wasPaidScratchFee = team.PaidScratchFee;
+
             List<TrnDivision> divisions = _tournamentService.GetTrnDivisionsByEventID(View.EventId);
             if (divisions.Any(x => x.Type == DivisionTypes.Handicapped.Code))
             {
@@ -351,17 +354,15 @@ namespace FENROVAN.WinLabs.Presenters.Builders.Tournaments.SignUp
                 }
                 else if (!View.SelectedTeamParticipant.PaidHandicappedFee && team.PaidHandicappedFee && handDiv != null)
                 {
-                    // A negative amount reverses the handicap fee posted earlier. The early return
-                    // skips the scratch block and the linage check, so a handicap refund in the
-                    // same save leaves scratch changes unposted.
+                    // A negative amount reverses the handicap fee posted earlier.
                     _tournamentService.PostEventEntryFee(View.EntryId, View.EventId, -(handDiv.ExpenseFee.GetValueOrDefault() + handDiv.PrizeFee.GetValueOrDefault()) * Event.PlayersPerTeam.GetValueOrDefault(), System.DateTime.Today, false);
                     team.PaidHandicappedFee = false;
-                    return team;
                 }
 
-                // A fee-required division forces the flag on even when the user cleared it. Once
-                // set, a later save with the box unticked posts the refund branch above.
-                team.PaidHandicappedFee = (handDiv != null && handDiv.FeeRequired) || View.SelectedTeamParticipant.PaidHandicappedFee;
+                // A fee-required division forces the flag on even when the user cleared it, except
+                // in the save that posts the refund above.
+                if (View.SelectedTeamParticipant.PaidHandicappedFee || !wasPaidHandicappedFee || handDiv == null)
+                    team.PaidHandicappedFee = (handDiv != null && handDiv.FeeRequired) || View.SelectedTeamParticipant.PaidHandicappedFee;
             }
             if (divisions.Any(x => x.Type == DivisionTypes.Scratch.Code))
             {
@@ -383,19 +384,23 @@ namespace FENROVAN.WinLabs.Presenters.Builders.Tournaments.SignUp
             }
 
 
-            // The linage fee is posted or refunded once per team, scaled by players per team. It
-            // is added when either division flag goes from unpaid to paid and refunded only when
-            // both go from paid to unpaid. The team flags were already overwritten above, so these
-            // checks compare against the values left by the division blocks.
+            // The linage fee is posted once per team, scaled by players per team: a new team is
+            // charged it whatever division fees are paid. The first check compares against the
+            // flags left by the division blocks; the refund compares against the flags the team
+            // had before this save.
             if (View.SelectedTeamParticipant.PaidHandicappedFee && !team.PaidHandicappedFee || View.SelectedTeamParticipant.PaidScratchFee && !team.PaidScratchFee)
             {
                 //addd linage fee
                 _tournamentService.PostEventEntryFee(View.EntryId, View.EventId, (Event.LinageFee.GetValueOrDefault() * Event.PlayersPerTeam.GetValueOrDefault()), System.DateTime.Today, false);
             }
-            else if (!View.SelectedTeamParticipant.PaidHandicappedFee && team.PaidHandicappedFee && !View.SelectedTeamParticipant.PaidScratchFee && team.PaidScratchFee)
+            else if (!View.SelectedTeamParticipant.PaidHandicappedFee && wasPaidHandicappedFee && !View.SelectedTeamParticipant.PaidScratchFee && wasPaidScratchFee)
             {
                 //remove linage fee
                 _tournamentService.PostEventEntryFee(View.EntryId, View.EventId, -(Event.LinageFee.GetValueOrDefault() * Event.PlayersPerTeam.GetValueOrDefault()), System.DateTime.Today, false);
+            }
+            else if (team.Id == 0)
+            {
+                _tournamentService.PostEventEntryFee(View.EntryId, View.EventId, (Event.LinageFee.GetValueOrDefault() * Event.PlayersPerTeam.GetValueOrDefault()), System.DateTime.Today, false);
             }
 
             return team;
