@@ -223,9 +223,9 @@ namespace FENROVAN.WinLabs.Presenters.Builders.Tournaments.SignUp
                 foreach (TrnTeamParticipant teamParticipant in participants)
                 {
                     TrnTeam returnTeam = doubleScratchDictionary.Where(x => x.Key == teamParticipant.TrnRosterParticipantId).FirstOrDefault().Value;
-                    // A team can be added more than once if several linked bowlers map to it. The
-                    // final loop uses Contains, so it only prevents adding unmatched teams twice.
-                    if (returnTeam != null) returnTeams.Add(returnTeam);
+                    // A team is added only once, even if several linked bowlers map to it. The
+                    // final loop then adds any teams that were not matched.
+                    if (returnTeam != null && !returnTeams.Contains(returnTeam)) returnTeams.Add(returnTeam);
                 }
             }
 
@@ -728,9 +728,9 @@ namespace FENROVAN.WinLabs.Presenters.Builders.Tournaments.SignUp
                         return Team;
                     }
                 }
-                // A division that requires a fee keeps the team marked as paid, even if the view
-                // cleared the flag.
-                Team.PaidHandicappedFee = (handDiv != null && handDiv.FeeRequired) || View.SelectedTeamParticipant.PaidHandicappedFee;
+                // The team's paid flag follows the view; a required fee left unpaid here is posted
+                // by the fee pass the next time the screen loads.
+                Team.PaidHandicappedFee = View.SelectedTeamParticipant.PaidHandicappedFee;
           }
 
             if (divisions.Any(x => x.Type == DivisionTypes.Scratch.Code))
@@ -764,7 +764,7 @@ namespace FENROVAN.WinLabs.Presenters.Builders.Tournaments.SignUp
                         return Team;
                     }
                 }
-                Team.PaidScratchFee = (scrDiv != null && scrDiv.FeeRequired) || View.SelectedTeamParticipant.PaidScratchFee;
+                Team.PaidScratchFee = View.SelectedTeamParticipant.PaidScratchFee;
             }
 
             // Post the fee...
