@@ -248,8 +248,8 @@ namespace FENROVAN.WinLabs.Presenters.Builders.Tournaments
 
         public TournamentDefineViewModel UpdateTournamentYear(TournamentDefineViewModel viewModel, ITournamentDefineView View)
         {
-            // The cast throws if the view's start date is null.
-            viewModel.StartOfBowling = (DateTime)View.StartBowling;
+            // A null start date on the view clears the start of bowling.
+            viewModel.StartOfBowling = View.StartBowling;
             viewModel.Season = GetSeason(View.StartBowling);
 
             viewModel.TournamentYear = (GetTournamentYear(View.StartBowling));
