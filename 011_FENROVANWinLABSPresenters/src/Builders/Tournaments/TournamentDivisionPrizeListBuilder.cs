@@ -182,12 +182,24 @@ namespace FENROVAN.WinLabs.Presenters.Builders.Tournaments
         public TournamentDivisionPrizeListViewModel UnUseEstimate(TournamentDivisionPrizeListViewModel viewModel)
         {
             viewModel.UseEstimate = false;
-            // Unlike GetViewModel, this counts all teams regardless of which fee they paid; with
+            // Like GetViewModel, this counts only teams that paid this division's fee; with
             // no teams the previous count is kept.
             var divisionTeams = _tournamentService.GetTrnTeamsByDivisionID(viewModel.Id);
             if (divisionTeams.Any())
             {
-                viewModel.divisionTeamCount = divisionTeams.Count;
+                var trnDivision = _tournamentService.GetTrnDivisionByID(viewModel.Id);
+                if (trnDivision != null && trnDivision.Type == DivisionTypes.Handicapped.Code)
+                {
+                    viewModel.divisionTeamCount = divisionTeams.Where(x => x.PaidHandicappedFee).ToList().Count;
+                }
+                else if (trnDivision != null && trnDivision.Type == DivisionTypes.Scratch.Code)
+                {
+                    viewModel.divisionTeamCount = divisionTeams.Where(x => x.PaidScratchFee).ToList().Count;
+                }
+                else
+                {
+                    viewModel.divisionTeamCount = divisionTeams.Count;
+                }
             }
             viewModel.TotalCashFromEntryFees = viewModel.divisionTeamCount * viewModel.PrizeFeePerTeam;
             viewModel = ReCalculateTotalCashToDistributeAndEqualCashRemaining(viewModel);
