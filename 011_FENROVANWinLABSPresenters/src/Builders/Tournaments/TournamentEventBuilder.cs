@@ -116,6 +116,7 @@ namespace FENROVAN.WinLabs.Presenters.Builders.Tournaments
                 {
                     trnEvent = viewModel.ListOFEvents.FirstOrDefault();
                     viewModel.SelectedEventId = trnEvent.Id;
+                    viewModel.SelectedEvent = trnEvent;
                     viewModel.EventId = trnEvent.Id;
                 }
             }
@@ -127,6 +128,7 @@ namespace FENROVAN.WinLabs.Presenters.Builders.Tournaments
                 View.EventId = 0;
                 viewModel.EventId = 0;
                 viewModel.SelectedEventId = 0;
+                viewModel.SelectedEvent = null;
             }
             return viewModel;
         }
