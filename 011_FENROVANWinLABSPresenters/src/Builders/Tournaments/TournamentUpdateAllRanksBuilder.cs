@@ -46,26 +46,35 @@ namespace FENROVAN.WinLabs.Presenters.Builders.Tournaments
             }
             else
             {
-                // With no division given, the first event division is taken; an empty list makes
-                // SelectedEventDivision null and the next line throws.
+                // With no division given, the first event division is taken; an empty list leaves
+                // SelectedEventDivision null and no division selected.
                 result.SelectedEventDivision = eventDivisions.FirstOrDefault();
-                result.SelectedDivisionId = result.SelectedEventDivision.Id.GetValueOrDefault();
-                result.SelectedDivision = _tournamentService.GetTrnDivisionByID(result.SelectedDivisionId);
+                if (result.SelectedEventDivision != null)
+                {
+                    result.SelectedDivisionId = result.SelectedEventDivision.Id.GetValueOrDefault();
+                    result.SelectedDivision = _tournamentService.GetTrnDivisionByID(result.SelectedDivisionId);
+                }
             }
 
             if (eventId != null && eventId != 0)
             {
                 result.SelectedEvent = events.FirstOrDefault(x => x.Id == eventId);
                 // FirstOrDefault returns null when the id is not among the session's events, so
-                // this line throws in that case.
-                result.SelectedEventId = result.SelectedEvent.Id;
+                // the id is only copied when the event is found.
+                if (result.SelectedEvent != null)
+                {
+                    result.SelectedEventId = result.SelectedEvent.Id;
+                }
             }
             else
             {
-                // With no event given, the first event is chosen; an empty event list throws here
-                // for the same reason.
+                // With no event given, the first event is chosen; an empty event list leaves it
+                // null for the same reason.
                 result.SelectedEvent = events.FirstOrDefault();
-                result.SelectedEventId = result.SelectedEvent.Id;
+                if (result.SelectedEvent != null)
+                {
+                    result.SelectedEventId = result.SelectedEvent.Id;
+                }
             }
 
             return result;
