@@ -37,6 +37,7 @@ namespace FENROVAN.WinLabs.Presenters.Builders
                 viewModel.Id = model.Id;
                 viewModel.Code = model.Code;
                 viewModel.City = model.City;
+                viewModel.AreaCode = model.AreaCode;
                 SetUpCountryStates(viewModel, model.State, model.Country, "Select State", "Select Country");
             }
             else
@@ -48,7 +49,7 @@ namespace FENROVAN.WinLabs.Presenters.Builders
 
         public ZipCode GetModel(ZipCodeDetailViewModel viewModel)
         {
-            // AreaCode is read back from the view model, though GetViewModel never fills it.
+            // AreaCode is read back from the view model, as filled by GetViewModel.
             return new ZipCode
                    {
                        Id = viewModel.Id,
