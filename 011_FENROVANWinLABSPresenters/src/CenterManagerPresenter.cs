@@ -643,7 +643,7 @@ namespace FENROVAN.WinLabs.Presenters
 
         private void ChangeBowlerTools()
         {
-            if (View.BowlerSearchView.BowlerSelected != null)
+            if (View.BowlerSearchView.SelectedBowlerId.HasValue)
             {
                 View.SetBowlerToolsVisibility(true);
             }
