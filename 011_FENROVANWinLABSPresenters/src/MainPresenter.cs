@@ -361,7 +361,10 @@ namespace FENROVAN.WinLabs.Presenters
 
         public void ShowDatabaseRebuilder()
         {
-            View.MainView.CloseChildren();
+            if (!View.MainView.CloseChildren())
+            {
+                return;
+            }
 
             var rebuildView = _rebuildDatabaseServiceFactory();
             ((IBaseView)rebuildView).ShowDialog(View);
