@@ -197,7 +197,7 @@ namespace FENROVAN.WinLabs.Presenters
             {
                 if (selectedPerson != null)
                 {
-                    personDuplicateView.LoadBowler(selectedPerson.Id, null);
+                    personDuplicateView.LoadBowler(selectedPerson.PersonId, null);
                 }
                 personDuplicateView.SetupLayout(true, true, false);
                 personDuplicateView.ShowDialog(this.View);
