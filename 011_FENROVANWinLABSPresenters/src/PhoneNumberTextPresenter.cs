@@ -37,15 +37,15 @@ namespace FENROVAN.WinLabs.Presenters
 
             if (!string.IsNullOrEmpty(initialValue))
             {
-                // Keeps digits and dots. Seven digits get the default area code in front, e.g.
+                // Keeps digits only. Seven digits get the default area code in front, e.g.
                 // 5551234 with area 313 gives 3135551234, shown as 313/555-1234.
-                initialValue = Regex.Replace(initialValue, "[^0-9.]", "");
+                initialValue = Regex.Replace(initialValue, "[^0-9]", "");
 
                 if (initialValue.Length == 7)
                 {
                     initialValue = areaCode + initialValue;
                 }
-                initialValue = Regex.Replace(initialValue, "[^0-9.]", "");
+                initialValue = Regex.Replace(initialValue, "[^0-9]", "");
                 if (initialValue.Length == 10)
                 {
                     return string.Format("{0:###/###-####}", Convert.ToInt64(initialValue));
