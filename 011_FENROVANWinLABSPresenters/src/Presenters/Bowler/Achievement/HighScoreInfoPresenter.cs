@@ -56,7 +56,7 @@ namespace FENROVAN.WinLabs.Presenters.Presenters.Bowler.Achievement
                 View.SendMessage("The ball manufacturer is required");
                 return false;
             }
-            return true;
+            return base.Validate(viewModel);
         }
 
         protected override FENROVAN.WinLABS.Business.FENROVANSystem.Responses.BaseResponse SaveViewModel(HighScoreInfoViewModel viewModel)
