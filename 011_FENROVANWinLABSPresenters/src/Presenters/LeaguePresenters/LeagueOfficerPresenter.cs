@@ -250,8 +250,13 @@ namespace FENROVAN.WinLabs.Presenters.Presenters.LeaguePresenters
             var selectedOfficer = viewModel.SelectedOfficer;
             // The prompt is skipped because the user already chose to replace the person in the
             // detail dialog.
+            var officerVm = _builder.CreateOfficer(person, leagueOfficerType);
+            if (!ValidateForAdd(viewModel, officerVm.Officer))
+            {
+                return;
+            }
             DeleteOfficer(selectedOfficer, viewModel, true);
-            AddOfficer(viewModel, person, leagueOfficerType);
+            AddOfficer(viewModel, officerVm);
             viewModel.IsDirty = true;
             View.BindingView.Bind(viewModel);
         }
