@@ -261,7 +261,8 @@ namespace FENROVAN.WinLabs.Presenters.Presenters
         {
             ViewModels.PackageReceivedViewModel viewModel = this.View.BindingView.GetBoundViewModel();
             viewModel.ShowAllReceived = isChecked;
-            this._builder.Get(viewModel);
+            viewModel = this._builder.Get(viewModel);
+            View.BindingView.Bind(viewModel);
         }
 
         public bool IsNDCReportAvailable(long id)
