@@ -58,12 +58,17 @@ namespace FENROVAN.WinLabs.Presenters.Presenters.Tools.StartNewSeasons
         {
             var viewModel = View.ActionView.BindingView.GetBoundViewModel();
             var request = CreateStartNewSeasonRequest(viewModel);
+            if (request == null)
+            {
+                View.SendInformationMessage("Please enter a valid year and season.");
+                return;
+            }
             StartNewSeason(request);
         }
 
         /// <summary>
-        /// Returns null when either year fails to parse or either season code is unknown;
-        /// StartNewSeason then throws ArgumentNullException.
+        /// Returns null when a required year fails to parse or a required season code is unknown;
+        /// the caller then shows a message instead of starting.
         /// </summary>
         private StartNewSeasonRequest CreateStartNewSeasonRequest(StartNewSeasonActionViewModel viewModel)
         {
@@ -82,12 +87,15 @@ namespace FENROVAN.WinLabs.Presenters.Presenters.Tools.StartNewSeasons
             request.DeleteMembershipsDate = viewModel.DeleteMembershipsDate;
             request.DeleteTransmittalsDate = viewModel.DeleteTransmittalsDate;
             request.DeleteNationalDataChangesDate = viewModel.DeleteNationalDataChangesDate;
-            int? averageYear = StartNewSeasonActionBuilder.ParseYear(viewModel.DeleteAveragesYear);
-            if (!averageYear.HasValue) return null;
-            request.DeleteAveragesYear = averageYear.Value;
-            LeagueSeasons averageSeason = _leagueSeasonService.GetLeagueSeasonByCode(viewModel.DeleteAveragesSeason);
-            if (averageSeason == null) return null;
-            request.DeleteAveragesSeason = averageSeason;
+            if (viewModel.DeleteAverages)
+            {
+                int? averageYear = StartNewSeasonActionBuilder.ParseYear(viewModel.DeleteAveragesYear);
+                if (!averageYear.HasValue) return null;
+                request.DeleteAveragesYear = averageYear.Value;
+                LeagueSeasons averageSeason = _leagueSeasonService.GetLeagueSeasonByCode(viewModel.DeleteAveragesSeason);
+                if (averageSeason == null) return null;
+                request.DeleteAveragesSeason = averageSeason;
+            }
             return request;
         }
 
