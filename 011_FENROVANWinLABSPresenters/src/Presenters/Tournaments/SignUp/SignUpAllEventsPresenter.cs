@@ -190,9 +190,9 @@ namespace FENROVAN.WinLabs.Presenters.Presenters.Tournaments.SignUp
                 double NetReimbursement = 0;
                 var trnEvent = _tournamentService.GetTrnEventByID(team.TrnEventId);
                 trnScratchDivision = _tournamentService.GetTrnDivisionByID(scratchDivisionId);
-                // The fee for the scratch division is looked up through GetHandicapFee, with the
+                // The fee for the scratch division is looked up through GetScratchFee, with the
                 // scratch division's id and the event's players per team.
-                ScratchFee = trnScratchDivision != null ? _builder.GetHandicapFee(scratchDivisionId, trnEvent.PlayersPerTeam.GetValueOrDefault()) : 0;
+                ScratchFee = trnScratchDivision != null ? _builder.GetScratchFee(scratchDivisionId, trnEvent.PlayersPerTeam.GetValueOrDefault()) : 0;
                 if (team.PaidScratchFee)
                 {
                     NetReimbursement = ScratchFee;
