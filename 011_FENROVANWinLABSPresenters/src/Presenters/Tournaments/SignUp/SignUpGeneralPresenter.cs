@@ -378,21 +378,21 @@ namespace FENROVAN.WinLabs.Presenters.Presenters.Tournaments.SignUp
             var viewModel = View.BindingView.GetBoundViewModel();
             List<TrnEntry> entries = _tournamentService.GetTrnEntriesBySessionId(viewModel.TournamentId);
 
-            // The loop and the Any call below run the same test. Any existing entry in the session
-            // whose number, as text, equals the new one makes the number invalid, and that
-            // includes this entry's own current number.
+            // The loop and the Any call below run the same test. Any other existing entry in the
+            // session whose number, as text, equals the new one makes the number invalid; this
+            // entry's own current number does not count.
             foreach (var x in entries)
             {
-                if (x.EntryNumber.ToString() == newEntryNum) { return false; }
+                if (x.Id != viewModel.EntryId && x.EntryNumber.ToString() == newEntryNum) { return false; }
             }
-            if (entries.Any(x => x.EntryNumber.ToString() == newEntryNum))
+            if (entries.Any(x => x.Id != viewModel.EntryId && x.EntryNumber.ToString() == newEntryNum))
             {
                 return false;
             }
             else
             {
-                // This point is reached only when no entry in the session has the number. An entry
-                // id not found in the session data accepts the number.
+                // This point is reached only when no other entry in the session has the number. An
+                // entry id not found in the session data accepts the number.
                 TrnEntry entryCheck = _tournamentService.GetTrnEntryByID(viewModel.EntryId);
                 if (entryCheck != null)
                 {
