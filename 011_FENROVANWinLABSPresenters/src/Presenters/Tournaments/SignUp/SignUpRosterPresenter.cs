@@ -87,12 +87,12 @@ namespace FENROVAN.WinLabs.Presenters.Presenters.Tournaments.SignUp
             var roster = viewModel.SelectedRosterParticipant;
 
             // Duplicates are checked only when adding; an existing participant may keep its own
-            // person. Excluding the selected row stops it matching itself.
+            // person. Only saved rows are compared, not the new participant's placeholder row.
             if (viewModel.IsNewParticipant || roster == null)
             {
                 // Example: if person 42 is already on the roster and is picked again as a new
                 // participant, the save is refused and the participant stays flagged unsaved.
-                if (viewModel.ListOfRosterParticipants.Any(x => x.PersonId == personId && x != roster))
+                if (viewModel.ListOfRosterParticipants.Any(x => x.PersonId == personId && x.Id != EntityBase.NewId))
                 {
                     View.SendWarningMessage("Can't add bowler that is already participating in this roster.");
                     View.UnSavedParticipant = true;
@@ -383,7 +383,7 @@ namespace FENROVAN.WinLabs.Presenters.Presenters.Tournaments.SignUp
 
             var result = View.AskYesNoQuestion(question, false);
 
-            if (result)
+            if (result && participant != null)
             {
                 _rosterParticipantService.Delete(participant);
                 // Line-up numbers are renumbered after the delete so the remaining participants
