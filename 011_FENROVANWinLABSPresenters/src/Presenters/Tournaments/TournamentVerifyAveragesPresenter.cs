@@ -97,6 +97,7 @@ namespace FENROVAN.WinLabs.Presenters.Presenters.Tournaments
                 var session = _tournamentService.Get(viewModel.SelectedSessionId);
                 // Verify averages for all squads
                 var events = _tournamentService.GetTrnEventsByOBsessionID(viewModel.SelectedSessionId).Where(x => x.Type == EventTypes.EventBowled.Code).Select(x => x).ToList();
+                bool anyFailed = false;
                 foreach (TrnEvent trnEvent in events)
                 {
                     // Events that share another event's squads are skipped, so each shared squad
@@ -122,10 +123,11 @@ namespace FENROVAN.WinLabs.Presenters.Presenters.Tournaments
                                     continue;
                                 }
                             }
-                            // Each squad overwrites the flag, so after the loop it reflects only
-                            // the last verified squad, not all of them; with no matching squad it
-                            // keeps its prior value.
-                            viewModel.IsAllAverageVerified = _tournamentService.VerifyAverages(squad, viewModel.SelectedSessionId, viewModel.SkipAverages);
+                            // The flag reflects every verified squad so far; with no matching
+                            // squad it keeps its prior value.
+                            bool verified = _tournamentService.VerifyAverages(squad, viewModel.SelectedSessionId, viewModel.SkipAverages);
+                            anyFailed = anyFailed || !verified;
+                            viewModel.IsAllAverageVerified = !anyFailed;
                         }
                     }
                 }
