@@ -44,11 +44,11 @@ namespace FENROVAN.WinLabs.Presenters.Presenters.Transmit
                 var unsentPackage = View.UnsentPackages[i];
                 var currentFile = i + 1;
                 // Percent is whole files done plus this file's progress divided by the total
-                // count; with 4 files, file 2 at 50 reports 50 + 12 = 62.
+                // count; with 4 files, file 2 at 50 reports 25 + 12 = 37.
                 Action<int> progressAction = (progress) =>
                 {
                     var fileProgressToTotalFiles = GetFileProgressToTotalFiles(progress, totalFiles);
-                    var percentage = GetPercentage(currentFile, totalFiles, 0) + fileProgressToTotalFiles;
+                    var percentage = GetPercentage(currentFile - 1, totalFiles, 0) + fileProgressToTotalFiles;
                     var transmitProgress = new TransmitProgress{PackageID = unsentPackage.Id, TransmitStatus = "upload"};
                     View.ReportProgress(percentage, transmitProgress);
                 };                                                                      
