@@ -224,7 +224,7 @@ namespace FENROVAN.WinLabs.Presenters.Tournaments
 
             foreach (TrnTeamParticipant teamPart in teamParticipants)
             {
-                if (teamParticipant.Id != teamPart.Id && teamParticipant.EnteringAverageVerified && !teamParticipant.EnteringAverageVerified)
+                if (teamParticipant.Id != teamPart.Id && teamParticipant.EnteringAverageVerified && !teamPart.EnteringAverageVerified)
                 {
                     teamPart.AverageManuallyVerified = teamParticipant.AverageManuallyVerified;
                     teamPart.EnteringAverageVerified = teamParticipant.EnteringAverageVerified;
@@ -303,7 +303,7 @@ namespace FENROVAN.WinLabs.Presenters.Tournaments
             verifyAverages.ItemChanged += (sender, args) =>
             {
                 verifyAverages.Close();
-                Reload(viewModel.SelectedSession.Id, null, args.Id);
+                Reload(viewModel.SelectedSession != null ? viewModel.SelectedSession.Id : (long?)null, null, args.Id);
             };
 
             if (viewModel.SelectedSession != null)
@@ -324,7 +324,7 @@ namespace FENROVAN.WinLabs.Presenters.Tournaments
             verifyMemberships.ItemChanged += (sender, args) =>
             {
                 verifyMemberships.Close();
-                Reload(viewModel.SelectedSession.Id, null, args.Id);
+                Reload(viewModel.SelectedSession != null ? viewModel.SelectedSession.Id : (long?)null, null, args.Id);
             };
 
             if (viewModel.SelectedSession != null)
@@ -345,7 +345,7 @@ namespace FENROVAN.WinLabs.Presenters.Tournaments
             autoAssignLanes.ItemChanged += (sender, args) =>
             {
                 autoAssignLanes.Close();
-                Reload(viewModel.SelectedSession.Id, null, args.Id);
+                Reload(viewModel.SelectedSession != null ? viewModel.SelectedSession.Id : (long?)null, null, args.Id);
             };
 
             if (viewModel.SelectedSession != null)
