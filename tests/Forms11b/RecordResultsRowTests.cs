@@ -232,5 +232,47 @@ namespace FENROVAN.WinLABS.Tests.Forms11b
             // A full series would give (220 - 180) * 3 = 120; 20 of 30 frames give 80.
             Assert.Equal(80, divisions.GetIndividualHandicap(new TrnTeamParticipant { EnteringAverage = 180 }, division, trnEvent, games, 2));
         }
+
+
+        [Fact]
+        public void Saving_goes_on_past_a_changed_totals_row_to_the_next_team_s_changed_bowler()
+        {
+            _world.AddEvent(10, 2, 3, HandicapMethods.TeamMethod.Code);
+            _world.AddTeam(1, 10, 7, 1, handicap: 40, handicappedDivisionId: 5);
+            _world.AddBowler(11, 1, 1, "Smith", 190, 200);
+            _world.AddBowler(12, 1, 2, "Jones", 160, 150);
+            _world.AddTeam(2, 10, 8, 2);
+            _world.AddBowler(21, 2, 1, "Brown", 170, 150);
+            var viewModel = CreateBuilder().GetViewModel(SquadWorld.SessionId, null, SquadWorld.SquadId);
+            var records = ((System.Collections.IList)viewModel.Records).Cast<BaseRecord>().ToList();
+            Assert.Equal(new[] { "Smith, Pat", "Jones, Pat", "Totals", "Brown, Pat", "Totals" }, records.Select(r => r.BowlerName));
+            // Team 1's handicap score is typed on its Totals row, then Brown's entering average.
+            // Setters run within 50 ms of a record's creation do not count as changes, so both rows
+            // are marked changed as a later edit in the grid would mark them.
+            records[2].HcapScore = 400;
+            records[2].SetChangedStatusOverride(true);
+            records[3].EnteringAverage = 175;
+            records[3].SetChangedStatusOverride(true);
+
+            var view = new Mock<ITournamentRecordResultsView>();
+            var bindingView = new Mock<IBindingView<TournamentRecordResultsViewModel>>();
+            bindingView.Setup(b => b.GetBoundViewModel()).Returns(viewModel);
+            view.SetupGet(v => v.BindingView).Returns(bindingView.Object);
+            var validatingView = new Mock<IValidatingView<TournamentRecordResultsViewModel>>();
+            validatingView.Setup(v => v.ValidateControls()).Returns(true);
+            view.SetupGet(v => v.ValidatingView).Returns(validatingView.Object);
+            var teams = new Mock<ITrnTeamService>();
+            teams.Setup(s => s.Save(It.IsAny<TrnTeam>())).Returns(new FENROVAN.WinLABS.Business.FENROVANSystem.Responses.SaveResponse());
+            var participants = new Mock<ITrnTeamParticipantService>();
+            participants.Setup(s => s.Save(It.IsAny<TrnTeamParticipant>())).Returns(new FENROVAN.WinLABS.Business.FENROVANSystem.Responses.SaveResponse());
+            var roster = new Mock<ITrnRosterParticipantService>();
+            roster.Setup(s => s.Save(It.IsAny<TrnRosterParticipant>())).Returns(new FENROVAN.WinLABS.Business.FENROVANSystem.Responses.SaveResponse());
+            var presenter = new TournamentRecordResultsPresenter(CreateBuilder(), _world.Tournaments.Object, teams.Object,
+                participants.Object, _world.GameScores.Object, roster.Object, new Mock<ITrnEventService>().Object) { View = view.Object };
+
+            Assert.True(presenter.Save());
+
+            participants.Verify(s => s.Save(It.Is<TrnTeamParticipant>(p => p.Id == 21 && p.EnteringAverage == 175)), Times.Once());
+        }
     }
 }

@@ -126,7 +126,7 @@ namespace FENROVAN.WinLabs.Presenters.Tournaments
 
                 TrnTeamParticipant teamParticipant = _builder.CreateTeamParticipant(row);
                 if (teamParticipant == null)
-                    return BaseResponse.Success;
+                    continue;
                 response.AddResponse(_teamParticipantService.Save(teamParticipant));
 
                 // The roster participant is kept in step with the team participant's entering
