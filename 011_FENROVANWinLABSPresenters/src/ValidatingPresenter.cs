@@ -95,9 +95,9 @@ namespace FENROVAN.WinLabs.Presenters
                 {
                     return new List<ErrorInfo> { new ErrorInfo(prop.Name, ex.Message) };
                 }
+                return errors;
             }
-            // Returns null both on success and when attribute errors exist, so callers cannot tell
-            // these cases apart by the result.
+            // Returns null on success.
             return null;
         }
 
