@@ -62,6 +62,8 @@ namespace FENROVAN.WinLabs.Presenters.ViewModels
 	      // Property names in this class are string literals, so renaming a property means
 	      // updating its string by hand.
 	      OnPropertyChanged("Id");
+	      OnPropertyChanged("IsAdjustmentAvailable");
+	      OnPropertyChanged("IsAdjustmentWarningLabelVisible");
 	    }
 
     }
@@ -315,6 +317,7 @@ namespace FENROVAN.WinLabs.Presenters.ViewModels
 	      }
 	      _trackInventory = value;
 	      OnPropertyChanged("TrackInventory");
+	      OnPropertyChanged("IsAdjustmentAvailable");
 	    }
 
     }
@@ -404,7 +407,7 @@ namespace FENROVAN.WinLabs.Presenters.ViewModels
 
     /// <summary>
     /// An Id equal to EntityBase.NewId marks an award that has not been saved. These values are
-    /// computed on each read, and the Id and TrackInventory setters do not raise their names.
+    /// computed on each read, and the Id and TrackInventory setters raise their names.
     /// </summary>
     public bool IsAdjustmentAvailable => Id != EntityBase.NewId && TrackInventory;
     public bool IsAdjustmentWarningLabelVisible => Id == EntityBase.NewId;
