@@ -96,9 +96,9 @@ namespace FENROVAN.WinLabs.Presenters.ViewModels
         {
             get
             {
-                // Throws a NullReferenceException while NationalAward is null, so the view must
-                // not read this before an award is set.
-                return NationalAward.DisplayName;
+                // Returns null while NationalAward is null, so the view may read this before an
+                // award is set.
+                return NationalAward == null ? null : NationalAward.DisplayName;
 
             }
         }
