@@ -342,8 +342,8 @@ namespace FENROVAN.WinLabs.Presenters.ViewModels.Tournaments.SignUp
 			}
 		}
 		/// <summary>
-		/// Read-only fraction view. It raises no change notice of its own, so a screen bound to it
-		/// is not told when the display text is edited.
+		/// Read-only fraction view. Its change notice is raised by DisplayHandicapPercentage, so a
+		/// screen bound to it is told when the display text is edited.
 		/// </summary>
 		public float? HandicapPercentage { get { return this._handicapPercentage; } }
 		/// <summary>
@@ -367,6 +367,7 @@ namespace FENROVAN.WinLabs.Presenters.ViewModels.Tournaments.SignUp
 				if (String.IsNullOrEmpty(trimmed))
 				{
 					this._handicapPercentage = null;
+					this.OnPropertyChanged("HandicapPercentage"); this.OnPropertyChanged("DisplayHandicapPercentage");
 					return;
 				}
 				int intPct;
@@ -375,6 +376,7 @@ namespace FENROVAN.WinLabs.Presenters.ViewModels.Tournaments.SignUp
 				if (int.TryParse(trimmed, out intPct))
 				{
 					this._handicapPercentage = (float)(intPct / (decimal)100.0);
+					this.OnPropertyChanged("HandicapPercentage"); this.OnPropertyChanged("DisplayHandicapPercentage");
 					return;
 				}
 				double dblPct;
@@ -383,6 +385,7 @@ namespace FENROVAN.WinLabs.Presenters.ViewModels.Tournaments.SignUp
 				if (Double.TryParse(trimmed, out dblPct))
 				{
 					this._handicapPercentage = (float)dblPct / 100;
+					this.OnPropertyChanged("HandicapPercentage"); this.OnPropertyChanged("DisplayHandicapPercentage");
 					return;
 				}
 			}
