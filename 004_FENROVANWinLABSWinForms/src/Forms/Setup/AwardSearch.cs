@@ -41,7 +41,7 @@ namespace FENROVAN.WinLABS.WinForms.Forms.Setup
         /// </summary>
         private void DataGridViewSearchResultsOnCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            if (e.ColumnIndex == 0)
+            if (e.ColumnIndex == 0 && e.RowIndex >= 0)
             {
                 DataGridViewRow dataGridViewRow = dataGridViewSearchResults.Rows[e.RowIndex];
                 AwardSearchRowModel rowModel = dataGridViewRow.DataBoundItem as AwardSearchRowModel;
