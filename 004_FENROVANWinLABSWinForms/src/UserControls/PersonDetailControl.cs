@@ -608,7 +608,7 @@ namespace FENROVAN.WinLABS.WinForms.UserControls
         {
             if (fenrovanCoboBox.SelectedIndex != fenrovanCoboBox.Items.Count - 1)
                 fenrovanCoboBox.SelectedIndex += 1;
-            else
+            else if (fenrovanCoboBox.Items.Count > 0)
                 fenrovanCoboBox.SelectedIndex = 0;
         }
         #endregion
