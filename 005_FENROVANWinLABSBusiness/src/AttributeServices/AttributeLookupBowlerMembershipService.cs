@@ -76,9 +76,9 @@ namespace FENROVAN.WinLABS.Business.AttributeServices
             var tranCodeVals = new List<TransmittalCodeValue>();
             var bowlerMembership = (BowlerMembership)entity;
             string propName = propertyInfo.Name.ToLower();
-            if (propName == "personid" && bowlerMembership.PersonId > 0)
+            // A person that was not loaded in PrepareFor yields no person values.
+            if (propName == "personid" && bowlerMembership.PersonId > 0 && _people.ContainsKey(bowlerMembership.PersonId))
             {
-                // Throws KeyNotFoundException if the person was not loaded in PrepareFor.
                 Person person = _people[bowlerMembership.PersonId];
 
                 TransmittalCodeValue tranCodePerName = GetTransmittalCodeValue<BowlerMembershipPersonNameTransmitCodeAttribute>(person, "FirstName", NameCreator.GetFirstNameFirst(person));
