@@ -1,5 +1,5 @@
 CREATE PROCEDURE dbo.usp_ScholasticAchievement_Save_gen
-	@ID int OUTPUT,
+	@ID bigint OUTPUT,
 	@DB2AchievementId bigint,
 	@NationalCode nvarchar(6)
 AS
