@@ -1,14 +1,13 @@
 -- Start New Season: deletes the averages of the bowling year and season given and of every
 -- earlier one (within a bowling year the winter season comes before the summer season). With
--- @EndingAfter, averages of leagues whose schedule ends after that date are kept. The caller
--- sends @EndingAfter as text, so it is read here as a date; text that is no date means none.
+-- @EndingAfter, averages of leagues whose schedule ends after that date are kept.
 CREATE PROCEDURE dbo.usp_Tools_DeleteAverages
 	@Year smallint,
 	@Season nvarchar(1),
-	@EndingAfter nvarchar(50) = NULL
+	@EndingAfter datetime = NULL
 AS
 BEGIN
-	DECLARE @EndingAfterDate datetime = TRY_CONVERT(datetime, @EndingAfter);
+	DECLARE @EndingAfterDate datetime = @EndingAfter;
 
 	DECLARE @Deleted TABLE (ID bigint NOT NULL PRIMARY KEY);
 	INSERT INTO @Deleted (ID)
