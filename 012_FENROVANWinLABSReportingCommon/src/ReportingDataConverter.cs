@@ -433,8 +433,11 @@ namespace FENROVAN.WinLABS.Reporting.Common
             }
             if (!parse)
             {
-                // Accepts an hour with or without a leading zero.
-                parse = DateTime.TryParseExact(value.ToString(), "yyyyMMddHmmss", CultureInfo.InvariantCulture, DateTimeStyles.None, out theData);
+                // Accepts an hour with or without a leading zero; a single-digit hour is padded.
+                string padded = value.ToString();
+                if (padded.Length == 13)
+                    padded = padded.Insert(8, "0");
+                parse = DateTime.TryParseExact(padded, "yyyyMMddHHmmss", CultureInfo.InvariantCulture, DateTimeStyles.None, out theData);
             }
             if (!parse)
             {
