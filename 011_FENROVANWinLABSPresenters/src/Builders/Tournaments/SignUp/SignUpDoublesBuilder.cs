@@ -487,6 +487,8 @@ namespace FENROVAN.WinLabs.Presenters.Builders.Tournaments.SignUp
             TrnDivision HandicappedDivision = _tournamentService.GetTrnDivisionByID(Team.HandicappedDivisionId.GetValueOrDefault());
             TrnDivision ScratchDivision = _tournamentService.GetTrnDivisionByID(Team.ScratchDivisionId.GetValueOrDefault());
             List<TrnDivision> trndivisions = _tournamentService.GetTrnDivisionsByEventID(View.EventId);
+            bool wasPaidHandicappedFee = Team.PaidHandicappedFee;
+            bool wasPaidScratchFee = Team.PaidScratchFee;
             //create transaction for paid Handicapped Fee
             if (trndivisions.Any(x => x.Type == ((Choice)DivisionTypes.Handicapped).Code))
             {
@@ -540,7 +542,7 @@ namespace FENROVAN.WinLabs.Presenters.Builders.Tournaments.SignUp
             {
                 _tournamentService.PostEventEntryFee(View.EntryId, View.EventId, Event.LinageFee.GetValueOrDefault() * Event.PlayersPerTeam.GetValueOrDefault(), System.DateTime.Today, false);
             }// If transaction had been posted, but now it is not needed. Then undo the transaction.
-            else if (!View.SelectedTeamParticipant.PaidHandicappedFee && Team.PaidHandicappedFee && !View.SelectedTeamParticipant.PaidScratchFee && Team.PaidScratchFee)
+            else if (!View.SelectedTeamParticipant.PaidHandicappedFee && wasPaidHandicappedFee && !View.SelectedTeamParticipant.PaidScratchFee && wasPaidScratchFee)
             {
                 _tournamentService.PostEventEntryFee(View.EntryId, View.EventId, -(Event.LinageFee.GetValueOrDefault() * Event.PlayersPerTeam.GetValueOrDefault()), System.DateTime.Today, false);
             }
