@@ -172,6 +172,31 @@ namespace FENROVAN.WinLABS.Tests.Forms11
             tournaments.Verify(s => s.UpdateVirtualEventTeams(50, 1), Times.Never());
         }
 
+        [Fact]
+        public void A_new_team_left_unpaid_in_fee_required_divisions_is_charged_linage_once()
+        {
+            var handicap = new TrnDivision { Id = 1, TrnEventId = 5, Type = DivisionTypes.Handicapped.Code, FeeRequired = true, ExpenseFee = 4, PrizeFee = 6 };
+            var scratch = new TrnDivision { Id = 2, TrnEventId = 5, Type = DivisionTypes.Scratch.Code, FeeRequired = true, ExpenseFee = 5, PrizeFee = 5 };
+            var tournaments = new Mock<ITournamentService>();
+            tournaments.Setup(s => s.GetTrnEventByID(5)).Returns(new TrnEvent { Id = 5, LinageFee = 3, PlayersPerTeam = 4 });
+            tournaments.Setup(s => s.GetTrnDivisionByID(1)).Returns(handicap);
+            tournaments.Setup(s => s.GetTrnDivisionByID(2)).Returns(scratch);
+            tournaments.Setup(s => s.GetTrnDivisionsByEventID(5)).Returns(new List<TrnDivision> { handicap, scratch });
+            var posted = new List<double>();
+            tournaments.Setup(s => s.PostEventEntryFee(9, 5, It.IsAny<double>(), It.IsAny<DateTime>(), It.IsAny<bool>()))
+                       .Callback<long, long, double, DateTime, bool>((entry, evnt, amount, date, reload) => posted.Add(amount)).Returns(true);
+            var view = new Mock<ISignUpTeamView>();
+            view.SetupAllProperties();
+            view.Object.EntryId = 9;
+            view.Object.EventId = 5;
+            view.Object.SelectedTeamParticipant = new SignUpTeamParticipantRow { Number = 1, HandicapDivisionId = 1, ScratchDivisionId = 2 };
+            var builder = new SignUpTeamBuilder(tournaments.Object, new Mock<ITrnTeamService>().Object, new Mock<ITrnDivisionService>().Object);
+
+            builder.CreateTeam(new SignUpTeamViewModel(), view.Object);
+
+            Assert.Equal(new[] { 12.0 }, posted);
+        }
+
         [Theory]
         [InlineData((short)185, true)]
         [InlineData((short)180, false)]

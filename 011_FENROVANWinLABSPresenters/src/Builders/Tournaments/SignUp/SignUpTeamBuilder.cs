@@ -519,6 +519,8 @@ namespace FENROVAN.WinLabs.Presenters.Builders.Tournaments.SignUp
             var HandicappedDivision = _tournamentService.GetTrnDivisionByID(team.HandicappedDivisionId ?? 0);
             var ScratchDivision = _tournamentService.GetTrnDivisionByID(team.ScratchDivisionId ?? 0);
             var divisions = _tournamentService.GetTrnDivisionsByEventID(View.EventId);
+            var wasPaidHandicappedFee = team.PaidHandicappedFee;
+            var wasPaidScratchFee = team.PaidScratchFee;
 
             if (divisions.Any(x => x.Type == DivisionTypes.Handicapped.Code))
             {
@@ -566,12 +568,13 @@ namespace FENROVAN.WinLabs.Presenters.Builders.Tournaments.SignUp
             }
 
             // Linage is charged once when either division's fee goes from unpaid to paid in this
-            // save. It is refunded only when both flags go from paid to unpaid.
+            // save. It is refunded only when both flags the team had before this save go from paid
+            // to unpaid, so a new team is always charged.
             if ((teamRow.PaidHandicappedFee && !team.PaidHandicappedFee) || (teamRow.PaidScratchFee && !team.PaidScratchFee))
             {
                 _tournamentService.PostEventEntryFee(View.EntryId, View.EventId, (Event.LinageFee ?? 0) * Event.PlayersPerTeam ?? 0, DateTime.Today, false);
             }
-            else if (!teamRow.PaidHandicappedFee && team.PaidHandicappedFee && !teamRow.PaidScratchFee && team.PaidScratchFee)
+            else if (!teamRow.PaidHandicappedFee && wasPaidHandicappedFee && !teamRow.PaidScratchFee && wasPaidScratchFee)
             {
                 _tournamentService.PostEventEntryFee(View.EntryId, View.EventId, -1 * (Event.LinageFee ?? 0) * Event.PlayersPerTeam ?? 0, DateTime.Today, false);
             }
