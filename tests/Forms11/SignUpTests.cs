@@ -172,19 +172,29 @@ namespace FENROVAN.WinLABS.Tests.Forms11
             tournaments.Verify(s => s.UpdateVirtualEventTeams(50, 1), Times.Never());
         }
 
-        [Fact]
-        public void A_new_team_left_unpaid_in_fee_required_divisions_is_charged_linage_once()
+        /// <summary>
+        /// Event 5 with a linage fee of 3 a bowler and fee-required handicap (id 1) and scratch (id 2)
+        /// divisions; the fees posted to entry 9 are added to <paramref name="posted"/>.
+        /// </summary>
+        private static Mock<ITournamentService> FeeRequiredEvent(short playersPerTeam, List<double> posted)
         {
             var handicap = new TrnDivision { Id = 1, TrnEventId = 5, Type = DivisionTypes.Handicapped.Code, FeeRequired = true, ExpenseFee = 4, PrizeFee = 6 };
             var scratch = new TrnDivision { Id = 2, TrnEventId = 5, Type = DivisionTypes.Scratch.Code, FeeRequired = true, ExpenseFee = 5, PrizeFee = 5 };
             var tournaments = new Mock<ITournamentService>();
-            tournaments.Setup(s => s.GetTrnEventByID(5)).Returns(new TrnEvent { Id = 5, LinageFee = 3, PlayersPerTeam = 4 });
+            tournaments.Setup(s => s.GetTrnEventByID(5)).Returns(new TrnEvent { Id = 5, LinageFee = 3, PlayersPerTeam = playersPerTeam });
             tournaments.Setup(s => s.GetTrnDivisionByID(1)).Returns(handicap);
             tournaments.Setup(s => s.GetTrnDivisionByID(2)).Returns(scratch);
             tournaments.Setup(s => s.GetTrnDivisionsByEventID(5)).Returns(new List<TrnDivision> { handicap, scratch });
-            var posted = new List<double>();
             tournaments.Setup(s => s.PostEventEntryFee(9, 5, It.IsAny<double>(), It.IsAny<DateTime>(), It.IsAny<bool>()))
                        .Callback<long, long, double, DateTime, bool>((entry, evnt, amount, date, reload) => posted.Add(amount)).Returns(true);
+            return tournaments;
+        }
+
+        [Fact]
+        public void A_new_team_left_unpaid_in_fee_required_divisions_is_charged_linage_once()
+        {
+            var posted = new List<double>();
+            var tournaments = FeeRequiredEvent(4, posted);
             var view = new Mock<ISignUpTeamView>();
             view.SetupAllProperties();
             view.Object.EntryId = 9;
@@ -226,16 +236,8 @@ namespace FENROVAN.WinLABS.Tests.Forms11
         [Fact]
         public void A_new_doubles_team_left_unpaid_in_fee_required_divisions_is_charged_linage_once()
         {
-            var handicap = new TrnDivision { Id = 1, TrnEventId = 5, Type = DivisionTypes.Handicapped.Code, FeeRequired = true, ExpenseFee = 4, PrizeFee = 6 };
-            var scratch = new TrnDivision { Id = 2, TrnEventId = 5, Type = DivisionTypes.Scratch.Code, FeeRequired = true, ExpenseFee = 5, PrizeFee = 5 };
-            var tournaments = new Mock<ITournamentService>();
-            tournaments.Setup(s => s.GetTrnEventByID(5)).Returns(new TrnEvent { Id = 5, LinageFee = 3, PlayersPerTeam = 2 });
-            tournaments.Setup(s => s.GetTrnDivisionByID(1)).Returns(handicap);
-            tournaments.Setup(s => s.GetTrnDivisionByID(2)).Returns(scratch);
-            tournaments.Setup(s => s.GetTrnDivisionsByEventID(5)).Returns(new List<TrnDivision> { handicap, scratch });
             var posted = new List<double>();
-            tournaments.Setup(s => s.PostEventEntryFee(9, 5, It.IsAny<double>(), It.IsAny<DateTime>(), It.IsAny<bool>()))
-                       .Callback<long, long, double, DateTime, bool>((entry, evnt, amount, date, reload) => posted.Add(amount)).Returns(true);
+            var tournaments = FeeRequiredEvent(2, posted);
             var view = new Mock<ISignUpDoublesView>();
             view.SetupAllProperties();
             view.Object.EntryId = 9;
@@ -274,16 +276,8 @@ namespace FENROVAN.WinLABS.Tests.Forms11
         [Fact]
         public void A_new_singles_team_left_unpaid_in_fee_required_divisions_is_charged_linage_once()
         {
-            var handicap = new TrnDivision { Id = 1, TrnEventId = 5, Type = DivisionTypes.Handicapped.Code, FeeRequired = true, ExpenseFee = 4, PrizeFee = 6 };
-            var scratch = new TrnDivision { Id = 2, TrnEventId = 5, Type = DivisionTypes.Scratch.Code, FeeRequired = true, ExpenseFee = 5, PrizeFee = 5 };
-            var tournaments = new Mock<ITournamentService>();
-            tournaments.Setup(s => s.GetTrnEventByID(5)).Returns(new TrnEvent { Id = 5, LinageFee = 3, PlayersPerTeam = 1 });
-            tournaments.Setup(s => s.GetTrnDivisionByID(1)).Returns(handicap);
-            tournaments.Setup(s => s.GetTrnDivisionByID(2)).Returns(scratch);
-            tournaments.Setup(s => s.GetTrnDivisionsByEventID(5)).Returns(new List<TrnDivision> { handicap, scratch });
             var posted = new List<double>();
-            tournaments.Setup(s => s.PostEventEntryFee(9, 5, It.IsAny<double>(), It.IsAny<DateTime>(), It.IsAny<bool>()))
-                       .Callback<long, long, double, DateTime, bool>((entry, evnt, amount, date, reload) => posted.Add(amount)).Returns(true);
+            var tournaments = FeeRequiredEvent(1, posted);
             var view = new Mock<ISignUpSinglesView>();
             view.SetupAllProperties();
             view.Object.EntryId = 9;
@@ -315,16 +309,8 @@ namespace FENROVAN.WinLABS.Tests.Forms11
         [Fact]
         public void A_new_all_events_team_is_charged_linage_once()
         {
-            var handicap = new TrnDivision { Id = 1, TrnEventId = 5, Type = DivisionTypes.Handicapped.Code, FeeRequired = true, ExpenseFee = 4, PrizeFee = 6 };
-            var scratch = new TrnDivision { Id = 2, TrnEventId = 5, Type = DivisionTypes.Scratch.Code, FeeRequired = true, ExpenseFee = 5, PrizeFee = 5 };
-            var tournaments = new Mock<ITournamentService>();
-            tournaments.Setup(s => s.GetTrnEventByID(5)).Returns(new TrnEvent { Id = 5, LinageFee = 3, PlayersPerTeam = 4 });
-            tournaments.Setup(s => s.GetTrnDivisionByID(1)).Returns(handicap);
-            tournaments.Setup(s => s.GetTrnDivisionByID(2)).Returns(scratch);
-            tournaments.Setup(s => s.GetTrnDivisionsByEventID(5)).Returns(new List<TrnDivision> { handicap, scratch });
             var posted = new List<double>();
-            tournaments.Setup(s => s.PostEventEntryFee(9, 5, It.IsAny<double>(), It.IsAny<DateTime>(), It.IsAny<bool>()))
-                       .Callback<long, long, double, DateTime, bool>((entry, evnt, amount, date, reload) => posted.Add(amount)).Returns(true);
+            var tournaments = FeeRequiredEvent(4, posted);
             var view = new Mock<ISignUpAllEventsView>();
             view.SetupAllProperties();
             view.Object.EntryId = 9;

@@ -15,11 +15,10 @@ namespace FENROVAN.WinLABS.Tests.Services
     /// </summary>
     public class ImportAssociationPeopleTests
     {
-        [Fact]
-        public void A_person_with_no_birth_date_is_saved_without_one()
+        private static List<Person> Import(string line)
         {
             var file = Path.GetTempFileName();
-            File.WriteAllText(file, "12,345678,Lee,Ann,,,1 Main St,,Town,ST,12345,US,555-1111,555-2222,,F,N,ann@example.com,\r\n");
+            File.WriteAllText(file, line);
             var personService = new Mock<IPersonService>();
             personService.Setup(p => p.Get()).Returns(new List<Person>());
             var scrub = new Mock<IImportExportScrubService>();
@@ -36,8 +35,13 @@ namespace FENROVAN.WinLABS.Tests.Services
             {
                 File.Delete(file);
             }
+            return saved;
+        }
 
-            var person = Assert.Single(saved);
+        [Fact]
+        public void A_person_with_no_birth_date_is_saved_without_one()
+        {
+            var person = Assert.Single(Import("12,345678,Lee,Ann,,,1 Main St,,Town,ST,12345,US,555-1111,555-2222,,F,N,ann@example.com,\r\n"));
             Assert.Equal("Lee", person.LastName);
             Assert.Null(person.Birthdate);
         }
@@ -45,26 +49,7 @@ namespace FENROVAN.WinLABS.Tests.Services
         [Fact]
         public void Each_phone_number_is_saved_from_its_own_column()
         {
-            var file = Path.GetTempFileName();
-            File.WriteAllText(file, "12,345678,Lee,Ann,,,1 Main St,,Town,ST,12345,US,555-1111,555-2222,19800101,F,N,ann@example.com,\r\n");
-            var personService = new Mock<IPersonService>();
-            personService.Setup(p => p.Get()).Returns(new List<Person>());
-            var scrub = new Mock<IImportExportScrubService>();
-            scrub.Setup(s => s.CleanupEntityForImport<Person>(It.IsAny<EntityBase>())).Returns<EntityBase>(e => (Person)e);
-            var provider = new Mock<IPersonProvider>();
-            var saved = new List<Person>();
-            provider.Setup(p => p.Save(It.IsAny<Person>())).Callback<Person>(saved.Add);
-            var service = new ImportAssociationPeopleService(new Mock<IConfiguration>().Object, personService.Object, scrub.Object, provider.Object);
-            try
-            {
-                service.ImportAssociationPeopleByFileName(new ImportAssociationPeopleRequest { ImportAssociationPeopleDataFilePath = file }, p => { }, () => { });
-            }
-            finally
-            {
-                File.Delete(file);
-            }
-
-            var person = Assert.Single(saved);
+            var person = Assert.Single(Import("12,345678,Lee,Ann,,,1 Main St,,Town,ST,12345,US,555-1111,555-2222,19800101,F,N,ann@example.com,\r\n"));
             Assert.Equal("555-1111", person.EveningPhone);
             Assert.Equal("555-2222", person.DaytimePhone);
         }
