@@ -173,6 +173,26 @@ namespace FENROVAN.WinLABS.Tests.Forms11
         }
 
         [Fact]
+        public void A_prize_list_counts_only_the_teams_that_paid_the_division_s_fee_also_after_an_estimate()
+        {
+            var tournaments = new Mock<ITournamentService>();
+            tournaments.Setup(s => s.GetTrnDivisionByID(6)).Returns(new TrnDivision { Id = 6, TrnEventId = 5, Type = DivisionTypes.Handicapped.Code, PrizeFee = 10 });
+            tournaments.Setup(s => s.GetTrnEventByID(5)).Returns(new TrnEvent { Id = 5, PlayersPerTeam = 4 });
+            tournaments.Setup(s => s.GetTrnTeamsByDivisionID(6)).Returns(new List<TrnTeam>
+            {
+                new TrnTeam { PaidHandicappedFee = true }, new TrnTeam { PaidHandicappedFee = true }, new TrnTeam { PaidScratchFee = true }
+            });
+            var builder = new TournamentDivisionPrizeListBuilder(tournaments.Object);
+
+            var viewModel = builder.GetViewModel(6);
+            Assert.Equal(80, viewModel.TotalCashFromEntryFees);
+
+            viewModel = builder.UnUseEstimate(builder.UseEstimate(viewModel));
+            Assert.Equal(2, viewModel.divisionTeamCount);
+            Assert.Equal(80, viewModel.TotalCashFromEntryFees);
+        }
+
+        [Fact]
         public void A_prize_list_drops_places_no_longer_paid_and_stores_the_rest_for_its_division()
         {
             var tournaments = new Mock<ITournamentService>();

@@ -419,7 +419,7 @@ namespace FENROVAN.WinLABS.WinForms.UserControls
                 control = control.Parent;
                 if (control == null) return null;
 
-                var intView = control as IBaseView;
+                var intView = control.Parent as IBaseView;
                 if (intView != null)
                 {
                     var baseView = intView.Presenter as ISearchable;

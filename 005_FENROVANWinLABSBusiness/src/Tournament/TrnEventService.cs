@@ -397,8 +397,8 @@ namespace FENROVAN.WinLABS.Business.Tournament
         /// <summary>
         /// Every existing event in the target tournament is deleted first, and each delete cascades
         /// through DeleteBeforeCore. If any of them remains, nothing is copied; otherwise the source
-        /// session's events are copied. The delete
-        /// responses are collected but never checked or returned.
+        /// session's events are copied. The delete responses are collected but never checked or
+        /// returned.
         /// </summary>
         public void CopyEvents(long tournamentId, long copiedSessionId)
         {

@@ -1,7 +1,6 @@
 #region NameSpaces
 
 using System;
-using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;

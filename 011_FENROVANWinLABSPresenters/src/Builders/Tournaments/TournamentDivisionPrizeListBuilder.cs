@@ -49,15 +49,7 @@ namespace FENROVAN.WinLabs.Presenters.Builders.Tournaments
                     if (divisionTeams.Any())
                     {
                         viewModel.UseEstimate = false;
-                        if (trnDivision.Type == DivisionTypes.Handicapped.Code)
-                        {
-                            viewModel.divisionTeamCount = divisionTeams.Where(x => x.PaidHandicappedFee).ToList().Count;
-                        }
-                        else if (trnDivision.Type == DivisionTypes.Scratch.Code)
-                        {
-                            viewModel.divisionTeamCount = divisionTeams.Where(x => x.PaidScratchFee).ToList().Count;
-
-                        }
+                        viewModel.divisionTeamCount = PaidTeamCount(trnDivision, divisionTeams) ?? viewModel.divisionTeamCount;
                     }
                     else
                     {
@@ -187,23 +179,24 @@ namespace FENROVAN.WinLabs.Presenters.Builders.Tournaments
             var divisionTeams = _tournamentService.GetTrnTeamsByDivisionID(viewModel.Id);
             if (divisionTeams.Any())
             {
-                var trnDivision = _tournamentService.GetTrnDivisionByID(viewModel.Id);
-                if (trnDivision != null && trnDivision.Type == DivisionTypes.Handicapped.Code)
-                {
-                    viewModel.divisionTeamCount = divisionTeams.Where(x => x.PaidHandicappedFee).ToList().Count;
-                }
-                else if (trnDivision != null && trnDivision.Type == DivisionTypes.Scratch.Code)
-                {
-                    viewModel.divisionTeamCount = divisionTeams.Where(x => x.PaidScratchFee).ToList().Count;
-                }
-                else
-                {
-                    viewModel.divisionTeamCount = divisionTeams.Count;
-                }
+                viewModel.divisionTeamCount = PaidTeamCount(_tournamentService.GetTrnDivisionByID(viewModel.Id), divisionTeams) ?? divisionTeams.Count;
             }
             viewModel.TotalCashFromEntryFees = viewModel.divisionTeamCount * viewModel.PrizeFeePerTeam;
             viewModel = ReCalculateTotalCashToDistributeAndEqualCashRemaining(viewModel);
             return viewModel;
+        }
+
+        /// <summary>
+        /// The teams that paid the division's fee; null for a division that is neither
+        /// handicapped nor scratch.
+        /// </summary>
+        private static int? PaidTeamCount(TrnDivision trnDivision, List<TrnTeam> divisionTeams)
+        {
+            if (trnDivision != null && trnDivision.Type == DivisionTypes.Handicapped.Code)
+                return divisionTeams.Count(x => x.PaidHandicappedFee);
+            if (trnDivision != null && trnDivision.Type == DivisionTypes.Scratch.Code)
+                return divisionTeams.Count(x => x.PaidScratchFee);
+            return null;
         }
         public TournamentDivisionPrizeListViewModel ReCalculateTotalCashToDistributeAndEqualCashRemaining(TournamentDivisionPrizeListViewModel viewModel)
         {

@@ -149,32 +149,11 @@ namespace FENROVAN.WinLABS.Business.ImportExport.Import.MergeAssociations
                         onProgress(new ProgressInfo(currentLine, totalLines, currentKeyCode + ' ' + lastProcessedEntity.Entity.GetType().Name));
 
                         //Look ahead to second entity to determine if all records from first entity are processed
-                        string nextLine = sr.PeekLine();
-
                         // Peeking does not consume the line, so the loop still reads it next.
-                        bool isSaveNeeded = IsSaveNeeded(nextLine);
-
-                        if (isSaveNeeded)
+                        if (SavePendingGroup(currentKeyCode, lastProcessedEntity, sr.PeekLine(), currentLine, result))
                         {
-                            //Look to see if next line key record
-                            SaveResponse saveResponse = SaveAndLogEntity(lastProcessedEntity.Entity, currentLine);
-                            // Payload may be null on failure, which leaves the group entity null.
-                            lastProcessedEntity.Entity = saveResponse.Payload as EntityBase;
-                            if (saveResponse.IsSuccessful)
-                            {
-                                result.SuccessCount++;
-                            }
-                            else
-                            {
-                                result.NotSavedCount++;
-                            }
                             //New entity processing - entity has been saved
                             currentKeyCode = null;
-
-                            if (saveResponse.HasValidationWarning)
-                            {
-                                LogWarningMessage(saveResponse, currentLine);
-                            }
                         }
                     }
                     catch (Exception ex)
@@ -203,6 +182,7 @@ namespace FENROVAN.WinLABS.Business.ImportExport.Import.MergeAssociations
                 return false;
             }
             SaveResponse saveResponse = SaveAndLogEntity(processedEntity.Entity, lineNumber);
+            // Payload may be null on failure, which leaves the group entity null.
             processedEntity.Entity = saveResponse.Payload as EntityBase;
             if (saveResponse.IsSuccessful)
             {

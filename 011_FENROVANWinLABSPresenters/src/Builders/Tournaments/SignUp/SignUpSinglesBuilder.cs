@@ -693,6 +693,8 @@ namespace FENROVAN.WinLabs.Presenters.Builders.Tournaments.SignUp
 
             // here we need to ensure that we're only paying the correct fees...
             List<TrnDivision> divisions = _tournamentService.GetTrnDivisionsByEventID(View.EventId);
+            bool wasPaidHandicappedFee = Team.PaidHandicappedFee;
+            bool wasPaidScratchFee = Team.PaidScratchFee;
 
             if (divisions.Any(x => x.Type == DivisionTypes.Handicapped.Code))
             {
@@ -728,9 +730,9 @@ namespace FENROVAN.WinLabs.Presenters.Builders.Tournaments.SignUp
                         return Team;
                     }
                 }
-                // The team's paid flag follows the view; a required fee left unpaid here is posted
-                // by the fee pass the next time the screen loads.
-                Team.PaidHandicappedFee = View.SelectedTeamParticipant.PaidHandicappedFee;
+                // A division that requires a fee keeps the team marked as paid, even if the view
+                // cleared the flag.
+                Team.PaidHandicappedFee = (handDiv != null && handDiv.FeeRequired) || View.SelectedTeamParticipant.PaidHandicappedFee;
           }
 
             if (divisions.Any(x => x.Type == DivisionTypes.Scratch.Code))
@@ -764,7 +766,7 @@ namespace FENROVAN.WinLabs.Presenters.Builders.Tournaments.SignUp
                         return Team;
                     }
                 }
-                Team.PaidScratchFee = View.SelectedTeamParticipant.PaidScratchFee;
+                Team.PaidScratchFee = (scrDiv != null && scrDiv.FeeRequired) || View.SelectedTeamParticipant.PaidScratchFee;
             }
 
             // Post the fee...
@@ -777,8 +779,8 @@ namespace FENROVAN.WinLabs.Presenters.Builders.Tournaments.SignUp
                             DateTime.Today,
                             false);
             }
-            else if (!View.SelectedTeamParticipant.PaidHandicappedFee && Team.PaidHandicappedFee &&
-                     !View.SelectedTeamParticipant.PaidScratchFee && Team.PaidScratchFee)
+            else if (!View.SelectedTeamParticipant.PaidHandicappedFee && wasPaidHandicappedFee &&
+                     !View.SelectedTeamParticipant.PaidScratchFee && wasPaidScratchFee)
             {
                 _tournamentService.PostEventEntryFee(View.EntryId,
                     View.EventId,
