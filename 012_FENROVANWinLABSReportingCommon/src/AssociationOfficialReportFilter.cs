@@ -102,11 +102,11 @@ namespace FENROVAN.WinLABS.Reporting.Common
 
             if (!string.IsNullOrEmpty(Role))
             {
-                // FirstOrDefault returns null when the role code is not in Roles, and the next
-                // line then throws; Roles is only loaded by the constructor that takes a
+                // When the role code is not in Roles, or Roles was never loaded, the code itself
+                // is shown; Roles is only loaded by the constructor that takes a
                 // connection string.
-                var roleResult = Roles.Select().FirstOrDefault(r => (string)r["Code"] == Role);
-                string roleName = roleResult["Name"].ToString();
+                var roleResult = Roles == null ? null : Roles.Select().FirstOrDefault(r => (string)r["Code"] == Role);
+                string roleName = roleResult == null ? Role : roleResult["Name"].ToString();
                 SelectionCriteriaDisplayList.Add(string.Format("Association {0} only", roleName));
             }
 
@@ -115,9 +115,9 @@ namespace FENROVAN.WinLABS.Reporting.Common
             if (!string.IsNullOrEmpty(Affiliation))
             {
                 // The same lookup rule applies here: an affiliation code missing from
-                // Affiliations, or Affiliations never loaded, makes the next line throw.
-                var affiliationsResult = Affiliations.Select().FirstOrDefault(r => (string)r["Code"] == Affiliation);
-                string affiliation = affiliationsResult["Name"].ToString();
+                // Affiliations, or Affiliations never loaded, shows the code itself.
+                var affiliationsResult = Affiliations == null ? null : Affiliations.Select().FirstOrDefault(r => (string)r["Code"] == Affiliation);
+                string affiliation = affiliationsResult == null ? Affiliation : affiliationsResult["Name"].ToString();
                 
                 SelectionCriteriaDisplayList.Add(string.Format("{0} only", affiliation));
             }
