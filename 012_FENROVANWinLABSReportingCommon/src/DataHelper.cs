@@ -214,9 +214,10 @@ namespace FENROVAN.WinLABS.Reporting.Common
                 var row = joinTable.NewRow();
                 foreach (DataColumn joinDataColumn in joinTable.Columns)
                 {
-                    // A column missing from a source table reads as string.Empty.
+                    // A column missing from a source table reads as string.Empty, or as DBNull for
+                    // a non-string column missing from tableB.
                     var columnValueA = joinRow.tA.Table.Columns.Contains(joinDataColumn.ColumnName) ? joinRow.tA[joinDataColumn.ColumnName] : string.Empty;
-                    var columnValueB = joinRow.tB.Table.Columns.Contains(joinDataColumn.ColumnName) ? joinRow.tB[joinDataColumn.ColumnName] : string.Empty;
+                    var columnValueB = joinRow.tB.Table.Columns.Contains(joinDataColumn.ColumnName) ? joinRow.tB[joinDataColumn.ColumnName] : (joinDataColumn.DataType == typeof(string) ? (object)string.Empty : DBNull.Value);
 
                     // tableA's value wins unless its text is empty. DBNull.ToString() is empty, so
                     // a null in A falls back to B: A = DBNull and B = "Smith" gives "Smith".
