@@ -341,14 +341,14 @@ namespace FENROVAN.WinLABS.Reporting.Common.Filters.Shared
         /// <summary>
         /// Zero months and days mean "not set". With all four zero every birthday passes; with only
         /// the From values set, it keeps birthdays from that month and day onward. Month and day
-        /// are tested separately, not as one date range.
+        /// are tested together as one month-day value.
         /// </summary>
         private string ConfigureBirthdayFilterCriteria()
         {
             const string filterCriteria = @"(
-	                            (({0} <= MONTH(Birthdate) AND {1} >= MONTH(Birthdate)) AND ({2} <= DAY(Birthdate) AND {3} >= DAY(Birthdate)))
+	                            (({0} * 100 + {2} <= MONTH(Birthdate) * 100 + DAY(Birthdate)) AND ({1} * 100 + {3} >= MONTH(Birthdate) * 100 + DAY(Birthdate)))
 	                            OR
-	                            (({0} <= MONTH(Birthdate) AND {1} = 0) AND ({2} <= DAY(Birthdate) AND {3} = 0))
+	                            (({0} * 100 + {2} <= MONTH(Birthdate) * 100 + DAY(Birthdate)) AND ({1} = 0 AND {3} = 0))
 	                            OR 
 	                            ({0} = 0 AND {2} = 0 AND {1} = 0 AND {3} = 0)
                             )";
