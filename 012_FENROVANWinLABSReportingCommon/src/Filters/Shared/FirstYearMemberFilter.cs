@@ -314,15 +314,15 @@ namespace FENROVAN.WinLABS.Reporting.Common.Filters.Shared
         private string ConfigureBirthdayFilterCriteria()
         {
             // Slots are {0} from month, {1} to month, {2} from day and {3} to day. In the first
-            // branch, month and day are each checked against their own range separately: 3/5 to
-            // 4/10 matches a March 8 birthday but not March 20. In the second branch, a to month
-            // and to day of 0 mean "from onward": from 6/15 matches months 6 and later whose day
-            // is at least 15. In the third branch, all zeros match every row.
+            // branch, month and day are compared together against the range: 3/5 to 4/10
+            // matches both a March 8 and a March 20 birthday. In the second branch, a to month
+            // and to day of 0 mean "from onward": from 6/15 matches June 15 and every later
+            // birthday in the year. In the third branch, all zeros match every row.
             string birthdayQryStr =
                 @"(
-	                            (({0} <= MONTH(Birthdate) AND {1} >= MONTH(Birthdate)) AND ({2} <= DAY(Birthdate) AND {3} >= DAY(Birthdate)))
+	                            (({0} * 100 + {2}) <= (MONTH(Birthdate) * 100 + DAY(Birthdate)) AND ({1} * 100 + {3}) >= (MONTH(Birthdate) * 100 + DAY(Birthdate)))
 	                            OR
-	                            (({0} <= MONTH(Birthdate) AND {1} = 0) AND ({2} <= DAY(Birthdate) AND {3} = 0))
+	                            (({0} * 100 + {2}) <= (MONTH(Birthdate) * 100 + DAY(Birthdate)) AND ({1} = 0 AND {3} = 0))
 	                            OR 
 	                            ({0} = 0 AND {2} = 0 AND {1} = 0 AND {3} = 0)
                             )";
