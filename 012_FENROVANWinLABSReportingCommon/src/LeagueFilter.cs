@@ -391,7 +391,7 @@ namespace FENROVAN.WinLABS.Reporting.Common
 
         /// <summary>
         /// Always switches to leagues mode. The state only controls which panels are shown, and it
-        /// also presets ActiveOnly, InactiveOnly and IncludeNonZeroBalances to the same value.
+        /// also presets ActiveOnly and IncludeNonZeroBalances to the same value and clears InactiveOnly.
         /// </summary>
         private void InitLeagueCommon(bool state)
         {
@@ -403,7 +403,7 @@ namespace FENROVAN.WinLABS.Reporting.Common
             ShowOnlyTournamentFilter = false;
 
             ShowLeagueStatus = state;
-            InactiveOnly = state;
+            InactiveOnly = false;
             ActiveOnly = state;
             ShowLeagueActiveStatus = state;
             ShowLeagueInactiveStatus = state;
