@@ -73,7 +73,7 @@ namespace FENROVAN.WinLABS.Reporting.Common
         {
             if (value != null && value.HasValue)
             {
-                string filterText = String.Format("{0} {1} {2}", fieldName, comparisonOperator, value);
+                string filterText = String.Format("{0} {1} '{2}'", fieldName, comparisonOperator, value.Value.ToString().Replace("'", "''"));
                 AddFilter(filterText);
             }
         }
@@ -110,10 +110,13 @@ namespace FENROVAN.WinLABS.Reporting.Common
 
         protected void AddFilter(string fieldName, DateTime? value, string comparisonOperator = "=")
         {
-            // A condition is added even when value is null. The date is formatted with the current
+            // A null value adds nothing. The date is formatted with the current
             // culture.
-            string filterText = String.Format("{0} {1} '{2}'", fieldName, comparisonOperator, value);
-            AddFilter(filterText);
+            if (value.HasValue)
+            {
+                string filterText = String.Format("{0} {1} '{2}'", fieldName, comparisonOperator, value);
+                AddFilter(filterText);
+            }
         }
 
         protected void AddNullFilter(string fieldName)
