@@ -94,8 +94,8 @@ namespace FENROVAN.WinLABS.Reporting.Common
 
         /// <summary>
         /// Expects BowlerName in "Last, First" form and returns the text before the first comma. It
-        /// returns an empty string when BowlerName is null or empty. With no comma, IndexOf gives
-        /// -1 and Substring(0, -1) throws ArgumentOutOfRangeException.
+        /// returns an empty string when BowlerName is null or empty. With no comma, the whole
+        /// BowlerName is returned.
         /// </summary>
         public string BowlersLastName
         {
@@ -106,7 +106,7 @@ namespace FENROVAN.WinLABS.Reporting.Common
                 if (!string.IsNullOrEmpty(BowlerName))
                 {
                     var index = BowlerName.IndexOf(",", StringComparison.Ordinal);
-                    bowlersLastName = BowlerName.Substring(0, index);
+                    bowlersLastName = index >= 0 ? BowlerName.Substring(0, index) : BowlerName;
                 }
 
                 return bowlersLastName;
@@ -126,7 +126,7 @@ namespace FENROVAN.WinLABS.Reporting.Common
                 if (!string.IsNullOrEmpty(BowlerName))
                 {
                     var index = BowlerName.IndexOf(",", StringComparison.Ordinal);
-                    bowlersFirstName = BowlerName.Substring(index + 2);
+                    bowlersFirstName = index >= 0 && index + 2 <= BowlerName.Length ? BowlerName.Substring(index + 2) : string.Empty;
                 }
 
                 return bowlersFirstName;
