@@ -81,11 +81,20 @@ namespace FENROVAN.WinLABS.Reporting.WinForms.Filters
         {
             // Setting Checked here can raise RadioButtonOneAchievementCheckedEventHandler, which
             // clears AchievementId and AchievementName on the filter.
+            var achievementId = _reportFilter.AchievementId;
+            var achievementName = _reportFilter.AchievementName;
             rbOneAchievement.Checked = _reportFilter.UseAchievement;
             rbAchievementsSponsors.Checked = _reportFilter.UseAchievementSponsoredBy;
+            _reportFilter.AchievementId = achievementId;
+            _reportFilter.AchievementName = achievementName;
+            tbAchievement.Text = achievementName;
 
             var dtSource = FilterHelper.LoadSponsors(ConnectionString);
             UIHelper.LoadComboBox(cbAchievementsSponsors, dtSource, "Code", "Name", string.Empty, true, string.Empty);
+            if (!String.IsNullOrEmpty(_reportFilter.Sponsor))
+            {
+                cbAchievementsSponsors.SelectedValue = _reportFilter.Sponsor;
+            }
 
             // While the panel stays hidden, both local-point radios keep their unchecked default,
             // so GetFilters reports both flags as false.
