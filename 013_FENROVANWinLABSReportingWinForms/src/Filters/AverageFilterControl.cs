@@ -115,6 +115,10 @@ namespace FENROVAN.WinLABS.Reporting.WinForms.Filters
             {
                 this._averageFilter.MinimumAverage = minimumAverage;
             }
+            else
+            {
+                this._averageFilter.MinimumAverage = null;
+            }
 
             if (int.TryParse(this.tbMinimumGames.Text, out minimumGames))
             {

@@ -152,9 +152,9 @@ namespace FENROVAN.WinLABS.Reports.Association.Average
 
             if (!_averageFilter.IsComposite)
             {
-                // MinimumAverage must have a value. InitializeAverageFilter sets it to 0, which
-                // lets every average through.
-                whereClauses.Add(string.Concat("ba.Average >= ", _averageFilter.MinimumAverage.Value));
+                // An empty minimum counts as 0, InitializeAverageFilter's default, which lets
+                // every average through.
+                whereClauses.Add(string.Concat("ba.Average >= ", _averageFilter.MinimumAverage ?? 0));
             }
             else
             {
@@ -178,7 +178,7 @@ namespace FENROVAN.WinLABS.Reports.Association.Average
 
 
 
-                whereClauses.Add(string.Concat("Average.Average >= ", _averageFilter.MinimumAverage.Value));
+                whereClauses.Add(string.Concat("Average.Average >= ", _averageFilter.MinimumAverage ?? 0));
             }
 
 
