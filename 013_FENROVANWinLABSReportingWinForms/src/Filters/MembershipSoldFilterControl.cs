@@ -83,6 +83,7 @@ namespace FENROVAN.WinLABS.Reporting.WinForms.Filters
                     // Setting Checked raises OneProductCheckedChanged, which also clears the
                     // membership-type radio.
                     rbOneProduct.Checked = true;
+                    tbProduct.Text = _reportFilter.MembershipProductName;
                     tbProduct.Enabled = true;
                     btnFindProduct.Enabled = true;
                     btnClearProduct.Enabled = true;
@@ -132,6 +133,14 @@ namespace FENROVAN.WinLABS.Reporting.WinForms.Filters
             cbBowlingYear.DataSource = new BindingSource(bowlingYears, null);
             cbBowlingYear.DisplayMember = "Value";
             cbBowlingYear.ValueMember = "Key";
+            for (var i = 0; i < cbBowlingYear.Items.Count; i++)
+            {
+                if (((KeyValuePair<short, string>)cbBowlingYear.Items[i]).Key == _reportFilter.BowlingYear)
+                {
+                    cbBowlingYear.SelectedIndex = i;
+                    break;
+                }
+            }
         }
 
         private void FindProductClick(object sender, EventArgs e)
