@@ -61,7 +61,6 @@ namespace FENROVAN.WinLABS.Reporting.WinForms.Filters
                 if (_reportFilter.TournamentId != Convert.ToInt64(comboBoxTournaments.SelectedValue))
                 {
                     _reportFilter.TournamentId = Convert.ToInt64(comboBoxTournaments.SelectedValue);
-                    _reportFilter.Association = comboBoxTournaments.Text;
                     _reportFilter.Tournament = comboBoxTournaments.Text;
                 }
             }
