@@ -72,8 +72,8 @@ namespace FENROVAN.WinLABS.Reporting.Common.Filters
         {
             SelectionCriteriaDisplayList.Clear();
 
-            // The control keeps the ids in Tournament and Event and the names in SingleTournament
-            // and SingleEVent.
+            // The control keeps the event id in Event and the names in SingleTournament and
+            // SingleEVent.
             if (!string.IsNullOrEmpty(SingleTournament))
             {
                 SelectionCriteriaDisplayList.Add(SingleTournament);

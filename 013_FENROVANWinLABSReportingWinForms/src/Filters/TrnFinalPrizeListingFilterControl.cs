@@ -41,7 +41,7 @@ namespace FENROVAN.WinLABS.Reporting.WinForms.Filters
 		public ReportFilter GetFilters()
 		{
 			// A combo box with nothing selected gives an empty string, not null.
-			_reportFilter.Tournament = comboBoxTournaments.SelectedValue != null ? comboBoxTournaments.SelectedValue.ToString() : string.Empty;
+			_reportFilter.Tournament = comboBoxTournaments.SelectedValue != null ? comboBoxTournaments.Text : string.Empty;
 			_reportFilter.Event = comboBoxEvents.SelectedValue != null ? comboBoxEvents.SelectedValue.ToString() : string.Empty;
 			_reportFilter.Division = comboBoxDivisions.SelectedValue != null ? comboBoxDivisions.SelectedValue.ToString() : string.Empty;
 			_reportFilter.IsCityOrigin = CityRadioButton.Checked;
@@ -134,6 +134,13 @@ namespace FENROVAN.WinLABS.Reporting.WinForms.Filters
 						_reportFilter.TournamentId = Convert.ToInt64(comboBoxTournaments.SelectedValue);
 						_reportFilter.SingleTournament = comboBoxTournaments.Text;
 						LoadEvents();
+						_reportFilter.EventId = null;
+						_reportFilter.DivisionId = null;
+						if (comboBoxDivisions.Items.Count > 0)
+						{
+							comboBoxDivisions.DataSource = null;
+							comboBoxDivisions.Items.Clear();
+						}
 					}
 				}
 				else
