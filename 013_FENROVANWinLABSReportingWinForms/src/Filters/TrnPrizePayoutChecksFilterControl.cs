@@ -41,7 +41,7 @@ namespace FENROVAN.WinLABS.Reporting.WinForms.Filters
 
 		public ReportFilter GetFilters()
 		{
-			_reportFilter.Tournament = comboBoxTournaments.SelectedValue != null ? comboBoxTournaments.SelectedValue.ToString() : string.Empty;
+			_reportFilter.Tournament = comboBoxTournaments.SelectedItem != null ? comboBoxTournaments.GetItemText(comboBoxTournaments.SelectedItem) : string.Empty;
 			_reportFilter.PrintAllChecks = PrintAllRadioButton.Checked;
 			// NumFrom and NumTo are not read here. Their TextChanged handlers keep them current.
 			_reportFilter.ReprintChecksCheckBox = ReprintChecksCheckBox.Checked;
