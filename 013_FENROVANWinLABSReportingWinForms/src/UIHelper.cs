@@ -40,10 +40,9 @@ namespace FENROVAN.WinLABS.Reporting.WinForms
                 }
 
                 comboBox.DataSource = dataTable;
-                // Binds by column position, not by valueMember or displayMember: column 0 is the
-                // value and column 1 the text.
-                comboBox.ValueMember = dataTable.Columns[0].ToString();
-                comboBox.DisplayMember = dataTable.Columns[1].ToString();
+                // Binds by the given valueMember and displayMember columns.
+                comboBox.ValueMember = valueMember;
+                comboBox.DisplayMember = displayMember;
 
                 var reqInd = 0;
 
