@@ -241,6 +241,8 @@ namespace FENROVAN.WinLABS.Reports.Association.Average
             // to 2, so it is ignored on the page where that center starts only if that header is
             // the one printed at its start.
             _centerPageCounter = 1;
+            // The next center prints its name on its first row even when it has this one's name.
+            _previousCenter = String.Empty;
         }
 
         /// <summary>
@@ -654,7 +656,7 @@ namespace FENROVAN.WinLABS.Reports.Association.Average
             // 
             // groupHeader2
             // 
-            this.groupHeader2.DataField = "CenterName";
+            this.groupHeader2.DataField = "CenterID";
             this.groupHeader2.Height = 0F;
             this.groupHeader2.Name = "groupHeader2";
             // 
