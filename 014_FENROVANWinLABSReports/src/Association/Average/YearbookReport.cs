@@ -321,7 +321,7 @@ namespace FENROVAN.WinLABS.Reports.Association.Average
                     {
                         // Only the first letter of the lower-cased abbreviation is used as the
                         // symbol, e.g. "Sport" becomes "s = American 10 pin - sport".
-                        var item = string.Format("{0} = {1}", DataUtility.GetGameFormatAbbreviation(code).ToLower().ToCharArray(0, 1), DataUtility.GetGameFormatName(code));
+                        var item = string.Format("{0} = {1}", DataUtility.GetGameFormatAbbreviation(code).ToLower().Substring(0, 1), DataUtility.GetGameFormatName(code));
                         footNote.Append(footNote.Length > 0 ? string.Format(", {0}", item) : string.Format("{0}", item));
                     }
                 }
