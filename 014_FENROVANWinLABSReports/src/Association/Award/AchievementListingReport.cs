@@ -593,7 +593,7 @@ namespace FENROVAN.WinLABS.Reports.Association.Award
             this.textBoxTotalAchievements.SummaryFunc = GrapeCity.ActiveReports.SectionReportModel.SummaryFunc.Count;
             this.textBoxTotalAchievements.SummaryGroup = "groupHeader1";
             this.textBoxTotalAchievements.SummaryRunning = GrapeCity.ActiveReports.SectionReportModel.SummaryRunning.Group;
-            this.textBoxTotalAchievements.SummaryType = GrapeCity.ActiveReports.SectionReportModel.SummaryType.PageCount;
+            this.textBoxTotalAchievements.SummaryType = GrapeCity.ActiveReports.SectionReportModel.SummaryType.SubTotal;
             this.textBoxTotalAchievements.Text = "textBoxTotalAchievements";
             this.textBoxTotalAchievements.Top = 0.104F;
             this.textBoxTotalAchievements.Width = 1.385F;
