@@ -27,6 +27,7 @@ namespace FENROVAN.WinLABS.Reports.Association.Award
         private string _achievementName;
         private string _previousAchievementName;
         private string _awardSponsor;
+        private string _previousAwardSponsor;
         #endregion Private Members
 
         #region Constructors
@@ -75,6 +76,7 @@ namespace FENROVAN.WinLABS.Reports.Association.Award
             _achievementName = string.Empty;
             _previousAchievementName = string.Empty;
             _awardSponsor = string.Empty;
+            _previousAwardSponsor = string.Empty;
         }
         
         /// <summary>
@@ -201,15 +203,21 @@ namespace FENROVAN.WinLABS.Reports.Association.Award
             textAchievementSponsor.Text = _achievementSponsor;
 
 
-            // The award sponsor is not compared with its own previous value. It is blanked
-            // whenever the achievement name repeats, and shown in full whenever the name changes.
+            // The award sponsor is blanked only when the achievement name repeats and the award
+            // sponsor matches its previous value. It is shown in full whenever the name changes.
             if (_achievementName.Equals(_previousAchievementName))
             {
                 _achievementName = string.Empty;
-                _awardSponsor = string.Empty;
+                if (_awardSponsor.Equals(_previousAwardSponsor))
+                    _awardSponsor = string.Empty;
+                else
+                    _previousAwardSponsor = _awardSponsor;
             }
             else
+            {
                 _previousAchievementName = _achievementName;
+                _previousAwardSponsor = _awardSponsor;
+            }
 
             textAchievementName.Text = _achievementName;
             textAwardSponsor.Text = _awardSponsor;
