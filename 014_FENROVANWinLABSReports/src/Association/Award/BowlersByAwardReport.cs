@@ -145,7 +145,7 @@ namespace FENROVAN.WinLABS.Reports.Association.Award
                 "p.Address1 as L2 ",
                 @"case when p.Address2 is null or len (p.Address2) <=0  then dbo.fn_CityStateZipWithCountry(p.City, p.State, p.Zip, p.Country) else p.Address2 end as L3",
                 @"case when len(p.Address2) > 0  then dbo.fn_CityStateZipWithCountry(p.City, p.State, p.Zip, p.Country) else '' end as L4",
-                "CASE WHEN p.FirstName IS NOT NULL THEN p.LastName + ', ' + p.FirstName + ' ' + p.MiddleInit " +
+                "CASE WHEN p.FirstName IS NOT NULL THEN p.LastName + ', ' + p.FirstName + ' ' + ISNULL(p.MiddleInit, '') " +
                     " END + CASE WHEN p.Lineage IS NOT NULL AND LEN(p.Lineage) > 0 THEN ', ' + p.Lineage else '' END as PersonFullName",
                 "BA.DateBowled as AchievementDateBowled", "BA.AchievementID", "ba.GameScore1", "ba.GameScore2", "ba.GameScore3",
                 "ba.SeriesScore", "dbo.fn_CalculateBowlerScore (ba.GameScore1,ba.GameScore2,ba.GameScore3,ba.SeriesScore,ba.BowlerCurrentAverage ,Ach.MinimumSeriesScore, Ach.MaximumSeriesScore, Ach.MinimumGameScore, Ach.MaximumGameScore)as FinalScore ",
@@ -168,7 +168,7 @@ namespace FENROVAN.WinLABS.Reports.Association.Award
                    p.Address1 as L2,
                    case when p.Address2 is null or len (p.Address2) <= 0  then dbo.fn_CityStateZipWithCountry(p.City, p.State, p.Zip, p.Country) else p.Address2 end as L3,
                    case when len(p.Address2) > 0  then dbo.fn_CityStateZipWithCountry(p.City, p.State, p.Zip, p.Country) else '' end as L4,
-                   CASE WHEN p.FirstName IS NOT NULL THEN p.LastName + ', ' + p.FirstName + ' ' + p.MiddleInit " +
+                   CASE WHEN p.FirstName IS NOT NULL THEN p.LastName + ', ' + p.FirstName + ' ' + ISNULL(p.MiddleInit, '') " +
                   " END + CASE WHEN p.Lineage IS NOT NULL AND LEN(p.Lineage) > 0 THEN ', ' + p.Lineage else '' END AS PersonFullName,\r\n" +
                  @"                    ba.DateBowled as AchievementDateBowled, ba.AchievementID, 
                         ba.GameScore1,
@@ -450,6 +450,7 @@ namespace FENROVAN.WinLABS.Reports.Association.Award
             // group. This figure counts only name changes.
             txtTotalBowler.Text = _bowlerCounter.ToString();
             _bowlerCounter = 0;
+            _personeName = null;
         }
 
         protected override void Dispose(bool disposing)
@@ -567,7 +568,7 @@ namespace FENROVAN.WinLABS.Reports.Association.Award
             this.textBox1.SummaryFunc = SummaryFunc.Count;
             this.textBox1.SummaryGroup = "groupHeader1";
             this.textBox1.SummaryRunning = SummaryRunning.Group;
-            this.textBox1.SummaryType = SummaryType.PageCount;
+            this.textBox1.SummaryType = SummaryType.SubTotal;
             this.textBox1.Text = "textBox1";
             this.textBox1.Top = 0f;
             this.textBox1.Width = 0.5950001f;
