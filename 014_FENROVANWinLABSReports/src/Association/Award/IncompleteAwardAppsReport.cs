@@ -346,10 +346,9 @@ namespace FENROVAN.WinLABS.Reports.Association.Award
                     x.Field<string>("CenterName")).CopyToDataTable());
             }
             DataTable groupCoordinators;
-            // Collapsing to one row per SessionID happens only when tournament rows exist. With
-            // league rows only, the source keeps every joined row, so a session with several
-            // officer rows produces several headings.
-            if (leagueData.Count > 0)
+            // Collapsing to one row per SessionID happens whenever the merged table has rows, so a
+            // session with several officer rows produces one heading.
+            if (readyToSortDataTable.Rows.Count > 0)
             {
                 // First() keeps the earliest row of each session in the merged order, league rows
                 // before tournament rows, each ordered by CenterName. The officer fields of the
