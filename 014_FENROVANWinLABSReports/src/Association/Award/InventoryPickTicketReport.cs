@@ -184,6 +184,7 @@ namespace FENROVAN.WinLABS.Reports.Association.Award
                                     -- Local Award Requirements 
                                     BowlerAchievement.LocalAwardID IS NOT NULL AND 
                                     Award.FulfilledBy = 'B' AND
+                                    Award.ID = BowlerAchievement.LocalAwardID AND
                                     BowlerAchievement.LocalAwardDateAccepted <> ''    
                                     {2}
                                     )
@@ -192,6 +193,7 @@ namespace FENROVAN.WinLABS.Reports.Association.Award
                                     -- National Award Requirements 
                                     BowlerAchievement.NationalAwardID IS NOT NULL AND 
                                     BowlerAchievement.NationalFulfilledBy = 'B' AND 
+                                    Award.ID = BowlerAchievement.NationalAwardID AND
                                     BowlerAchievement.NationalAwardDateAccepted <> '' 
                                     {1}
                                 )
