@@ -99,11 +99,11 @@ namespace FENROVAN.WinLABS.Reports.Association.Award
                                         OR (Award.AvailableThru = '')
                                         OR (Award.AvailableThru IS NULL)";
 
-            // Seasons run from Aug 1 to Jul 31. With Y as the current UTC year, {2}-{1} is last
-            // season (Aug 1 of Y-2 to Jul 31 of Y-1) and {1}-{0} is this season (Aug 1 of Y-1 to
-            // Jul 31 of Y). The month is ignored, so the same windows apply all year.
+            // Seasons run from Aug 1 to Jul 31. With Y as the UTC year in which the current season
+            // ends, {2}-{1} is last season (Aug 1 of Y-2 to Jul 31 of Y-1) and {1}-{0} is this
+            // season (Aug 1 of Y-1 to Jul 31 of Y). From August on, Y is the next calendar year.
             DateTime currentDateTime = DateTime.UtcNow.Date;
-            var year = Convert.ToInt32(currentDateTime.ToString("yyyy"));
+            var year = Convert.ToInt32(currentDateTime.ToString("yyyy")) + (currentDateTime.Month >= 8 ? 1 : 0);
             var thisYear = year - 1;
             var prevYear = year - 2;
 
@@ -149,7 +149,7 @@ namespace FENROVAN.WinLABS.Reports.Association.Award
             DateTime currentDateTime = DateTime.UtcNow.Date;
             var year = Convert.ToInt32(currentDateTime.ToString("yyyy"));
 
-            var previousYear = year - 1;
+            var previousYear = currentDateTime.Month >= 8 ? year : year - 1;
 
             string date = "8/1/" + previousYear;
 
@@ -157,7 +157,7 @@ namespace FENROVAN.WinLABS.Reports.Association.Award
 
             TimeSpan t = currentDateTime - prevYearDate;
 
-            // This is the share of a year elapsed since Aug 1 of last year, and result is the
+            // This is the share of a year elapsed since the most recent Aug 1, and result is the
             // share left. For example, 146 days gives n = 0.4 and result = 0.6.
             double n = t.Days / 365.0;
 
