@@ -101,7 +101,7 @@ namespace FENROVAN.WinLABS.Reports.Association.Award
                 @"FORMAT(GETDATE(), 'MMM d, yyyy h:mmtt') CurrentDateAndTime",
                 "LA.Id",
                 "LA.AssociationName",
-                @"CASE WHEN LA.Address1 IS NOT NULL THEN LA.Address1 + ' ' + LA.Address2 END AssociationAddressL1",
+                @"CASE WHEN LA.Address1 IS NOT NULL THEN LA.Address1 + ISNULL(' ' + LA.Address2, '') END AssociationAddressL1",
                 @"CASE WHEN LA.City IS NOT NULL THEN LA.City + ', ' + LA.State + ' ' + LA.Zip END AssociationAddressL2",
                 "LA.Country",
                 "CASE WHEN LEN(la.Phone) > 0 THEN 'Phone: '+ LA.Phone ELSE '' END Phone",
