@@ -48,8 +48,8 @@ namespace FENROVAN.WinLABS.Reports.Association.General
                ,"CASE WHEN p.FirstName <> '' AND p.MiddleInit <> '' AND p.LastName <> '' AND p.Lineage <> '' THEN CONCAT(p.FirstName, ' ',  p.MiddleInit, '. ', p.LastName, ', ', p.Lineage) WHEN p.FirstName <> '' AND p.MiddleInit <> '' AND p.LastName <> '' THEN CONCAT(p.FirstName, ' ',  p.MiddleInit, '. ', p.LastName) WHEN p.FirstName <> '' AND p.LastName <> '' AND p.Lineage <> '' THEN CONCAT (p.FirstName, ' ', p.LastName , ', ' , p.Lineage) WHEN p.FirstName <> '' AND p.LastName <> '' THEN CONCAT(p.FirstName, ' ', p.LastName) WHEN p.LastName <> '' THEN p.LastName WHEN p.FirstName <> '' THEN p.FirstName END  as PersonFullName"
                ,"CASE WHEN p.EveningPhone IS NOT NULL AND len(RTRIM(LTRIM(p.EveningPhone))) > 0 THEN 'Eve:' + p.EveningPhone ELSE '' END AS EvePhone"
                ,"CASE WHEN p.DaytimePhone IS NOT NULL AND len(RTRIM(LTRIM(p.DaytimePhone))) > 0 THEN 'Day:' + p.DaytimePhone ELSE '' END AS DayPhone"
-               ,"CASE WHEN p.Address1 IS NOT NULL THEN p.Address1 + ' ' + p.Address2 END AS AddressL1"
-               ," CASE WHEN p.City IS NOT NULL THEN p.City + ',' + p.State + ' ' + p.Zip END AS AddressL2"
+               ,"CASE WHEN p.Address1 IS NOT NULL THEN p.Address1 + ' ' + ISNULL(p.Address2, '') END AS AddressL1"
+               ," CASE WHEN p.City IS NOT NULL THEN p.City + ',' + ISNULL(p.State, '') + ' ' + ISNULL(p.Zip, '') END AS AddressL2"
             });
 
             // An appointment counts as current once its start has passed. Its end counts as open
