@@ -583,6 +583,7 @@ namespace FENROVAN.WinLABS.Reports.Association.General
             // 
             // textBoxCenterCount
             // 
+            this.textBoxCenterCount.DataField = "Name";
             this.textBoxCenterCount.Height = 0.2F;
             this.textBoxCenterCount.Left = 1.334F;
             this.textBoxCenterCount.Name = "textBoxCenterCount";
