@@ -32,7 +32,7 @@ namespace FENROVAN.WinLABS.Reports.Association.General
         {
             // The CASE keeps a null MiddleInit from blanking PersonName, since text plus NULL is
             // NULL in SQL; e.g. "Smith, John A Jr" or "Smith, John Jr".
-            List<string> columns = new List<string> { "p.LastName + ', ' + p.FirstName + ' ' + CASE WHEN p.MiddleInit IS NOT NULL THEN p.MiddleInit+' ' ELSE '' END + p.Lineage AS PersonName, p.FirstName, p.LastName",
+            List<string> columns = new List<string> { "p.LastName + ', ' + p.FirstName + ' ' + CASE WHEN p.MiddleInit IS NOT NULL THEN p.MiddleInit+' ' ELSE '' END + ISNULL(p.Lineage, '') AS PersonName, p.FirstName, p.LastName",
            @"p.FirstName", 
            @"p.LastName", 
            @"p.MiddleInit", 
