@@ -168,10 +168,10 @@ namespace FENROVAN.WinLABS.Reports.Association.General
                                          "OBSession.SanctionNo",
                                          "MembershipProduct.NAME AS MembershipProductName",
                                          // Use last name + , + first name & Middle initial & Lineage
-                                         "CASE WHEN p.FirstName IS NOT NULL THEN p.LastName + ', ' + p.FirstName + ' ' + p.MiddleInit END" + // First name + Middle inital
+                                         "CASE WHEN p.FirstName IS NOT NULL THEN p.LastName + ', ' + p.FirstName + ' ' + ISNULL(p.MiddleInit, '') END" + // First name + Middle inital
                                          " + CASE WHEN LEN(p.Lineage) > 0 THEN ' ,' + p.Lineage ELSE '' END AS BowlerName " + // Lineage
                                          ",CONVERT(VARCHAR(10), p.NationalIDPrefix) + '-' + CONVERT(VARCHAR(10), p.NationalIDSuffix) AS BowlerNumber", // National Number
-                                         "p.Address1 + ' ' + p.Address2 AS BowlerAddressL1", //Address L1
+                                         "p.Address1 + ' ' + ISNULL(p.Address2, '') AS BowlerAddressL1", //Address L1
                                          "p.City + ', ' + p.STATE AS BowlerAddressL2 ", //Address L2
                                          "p.Zip",
                                          "p.EveningPhone",
@@ -253,8 +253,11 @@ namespace FENROVAN.WinLABS.Reports.Association.General
       // These conditions use aggregates, so they apply to each grouped person. Example: year 2015
       // keeps a person whose earliest GoodFrom is after 2014-08-01 and whose earliest BowlingYear
       // is 2015 or later, or who has no BowlerAverage row at all.
-      minimumList.Add("MIN(All_BowlerMemberships.GoodFrom) > '" + (_firstYearMemberFilter.FirstYearMember - 1) + "-08-01 00:00:00.000'" +
-        "AND (MIN(BowlerAverage.BowlingYear) >= '" + _firstYearMemberFilter.FirstYearMember + "' OR MIN(BowlerAverage.BowlingYear) IS NULL)");
+      if (_firstYearMemberFilter.FirstYearMember > 0)
+      {
+        minimumList.Add("MIN(All_BowlerMemberships.GoodFrom) > '" + (_firstYearMemberFilter.FirstYearMember - 1) + "-08-01 00:00:00.000'" +
+          "AND (MIN(BowlerAverage.BowlingYear) >= '" + _firstYearMemberFilter.FirstYearMember + "' OR MIN(BowlerAverage.BowlingYear) IS NULL)");
+      }
       
       QueryHelper.Load(columnList, fromTable, whereClauseList, orderClauseList, groupByClauseList, false, minimumList);
 
