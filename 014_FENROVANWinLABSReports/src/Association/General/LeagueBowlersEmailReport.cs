@@ -504,12 +504,20 @@ namespace FENROVAN.WinLABS.Reports.Association.General
                 {
                     tbMembership.Text = _membership;
                 }
+                else
+                {
+                    tbMembership.Text = string.Empty;
+                }
                 // E-mail also needs a sanction number, which comes from the membership's session
                 // through the s2 join, so a current membership without a session still prints no
                 // e-mail.
                 if (!string.IsNullOrEmpty(_sanctionNo))
                 {
                     tbEmail.Text = _email;
+                }
+                else
+                {
+                    tbEmail.Text = string.Empty;
                 }
             }
         }
