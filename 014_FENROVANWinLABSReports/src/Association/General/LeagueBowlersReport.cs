@@ -312,6 +312,9 @@ namespace FENROVAN.WinLABS.Reports.Association.General
 					"p.NationalIDPrefix",
 					"p.NationalIDSuffix",
 					"p.Zip",
+					"p.City",
+					"p.State",
+					"p.EveningPhone",
 					"p.Birthdate",
 					"ba.Average",
 					"dbo.fn_FirstNameFirst(p.FirstName, p.MiddleInit, p.LastName, p.Lineage) as BowlerFirstNameFirst",
@@ -377,6 +380,7 @@ namespace FENROVAN.WinLABS.Reports.Association.General
 					"p.State",
 					"p.Zip",
 					"p.Country",
+					"p.EveningPhone",
 					"p.Birthdate",
 					"ba.Average"
 				};
@@ -452,10 +456,12 @@ namespace FENROVAN.WinLABS.Reports.Association.General
 		/// <param name="fileName"></param>
 		public override void ExportCSV(string fileName)
 		{
-			string[] headers = { "Last Name", "First Name", "Middle Init", "Suffix", "Address1", "Address2", "City", "State", "Zip", "Evening Phone", "Birthdate", "Age", "Gender", "Average" };
+			string[] headers = OutputOptions.Stock.IsLabelStock ?
+				new [] { "Last Name", "First Name", "Middle Init", "Suffix", "Address1", "Address2", "City", "State", "Zip", "Evening Phone" } :
+				new [] { "Last Name", "First Name", "Middle Init", "Suffix", "Address1", "Address2", "City", "State", "Zip", "Evening Phone", "Birthdate", "Age", "Gender", "Average" };
 
-			// The label layout exports fewer columns than the full layout, and the headers are
-			// shared by both.
+			// The label layout exports fewer columns than the full layout, and the headers
+			// follow the chosen layout.
 			string[] fields = OutputOptions.Stock.IsLabelStock ? 
 				new [] { "LastName", "FirstName", "MiddleInit", "Lineage", "Address1", "Address2", "City", "State", "Zip", "EveningPhone" } : 
 				new [] { "LastName", "FirstName", "MiddleInit", "Lineage", "Address1", "Address2", "City", "State", "Zip", "EveningPhone", "Birthdate", "Age", "Gender", "Average" };
@@ -688,8 +694,8 @@ namespace FENROVAN.WinLABS.Reports.Association.General
 				_addressOne = FENROVAN.Data.ObjectToString(Fields["Address1"].Value);
 				_addressTwo = FENROVAN.Data.ObjectToString(Fields["Address2"].Value);
 
-				// In label mode only the two address lines are read, because the other columns are
-				// absent from the label query.
+				// In label mode only the two address lines are read, because Hand, Converted,
+				// GoodThrough, Membership and SanctionNo are absent from the label query.
 				if (!OutputOptions.Stock.IsLabelStock)
 				{
 					// get detail fields
@@ -774,10 +780,18 @@ namespace FENROVAN.WinLABS.Reports.Association.General
 					{
 						tbMembership.Text = _membership;
 					}
+					else
+					{
+						tbMembership.Text = string.Empty;
+					}
 
 					if (!string.IsNullOrEmpty(_sanctionNo))
 					{
 						tbLeague.Text = _sanctionNo;
+					}
+					else
+					{
+						tbLeague.Text = string.Empty;
 					}
 				}
 				else
