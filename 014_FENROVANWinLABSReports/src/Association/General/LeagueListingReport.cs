@@ -40,6 +40,7 @@ namespace FENROVAN.WinLABS.Reports.Association.General
 
         private void LeagueListingReportReportStart(object sender, EventArgs e)
         {
+            _seniorCount = 0;
             GetSelectionCriteriaDisplay();
             // These are the same landscape orientation and 0.25 inch margins as set in the
             // designer.
@@ -203,7 +204,8 @@ namespace FENROVAN.WinLABS.Reports.Association.General
 
             //Format Sanction No
             long dSanctionNo = 0;
-            if (Fields["SanctionNo"].Value != null)
+            txtSanctionNo1.Text = "";
+            if (Fields["SanctionNo"].Value != null && Fields["SanctionNo"].Value != DBNull.Value)
             {
                 dSanctionNo = Convert.ToInt64(Fields["SanctionNo"].Value);
                 // A zero or negative number prints as blank.
