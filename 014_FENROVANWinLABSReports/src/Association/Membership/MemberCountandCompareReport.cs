@@ -250,11 +250,11 @@ namespace FENROVAN.WinLABS.Reports.Association.Membership
         /// </summary>
         private void CalculateAndDisplayPercentChangeByMonth()
         {
-            if (Convert.ToInt32(txtCompWMemsPurch.Text) == 0 || Convert.ToInt32(txtCompWMemsPurch.Text) == 0)
+            if (Convert.ToInt32(txtCompWMemsPurch.Text) == 0 || Convert.ToInt32(txtCompMemsPurch.Text) == 0)
             {
                 txtPercentChngByMth.Text = "n/a";
             }
-            else if (_ytdMonthlyDifference != 0 && Convert.ToInt32(txtCompMemsPurch.Text) != 0)
+            else
             {
                 // The percent change is (second / first - 1), rounded to two places before it is
                 // scaled to a whole percent. Example: 55 / 40 = 1.375; 1 - 1.375 = -0.375, which
@@ -266,12 +266,6 @@ namespace FENROVAN.WinLABS.Reports.Association.Membership
                 var displayResult = (Convert.ToInt32(roundedNumber * -100));
 
                 txtPercentChngByMth.Text = Convert.ToString(displayResult) + "%";
-            }
-            else
-            {
-                    // This branch prints the negated sum of the two monthly counts with a percent
-                    // sign. For example, counts of 3 and 0 would print "-3%".
-                    txtPercentChngByMth.Text = Convert.ToString((Convert.ToInt32(txtCompWMemsPurch.Text) + Convert.ToInt32(txtCompMemsPurch.Text)) * -1) + "%";
             }
         }
 
