@@ -124,10 +124,10 @@ namespace FENROVAN.WinLABS.Reports.Association.Membership
 
             var selectSnippet = new List<string>
 		                            {
-                                        "case when  P.FirstName is not null then P.LastName +' ,'+ P.FirstName +' ' +P.MiddleInit end " +
+                                        "case when  P.FirstName is not null then P.LastName +' ,'+ P.FirstName +' ' +ISNULL(P.MiddleInit,'') else P.LastName end " +
                                         "+case when  LEN(P.Lineage) >0 then ' ,'+P.Lineage else '' end  as BowlerName ",
 		                                "convert(varchar(10), P.NationalIDPrefix)+'-'+convert(varchar(10), P.NationalIDSuffix) as BowlerNumber",
-		                                "P.Address1+' ' +P.Address2 +' '+ P.City+' '+ P.State+' '+ P.Zip as BowlerAddress ",
+		                                "P.Address1+' ' +ISNULL(P.Address2,'') +' '+ P.City+' '+ P.State+' '+ P.Zip as BowlerAddress ",
 		                                "P.EveningPhone",
 		                                "P.Birthdate ",
 		                                "P.Gender",
