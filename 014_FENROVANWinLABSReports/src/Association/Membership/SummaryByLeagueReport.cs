@@ -26,13 +26,12 @@ namespace FENROVAN.WinLABS.Reports.Association.Membership
         private string _previousProductOwner;
         private string _currentProductDescription;
         private string _previousProductDescription;
-        private long _leagueTotal;
-        private long _leagueGrandTotal;
+        private decimal _leagueTotal;
+        private decimal _leagueGrandTotal;
         public SummaryByLeagueReport(string connectionString)
         {
             InitializeComponent();
 
-            ReportStart += SummaryByLeagueReportStart;
             // Limits the league list to leagues matching the given modes. The filter's where
             // clauses are added in LoadData.
             _leagueFilter = new LeagueFilter(LeagueFilterMode.ExportBillingRates, LeagueFilterMode.Active);
@@ -226,10 +225,9 @@ namespace FENROVAN.WinLABS.Reports.Association.Membership
             // in the group.
             labelLeagueSubTotal.Text = "Total for " + _leagueName +":";
             // Reads the extended amount (LeagueDues times Quantity) back from the bound text box.
-            // Convert.ToInt32 parses the text, so a value with cents would not parse as a whole
-            // number.
-            _leagueTotal += Convert.ToInt32(txtExtendedAmount.Value.ToString());
-            _leagueGrandTotal += Convert.ToInt32(txtExtendedAmount.Value.ToString());
+            // Convert.ToDecimal keeps any cents in the amount.
+            _leagueTotal += Convert.ToDecimal(txtExtendedAmount.Value);
+            _leagueGrandTotal += Convert.ToDecimal(txtExtendedAmount.Value);
         }
 
         private void FooterOneFormat(object sender, EventArgs e)
