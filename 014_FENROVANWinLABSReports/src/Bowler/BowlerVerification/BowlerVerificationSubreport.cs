@@ -49,15 +49,15 @@ namespace FENROVAN.WinLABS.Reports.Bowler.BowlerVerification
 
       // The minimum games and season from the filter are formatted straight into the function
       // call, so the filter values decide which averages count as established.
-      var tables = string.Format("FROM dbo.fn_EstablishedAverages({0}, '{1}') LEFT OUTER JOIN GameFormat ON Code = GameFormat", _averageFilter.MinimumGames, _averageFilter.GetAverageSeason());
-      // With no year chosen the condition becomes "BowlingYear = NULL", which matches no row in
-      // SQL.
-      var averageYear = _averageFilter.AverageYear != null ? _averageFilter.AverageYear.Value.ToString() : "NULL";
+      var tables = string.Format("FROM dbo.fn_EstablishedAverages({0}, '{1}') LEFT OUTER JOIN GameFormat ON Code = GameFormat", _averageFilter.MinimumGames ?? 0, _averageFilter.GetAverageSeason());
+      // With no year chosen the condition becomes "BowlingYear IS NULL", which matches rows that
+      // have no year.
+      var averageYear = _averageFilter.AverageYear != null ? "= " + _averageFilter.AverageYear.Value.ToString() : "IS NULL";
       var where = new List<string>
           {
             "IsVoided <> 1",
             string.Format("PersonID = {0}", personId),
-            string.Format("BowlingYear = {0}", averageYear)
+            string.Format("BowlingYear {0}", averageYear)
           };
       var order = new List<string> { "Average" };
 
