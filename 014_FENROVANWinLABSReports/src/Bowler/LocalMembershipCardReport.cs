@@ -205,7 +205,7 @@ namespace FENROVAN.WinLABS.Reports.Bowler
                           "ob.Name as OBSessionName",
                           "ob.Name + '  (' + CONVERT(varchar(10), s.SanctionNo) + ')' as LeagueName",
                           "CASE WHEN p.NationalIDPrefix IS NOT NULL AND p.NationalIDSuffix IS NOT NULL THEN CONVERT(varchar(10), p.NationalIDPrefix) + ' - ' + CONVERT(varchar(10), p.NationalIDSuffix) ELSE '' END as PersonNumber",
-                          "CASE WHEN p.FirstName IS NOT NULL AND p.LastName IS NOT NULL THEN p.FirstName + ' ' + p.MiddleInit + '. ' + p.LastName ELSE '' END as PersonFullName",
+                          "CASE WHEN p.FirstName IS NOT NULL AND p.LastName IS NOT NULL THEN p.FirstName + ' ' + ISNULL(p.MiddleInit + '. ', '') + p.LastName ELSE '' END as PersonFullName",
                           "'Good Through ' + CONVERT(VARCHAR(2) ,DATEPART(mm, bm.GoodThrough)) + '/' + CONVERT(VARCHAR(2), DATEPART(dd, bm.GoodThrough)) + '/' + CONVERT(VARCHAR(4), DATEPART(yyyy,bm.GoodThrough)) as GoodThroughDate",
                           "la.AssociationName + ',' + la.State as LocalAssociationFullName",
                           "mp.Name as MembershipProductName",
@@ -346,6 +346,7 @@ namespace FENROVAN.WinLABS.Reports.Bowler
             if (_averageFilter.MinimumAverage.HasValue && _averageFilter.MinimumAverage > 0)
             {
                 joinClause.Replace("LEFT", "INNER");
+                joinClause.Append(string.Format(" AND Average.Average >= {0}", Convert.ToString(_averageFilter.MinimumAverage.Value, CultureInfo.InvariantCulture)));
             }
 
             return joinClause.ToString();
