@@ -149,8 +149,8 @@ namespace FENROVAN.WinLABS.Reports.Bowler
                 "p.FirstName",
                 "p.MiddleInit",
                 "p.LastName",
-                "case when p.FirstName is not null then p.FirstName +' '+p.MiddleInit +'. '+p.LastName end as PersonFullName",
-                "case when p.Address1 is not null then p.Address1 end  +' '+case when p.Address2 is not null then p.Address2 end as PersonAddressL1",
+                "case when p.FirstName is not null then p.FirstName +' '+isnull(p.MiddleInit +'. ','') +p.LastName end as PersonFullName",
+                "case when p.Address1 is not null then p.Address1 end  +' '+case when p.Address2 is not null then p.Address2 else '' end as PersonAddressL1",
                 "p.City",
                 "p.State",
                 "SUBSTRING(p.Zip ,1,5) as Zipcode",
@@ -312,14 +312,14 @@ namespace FENROVAN.WinLABS.Reports.Bowler
             }
             // The league's members plus its blanks are then padded to a multiple of 3 so the
             // league ends on a full page. Example with no percentage, 10 members and 2 blanks:
-            // round(12/3)*3 = 12, not < 12, so blanks = 2 + (12 - 10) = 4, giving 14 rows. The
-            // returned value counts blanks twice, and the caller uses it as is.
+            // round(12/3)*3 = 12, not < 12, so blanks = 12 - 10 = 2, giving 12 rows. The caller
+            // uses the returned value as is.
             int tempForLeagueEntries = ((int)Math.Round((entryCount + emptRowsFlag) / 3.0, MidpointRounding.AwayFromZero)) * 3;
             if (tempForLeagueEntries < (entryCount + emptRowsFlag))
             {
                 tempForLeagueEntries = tempForLeagueEntries + 3;
             }
-            emptRowsFlag = emptRowsFlag + (tempForLeagueEntries - entryCount);
+            emptRowsFlag = tempForLeagueEntries - entryCount;
             return emptRowsFlag;
         }
 
