@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using FENROVAN.WinLABS.Reporting.Common;
 using FENROVAN.WinLABS.Reporting.Common.Filters.Shared;
 
@@ -79,9 +80,9 @@ public partial class BowlerProfileAverageReport : SubReportBase
             // Rows tied to a session are matched by that session's start date, and rows without
             // one by their stored BowlingYear.
             list.Add($@"( 
-                                                    (s.ID IS NOT NULL AND (s.ScheduleBegins >= '{startAugust}' AND s.ScheduleBegins <= '{endJuly}')) 
+                                                    (s.ID IS NOT NULL AND (s.ScheduleBegins >= '{startAugust.ToString("yyyyMMdd", CultureInfo.InvariantCulture)}' AND s.ScheduleBegins < '{endJuly.AddDays(1).ToString("yyyyMMdd", CultureInfo.InvariantCulture)}')) 
                                                     OR 
-                                                    (s.ID IS NULL AND s.BowlingYear = {bowlingYear}) 
+                                                    (s.ID IS NULL AND ba.BowlingYear = {bowlingYear}) 
                                                 )");
         }
 
