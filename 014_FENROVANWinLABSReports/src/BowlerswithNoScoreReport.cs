@@ -187,7 +187,7 @@ namespace FENROVAN.WinLABS.Reports
             // shown in the Sort By list.
             ReportOption.SortOptions = new List<KeyValuePair<string, string>>()
             {
-                new KeyValuePair<string, string>("e.PlayersPerTeam DESC", "Event, Squad")
+                new KeyValuePair<string, string>("e.PlayersPerTeam DESC, e.Name, e.ID, sq.ChoiceNumber", "Event, Squad")
             };
         }
 
