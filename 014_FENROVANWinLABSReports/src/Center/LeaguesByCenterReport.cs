@@ -864,6 +864,7 @@ namespace FENROVAN.WinLABS.Reports.Center
             this.textBox4.Left = 8.21F;
             this.textBox4.Name = "textBox4";
             this.textBox4.Style = "background-color: White; font-weight: bold; text-align: right";
+            this.textBox4.SummaryFunc = GrapeCity.ActiveReports.SectionReportModel.SummaryFunc.Count;
             this.textBox4.SummaryGroup = "groupHeader1";
             this.textBox4.SummaryRunning = GrapeCity.ActiveReports.SectionReportModel.SummaryRunning.Group;
             this.textBox4.SummaryType = GrapeCity.ActiveReports.SectionReportModel.SummaryType.SubTotal;
