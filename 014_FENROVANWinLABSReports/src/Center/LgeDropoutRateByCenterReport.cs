@@ -530,7 +530,7 @@ namespace FENROVAN.WinLABS.Reports.Center
                          "'Quit: ' + FORMAT(TMP9.AssociationNoCenterCount, N'#,##0') + ' (' + CONVERT(VARCHAR, TMP10.AssociationNoCenterRate) + '%)' AssociationNoCenterCountRate",
                          "CONVERT(VARCHAR, TMP11.AssociationCenterCount) + ' Centers' AssociationCenterCount",
                          "CONVERT(VARCHAR, TMP11.AssociationLeagueCount) + ' Leagues' AssociationLeagueCount",
-                         "CASE WHEN P.MiddleInit <> '' THEN P.FirstName + ' ' + P.MiddleInit + ' ' + P.LastName + ' ' + P.Lineage ELSE P.FirstName + ' ' + P.LastName + ' ' + P.Lineage END PersonName",
+                         "CASE WHEN P.MiddleInit <> '' THEN P.FirstName + ' ' + P.MiddleInit + ' ' + P.LastName + ' ' + ISNULL(P.Lineage, '') ELSE P.FirstName + ' ' + P.LastName + ' ' + ISNULL(P.Lineage, '') END PersonName",
                          "P.Address1 PersonAddress",
                          "CASE WHEN P.State IS NOT NULL AND P.State <> '' THEN P.City  + ', ' + P.State ELSE P.City END PersonCityState",
                          "P.Zip PersonZip",
@@ -554,7 +554,7 @@ namespace FENROVAN.WinLABS.Reports.Center
             var order = new System.Collections.Generic.List<string>();
             // The sort must group rows by center then league, because the group headers below
             // break on CenterId and LeagueId and expect contiguous rows.
-            order.Add(this.ReportOption.SortOption.Key);
+            order.Add(this.ReportOption.SortOption.Key.Replace("TMP2.CenterName", "TMP2.CenterName, TMP2.CenterId"));
 
             query.Load(select, from, where, order);
 
@@ -602,8 +602,13 @@ namespace FENROVAN.WinLABS.Reports.Center
             // The league filter and the year/season condition limit S, so the chosen bowling year
             // drives both the league list and the year used in the OUTER APPLY.
             var where = this._leagueFilter.GetFilterList(true, false);
-            where.Add(this._leagueFilterQueryService.GetFilterYearAndSeason(this.ConnectionString, this._leagueFilter));
+            var yearAndSeason = this._leagueFilterQueryService.GetFilterYearAndSeason(this.ConnectionString, this._leagueFilter);
+            if (!string.IsNullOrEmpty(yearAndSeason))
+            {
+                where.Add(yearAndSeason);
+            }
             where.Add("BA.IsVoided = 0");
+            where.Add("S1.BowlingYear = S.BowlingYear - 1");
             where.Add("BA.Games >= 21");
             where.Add("CH.Collection = 'LS'");
 
