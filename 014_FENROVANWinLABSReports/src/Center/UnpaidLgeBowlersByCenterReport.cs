@@ -101,7 +101,7 @@ namespace FENROVAN.WinLABS.Reports.Center
             var columns = new List<string>
                                   {
 								"c.Id as centerID",
-                                "convert(nvarchar(15),c.Id)+'_'+ convert(nvarchar(15),s.ID) as LeagueKey",
+                                "isnull(convert(nvarchar(15),c.Id),'')+'_'+ convert(nvarchar(15),s.ID) as LeagueKey",
                                   "ob.Name as League",
                                   "case when c.Name is null then 'Travelling Leagues' else c.Name end as CenterName",
                                   "ob.Name +' ('+ Convert(Varchar(10) , s.SanctionNo) +')' LeagueName",
