@@ -61,8 +61,8 @@ namespace FENROVAN.WinLABS.Reports
 
         /// <summary>
         /// Returns false and marks nothing when the user declines. The where clause used for
-        /// marking is whatever QueryHelper last held, which is the final query built for the
-        /// printed output.
+        /// marking is whatever QueryHelper last held, which is the query carrying the tournament
+        /// filter for the printed output.
         /// </summary>
         public bool ShowResetChangeFlagPopup()
         {
@@ -173,10 +173,10 @@ namespace FENROVAN.WinLABS.Reports
             {
                 // Each Configure call reloads the shared QueryHelper and returns its text, so each
                 // result must be captured before the next call overwrites it.
-                var cteTrnEntries = ConfigureTrnEntriesCte();
                 var cteTrnTeams = ConfigureTrnTeamsCte();
                 var cteTrnBowlers = ConfigureTrnBowlersCte();
                 var sql = ConfigureQuery();
+                var cteTrnEntries = ConfigureTrnEntriesCte();
 
                 // The CTEs depend on each other in this order: teams joins cteTrnEntries and
                 // bowlers joins cteTrnTeams, so reordering the WITH list breaks the query.
@@ -1615,7 +1615,7 @@ namespace FENROVAN.WinLABS.Reports
             this.textBoxTeamHSCombinedAverage.Name = "textBoxTeamHSCombinedAverage";
             this.textBoxTeamHSCombinedAverage.OutputFormat = resources.GetString("textBoxTeamHSCombinedAverage.OutputFormat");
             this.textBoxTeamHSCombinedAverage.Style = "text-align: right; white-space: nowrap; ddo-wrap-mode: nowrap";
-            this.textBoxTeamHSCombinedAverage.SummaryGroup = "groupHeader3";
+            this.textBoxTeamHSCombinedAverage.SummaryGroup = "groupHeader11";
             this.textBoxTeamHSCombinedAverage.SummaryRunning = GrapeCity.ActiveReports.SectionReportModel.SummaryRunning.Group;
             this.textBoxTeamHSCombinedAverage.SummaryType = GrapeCity.ActiveReports.SectionReportModel.SummaryType.SubTotal;
             this.textBoxTeamHSCombinedAverage.Text = "textBoxHandicapOnlyCombinedAverage";
@@ -1805,7 +1805,7 @@ namespace FENROVAN.WinLABS.Reports
             this.textBoxTeamScratchOnlyCombinedAverage.Name = "textBoxTeamScratchOnlyCombinedAverage";
             this.textBoxTeamScratchOnlyCombinedAverage.OutputFormat = resources.GetString("textBoxTeamScratchOnlyCombinedAverage.OutputFormat");
             this.textBoxTeamScratchOnlyCombinedAverage.Style = "text-align: right; white-space: nowrap; ddo-wrap-mode: nowrap";
-            this.textBoxTeamScratchOnlyCombinedAverage.SummaryGroup = "groupHeader3";
+            this.textBoxTeamScratchOnlyCombinedAverage.SummaryGroup = "groupHeader12";
             this.textBoxTeamScratchOnlyCombinedAverage.SummaryRunning = GrapeCity.ActiveReports.SectionReportModel.SummaryRunning.Group;
             this.textBoxTeamScratchOnlyCombinedAverage.SummaryType = GrapeCity.ActiveReports.SectionReportModel.SummaryType.SubTotal;
             this.textBoxTeamScratchOnlyCombinedAverage.Text = "textBoxHandicapOnlyCombinedAverage";
@@ -1865,7 +1865,7 @@ namespace FENROVAN.WinLABS.Reports
             this.textBoxTeamHandicapOnlyCombinedAverage.Name = "textBoxTeamHandicapOnlyCombinedAverage";
             this.textBoxTeamHandicapOnlyCombinedAverage.OutputFormat = resources.GetString("textBoxTeamHandicapOnlyCombinedAverage.OutputFormat");
             this.textBoxTeamHandicapOnlyCombinedAverage.Style = "text-align: right; white-space: nowrap; ddo-wrap-mode: nowrap";
-            this.textBoxTeamHandicapOnlyCombinedAverage.SummaryGroup = "groupHeader3";
+            this.textBoxTeamHandicapOnlyCombinedAverage.SummaryGroup = "groupHeader13";
             this.textBoxTeamHandicapOnlyCombinedAverage.SummaryRunning = GrapeCity.ActiveReports.SectionReportModel.SummaryRunning.Group;
             this.textBoxTeamHandicapOnlyCombinedAverage.SummaryType = GrapeCity.ActiveReports.SectionReportModel.SummaryType.SubTotal;
             this.textBoxTeamHandicapOnlyCombinedAverage.Text = "textBoxHandicapOnlyCombinedAverage";
