@@ -181,13 +181,13 @@ namespace FENROVAN.WinLABS.Reports.FiltersData
             {
                 // ISNULL turns a missing average into 0, which CalculateAverageChange treats as no
                 // change.
-                selectColumns.Add(string.Format("ISNULL(dbo.fn_SimpleBookAverage(bowler.ID, {0}, {1}, '{2}'), 0) AS Average", currentYear, this._averageFilter.MinimumGames, this._averageFilter.GetAverageSeason()));
-                selectColumns.Add(string.Format("ISNULL(dbo.fn_SimpleBookAverage(bowler.ID, {0}, {1}, '{2}'), 0) AS PreviousYearsAverage", previousYear, this._averageFilter.MinimumGames, this._averageFilter.GetAverageSeason()));
+                selectColumns.Add(string.Format("ISNULL(dbo.fn_SimpleBookAverage(bowler.ID, {0}, {1}, '{2}'), 0) AS Average", currentYear, this._averageFilter.MinimumGames ?? 0, this._averageFilter.GetAverageSeason()));
+                selectColumns.Add(string.Format("ISNULL(dbo.fn_SimpleBookAverage(bowler.ID, {0}, {1}, '{2}'), 0) AS PreviousYearsAverage", previousYear, this._averageFilter.MinimumGames ?? 0, this._averageFilter.GetAverageSeason()));
             }
             else if (this._averageFilter.IsComposite)
             {
-                selectColumns.Add(string.Format("ISNULL(dbo.fn_CompositeAverage(bowler.ID, {0}, {1}, '{2}'), 0) AS Average", currentYear, this._averageFilter.MinimumGames, this._averageFilter.GetAverageSeason()));
-                selectColumns.Add(string.Format("ISNULL(dbo.fn_CompositeAverage(bowler.ID, {0}, {1}, '{2}'), 0) AS PreviousYearsAverage", previousYear, this._averageFilter.MinimumGames, this._averageFilter.GetAverageSeason()));
+                selectColumns.Add(string.Format("ISNULL(dbo.fn_CompositeAverage(bowler.ID, {0}, {1}, '{2}'), 0) AS Average", currentYear, this._averageFilter.MinimumGames ?? 0, this._averageFilter.GetAverageSeason()));
+                selectColumns.Add(string.Format("ISNULL(dbo.fn_CompositeAverage(bowler.ID, {0}, {1}, '{2}'), 0) AS PreviousYearsAverage", previousYear, this._averageFilter.MinimumGames ?? 0, this._averageFilter.GetAverageSeason()));
             }
 
             var fromStatement = string.Format("FROM ( SELECT ID FROM Person WHERE ID IN ({0}) ) as bowler", peopleIds);
@@ -214,7 +214,7 @@ namespace FENROVAN.WinLABS.Reports.FiltersData
 
             foreach (DataRow row in averageDataTable.Rows)
             {
-                var change = this.CalculateAverageChange(row, averageColumnIndex, previousYearAverageColumnIndex);
+                var change = previousYearAverageColumnIndex == -1 ? null : this.CalculateAverageChange(row, averageColumnIndex, previousYearAverageColumnIndex);
 
                 if (change != null && this._averageFilter.AverageChanged != null && change.Value >= this._averageFilter.AverageChanged.Value)
                 {
