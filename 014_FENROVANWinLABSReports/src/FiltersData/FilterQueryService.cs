@@ -124,9 +124,9 @@ namespace FENROVAN.WinLABS.Reports.FiltersData
                 idString = idString + id;
             }
 
-            // With no matches the result is "field in ( )", e.g. "OBSession.ID in ( 4, 9)"
-            // otherwise.
-            var queryString = obsessionIdField + " in ( " + idString + ")";
+            // With no matches the result is "field in ( NULL)", which matches no row, e.g.
+            // "OBSession.ID in ( 4, 9)" otherwise.
+            var queryString = obsessionIdField + " in ( " + (string.IsNullOrEmpty(idString) ? "NULL" : idString) + ")";
             return queryString;
         }
 
