@@ -73,6 +73,11 @@ namespace FENROVAN.WinLABS.Reports.FiltersData
                 }
             }
 
+            if (year == null)
+            {
+                return filter;
+            }
+
             var columns = new List<string>() { "S.BowlingYear, S.Season, COUNT(S.ID)" };
 
             var fromStatement2 = "FROM OBSession S";
