@@ -158,12 +158,12 @@ namespace FENROVAN.WinLABS.Reports
 						  inner join Person p on p.ID = rp.PersonID 
 						  Where e.PlayersPerTeam = 2
 						Group by t.id
-					 ) HCTeam on HCTeam.TeamID = TrnTeams_1.ID   
+					 ) HCTeam on HCTeam.TeamID = COALESCE(TrnTeams_1.ID, TrnTeams_2.ID)   
 
-	left outer join ( select tp.id,p.LastName+', '+p.FirstName+' '+p.MiddleInit as pName from person p 
+	left outer join ( select tp.id,p.LastName+', '+p.FirstName+' '+ISNULL(p.MiddleInit, '') as pName from person p 
 							inner join TrnRosterParticipant rp on rp.PersonID = p.ID 
 							inner join TrnTeamParticipant tp on tp.TrnRosterParticipantID = rp.id  ) p1 on p1.ID = HCTeam.FirstTeamParticipantID  
-	left outer join ( select tp.id,p.LastName+', '+p.FirstName+' '+p.MiddleInit as pName from person p 
+	left outer join ( select tp.id,p.LastName+', '+p.FirstName+' '+ISNULL(p.MiddleInit, '') as pName from person p 
 							inner join TrnRosterParticipant rp on rp.PersonID = p.ID 
 							inner join TrnTeamParticipant tp on tp.TrnRosterParticipantID = rp.id  ) p2 on p2.ID = HCTeam.SecondTeamParticipantID"
                 , filters, order, group);
