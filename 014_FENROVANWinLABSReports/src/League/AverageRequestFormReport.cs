@@ -144,8 +144,8 @@ namespace FENROVAN.WinLABS.Reports.League
         {
             // These aliases are the DataField names the designer controls bind to, for example
             // PerosnName and BowlerHand, so a renamed alias must also be renamed on its control.
-            // With SQL string concatenation, a null part turns the whole column to null, so a
-            // missing middle initial can blank the name.
+            // With SQL string concatenation, a null part turns the whole column to null, so the
+            // middle initial is wrapped in ISNULL.
             var columns = new List<string>()
                                  {
                                      // Avg note
@@ -155,7 +155,7 @@ namespace FENROVAN.WinLABS.Reports.League
                                      "OBParticipant.OBSessionID",
                                      "person.ID",
                                      "CONVERT(varchar(7), person.NationalIDPrefix) + '-' + CONVERT(varchar(7), person.NationalIDSuffix) AS NationalID",
-                                     "person.LastName + ', ' + person.FirstName + ' ' + person.MiddleInit AS PerosnName",
+                                     "person.LastName + ', ' + person.FirstName + ' ' + ISNULL(person.MiddleInit, '') AS PerosnName",
                                      
                                      // Bowler's average
                                      "BAvrg.Pins",
@@ -164,8 +164,8 @@ namespace FENROVAN.WinLABS.Reports.League
                                      "case when BAvrg.Hand ='R' then 'RIGHT' when BAvrg.Hand ='L' then 'LEFT' else '' end as BowlerHand",
 
                                      // Contact
-                                     "vw_LeagueMixType.FirstName + ' ' + vw_LeagueMixType.MiddleInit + '. ' + vw_LeagueMixType.LastName + ', ' + 'Contact' AS ContactName",
-                                     "vw_LeagueMixType.Address1 + '' + vw_LeagueMixType.Address2 AS ContactAddress1",
+                                     "vw_LeagueMixType.FirstName + ' ' + ISNULL(vw_LeagueMixType.MiddleInit + '. ', '') + vw_LeagueMixType.LastName + ', ' + 'Contact' AS ContactName",
+                                     "vw_LeagueMixType.Address1 + '' + ISNULL(vw_LeagueMixType.Address2, '') AS ContactAddress1",
                                      "vw_LeagueMixType.City + ', ' + vw_LeagueMixType.State + ' ' + vw_LeagueMixType.Zip AS ContactAddress2",
                                      "vw_LeagueMixType.LeagueName + ' (' + CONVERT(varchar(10), OBList.SanctionNo) + ')' AS ContactLeagueName",
                                      "'Contact daytime phone: '+ vw_LeagueMixType.DaytimePhone as DaytimePhone",
@@ -219,7 +219,7 @@ namespace FENROVAN.WinLABS.Reports.League
 		        ,s.ScheduleBegins
 		        ,'(' + c.YearBookAbbrev + s.YearbookAbbrev + ')' AS BookAbbrev
 		        ,c.NAME + ' (' + CONVERT(VARCHAR(10), c.CertificationNo) + ')' AS CenterName
-		        ,c.Address1 + ' ' + c.Address2 AS CenterAddress1
+		        ,c.Address1 + ' ' + ISNULL(c.Address2, '') AS CenterAddress1
 		        ,c.City + ', ' + c.STATE + ' ' + CONVERT(VARCHAR(10), c.Zip) AS CenterAddress2
 		        ,c.IsTraveling
 		        ,c.IsYouth
