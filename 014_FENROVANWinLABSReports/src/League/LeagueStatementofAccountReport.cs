@@ -237,18 +237,18 @@ namespace FENROVAN.WinLABS.Reports.League
                            };
             }
             // The SQL uses + for concatenation, so under SQL Server's default null handling any
-            // null part (for example a null MiddleInit or Address2) makes the whole line null. A
+            // null part (for example a null State or Zip) makes the whole line null. A
             // CASE without ELSE also yields null.
             return new List<string>()
                        {
                            "lat.ObSessionId as SessionId", 
                            "c.IsTraveling as IsTraveling",
                            "case when lat.StatementChangeFlag = 0 then ''else '*' end as StatementChangeFlag",
-                           "case when lmt.FirstName is not null then lmt.FirstName +' '+ lmt.MiddleInit +'. '+ lmt.LastName +', Contact' end as FullName",
+                           "case when lmt.FirstName is not null then lmt.FirstName +' '+ ISNULL(lmt.MiddleInit +'. ', '') + lmt.LastName +', Contact' end as FullName",
                            "case when ob.Name" + " is not null then " +
-                           "ob.Name end + case when s.SanctionNo >0 then ' ('+CONVERT(varchar(10),s.SanctionNo)+')' end as SessionName",
+                           "ob.Name end + case when s.SanctionNo >0 then ' ('+CONVERT(varchar(10),s.SanctionNo)+')' else '' end as SessionName",
                            "case when lmt.Address1" + "  is not null then " +
-                           "lmt.Address1 +' '+lmt.Address2 end PersonAddressL1",
+                           "lmt.Address1 +' '+ISNULL(lmt.Address2,'') end PersonAddressL1",
                            "case when lmt.City" + " is not null then " +
                            "lmt.City+', '+lmt.State +' ' + lmt.Zip end PersonAddressL2", 
                            "case when " +
@@ -270,7 +270,7 @@ namespace FENROVAN.WinLABS.Reports.League
                            "CASE WHEN c.Name IS NOT NULL THEN c.Name else ' ' END " +
                               "+ CASE WHEN c.CertificationNo > 0 THEN ' (' + CONVERT(varchar(10), c.CertificationNo) + ')' else ' ' END AS CenterName",
                            "CASE WHEN c.Name ='TRAVELING' THEN null " +
-                           "   ELSE CASE WHEN c.Address1 IS NOT NULL THEN c.Address1 + ' ' + c.Address2 END END associationAddressL1", 
+                           "   ELSE CASE WHEN c.Address1 IS NOT NULL THEN c.Address1 + ' ' + ISNULL(c.Address2, '') END END associationAddressL1", 
                            "CASE WHEN c.Name ='TRAVELING' THEN null " +
                            "ELSE " +
                            " CASE WHEN c.City IS NOT NULL THEN c.City + ', ' + c.State + ' ' + c.Zip  END END AS associationAddressL2",
