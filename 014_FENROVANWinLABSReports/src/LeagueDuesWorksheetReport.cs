@@ -137,7 +137,7 @@ namespace FENROVAN.WinLABS.Reports
                                     INNER JOIN Choice po ON po.Code = mp.ProductOwner AND po.Collection = '{1}'
                                     INNER JOIN (
 	                                    SELECT ID,
-		                                    SUM (CASE WHEN CollectLocalFrom in ('{2}','{3}') THEN LocalDues END + CASE WHEN CollectStateFrom in ('{4}','{3}') THEN StateDues END + CASE WHEN CollectNationalFrom in ('{4}','{3}') THEN NationalDues END) as TotalDues
+		                                    SUM (CASE WHEN CollectLocalFrom in ('{2}','{3}') THEN LocalDues ELSE 0 END + CASE WHEN CollectStateFrom in ('{4}','{3}') THEN StateDues ELSE 0 END + CASE WHEN CollectNationalFrom in ('{4}','{3}') THEN NationalDues ELSE 0 END) as TotalDues
 	                                    FROM MembershipProduct
 	                                    GROUP BY ID
                                     ) as dues ON dues.ID = mp.ID
