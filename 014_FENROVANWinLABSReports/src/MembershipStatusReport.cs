@@ -150,7 +150,7 @@ namespace FENROVAN.WinLABS.Reports
         {
             var fields = new List<string>
             {
-                "CASE WHEN p.LastName IS NOT NULL THEN p.LastName  + ', ' + p.FirstName+' '+p.MiddleInit + ' '+ p.Lineage END as BowlerFullName",
+                "CASE WHEN p.LastName IS NOT NULL THEN p.LastName  + ', ' + ISNULL(p.FirstName, '')+' '+ISNULL(p.MiddleInit, '') + ' '+ ISNULL(p.Lineage, '') END as BowlerFullName",
                 "CASE WHEN P.NationalIDPrefix IS NOT NULL AND P.NationalIDSuffix IS NOT NULL " +
                    "THEN CONVERT(varchar(10), P.NationalIDPrefix)+ '-' + CONVERT(varchar(10), P.NationalIDSuffix) ELSE '' END as BowlerNumber",
                 "MP.Name AS BowlerProduct",
