@@ -78,7 +78,7 @@ namespace FENROVAN.WinLABS.Reports {
             };
             // OBSession and OrganizedBowling are joined so the tournament filter conditions can
             // refer to them. An entry with no session row is excluded.
-            QueryHelper.Load(selectionList, $"FROM TrnEntryAcctTransaction teat INNER JOIN TrnEntry te ON teat.TrnEntryID = te.Id INNER JOIN Person p ON te.EntryContactID = p.Id inner join OBSession s\t\t\ton  s.ID =  te.OBSessionID inner join OrganizedBowling ob\ton ob.ID =  s.OrganizedBowlingID ", filterList, null, groupByList, false, havingList);
+            QueryHelper.Load(selectionList, $"FROM TrnEntryAcctTransaction teat INNER JOIN TrnEntry te ON teat.TrnEntryID = te.Id INNER JOIN Person p ON te.EntryContactID = p.Id inner join OBSession s\t\t\ton  s.ID =  te.OBSessionID inner join OrganizedBowling ob\ton ob.ID =  s.OrganizedBowlingID ", filterList, orderByList, groupByList, false, havingList);
             // The query result replaces the design-time data source set in InitializeComponent.
             DataSource = DataHelper.LoadData(ConnectionString, QueryHelper.ToString());
         }
