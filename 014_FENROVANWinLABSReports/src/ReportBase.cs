@@ -423,6 +423,8 @@ namespace FENROVAN.WinLABS.Reports
 			// defaults.
 			this.ReportFilters = CloneHelper.DeepCopy(this.DefaultReportFilters);
 			this.ReportOptions = CloneHelper.DeepCopy(this.DefaultReportOptions);
+			this.ReportOption = this.ReportOptions.OfType<ReportOptions>().FirstOrDefault() ?? this.ReportOption;
+			this.OutputOptions = this.ReportOptions.OfType<OutputOption>().FirstOrDefault() ?? this.OutputOptions;
 		}
 
         public virtual void SetUpReportByOuputOptions()
