@@ -142,10 +142,10 @@ namespace FENROVAN.WinLABS.Reports
 
         private void LoadSortOptions()
         {
-            // The single sort key is the PlayerCountSort alias computed in LoadData. Renaming that
-            // alias breaks the ORDER BY.
+            // The sort keys are the PlayerCountSort and EventName aliases computed in LoadData, then
+            // the squad number. Renaming those aliases breaks the ORDER BY.
             ReportOption.SortOptions = new List<KeyValuePair<string, string>> 
-                                       {new KeyValuePair<string, string>("PlayerCountSort desc", "Event, Squad") };
+                                       {new KeyValuePair<string, string>("PlayerCountSort desc, EventName, sq.ChoiceNumber", "Event, Squad") };
         }
 
         private void GetSelectionCriteriaDisplay()
