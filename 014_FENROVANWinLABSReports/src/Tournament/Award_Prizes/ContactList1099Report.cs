@@ -91,7 +91,7 @@ namespace FENROVAN.WinLABS.Reports.Tournament.Award_Prizes
             var selectList = new List<string>
             {
                 "P.ID PersonId",
-                "P.LastName + ', ' + P.FirstName + ' ' + P.MiddleInit + ' ' + P.Lineage PersonName",
+                "P.LastName + ', ' + P.FirstName + ' ' + ISNULL(P.MiddleInit, '') + ' ' + ISNULL(P.Lineage, '') PersonName",
                 "P.Address1 PersonAddress",
                 "CASE WHEN P.State IS NOT NULL AND P.State <> '' THEN P.City  + ', ' + P.State ELSE P.City END + ' ' + P.Zip PersonCityStateZip",
                 "P.DaytimePhone DaytimePhone",
