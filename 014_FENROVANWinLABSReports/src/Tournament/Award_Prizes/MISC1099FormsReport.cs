@@ -92,7 +92,7 @@ namespace FENROVAN.WinLABS.Reports.Tournament.Award_Prizes
             var columns = new List<String>
                 {
                     "P.ID PersonId",
-                    "P.LastName + ', ' + P.FirstName + ' ' + P.MiddleInit + ' ' + P.Lineage PersonName",
+                    "P.LastName + ', ' + P.FirstName + ' ' + ISNULL(P.MiddleInit, '') + ' ' + ISNULL(P.Lineage, '') PersonName",
                     "P.Address1 PersonAddress1",
                     "P.Address2 PersonAddress2",
                     @"CASE WHEN P.State IS NOT NULL AND P.State <> '' THEN P.City  + ', ' + P.State 
