@@ -287,10 +287,6 @@ namespace FENROVAN.WinLABS.Reports.Tournament.Determine_Winners
             // starts again at 1.
             foreach (DataRow dr in dt.Rows)
             {
-                // TryParse leaves 0 when the value is DBNull or not numeric. A size of 0 means the
-                // row count is used instead.
-                var rw = dr["ManualPrizeFundSize"];
-                long.TryParse(rw.ToString(),out PrizeFundSize);
 
 
                 if (divisionID != Convert.ToInt64(dr["TrnDivisionID"]))
@@ -352,6 +348,10 @@ namespace FENROVAN.WinLABS.Reports.Tournament.Determine_Winners
                 
                 decimal.TryParse(dr["PayoutRatio"].ToString(),out payoutRatio);
                 prizeFundType = Convert.ToString(dr["PrizeFundType"]);
+                // TryParse leaves 0 when the value is DBNull or not numeric. A size of 0 means the
+                // row count is used instead.
+                var rw = dr["ManualPrizeFundSize"];
+                long.TryParse(rw.ToString(),out PrizeFundSize);
             }
 
             // The loop records a division only when the next one starts, so the last division is
@@ -507,6 +507,11 @@ namespace FENROVAN.WinLABS.Reports.Tournament.Determine_Winners
 
 
             var divisionId = Convert.ToInt64(Fields["TrnDivisionID"].Value.ToString());
+
+            if (divisionBowlerSerial == 1)
+            {
+                txtLowScoreTocase.Text = null;
+            }
 
             // First() throws if no cutoff was recorded for this division. The serial counts every
             // row, including hidden ones, so the cutoff is a row position and not a printed place.
