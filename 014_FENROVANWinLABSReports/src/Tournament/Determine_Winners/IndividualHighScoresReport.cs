@@ -166,7 +166,7 @@ namespace FENROVAN.WinLABS.Reports.Tournament.Determine_Winners
                 "CONVERT(INT, '') AS TopScore",
                 "TrnRosterParticipant.PersonID",
                 "TrnTeamParticipant.EnteringAverage AS PersonAVG",
-                 "Person.LastName + ', '+Person.FirstName +' '+case when Person.MiddleInit is not null then Person.MiddleInit end as personfullname",
+                 "Person.LastName + ', '+Person.FirstName +' '+case when Person.MiddleInit is not null then Person.MiddleInit else '' end as personfullname",
                  "convert (Varchar, Person.NationalIDPrefix) +'-'+convert (Varchar, Person.NationalIDSuffix) as NationalID",
                  "(CONVERT(char, CURRENT_TIMESTAMP, 112) * 1 - CONVERT(char, BirthDate, 112)) / 10000 as Age",
                  "Gender",
