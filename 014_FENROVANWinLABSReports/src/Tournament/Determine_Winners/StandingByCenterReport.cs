@@ -293,10 +293,8 @@ namespace FENROVAN.WinLABS.Reports.Tournament.Determine_Winners
             long divisionScoreToCash = 0;
             foreach (DataRow row in dataTable.Rows)
             {
-                // ManualPrizeFundSize is read on every row, so after the loop it holds the value
-                // from the last row seen, which is the first row of the next division when a
-                // division boundary is crossed.
-                divisionScoreToCash = Convert.ToInt64(row["ManualPrizeFundSize"]);
+                // ManualPrizeFundSize is read at the bottom of the loop, so at a division
+                // boundary it still holds the previous division's value.
                 // A change of TrnDivisionID closes the previous division: its cash-line entry is
                 // written using the count, ratio and fund type gathered from the previous
                 // division's rows.
@@ -364,6 +362,7 @@ namespace FENROVAN.WinLABS.Reports.Tournament.Determine_Winners
                 // ratio would be truncated or rejected by Convert.
                 decimalPlace = Convert.ToInt32(row["PayoutRatio"]);
                 divisionType = Convert.ToString(row["PrizeFundType"]);
+                divisionScoreToCash = row.IsNull("ManualPrizeFundSize") ? 0 : Convert.ToInt64(row["ManualPrizeFundSize"]);
             }
             // The last division has no following row to trigger the boundary above, so its entry
             // is written here after the loop. With an empty table this still adds one entry for
