@@ -131,7 +131,7 @@ namespace FENROVAN.WinLABS.Reports.Tournament.Prepare_for_Squad
                 , "SQ.ID as SquadID"
                 , "T.StartingLane AS Lane"
                 , "TE.EntryNumber AS EntryNumber"
-                , "CASE WHEN tec.LastName IS NOT NULL THEN tec.LastName  + ', ' + tec.FirstName+' '+tec.MiddleInit + ' '+ tec.Lineage END as EntryContactName"
+                , "CASE WHEN tec.LastName IS NOT NULL THEN tec.LastName  + ', ' + tec.FirstName+' '+ISNULL(tec.MiddleInit,'') + ' '+ ISNULL(tec.Lineage,'') END as EntryContactName"
                 , "'[ ' + T.Name + ' ]' AS TeamName, T.ID as TeamID, cast(datediff(DAY, p.Birthdate, GETDATE()) / (365.23076923074) as int) as Age"
                 , "p.Gender"
                 , "RP.EnteringAverage AS 'Avg'"
