@@ -42,7 +42,7 @@ namespace FENROVAN.WinLABS.Reports.Tournament.Prepare_for_Squad {
 
         public void LoadReportData(string EventID, string SquadID, string TeamID) {
 			//setup the query helper
-			List<string> select = new List<string> { "'[' + T.Name + ']' AS TeamName", "T.ID AS TeamID", "cast(datediff(DAY, p.Birthdate, GETDATE()) / (365.23076923074) AS int) AS Age", "p.Gender", "RP.EnteringAverage AS 'Avg'", "CAST(tp.Lineup AS VARCHAR)+'. '+p.LastName+', '+p.FirstName+' '+p.MiddleInit AS LineupPerson" };
+			List<string> select = new List<string> { "'[' + T.Name + ']' AS TeamName", "T.ID AS TeamID", "cast(datediff(DAY, p.Birthdate, GETDATE()) / (365.23076923074) AS int) AS Age", "p.Gender", "RP.EnteringAverage AS 'Avg'", "CAST(tp.Lineup AS VARCHAR)+'. '+p.LastName+', '+p.FirstName+' '+ISNULL(p.MiddleInit, '') AS LineupPerson" };
 			const string fromTables = "FROM TrnEntry TE \r\n" +
 										"\t                                INNER JOIN OBSession s on s.id = te.OBSessionID \r\n" +
 										"\t                                INNER JOIN OrganizedBowling ob on ob.ID = s.OrganizedBowlingID  \r\n" +
