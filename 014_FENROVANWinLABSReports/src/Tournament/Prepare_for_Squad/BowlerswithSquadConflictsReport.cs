@@ -94,20 +94,20 @@ namespace FENROVAN.WinLABS.Reports.Tournament.Prepare_for_Squad
         {
             var query = new QueryHelper();
 
-            // Names are joined with '+'. A NULL part, such as a missing middle initial, follows
-            // SQL Server's NULL concatenation setting.
+            // Names are joined with '+'. A missing middle initial or evening phone is read as empty
+            // text, so it does not blank the whole line.
             var selectColumns = new System.Collections.Generic.List<string>
                                     {
-                                        @"P.LastName + ', ' + P.FirstName + ' ' + P.MiddleInit + ', Natl ID: '+ CAST(P.NationalIDPrefix AS VARCHAR)+ '-' + CAST(P.NationalIDSuffix AS VARCHAR)+ ', ' + P.EveningPhone AS SubHeading",
+                                        @"P.LastName + ', ' + P.FirstName + ' ' + ISNULL(P.MiddleInit, '') + ', Natl ID: '+ CAST(P.NationalIDPrefix AS VARCHAR)+ '-' + CAST(P.NationalIDSuffix AS VARCHAR)+ ', ' + ISNULL(P.EveningPhone, '') AS SubHeading",
                                         @"DATENAME(dw, TMP.BowlingBegins) + ' ' + FORMAT(TMP.BowlingBegins, 'MMM dd, yyyy') AS 'Date'",
                                         @"FORMAT(TMP.BowlingBegins, 'hh:mm:ss tt') AS 'Time'",
                                         @"E1.Name AS EventName",
                                         @"TMP.EntryNumber",
-                                        @"C1.LastName + ' ' + RTRIM(C1.FirstName) + ' ' + C1.MiddleInit AS EntryContactName",
+                                        @"C1.LastName + ' ' + RTRIM(C1.FirstName) + ' ' + ISNULL(C1.MiddleInit, '') AS EntryContactName",
                                         @"C1.EveningPhone AS EntryContactPhone",
                                         @"E2.Name AS PreviousEventName",
                                         @"TMP.PreviousEntryNumber",
-                                        @"C2.LastName + ' ' + RTRIM(C2.FirstName) + ' ' + C2.MiddleInit AS PreviousEntryContactName",
+                                        @"C2.LastName + ' ' + RTRIM(C2.FirstName) + ' ' + ISNULL(C2.MiddleInit, '') AS PreviousEntryContactName",
                                         @"C2.EveningPhone AS PreviousEntryContactPhone"  
                                     };
             // The joins on E2 and C2 use the LAG columns, so they also drop first rows. Any entry
