@@ -136,7 +136,7 @@ namespace FENROVAN.WinLABS.Reports.Tournament.Prepare_for_Squad
             var selectFields = new List<string> {   "'Squad ' + CAST(SQ.ChoiceNumber AS VARCHAR) + '; Squad ' + CAST(SQ.ChoiceNumber AS VARCHAR) + ', ' + FORMAT( SQ.BowlingBegins, 'MMM dd, yy, hh:mm tt') + ' at ' + C.name AS CenterName",
                                                     "E.Name + ' Event, ' AS EventName", "SQ.ID AS SquadID", "'Squad ' + CAST(SQ.ChoiceNumber AS VARCHAR) AS SquadName", "TE.EntryNumber AS EntryNum",
                                                     "CASE WHEN TMP2.StartingLane IS NULL OR TMP2.StartingLane = 0 THEN CAST(T.StartingLane AS VARCHAR) ELSE CAST(T.StartingLane AS VARCHAR) + '/' + CAST(TMP2.StartingLane AS VARCHAR) END Lane", 
-                                                    "EC.LastName + ', ' + EC.FirstName + ' ' + EC.MiddleInit AS EntryContact", "T.Name AS TeamName", "P.LastName + ', ' + P.FirstName + ' ' + P.MiddleInit AS PersonName",
+                                                    "EC.LastName + ', ' + EC.FirstName + ' ' + ISNULL(EC.MiddleInit, '') AS EntryContact", "T.Name AS TeamName", "P.LastName + ', ' + P.FirstName + ' ' + ISNULL(P.MiddleInit, '') AS PersonName",
                                                     "CASE WHEN (TP.EnteringAverageVerified = 0) THEN 'No' ELSE '' END AS AvgOk","CASE WHEN (TP.MembershipVerified = 0) THEN 'No' ELSE '' END AS MemOk", "TP.EnteringAverage AS Average"};
 
             // Inner joins drop any participant with no entry contact, roster person, session or
@@ -147,8 +147,8 @@ namespace FENROVAN.WinLABS.Reports.Tournament.Prepare_for_Squad
             // filter applies to every part of the query.
             var whereCriteria = _tournamentFilter.GetFilterList();
 
-            // Both sort options use the same key, so picking "Lane Number" or "Entry Number" gives
-            // the same order: event, squad, then name.
+            // The sort key comes from the chosen option: event, squad, then lane number or entry
+            // number, then name.
             var sortFields = new List<string> {ReportOption.SortOption.Key};
 
             builder.Load(selectFields, fromTables, whereCriteria, sortFields);
@@ -205,8 +205,8 @@ namespace FENROVAN.WinLABS.Reports.Tournament.Prepare_for_Squad
         {
             ReportOption.SortOptions = new List<KeyValuePair<string, string>>
                                            {
-                                               new KeyValuePair<string, string>("T.TrnEventID, SQ.ID, P.LastName, P.FirstName", "Event, Squad, Lane Number"),
-                                               new KeyValuePair<string, string>("T.TrnEventID, SQ.ID, P.LastName, P.FirstName", "Event, Squad, Entry Number")
+                                               new KeyValuePair<string, string>("T.TrnEventID, SQ.ID, T.StartingLane, P.LastName, P.FirstName", "Event, Squad, Lane Number"),
+                                               new KeyValuePair<string, string>("T.TrnEventID, SQ.ID, TE.EntryNumber, P.LastName, P.FirstName", "Event, Squad, Entry Number")
                                            };
         }
 
