@@ -218,7 +218,7 @@ namespace FENROVAN.WinLABS.Reports.Tournament.Prepare_for_Squad.RecapSheets.Mino
 
         private GroupFooter groupFooter1;
         /// <summary>
-        /// This footer box is bound to the per-row Handicap column, not to a sum.
+        /// This footer box sums the per-row Handicap column for each team.
         /// </summary>
         private TextBox textBoxTotalHdcp;
 
@@ -505,6 +505,8 @@ namespace FENROVAN.WinLABS.Reports.Tournament.Prepare_for_Squad.RecapSheets.Mino
             // textBoxTotalHdcp
             // 
             this.textBoxTotalHdcp.DataField = "Handicap";
+            this.textBoxTotalHdcp.SummaryGroup = "groupHeader1";
+            this.textBoxTotalHdcp.SummaryType = GrapeCity.ActiveReports.SectionReportModel.SummaryType.SubTotal;
             this.textBoxTotalHdcp.Height = 0.3740001F;
             this.textBoxTotalHdcp.Left = 5.826F;
             this.textBoxTotalHdcp.Name = "textBoxTotalHdcp";
