@@ -1057,6 +1057,8 @@ namespace FENROVAN.WinLABS.Reports.Tournament.Prepare_for_Squad.RecapSheets.Team
             this.textBoxTotalHdcp.Left = 6.941999F;
             this.textBoxTotalHdcp.Name = "textBoxTotalHdcp";
             this.textBoxTotalHdcp.Style = "color: Green; text-align: center; vertical-align: middle";
+            this.textBoxTotalHdcp.SummaryGroup = "groupHeader1";
+            this.textBoxTotalHdcp.SummaryType = GrapeCity.ActiveReports.SectionReportModel.SummaryType.SubTotal;
             this.textBoxTotalHdcp.Text = "textBoxSinglesTotalHdcp";
             this.textBoxTotalHdcp.Top = 0.001F;
             this.textBoxTotalHdcp.Width = 0.5550013F;
@@ -1145,6 +1147,8 @@ namespace FENROVAN.WinLABS.Reports.Tournament.Prepare_for_Squad.RecapSheets.Team
             this.textBoxAverageSum.Left = 0.125F;
             this.textBoxAverageSum.Name = "textBoxAverageSum";
             this.textBoxAverageSum.Style = "color: LimeGreen; font-weight: bold; text-align: center; vertical-align: middle";
+            this.textBoxAverageSum.SummaryGroup = "groupHeader1";
+            this.textBoxAverageSum.SummaryType = GrapeCity.ActiveReports.SectionReportModel.SummaryType.SubTotal;
             this.textBoxAverageSum.Text = "textBoxEntry";
             this.textBoxAverageSum.Top = 0F;
             this.textBoxAverageSum.Width = 0.623F;
@@ -1160,6 +1164,8 @@ namespace FENROVAN.WinLABS.Reports.Tournament.Prepare_for_Squad.RecapSheets.Team
             this.textBoxHdcpSum.Left = 0.753F;
             this.textBoxHdcpSum.Name = "textBoxHdcpSum";
             this.textBoxHdcpSum.Style = "text-align: center; vertical-align: middle";
+            this.textBoxHdcpSum.SummaryGroup = "groupHeader1";
+            this.textBoxHdcpSum.SummaryType = GrapeCity.ActiveReports.SectionReportModel.SummaryType.SubTotal;
             this.textBoxHdcpSum.Text = "textBoxEntry";
             this.textBoxHdcpSum.Top = 0F;
             this.textBoxHdcpSum.Width = 0.4400001F;
