@@ -1088,6 +1088,8 @@ namespace FENROVAN.WinLABS.Reports.Tournament.Prepare_for_Squad.RecapSheets.Thre
             this.textBoxTotalHdcp.Border.RightStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
             this.textBoxTotalHdcp.Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
             this.textBoxTotalHdcp.DataField = "Handicap";
+            this.textBoxTotalHdcp.SummaryGroup = "groupHeader1";
+            this.textBoxTotalHdcp.SummaryType = GrapeCity.ActiveReports.SectionReportModel.SummaryType.SubTotal;
             this.textBoxTotalHdcp.Height = 0.3740001F;
             this.textBoxTotalHdcp.Left = 6.941999F;
             this.textBoxTotalHdcp.Name = "textBoxTotalHdcp";
