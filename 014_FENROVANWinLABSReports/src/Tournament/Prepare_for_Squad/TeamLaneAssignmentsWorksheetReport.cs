@@ -111,6 +111,7 @@ namespace FENROVAN.WinLABS.Reports.Tournament.Prepare_for_Squad
             // This runs before LoadHeader so that anything built from ReportOption afterwards sees
             // the current filter choices.
             GetSelectionCriteriaDisplay();
+            ReportOption.SubTitle = _tournamentFilter.Tournament;
 
             LoadPageSettings(GrapeCity.ActiveReports.Document.Section.PageOrientation.Portrait, 0.25f, SupportedFonts.TimesNewRoman, 0.17f);
             LoadHeader(reportHeader1);
