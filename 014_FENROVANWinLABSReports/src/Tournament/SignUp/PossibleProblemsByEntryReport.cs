@@ -130,7 +130,7 @@ namespace FENROVAN.WinLABS.Reports.Tournament.SignUp
             var selectFields = new List<string>
                                     {
                                         "TE.EntryNumber",
-                                        "CASE WHEN p.LastName IS NOT NULL THEN P.LastName  + ', ' + P.FirstName + ' ' + P.MiddleInit + ' ' + P.Lineage END EntryContactName",
+                                        "CASE WHEN p.LastName IS NOT NULL THEN P.LastName  + ', ' + P.FirstName + ' ' + ISNULL(P.MiddleInit, '') + ' ' + ISNULL(P.Lineage, '') END EntryContactName",
                                         "CASE WHEN DATALENGTH(P.EveningPhone) > 0 THEN P.EveningPhone ELSE P.DaytimePhone END EntryContactPhone",
                                         "TE.TeamName",
                                         "TE.EventName",
@@ -285,7 +285,7 @@ namespace FENROVAN.WinLABS.Reports.Tournament.SignUp
                 queryBuilder.AppendLine("  ,TE.EntryContactID");
                 queryBuilder.AppendLine("  ,'' TeamName");
                 queryBuilder.AppendLine("  ,'' EventName");
-                queryBuilder.AppendLine("  ,CASE WHEN P.LastName IS NOT NULL THEN P.LastName  + ', ' + P.FirstName + ' ' + P.MiddleInit + ' ' + P.Lineage END PersonName");
+                queryBuilder.AppendLine("  ,CASE WHEN P.LastName IS NOT NULL THEN P.LastName  + ', ' + P.FirstName + ' ' + ISNULL(P.MiddleInit, '') + ' ' + ISNULL(P.Lineage, '') END PersonName");
                 queryBuilder.AppendLine("  ,CASE WHEN DATALENGTH(P.EveningPhone) > 0 THEN P.EveningPhone ELSE P.DaytimePhone END PersonPhone");
                 queryBuilder.AppendLine("  ,'Roster: Gender not entered' Problem");
                 queryBuilder.AppendLine("FROM OBSession S");
@@ -306,7 +306,7 @@ namespace FENROVAN.WinLABS.Reports.Tournament.SignUp
                 queryBuilder.AppendLine("  ,TE.EntryContactID");
                 queryBuilder.AppendLine("  ,T.Name TeamName");
                 queryBuilder.AppendLine("  ,E.Name EventName");
-                queryBuilder.AppendLine("  ,CASE WHEN P.LastName IS NOT NULL THEN P.LastName  + ', ' + P.FirstName + ' ' + P.MiddleInit + ' ' + P.Lineage END PersonName");
+                queryBuilder.AppendLine("  ,CASE WHEN P.LastName IS NOT NULL THEN P.LastName  + ', ' + P.FirstName + ' ' + ISNULL(P.MiddleInit, '') + ' ' + ISNULL(P.Lineage, '') END PersonName");
                 queryBuilder.AppendLine("  ,CASE WHEN DATALENGTH(P.EveningPhone) > 0 THEN P.EveningPhone ELSE P.DaytimePhone END PersonPhone");
                 queryBuilder.AppendLine("  ,'Team: Division incorrect for gender' Problem");
                 queryBuilder.AppendLine("FROM OBSession S");
@@ -347,7 +347,7 @@ namespace FENROVAN.WinLABS.Reports.Tournament.SignUp
                 queryBuilder.AppendLine("  ,TE.EntryContactID");
                 queryBuilder.AppendLine("  ,'' TeamName");
                 queryBuilder.AppendLine("  ,'' EventName");
-                queryBuilder.AppendLine("  ,CASE WHEN P.LastName IS NOT NULL THEN P.LastName  + ', ' + P.FirstName + ' ' + P.MiddleInit + ' ' + P.Lineage END PersonName");
+                queryBuilder.AppendLine("  ,CASE WHEN P.LastName IS NOT NULL THEN P.LastName  + ', ' + P.FirstName + ' ' + ISNULL(P.MiddleInit, '') + ' ' + ISNULL(P.Lineage, '') END PersonName");
                 queryBuilder.AppendLine("  ,CASE WHEN DATALENGTH(P.EveningPhone) > 0 THEN P.EveningPhone ELSE P.DaytimePhone END PersonPhone");
                 queryBuilder.AppendLine("  ,'Roster: Birthdate not entered' Problem");
                 queryBuilder.AppendLine("FROM OBSession S");
@@ -368,7 +368,7 @@ namespace FENROVAN.WinLABS.Reports.Tournament.SignUp
                 queryBuilder.AppendLine("  ,TE.EntryContactID");
                 queryBuilder.AppendLine("  ,T.Name TeamName");
                 queryBuilder.AppendLine("  ,E.Name EventName");
-                queryBuilder.AppendLine("  ,CASE WHEN P.LastName IS NOT NULL THEN P.LastName  + ', ' + P.FirstName + ' ' + P.MiddleInit + ' ' + P.Lineage END PersonName");
+                queryBuilder.AppendLine("  ,CASE WHEN P.LastName IS NOT NULL THEN P.LastName  + ', ' + P.FirstName + ' ' + ISNULL(P.MiddleInit, '') + ' ' + ISNULL(P.Lineage, '') END PersonName");
                 queryBuilder.AppendLine("  ,CASE WHEN DATALENGTH(P.EveningPhone) > 0 THEN P.EveningPhone ELSE P.DaytimePhone END PersonPhone");
                 queryBuilder.AppendLine("  ,'Team: Division incorrect for age' Problem");
                 queryBuilder.AppendLine("FROM OBSession S");
@@ -381,10 +381,11 @@ namespace FENROVAN.WinLABS.Reports.Tournament.SignUp
                 queryBuilder.AppendLine("  INNER JOIN TrnRosterParticipant RP ON TP.TrnRosterParticipantID = RP.ID");
                 queryBuilder.AppendLine("  INNER JOIN Person P ON P.ID = RP.PersonID");
                 // A minimum or maximum age of 0 means the division has no such limit.
-                // DATEDIFF(YEAR) counts calendar-year boundaries crossed, not birthdays. For
-                // example, a birthdate of 2000-12-31 with AgeAsOf 2010-01-01 gives 10.
-                queryBuilder.AppendLine("WHERE ((D.MinimumAge > 0 AND D.MinimumAge > DATEDIFF(YEAR, P.Birthdate, S.AgeAsOf))");
-                queryBuilder.AppendLine("  OR (D.MaximumAge > 0 AND D.MaximumAge < DATEDIFF(YEAR, P.Birthdate, S.AgeAsOf)))");
+                // DATEDIFF(YEAR) counts calendar-year boundaries crossed, so one is taken off when
+                // the birthday in the AgeAsOf year falls after AgeAsOf. For example, a birthdate of
+                // 2000-12-31 with AgeAsOf 2010-01-01 gives 9.
+                queryBuilder.AppendLine("WHERE ((D.MinimumAge > 0 AND D.MinimumAge > (DATEDIFF(YEAR, P.Birthdate, S.AgeAsOf) - CASE WHEN DATEADD(YEAR, DATEDIFF(YEAR, P.Birthdate, S.AgeAsOf), P.Birthdate) > S.AgeAsOf THEN 1 ELSE 0 END))");
+                queryBuilder.AppendLine("  OR (D.MaximumAge > 0 AND D.MaximumAge < (DATEDIFF(YEAR, P.Birthdate, S.AgeAsOf) - CASE WHEN DATEADD(YEAR, DATEDIFF(YEAR, P.Birthdate, S.AgeAsOf), P.Birthdate) > S.AgeAsOf THEN 1 ELSE 0 END)))");
                 // Rows where either date is empty are left out here. Those people are reported by
                 // the "Birthdate not entered" query instead of being compared against an empty
                 // date.
@@ -407,7 +408,7 @@ namespace FENROVAN.WinLABS.Reports.Tournament.SignUp
                 queryBuilder.AppendLine("  ,TE.EntryContactID");
                 queryBuilder.AppendLine("  ,'' TeamName");
                 queryBuilder.AppendLine("  ,'' EventName");
-                queryBuilder.AppendLine("  ,CASE WHEN P.LastName IS NOT NULL THEN P.LastName  + ', ' + P.FirstName + ' ' + P.MiddleInit + ' ' + P.Lineage END PersonName");
+                queryBuilder.AppendLine("  ,CASE WHEN P.LastName IS NOT NULL THEN P.LastName  + ', ' + P.FirstName + ' ' + ISNULL(P.MiddleInit, '') + ' ' + ISNULL(P.Lineage, '') END PersonName");
                 queryBuilder.AppendLine("  ,CASE WHEN DATALENGTH(P.EveningPhone) > 0 THEN P.EveningPhone ELSE P.DaytimePhone END PersonPhone");
                 queryBuilder.AppendLine("  ,'Roster: Average not entered' Problem");
                 queryBuilder.AppendLine("FROM OBSession S");
@@ -428,7 +429,7 @@ namespace FENROVAN.WinLABS.Reports.Tournament.SignUp
                 queryBuilder.AppendLine("  ,TE.EntryContactID");
                 queryBuilder.AppendLine("  ,T.Name TeamName");
                 queryBuilder.AppendLine("  ,E.Name EventName");
-                queryBuilder.AppendLine("  ,CASE WHEN P.LastName IS NOT NULL THEN P.LastName  + ', ' + P.FirstName + ' ' + P.MiddleInit + ' ' + P.Lineage END PersonName");
+                queryBuilder.AppendLine("  ,CASE WHEN P.LastName IS NOT NULL THEN P.LastName  + ', ' + P.FirstName + ' ' + ISNULL(P.MiddleInit, '') + ' ' + ISNULL(P.Lineage, '') END PersonName");
                 queryBuilder.AppendLine("  ,CASE WHEN DATALENGTH(P.EveningPhone) > 0 THEN P.EveningPhone ELSE P.DaytimePhone END PersonPhone");
                 queryBuilder.AppendLine("  ,'Team: Zero average' Problem");
                 queryBuilder.AppendLine("FROM OBSession S");
@@ -457,7 +458,7 @@ namespace FENROVAN.WinLABS.Reports.Tournament.SignUp
                 queryBuilder.AppendLine("  ,TE.EntryContactID");
                 queryBuilder.AppendLine("  ,'' TeamName");
                 queryBuilder.AppendLine("  ,'' EventName");
-                queryBuilder.AppendLine("  ,CASE WHEN P.LastName IS NOT NULL THEN P.LastName  + ', ' + P.FirstName + ' ' + P.MiddleInit + ' ' + P.Lineage END PersonName");
+                queryBuilder.AppendLine("  ,CASE WHEN P.LastName IS NOT NULL THEN P.LastName  + ', ' + P.FirstName + ' ' + ISNULL(P.MiddleInit, '') + ' ' + ISNULL(P.Lineage, '') END PersonName");
                 queryBuilder.AppendLine("  ,CASE WHEN DATALENGTH(P.EveningPhone) > 0 THEN P.EveningPhone ELSE P.DaytimePhone END PersonPhone");
                 queryBuilder.AppendLine("  ,('Roster: Average not verified (' + FORMAT(RP.EnteringAverage, N'0') + ' avg)') Problem");
                 queryBuilder.AppendLine("FROM OBSession S");
@@ -480,7 +481,7 @@ namespace FENROVAN.WinLABS.Reports.Tournament.SignUp
                 queryBuilder.AppendLine("  ,TE.EntryContactID");
                 queryBuilder.AppendLine("  ,T.Name TeamName");
                 queryBuilder.AppendLine("  ,E.Name EventName");
-                queryBuilder.AppendLine("  ,CASE WHEN P.LastName IS NOT NULL THEN P.LastName  + ', ' + P.FirstName + ' ' + P.MiddleInit + ' ' + P.Lineage END PersonName");
+                queryBuilder.AppendLine("  ,CASE WHEN P.LastName IS NOT NULL THEN P.LastName  + ', ' + P.FirstName + ' ' + ISNULL(P.MiddleInit, '') + ' ' + ISNULL(P.Lineage, '') END PersonName");
                 queryBuilder.AppendLine("  ,CASE WHEN DATALENGTH(P.EveningPhone) > 0 THEN P.EveningPhone ELSE P.DaytimePhone END PersonPhone");
                 queryBuilder.AppendLine("  ,('Team: Average not verified (' + FORMAT(TP.EnteringAverage, N'0') + ' avg)') Problem");
                 queryBuilder.AppendLine("FROM OBSession S");
@@ -512,7 +513,7 @@ namespace FENROVAN.WinLABS.Reports.Tournament.SignUp
                 queryBuilder.AppendLine("  ,TE.EntryContactID");
                 queryBuilder.AppendLine("  ,T.Name TeamName");
                 queryBuilder.AppendLine("  ,E.Name EventName");
-                queryBuilder.AppendLine("  ,CASE WHEN P.LastName IS NOT NULL THEN P.LastName  + ', ' + P.FirstName + ' ' + P.MiddleInit + ' ' + P.Lineage END PersonName");
+                queryBuilder.AppendLine("  ,CASE WHEN P.LastName IS NOT NULL THEN P.LastName  + ', ' + P.FirstName + ' ' + ISNULL(P.MiddleInit, '') + ' ' + ISNULL(P.Lineage, '') END PersonName");
                 queryBuilder.AppendLine("  ,CASE WHEN DATALENGTH(P.EveningPhone) > 0 THEN P.EveningPhone ELSE P.DaytimePhone END PersonPhone");
                 queryBuilder.AppendLine("  ,'Team: Membership not verified' Problem");
                 queryBuilder.AppendLine("FROM OBSession S");
@@ -661,7 +662,7 @@ namespace FENROVAN.WinLABS.Reports.Tournament.SignUp
                 queryBuilder.AppendLine("  ,TE.EntryContactID");
                 queryBuilder.AppendLine("  ,'' TeamName");
                 queryBuilder.AppendLine("  ,'' EventName");
-                queryBuilder.AppendLine("  ,CASE WHEN P.LastName IS NOT NULL THEN P.LastName  + ', ' + P.FirstName + ' ' + P.MiddleInit + ' ' + P.Lineage END PersonName");
+                queryBuilder.AppendLine("  ,CASE WHEN P.LastName IS NOT NULL THEN P.LastName  + ', ' + P.FirstName + ' ' + ISNULL(P.MiddleInit, '') + ' ' + ISNULL(P.Lineage, '') END PersonName");
                 queryBuilder.AppendLine("  ,CASE WHEN DATALENGTH(P.EveningPhone) > 0 THEN P.EveningPhone ELSE P.DaytimePhone END PersonPhone");
                 queryBuilder.AppendLine("  ,'Team: Person on roster twice' Problem");
                 queryBuilder.AppendLine("FROM OBSession S");
@@ -685,7 +686,7 @@ namespace FENROVAN.WinLABS.Reports.Tournament.SignUp
                 queryBuilder.AppendLine("  ,TE.EntryContactID");
                 queryBuilder.AppendLine("  ,T.Name TeamName");
                 queryBuilder.AppendLine("  ,E.Name EventName");
-                queryBuilder.AppendLine("  ,CASE WHEN P.LastName IS NOT NULL THEN P.LastName  + ', ' + P.FirstName + ' ' + P.MiddleInit + ' ' + P.Lineage END PersonName");
+                queryBuilder.AppendLine("  ,CASE WHEN P.LastName IS NOT NULL THEN P.LastName  + ', ' + P.FirstName + ' ' + ISNULL(P.MiddleInit, '') + ' ' + ISNULL(P.Lineage, '') END PersonName");
                 queryBuilder.AppendLine("  ,CASE WHEN DATALENGTH(P.EveningPhone) > 0 THEN P.EveningPhone ELSE P.DaytimePhone END PersonPhone");
                 queryBuilder.AppendLine("  ,'Team: Person on team twice' Problem");
                 queryBuilder.AppendLine("FROM OBSession S");
