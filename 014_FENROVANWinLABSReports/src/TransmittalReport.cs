@@ -213,7 +213,7 @@ namespace FENROVAN.WinLABS.Reports
                 productOwner,
                 "ProductName as Alias",
                 "TransactionType",
-                "RTRIM(FirstName) + ' '+RTRIM(MiddleInit) + ' '+RTRIM(LastName)+' '+RTRIM(Lineage) as FullName"
+                "RTRIM(FirstName) + ' '+ISNULL(RTRIM(MiddleInit), '') + ' '+RTRIM(LastName)+' '+ISNULL(RTRIM(Lineage), '') as FullName"
             };
             string from = "from [dbo].[TransmittalReport]";
 
@@ -830,7 +830,7 @@ namespace FENROVAN.WinLABS.Reports
             this.textBox2.Style = "color: Black; font-weight: bold; text-align: right";
             this.textBox2.SummaryGroup = "groupHeader2";
             this.textBox2.SummaryRunning = GrapeCity.ActiveReports.SectionReportModel.SummaryRunning.Group;
-            this.textBox2.SummaryType = GrapeCity.ActiveReports.SectionReportModel.SummaryType.PageCount;
+            this.textBox2.SummaryType = GrapeCity.ActiveReports.SectionReportModel.SummaryType.SubTotal;
             this.textBox2.Text = "txtAmount2";
             this.textBox2.Top = 0F;
             this.textBox2.Width = 0.8480034F;
