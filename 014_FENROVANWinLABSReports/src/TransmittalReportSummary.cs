@@ -277,6 +277,7 @@ namespace FENROVAN.WinLABS.Reports
             if (GroupSortBy.Contains("LeagueName"))
             {
                 _lastProductOwner = string.Empty;
+                _lastProduct = string.Empty;
             }
         }
 
