@@ -104,7 +104,7 @@ namespace FENROVAN.WinLABS.Reports.Utilities
 
             // The chosen font becomes entry f0 in the font table and the default font via deff0,
             // so all of the text uses it.
-            rtf.Append(@"{\rtf1\ansi\deff0\nouicompat{\fonttbl{\f0\fnil\fcharset0 " + font + "};}}");
+            rtf.Append(@"{\rtf1\ansi\deff0\nouicompat{\fonttbl{\f0\fnil\fcharset0 " + font + ";}}");
             rtf.Append(@"{\*\generator Riched20 6.3.9600}\viewkind4\uc1 ");
             // fs22 is measured in half-points, so the text is set at 11 points; sa200 and sl276
             // set paragraph spacing in twips.
