@@ -94,7 +94,7 @@ namespace FENROVAN.WinLABS.Reports.Utilities.LabelStock
 
                 if (report.LabelStockState.Counter <= report.OutputOptions.LabelsToSkip)
                 {
-                    report.LayoutAction = LayoutAction.NextRecord;
+                    report.LayoutAction = LayoutAction.MoveLayout;
                 }
             }
         }
