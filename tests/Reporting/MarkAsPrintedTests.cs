@@ -1,6 +1,9 @@
 using System.Collections.Generic;
+using System.Linq;
 using FENROVAN.WinLABS.Reporting.Common;
+using FENROVAN.WinLABS.Reporting.Common.Filters.Shared;
 using FENROVAN.WinLABS.Reporting.Common.ReportServices.MarkAsPrinted;
+using FENROVAN.WinLABS.Reports;
 using Xunit;
 
 namespace FENROVAN.WinLABS.Tests.Reporting
@@ -76,6 +79,18 @@ namespace FENROVAN.WinLABS.Tests.Reporting
             Assert.Contains(" WHERE ob.OBType = 'T' AND s.Id = 3 AND (tch.CheckStatus = 'A') AND tch.CheckNumber <= 1234", query);
             Assert.Contains("ORDER BY TCH.CheckNumber", query);
             Assert.Contains("SET CheckStatus = 'B'", query);
+        }
+
+        [Fact]
+        public void Confirmation_letters_mark_only_the_entries_the_tournament_filter_chose()
+        {
+            var report = new ConfirmationLetterReport(string.Empty);
+            report.ReportFilters.OfType<TournamentFilter>().Single().TournamentId = 4;
+            report.OutputOptions.Stock = report.OutputOptions.Stocks[0];
+
+            report.Run();
+
+            Assert.Equal(" WHERE ob.OBType = 'T' AND s.Id = 4 AND te.Status = 'B'", report.QueryHelper.WhereClause);
         }
 
         [Fact]

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Threading;
 using FENROVAN.WinLABS.Reporting.Common;
+using FENROVAN.WinLABS.Reporting.Common.Filters;
 using FENROVAN.WinLABS.Reporting.Common.Filters.Enums;
 using FENROVAN.WinLABS.Reporting.Common.Filters.Shared;
 using Xunit;
@@ -141,6 +142,19 @@ namespace FENROVAN.WinLABS.Tests.Reporting
 
             option.StartPrintingAt = false;
             Assert.Empty(option.GetReprintFilterList());
+        }
+
+        [Fact]
+        public void Member_count_state_membership_type_is_compared_as_a_quoted_code()
+        {
+            var filter = new MemberCountAndCompareFilter
+            {
+                ShowMembershipType = true,
+                EnableMembershipType = true,
+                MembershipCode = 'C'
+            };
+
+            Assert.Contains("mp.StateType = 'C'", filter.GetFilterList());
         }
 
         [Fact]
