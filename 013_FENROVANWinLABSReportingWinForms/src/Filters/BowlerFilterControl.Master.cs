@@ -84,6 +84,10 @@ namespace FENROVAN.WinLABS.Reporting.WinForms.Filters
 				// replaced with Value/Key.
 				cbBowlingYear.DisplayMember = "Value";
 				cbBowlingYear.ValueMember = "Key";
+				if (_bowlerFilter.BowlingYear != null)
+				{
+					cbBowlingYear.SelectedValue = _bowlerFilter.BowlingYear.Value;
+				}
 				
 				pnlBowlingYear.Visible = true;
 			}
