@@ -109,6 +109,10 @@ namespace FENROVAN.WinLABS.Reporting.WinForms.Filters
                 // above.
                 cbFirstYearMember.DisplayMember = "Value";
                 cbFirstYearMember.ValueMember = "Key";
+                if (_firstYearMemberFilter.FirstYearMember != null)
+                {
+                    cbFirstYearMember.SelectedValue = _firstYearMemberFilter.FirstYearMember.Value;
+                }
                 pnlFirstYearMember.Visible = true;
             }
         }
