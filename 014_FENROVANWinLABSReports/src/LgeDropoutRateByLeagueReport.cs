@@ -151,7 +151,7 @@ namespace FENROVAN.WinLABS.Reports
                                  "CONVERT(VARCHAR, TMP3.SameCenterCount) + ' (' + CONVERT(VARCHAR, TMP4.SameCenterRate) + '%)' SameCenterCountRate",
                                  "CONVERT(VARCHAR, TMP3.DifferentCenterCount) + ' (' + CONVERT(VARCHAR, TMP4.DifferentCenterRate) + '%)' DifferentCenterCountRate",
                                  "CONVERT(VARCHAR, TMP3.NoCenterCount) + ' (' + CONVERT(VARCHAR, TMP4.NoCenterRate) + '%)' NoCenterCountRate",
-                                 "CASE WHEN P.MiddleInit <> '' THEN P.FirstName + ' ' + P.MiddleInit + ' ' + P.LastName + ' ' + P.Lineage ELSE P.FirstName + ' ' + P.LastName + ' ' + P.Lineage END PersonName",
+                                 "CASE WHEN P.MiddleInit <> '' THEN P.FirstName + ' ' + P.MiddleInit + ' ' + P.LastName + ' ' + ISNULL(P.Lineage, '') ELSE P.FirstName + ' ' + P.LastName + ' ' + ISNULL(P.Lineage, '') END PersonName",
                                  "P.Address1 PersonAddress",
                                  "CASE WHEN P.State IS NOT NULL AND P.State <> '' THEN P.City  + ', ' + P.State ELSE P.City END PersonCityState",
                                  "P.Zip PersonZip",
@@ -239,8 +239,13 @@ namespace FENROVAN.WinLABS.Reports
             // Games >= 21 matches the footnote text shown for the "Players In" count; changing it
             // makes that disclaimer wrong.
             var where = _leagueFilter.GetFilterList(true, false);
-            where.Add(_leagueFilterQueryService.GetFilterYearAndSeason(ConnectionString, _leagueFilter));
+            var yearAndSeason = _leagueFilterQueryService.GetFilterYearAndSeason(ConnectionString, _leagueFilter);
+            if (!string.IsNullOrEmpty(yearAndSeason))
+            {
+                where.Add(yearAndSeason);
+            }
             where.Add("BA.IsVoided = 0");
+            where.Add("S1.BowlingYear = S.BowlingYear - 1");
             where.Add("BA.Games >= 21");
             where.Add("CH.Collection = 'LS'");
             #endregion
