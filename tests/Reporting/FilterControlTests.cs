@@ -1,7 +1,11 @@
+using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using FENROVAN.WinLABS.Reporting.Common;
 using FENROVAN.WinLABS.Reporting.Common.Filters.Shared;
 using FENROVAN.WinLABS.Reporting.WinForms.Filters;
+using FENROVAN.WinLABS.Tests.Reports;
+using Microsoft.SqlServer.TransactSql.ScriptDom;
 using Xunit;
 
 namespace FENROVAN.WinLABS.Tests.Reporting
@@ -36,6 +40,24 @@ namespace FENROVAN.WinLABS.Tests.Reporting
 
                 Assert.Equal(season, ((MembershipSoldFilter)control.GetFilters()).BowlingYear);
             }
+        }
+
+        [Fact]
+        public void League_dropout_report_without_a_bowling_year_builds_a_query_that_parses()
+        {
+            IReport report;
+            using (var container = ReportCatalogTests.ScanReports())
+            {
+                var type = System.Reflection.Assembly.LoadFile(ReportCatalogTests.ReportDll).GetType("FENROVAN.WinLABS.Reports.LgeDropoutRateByLeagueReport", true);
+                report = container.GetObjectByType<IReport>(type, string.Empty);
+            }
+
+            report.ReportFilters.OfType<LeagueFilter>().Single().BowlingYear = null;
+            report.Run();
+
+            IList<ParseError> errors;
+            new TSql160Parser(true).Parse(new StringReader(report.Query), out errors);
+            Assert.Empty(errors);
         }
     }
 }
