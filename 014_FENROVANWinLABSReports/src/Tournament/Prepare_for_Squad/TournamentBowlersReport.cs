@@ -101,7 +101,7 @@ namespace FENROVAN.WinLABS.Reports.Tournament.Prepare_for_Squad
 			// aliases must match the DataField names set on the detail text boxes, or those
 			// columns print blank.
 			var selectList = new List<string> {
-			  "p.LastName + ', ' + p.FirstName + ' '  +p.MiddleInit as Name",
+			  "p.LastName + ', ' + p.FirstName + ' '  +ISNULL(p.MiddleInit,'') as Name",
               "CAST(p.NationalIDPrefix as varchar)+'-'+CAST(p.NationalIDSuffix as varchar) as NationalID",
                 "p.Address1 as [Address]",
                 "p.City+', '+p.State+' '+p.Zip as CityStateZip",
