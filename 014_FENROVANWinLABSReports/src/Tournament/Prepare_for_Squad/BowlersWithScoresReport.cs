@@ -106,7 +106,7 @@ namespace FENROVAN.WinLABS.Reports.Tournament.Prepare_for_Squad
 			var ageExpression = string.Format("dbo.fn_GetAge(p.BirthDate, '{0}') as Age ", AgeAsOf);
 
             var fields = new List<string> 
-                { "p.LastName+' '+p.FirstName+' '+p.MiddleInit as Name",      
+                { "p.LastName+' '+p.FirstName+' '+ISNULL(p.MiddleInit,'') as Name",      
                   "CAST(p.NationalIDPrefix AS varchar)+'-'+CAST(p.NationalIDSuffix AS varchar) as NationalID",
                    "p.Gender",
                    "a.LocalAssociationNo as HomeAssocNo",
