@@ -962,6 +962,8 @@ namespace FENROVAN.WinLABS.Reports.Tournament.Prepare_for_Squad.RecapSheets.SixG
             this.textBoxSinglesTotalHdcp.Border.RightStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
             this.textBoxSinglesTotalHdcp.Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
             this.textBoxSinglesTotalHdcp.DataField = "Handicap";
+            this.textBoxSinglesTotalHdcp.SummaryGroup = "groupHeader1";
+            this.textBoxSinglesTotalHdcp.SummaryType = GrapeCity.ActiveReports.SectionReportModel.SummaryType.SubTotal;
             this.textBoxSinglesTotalHdcp.Height = 0.3740001F;
             this.textBoxSinglesTotalHdcp.Left = 6.937F;
             this.textBoxSinglesTotalHdcp.Name = "textBoxSinglesTotalHdcp";
