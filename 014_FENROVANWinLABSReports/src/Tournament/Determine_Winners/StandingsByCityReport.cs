@@ -260,7 +260,7 @@ namespace FENROVAN.WinLABS.Reports.Tournament.Determine_Winners
                 // any fraction in the column is dropped before the division above.
                 divisionPayoutRatio = Convert.ToInt32(row["PayoutRatio"]);
                 divisionPrizeFundType = Convert.ToString(row["PrizeFundType"]);
-                ManualPrizeFundSize = Convert.ToInt64(row["ManualPrizeFundSize"]);
+                ManualPrizeFundSize = row.IsNull("ManualPrizeFundSize") ? 0 : Convert.ToInt64(row["ManualPrizeFundSize"]);
             }
 
             // The loop closes a division only when the next one starts, so the last division is
