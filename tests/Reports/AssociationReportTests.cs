@@ -1,10 +1,8 @@
 using System;
 using System.Data;
-using System.Linq;
 using FENROVAN.WinLABS.Reports.Association.Average;
 using FENROVAN.WinLABS.Reports.Association.General;
 using FENROVAN.WinLABS.Reports.Association.Membership;
-using GrapeCity.ActiveReports;
 using Xunit;
 
 namespace FENROVAN.WinLABS.Tests.Reports
@@ -14,13 +12,6 @@ namespace FENROVAN.WinLABS.Tests.Reports
     /// </summary>
     public class AssociationReportTests
     {
-        private static string Run(SectionReport report, DataTable rows)
-        {
-            report.ReportStart += (sender, e) => report.DataSource = rows;
-            report.Run();
-            return string.Join(Environment.NewLine, report.Document.Pages.Select(p => p.Text));
-        }
-
         private static int Count(string text, string part)
         {
             return (text.Length - text.Replace(part, string.Empty).Length) / part.Length;
@@ -41,7 +32,7 @@ namespace FENROVAN.WinLABS.Tests.Reports
             rows.Rows.Add(1L, 1L, "Bowl-O-Rama", "Tuesday Women", 600L, 1000L, 3000L);
             rows.Rows.Add(1L, 2L, "Bowl-O-Rama", "Friday Mixed", 2000L, 2000L, 3000L);
 
-            var text = Run(new CompositeAvgVarianceReport(string.Empty), rows);
+            var text = ReportRunTests.Run(new CompositeAvgVarianceReport(string.Empty), rows);
 
             Assert.Equal(2, Count(text, "Center subtotals:"));
             Assert.Contains("1,000", text);
@@ -61,7 +52,7 @@ namespace FENROVAN.WinLABS.Tests.Reports
             rows.Rows.Add("Bowl-O-Rama", "BR", 987654, "Monday Men", "MM", false);
             rows.Rows.Add("Bowl-O-Rama", "BR", DBNull.Value, "Tuesday Women", "TW", false);
 
-            var text = Run(new LeagueListingReport(string.Empty, null), rows);
+            var text = ReportRunTests.Run(new LeagueListingReport(string.Empty, null), rows);
 
             Assert.Contains("Tuesday Women", text);
             Assert.Equal(1, Count(text, "987654"));
@@ -79,7 +70,7 @@ namespace FENROVAN.WinLABS.Tests.Reports
             rows.Rows.Add("August", 2000, 8, 40, 40);
             rows.Rows.Add("September", 2000, 9, 0, 5);
 
-            var text = Run(new MemberCountandCompareReport(string.Empty), rows);
+            var text = ReportRunTests.Run(new MemberCountandCompareReport(string.Empty), rows);
 
             Assert.DoesNotContain("-80%", text);
             Assert.DoesNotContain("-5%", text);
@@ -98,7 +89,7 @@ namespace FENROVAN.WinLABS.Tests.Reports
             rows.Columns.Add("LeagueDues", typeof(decimal));
             rows.Rows.Add(1L, "Monday Men", "Local", "Adult", 3, 12.5000m);
 
-            var text = Run(new SummaryByLeagueReport(string.Empty), rows);
+            var text = ReportRunTests.Run(new SummaryByLeagueReport(string.Empty), rows);
 
             Assert.Contains("$37.50", text);
         }

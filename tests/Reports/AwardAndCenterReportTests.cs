@@ -17,23 +17,6 @@ namespace FENROVAN.WinLABS.Tests.Reports
     /// </summary>
     public class AwardAndCenterReportTests
     {
-        private static IReport Create(string reportPath)
-        {
-            using (var container = ReportCatalogTests.ScanReports())
-            {
-                var type = System.Reflection.Assembly.LoadFile(ReportCatalogTests.ReportDll).GetType(reportPath, true);
-                return container.GetObjectByType<IReport>(type, string.Empty);
-            }
-        }
-
-        private static string Run(IReport report, DataTable rows)
-        {
-            var section = (SectionReport)report;
-            section.ReportStart += (sender, e) => section.DataSource = rows;
-            report.Run();
-            return string.Join(Environment.NewLine, section.Document.Pages.Select(p => p.Text));
-        }
-
         [Fact]
         public void Award_listing_shows_each_award_sponsor_under_one_achievement()
         {
@@ -45,7 +28,7 @@ namespace FENROVAN.WinLABS.Tests.Reports
             rows.Rows.Add("National", "300 Game", "Local Association", "Ring", "R1", "Lifetime", "Local", "Yes", "2020-08-01", "");
             rows.Rows.Add("National", "300 Game", "Bowling HQ", "Watch", "W1", "Lifetime", "Local", "Yes", "2020-08-01", "");
 
-            var text = Run(Create("FENROVAN.WinLABS.Reports.Association.Award.AwardListingReport"), rows);
+            var text = ReportRunTests.Run(ReportRunTests.Create("FENROVAN.WinLABS.Reports.Association.Award.AwardListingReport"), rows);
 
             Assert.Contains("Bowling HQ", text);
         }
@@ -65,12 +48,12 @@ namespace FENROVAN.WinLABS.Tests.Reports
             rows.Columns.Add("AchievementDateBowled", typeof(DateTime));
             rows.Rows.Add("High Game", "Smith, John", "MM", 1L, 7L, 0L, 300L, 0L, 900L, 300L, 200L, 200L, 700L, new DateTime(2026, 10, 5));
             rows.Rows.Add("High Series", "Smith, John", "MM", 2L, 7L, 0L, 300L, 0L, 900L, 300L, 200L, 200L, 700L, new DateTime(2026, 10, 5));
-            var report = Create("FENROVAN.WinLABS.Reports.Association.Award.BowlersByAwardReport");
+            var report = ReportRunTests.Create("FENROVAN.WinLABS.Reports.Association.Award.BowlersByAwardReport");
             ((ReportBase)report).OutputOptions.Stock = new StandardPaperStock();
             var bowlers = report.ReportFilters.OfType<BowlerFilter>().Single();
             bowlers.BirthdayFrom = bowlers.BirthdayTo = new FENROVAN.WinLABS.Common.DTOs.MonthDay(0, 0);
 
-            var text = Run(report, rows);
+            var text = ReportRunTests.Run(report, rows);
 
             Assert.Equal(2, text.Split(new[] { "Smith, John" }, StringSplitOptions.None).Length - 1);
             Assert.Equal("1", ((TextBox)((SectionReport)report).Sections["groupFooter1"].Controls["txtTotalBowler"]).Text);
@@ -89,9 +72,9 @@ namespace FENROVAN.WinLABS.Tests.Reports
                 rows.Columns.Add(column, typeof(int));
             }
             rows.Rows.Add("B", "Local awards", "300 Ring", 1, 0, 0, 10, 0, 0);
-            var report = Create("FENROVAN.WinLABS.Reports.Association.Award.InventoryReorderReport");
+            var report = ReportRunTests.Create("FENROVAN.WinLABS.Reports.Association.Award.InventoryReorderReport");
 
-            Run(report, rows);
+            ReportRunTests.Run(report, rows);
 
             var needed = int.Parse(((TextBox)((SectionReport)report).Sections["detail"].Controls["txtNeededThisYear"]).Text);
             Assert.InRange(needed, 0, 10);

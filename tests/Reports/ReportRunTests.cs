@@ -20,7 +20,7 @@ namespace FENROVAN.WinLABS.Tests.Reports
     /// </summary>
     public class ReportRunTests
     {
-        private static IReport Create(string reportPath)
+        internal static IReport Create(string reportPath)
         {
             using (var container = ReportCatalogTests.ScanReports())
             {
@@ -29,7 +29,7 @@ namespace FENROVAN.WinLABS.Tests.Reports
             }
         }
 
-        private static string Run(IReport report, DataTable rows = null)
+        internal static string Run(IReport report, DataTable rows = null)
         {
             var section = (SectionReport)report;
             if (rows != null)

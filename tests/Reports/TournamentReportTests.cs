@@ -12,19 +12,10 @@ namespace FENROVAN.WinLABS.Tests.Reports
     /// </summary>
     public class TournamentReportTests
     {
-        private static IReport Create(string reportPath)
-        {
-            using (var container = ReportCatalogTests.ScanReports())
-            {
-                var type = System.Reflection.Assembly.LoadFile(ReportCatalogTests.ReportDll).GetType(reportPath, true);
-                return container.GetObjectByType<IReport>(type, string.Empty);
-            }
-        }
-
         [Fact]
         public void Open_receivables_are_ordered_by_the_entry_number_sort()
         {
-            var report = (ReportBase)Create("FENROVAN.WinLABS.Reports.OpenReceivablesByEntryReport");
+            var report = (ReportBase)ReportRunTests.Create("FENROVAN.WinLABS.Reports.OpenReceivablesByEntryReport");
             report.ReportOption.SortOption = report.ReportOption.SortOptions.Single();
             report.ReportFilters.OfType<TournamentFilter>().Single().TournamentId = 4;
 
