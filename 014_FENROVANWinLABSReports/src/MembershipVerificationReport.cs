@@ -141,9 +141,9 @@ namespace FENROVAN.WinLABS.Reports
         private void LoadData()
         {
             // String concatenation with + yields NULL when any part is NULL. For example, a
-            // contact with no middle initial gets a NULL officerName, and a center with no
-            // YearBookAbbrev gets a NULL CenterName. LeagueCodeColumn alone handles a NULL center
-            // abbreviation.
+            // center with no YearBookAbbrev gets a NULL CenterName. LeagueCodeColumn handles a
+            // NULL center abbreviation, and ISNULL keeps a NULL middle initial or Address2 from
+            // blanking the contact's name and address.
             var selectFieldList = new List<string>
                                 {
                                     "ob.ID",
@@ -162,9 +162,9 @@ namespace FENROVAN.WinLABS.Reports
 									"c.Zip AS CenterZip",
 									"c.CertificationNo",
                                     "s.ID AS OBSessionID",
-                                    "vw_LeagueMixType.FirstName + ' ' + vw_LeagueMixType.MiddleInit + '. ' + vw_LeagueMixType.LastName + ',Contact' AS officerName",
-                                    "'Dear ' + vw_LeagueMixType.FirstName + ' ' + vw_LeagueMixType.MiddleInit + '. ' + vw_LeagueMixType.LastName AS officerName2",
-                                    "vw_LeagueMixType.Address1 + ' ' + vw_LeagueMixType.Address2 AS LineAddress1",
+                                    "vw_LeagueMixType.FirstName + ' ' + ISNULL(vw_LeagueMixType.MiddleInit + '. ', '') + vw_LeagueMixType.LastName + ',Contact' AS officerName",
+                                    "'Dear ' + vw_LeagueMixType.FirstName + ' ' + ISNULL(vw_LeagueMixType.MiddleInit + '. ', '') + vw_LeagueMixType.LastName AS officerName2",
+                                    "vw_LeagueMixType.Address1 + ' ' + ISNULL(vw_LeagueMixType.Address2, '') AS LineAddress1",
                                     "vw_LeagueMixType.City + ', ' + vw_LeagueMixType.State + ', ' + vw_LeagueMixType.Zip AS LineAddress2",
                                     "case when C.YearBookAbbrev is null then s.YearBookAbbrev else C.YearBookAbbrev + s.YearBookAbbrev end LeagueCodeColumn",
                                     "AssociationManger.PersonName",
@@ -237,7 +237,7 @@ namespace FENROVAN.WinLABS.Reports
                          p.ID = bm.PersonID ON ob.ID = s.OrganizedBowlingID
 						 inner join vw_LeagueMixType on vw_LeagueMixType.ID = s.ID
 						 
-						 inner join (select  Person.FirstName +' '+Person.MiddleInit +'. '+ Person.LastName "
+						 inner join (select  Person.FirstName +' '+ISNULL(Person.MiddleInit +'. ', '')+ Person.LastName "
 			 +@"   as PersonName  from  LocalAssociationOfficial inner join Person on  Person.ID = LocalAssociationOfficial.PersonID
 						 where LocalAssociationOfficial.Role = 'K' and  LocalAssociationOfficial.GoodThroughDate > CAST(GETDATE() AS DATE)) as AssociationManger  on ob.ID > 0";
            
