@@ -62,7 +62,7 @@ namespace FENROVAN.WinLABS.Reports
 	              mp.Abbreviation as Membership,
 	              bm.GoodThrough,
 	              s2.SanctionNo AS League,
-	              P.Address1+' ' +P.Address2 +' '+ P.City+' '+ P.State+' '+ P.Zip as BowlerAddress,
+	              P.Address1+' ' +ISNULL(P.Address2,'') +' '+ P.City+' '+ P.State+' '+ P.Zip as BowlerAddress,
                   p.EveningPhone,
                   p.Birthdate,
                   p.Gender,
