@@ -113,7 +113,7 @@ namespace FENROVAN.WinLABS.Reports.Association.Average
                         "p.ID as BowlerID"
                         , "p.FirstName"
                         , "p.LastName "
-                        , "p.LastName + ', ' + p.FirstName + ' ' + p.MiddleInit + ' ' + case when len(p.Lineage)>0 then ' ,'+p.Lineage else ' '  end  as PersonName"
+                        , "p.LastName + ', ' + p.FirstName + ' ' + ISNULL(p.MiddleInit, '') + ' ' + case when len(p.Lineage)>0 then ' ,'+p.Lineage else ' '  end  as PersonName"
                         , "ba.Average"
                         , "ba.Hand"
                         , "ba.Games"
