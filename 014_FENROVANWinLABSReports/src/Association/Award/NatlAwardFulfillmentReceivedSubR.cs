@@ -49,7 +49,7 @@ namespace FENROVAN.WinLABS.Reports.Association.Award
             // DaysSinceShipped is measured against the database server's current date, not against
             // _lastCommunication. The one-year window is applied to the date bowled.
             QueryHelper.Load(new List<string>() {
-                "P.LastName + ', ' + P.FirstName + ' ' + P.MiddleInit + ' ' + P.Lineage PersonName",
+                "P.LastName + ', ' + P.FirstName + ' ' + ISNULL(P.MiddleInit, '') + ' ' + ISNULL(P.Lineage, '') PersonName",
                 "CONVERT(VARCHAR, P.NationalIDPrefix) + '-' + CONVERT(VARCHAR, P.NationalIDSuffix) NationalId",
                 "FORMAT(BACH.DateBowled, 'MMM d, yyyy') DateBowled",
                 "ACH.Name AchievementName",
