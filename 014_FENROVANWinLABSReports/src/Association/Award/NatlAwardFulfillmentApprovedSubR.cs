@@ -71,7 +71,7 @@ namespace FENROVAN.WinLABS.Reports.Association.Award
 
 			List<string> columns = new List<string>()
 			{
-				"P.LastName + ', ' + P.FirstName + ' ' + P.MiddleInit + ' ' + P.Lineage PersonName",
+				"P.LastName + ', ' + P.FirstName + ' ' + ISNULL(P.MiddleInit, '') + ' ' + ISNULL(P.Lineage, '') PersonName",
 				"CONVERT(VARCHAR, P.NationalIDPrefix) + '-' + CONVERT(VARCHAR, P.NationalIDSuffix) NationalId",
 				"FORMAT(BACH.DateBowled, 'MMM d, yyyy') DateBowled",
 				"ACH.Name AchievementName",
