@@ -92,7 +92,7 @@ namespace FENROVAN.WinLABS.Reports.Association.Award
             // becomes part of PersonName, so it also takes part in name sorting.
             List<string> colListing = new List<string>
             {
-                "p.LastName + ', ' + p.FirstName + ' ' + p.MiddleInit + ' ' + p.Lineage" +
+                "p.LastName + ', ' + p.FirstName + ' ' + ISNULL(p.MiddleInit, '') + ' ' + ISNULL(p.Lineage, '')" +
                 "+ case when MAX(ba.ApplicationStatus) = 'p' then ' *' else '' end as PersonName",
                 "SUM(ach.LocalPointsValue) as SumPoints"
             };
