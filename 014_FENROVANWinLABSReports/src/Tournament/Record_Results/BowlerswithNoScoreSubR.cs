@@ -124,10 +124,10 @@ namespace FENROVAN.WinLABS.Reports.Tournament.Record_Results
                    T.RecapSheetNumber AS SheetNumber,
                    T.StartingLane AS StartingLane,
                    CASE
-                       WHEN Captain.LastName IS NOT NULL THEN Captain.LastName + ', ' + Captain.FirstName+' '+Captain.MiddleInit + ' '+ Captain.Lineage
+                       WHEN Captain.LastName IS NOT NULL THEN Captain.LastName + ', ' + Captain.FirstName+' '+ISNULL(Captain.MiddleInit, '') + ' '+ ISNULL(Captain.Lineage, '')
                    END AS CaptianName,
                    CASE
-                       WHEN P.LastName IS NOT NULL THEN CAST(TP.Lineup AS VARCHAR) + '. ' + P.LastName + ', ' + P.FirstName+' '+ P.MiddleInit + ' '+ P.Lineage
+                       WHEN P.LastName IS NOT NULL THEN CAST(TP.Lineup AS VARCHAR) + '. ' + P.LastName + ', ' + P.FirstName+' '+ ISNULL(P.MiddleInit, '') + ' '+ ISNULL(P.Lineage, '')
                    END AS LineupName,
                    GameScores.Count"
            };
