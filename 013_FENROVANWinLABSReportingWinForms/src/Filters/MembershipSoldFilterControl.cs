@@ -133,13 +133,9 @@ namespace FENROVAN.WinLABS.Reporting.WinForms.Filters
             cbBowlingYear.DataSource = new BindingSource(bowlingYears, null);
             cbBowlingYear.DisplayMember = "Value";
             cbBowlingYear.ValueMember = "Key";
-            for (var i = 0; i < cbBowlingYear.Items.Count; i++)
+            if (_reportFilter.BowlingYear != null)
             {
-                if (((KeyValuePair<short, string>)cbBowlingYear.Items[i]).Key == _reportFilter.BowlingYear)
-                {
-                    cbBowlingYear.SelectedIndex = i;
-                    break;
-                }
+                cbBowlingYear.SelectedValue = _reportFilter.BowlingYear.Value;
             }
         }
 
