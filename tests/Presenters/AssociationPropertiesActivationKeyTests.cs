@@ -52,7 +52,7 @@ namespace FENROVAN.WinLABS.Tests.Presenters
             var databases = new Mock<IDatabaseService>();
             databases.Setup(s => s.GetDatabaseExists("Springfield")).Returns(true);
             var view = new Mock<IAssociationPropertiesView> { DefaultValue = DefaultValue.Mock };
-            FENROVAN.WinLABS.Tests.Forms11.SignUpTests.Bound(view, new FENROVAN.WinLabs.Presenters.ViewModels.AssociationPropertiesViewModel { Name = "Springfield" });
+            FENROVAN.WinLABS.Tests.Tournaments.SignUpTests.Bound(view, new FENROVAN.WinLabs.Presenters.ViewModels.AssociationPropertiesViewModel { Name = "Springfield" });
             var presenter = new AssociationPropertiesPresenter(new Mock<FENROVAN.WinLabs.Presenters.Builders.IAssociationPropertiesBuilder> { DefaultValue = DefaultValue.Mock }.Object, associations.Object, config.Object, null, null, null, databases.Object, null) { View = view.Object };
 
             Assert.False(presenter.SaveWithAssociationName(true));

@@ -3,7 +3,7 @@ using FENROVAN.WinLABS.Business;
 using FENROVAN.WinLABS.Business.FENROVANSystem.Responses;
 using FENROVAN.WinLABS.Business.Validation;
 using FENROVAN.WinLABS.Entities;
-using FENROVAN.WinLABS.Tests.Forms10;
+using FENROVAN.WinLABS.Tests.Forms;
 using FENROVAN.WinLabs.Presenters;
 using FENROVAN.WinLabs.Presenters.Builders;
 using FENROVAN.WinLabs.Presenters.Builders.Tools;

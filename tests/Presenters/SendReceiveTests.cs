@@ -4,7 +4,7 @@ using System.IO;
 using FENROVAN.WinLABS.Business;
 using FENROVAN.WinLABS.Business.FENROVANSystem.Responses;
 using FENROVAN.WinLABS.Entities;
-using FENROVAN.WinLABS.Tests.Forms12;
+using FENROVAN.WinLABS.Tests.Tools;
 using FENROVAN.WinLABS.WinForms.Forms.Reporting;
 using FENROVAN.WinLabs.Presenters.Builders;
 using FENROVAN.WinLabs.Presenters.Presenters;

@@ -8,7 +8,6 @@ using FENROVAN.WinLABS.Business.FENROVANSystem.Responses;
 using FENROVAN.WinLABS.Business.Tournament;
 using FENROVAN.WinLABS.Common;
 using FENROVAN.WinLABS.Entities;
-using FENROVAN.WinLABS.Tests.Forms11b;
 using FENROVAN.WinLABS.WinForms.UserControls.Tournaments;
 using FENROVAN.WinLabs.Presenters.Builders.Tournaments;
 using FENROVAN.WinLabs.Presenters.ViewModels.Tournaments;
@@ -112,7 +111,7 @@ namespace FENROVAN.WinLABS.Tests.Tournaments
             tournaments.Setup(s => s.Save(tournament)).Returns(12);
             var associations = new Mock<ILocalAssociationService>();
             associations.Setup(a => a.GetOptions()).Returns(new LocalAssociationOptions());
-            var bound = new Forms12.BoundView<FENROVAN.WinLabs.Presenters.Views.Tournaments.ITournamentEnteringAveragesView, TournamentEnteringAveragesViewModel>();
+            var bound = new Tools.BoundView<FENROVAN.WinLabs.Presenters.Views.Tournaments.ITournamentEnteringAveragesView, TournamentEnteringAveragesViewModel>();
             bound.View.SetupProperty(v => v.TournamentId, 12L);
             bound.View.SetupProperty(v => v.ItemChanged);
             bound.View.SetupGet(v => v.ValidatingView).Returns(Mock.Of<FENROVAN.WinLabs.Presenters.Views.IValidatingView<TournamentEnteringAveragesViewModel>>(v => v.ValidateControls()));

@@ -12,7 +12,7 @@ using FENROVAN.WinLabs.Presenters.Views.Tournaments.SignUp;
 using Moq;
 using Xunit;
 
-namespace FENROVAN.WinLABS.Tests.Forms11
+namespace FENROVAN.WinLABS.Tests.Tournaments
 {
     /// <summary>
     /// The tournament manager's job without a window: it hosts a define view for the window's

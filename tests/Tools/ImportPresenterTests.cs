@@ -12,7 +12,7 @@ using FENROVAN.WinLabs.Presenters.Views.Tools;
 using Moq;
 using Xunit;
 
-namespace FENROVAN.WinLABS.Tests.Forms12
+namespace FENROVAN.WinLABS.Tests.Tools
 {
     /// <summary>
     /// Tools ▸ Import: the presenters run the import services on the file chosen in the window

@@ -17,7 +17,7 @@ using FENROVAN.WinLabs.Presenters.Views;
 using Moq;
 using Xunit;
 
-namespace FENROVAN.WinLABS.Tests.Forms12
+namespace FENROVAN.WinLABS.Tests.Tools
 {
     /// <summary>
     /// Tools ▸ Fix Broken Merger under Xvfb, its builder's services handed in: the window opens and

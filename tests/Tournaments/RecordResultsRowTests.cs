@@ -13,7 +13,7 @@ using FENROVAN.WinLabs.Presenters.Views.Tournaments;
 using Moq;
 using Xunit;
 
-namespace FENROVAN.WinLABS.Tests.Forms11b
+namespace FENROVAN.WinLABS.Tests.Tournaments
 {
     /// <summary>
     /// The Record Results tab's rows: the presenter reloads a squad through the record-results

@@ -5,7 +5,7 @@ using FENROVAN.WinLABS.Entities;
 using FENROVAN.WinLabs.Presenters.Builders.Tournaments;
 using Moq;
 
-namespace FENROVAN.WinLABS.Tests.Forms11b
+namespace FENROVAN.WinLABS.Tests.Tournaments
 {
     /// <summary>
     /// One tournament session (id 1) with one squad (id 100) as the tournament service hands it

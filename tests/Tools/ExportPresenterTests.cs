@@ -14,7 +14,7 @@ using FENROVAN.WinLabs.Presenters.Views.Tools;
 using Moq;
 using Xunit;
 
-namespace FENROVAN.WinLABS.Tests.Forms12
+namespace FENROVAN.WinLABS.Tests.Tools
 {
     /// <summary>
     /// Tools ▸ Export: the tournament and merging-association exports write what the export

@@ -2,7 +2,7 @@ using FENROVAN.WinLabs.Presenters.ViewModels;
 using FENROVAN.WinLabs.Presenters.Views;
 using Moq;
 
-namespace FENROVAN.WinLABS.Tests.Forms10
+namespace FENROVAN.WinLABS.Tests.Forms
 {
     /// <summary>
     /// A view as the presenters see it, without a window: the binding view keeps what it was last

@@ -10,7 +10,7 @@ using FENROVAN.WinLabs.Presenters.Views.Tools;
 using Moq;
 using Xunit;
 
-namespace FENROVAN.WinLABS.Tests.Forms10
+namespace FENROVAN.WinLABS.Tests.Forms
 {
     /// <summary>
     /// Tools ▸ Remove Duplicate Bowlers, without a window: the pairs found are listed by rule, and

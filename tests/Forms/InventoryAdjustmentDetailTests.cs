@@ -11,7 +11,7 @@ using FENROVAN.WinLabs.Presenters.Views.Setup;
 using Moq;
 using Xunit;
 
-namespace FENROVAN.WinLABS.Tests.Forms10
+namespace FENROVAN.WinLABS.Tests.Forms
 {
     /// <summary>
     /// One inventory adjustment of an award (Setup ▸ Awards ▸ adjust inventory), without a

@@ -10,7 +10,7 @@ using FENROVAN.WinLabs.Presenters.Views;
 using Moq;
 using Xunit;
 
-namespace FENROVAN.WinLABS.Tests.Forms10
+namespace FENROVAN.WinLABS.Tests.Forms
 {
     /// <summary>
     /// The "Center" tab of the center manager, without a window: creating, saving and deleting a

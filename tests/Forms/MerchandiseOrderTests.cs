@@ -8,7 +8,7 @@ using FENROVAN.WinLabs.Presenters.Views.Bowler.Achievement;
 using Moq;
 using Xunit;
 
-namespace FENROVAN.WinLABS.Tests.Forms10
+namespace FENROVAN.WinLABS.Tests.Forms
 {
     /// <summary>
     /// The merchandise order of a pin-point award (achievement detail ▸ Order Info), without a

@@ -19,7 +19,7 @@ using FENROVAN.WinLabs.Presenters.Views.Tournaments.SignUp;
 using Moq;
 using Xunit;
 
-namespace FENROVAN.WinLABS.Tests.Forms11
+namespace FENROVAN.WinLABS.Tests.Tournaments
 {
     /// <summary>
     /// Signing an entry up: the entry list opens the sign-up manager, the manager adds the entry's

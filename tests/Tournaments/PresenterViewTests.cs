@@ -2,7 +2,7 @@ using System.ComponentModel;
 using FENROVAN.WinLABS.Common;
 using Xunit;
 
-namespace FENROVAN.WinLABS.Tests.Forms11
+namespace FENROVAN.WinLABS.Tests.Tournaments
 {
     public interface ISampleTournamentView
     {

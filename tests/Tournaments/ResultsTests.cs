@@ -15,7 +15,7 @@ using FENROVAN.WinLabs.Presenters.Views.Tournaments;
 using Moq;
 using Xunit;
 
-namespace FENROVAN.WinLABS.Tests.Forms11
+namespace FENROVAN.WinLABS.Tests.Tournaments
 {
     /// <summary>
     /// Recording results and finding winners: the substitute wizard, disqualifying a team,

@@ -13,7 +13,7 @@ using FENROVAN.WinLabs.Presenters.Views.Tournaments;
 using Moq;
 using Xunit;
 
-namespace FENROVAN.WinLABS.Tests.Forms11b
+namespace FENROVAN.WinLABS.Tests.Tournaments
 {
     /// <summary>
     /// The Print Checks tab through its presenter and builder: prize checks are created for the
@@ -30,7 +30,7 @@ namespace FENROVAN.WinLABS.Tests.Forms11b
         private readonly List<TrnCheck> _storedChecks = new List<TrnCheck>();
         private readonly List<TrnIndividualPrize> _storedPrizes = new List<TrnIndividualPrize>();
         private readonly List<TrnEntry> _entries = new List<TrnEntry>();
-        private readonly string _exportFile = Path.Combine(Path.GetTempPath(), "Forms11b_" + Guid.NewGuid().ToString("N") + ".txt");
+        private readonly string _exportFile = Path.Combine(Path.GetTempPath(), "PrintChecks_" + Guid.NewGuid().ToString("N") + ".txt");
 
         public PrintChecksTests()
         {

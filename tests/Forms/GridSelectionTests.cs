@@ -15,7 +15,7 @@ using FENROVAN.WinLabs.Presenters.Views;
 using Moq;
 using Xunit;
 
-namespace FENROVAN.WinLABS.Tests.Forms10
+namespace FENROVAN.WinLABS.Tests.Forms
 {
     /// <summary>
     /// A bowler's memberships in their window under Xvfb: a double-click on a row that the grid

@@ -12,7 +12,7 @@ using FENROVAN.WinLabs.Presenters.Views;
 using Moq;
 using Xunit;
 
-namespace FENROVAN.WinLABS.Tests.Forms10
+namespace FENROVAN.WinLABS.Tests.Forms
 {
     /// <summary>
     /// A bowler's membership history (toolbar "Membership"), without a window: listing, adding,

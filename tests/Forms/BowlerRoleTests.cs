@@ -10,7 +10,7 @@ using FENROVAN.WinLabs.Presenters.Views;
 using Moq;
 using Xunit;
 
-namespace FENROVAN.WinLABS.Tests.Forms10
+namespace FENROVAN.WinLABS.Tests.Forms
 {
     /// <summary>
     /// The roles a bowler holds (toolbar "Roles"), without a window: BowlerRolePresenter with the

@@ -3,7 +3,7 @@ using FENROVAN.WinLabs.Presenters.ViewModels;
 using FENROVAN.WinLabs.Presenters.Views;
 using Moq;
 
-namespace FENROVAN.WinLABS.Tests.Forms12
+namespace FENROVAN.WinLABS.Tests.Tools
 {
     /// <summary>
     /// A view as the tools presenters see it, without a window: the binding view keeps what it was

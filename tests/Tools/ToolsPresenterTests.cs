@@ -16,7 +16,7 @@ using FENROVAN.WinLabs.Presenters.Views.Tools.StartNewSeasons;
 using Moq;
 using Xunit;
 
-namespace FENROVAN.WinLABS.Tests.Forms12
+namespace FENROVAN.WinLABS.Tests.Tools
 {
     /// <summary>
     /// Tools ▸ Start New Season (its actions and processing pages) and Tools ▸ Fix Broken Merger.
