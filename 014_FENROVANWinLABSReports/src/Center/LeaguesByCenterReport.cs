@@ -112,7 +112,7 @@ namespace FENROVAN.WinLABS.Reports.Center
             {
                 groupFooter1.NewPage = GrapeCity.ActiveReports.SectionReportModel.NewPage.None;
             }
-            LoadFooter(pageFooter, (float)0);
+            LoadFooter(pageFooter, 0);
         }
         #endregion Events
 

@@ -123,7 +123,7 @@ namespace FENROVAN.WinLABS.Reports.Tournament.Prepare_for_Squad.RecapSheets.Mino
                      
                      filterList,
                      groupByList,
-                     (List<string>)null);
+                     null);
         }
 
         private string ConfigureContactCityState()
