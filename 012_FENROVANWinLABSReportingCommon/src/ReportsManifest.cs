@@ -50,9 +50,7 @@ namespace FENROVAN.WinLABS.Reporting.Common
                     if (attrs.Length > 0)
                     {
                         ReportInfoAttribute rattr = (ReportInfoAttribute)attrs[0];
-                        ReportInfo ri = rattr.Info;
-
-                        reports.Add(ri);
+                        reports.Add(rattr.Info);
                     }
                 }
                 catch (Exception ex)

@@ -455,8 +455,7 @@ namespace FENROVAN.WinLABS.Reports.Bowler
 
         private void detail_Format(object sender, EventArgs e)
         {
-            var showAddress = ReportOption.ShowAddress;
-            if (showAddress.Equals(true))
+            if (ReportOption.ShowAddress.Equals(true))
             {
                 txtPersonAddressL1.Visible = true;
                 txtCity.Visible = true;

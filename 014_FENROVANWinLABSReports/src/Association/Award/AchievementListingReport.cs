@@ -47,8 +47,7 @@ namespace FENROVAN.WinLABS.Reports.Association.Award
 
         private void GetSelectionCriteriaDisplay()
         {
-            var tempList = _achievementListingFilter.GetSelectionCriteriaDisplayList();
-            ReportOption.SelectionCriteriaDisplayList = tempList;
+            ReportOption.SelectionCriteriaDisplayList = _achievementListingFilter.GetSelectionCriteriaDisplayList();
         }
 
         /// <summary>

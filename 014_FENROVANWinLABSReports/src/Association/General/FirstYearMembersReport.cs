@@ -340,9 +340,7 @@ namespace FENROVAN.WinLABS.Reports.Association.General
     {
       // This builds the multi-line column title: the year range, then the average type, then
       // "Average".
-      var rangeList = _averageFilter.AverageYearRange;
-
-      var average = rangeList.ConcatWithNewLine(_averageFilter.GetAverageTypeString());
+      var average = _averageFilter.AverageYearRange.ConcatWithNewLine(_averageFilter.GetAverageTypeString());
       txtAverageTitel.Text = average.ConcatWithNewLine("Average");
 
     }
