@@ -120,12 +120,12 @@ namespace FENROVAN.WinLABS.Reports.League
             {
                 // On label stock the league code keeps a fixed 1.0 inch column and the contact
                 // name takes the rest. For example, a 4.0 inch label gives the name 3.0 inches.
-                const float poName = 1.0F;
-                var poAddress = controlMetrics.ControlWidth - poName;
-                var name1 = new ColumnField("ContactName", TextAlignment.Left, 0, poAddress);
-                columns.Add(name1);
-                var eND = new ColumnField("LeagueCodeColumn", TextAlignment.Center, 0, poName);
-                columns.Add(eND);
+                const float leagueCodeWidth = 1.0F;
+                var contactNameWidth = controlMetrics.ControlWidth - leagueCodeWidth;
+                var contactNameColumn = new ColumnField("ContactName", TextAlignment.Left, 0, contactNameWidth);
+                columns.Add(contactNameColumn);
+                var leagueCodeColumn = new ColumnField("LeagueCodeColumn", TextAlignment.Center, 0, leagueCodeWidth);
+                columns.Add(leagueCodeColumn);
                 columns.AddRange(new List<ColumnField> {new ColumnField("LeagueName"), new ColumnField("Address1"), new ColumnField("Address2"), new ColumnField("CityStateZipWithCountry"), new ColumnField("EmailAddress")});
             }
             // Only the landscape stock changes the default orientation. Every other stock prints
