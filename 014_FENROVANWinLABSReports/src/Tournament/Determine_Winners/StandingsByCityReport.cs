@@ -502,9 +502,9 @@ namespace FENROVAN.WinLABS.Reports.Tournament.Determine_Winners
         {
             // The title takes the city of the row current when the page header formats, so each
             // city's pages carry that city.
-            string string1 = ReportOption.Title + " " + Fields["PeronEntryContactAddress"].Value;
+            string title = ReportOption.Title + " " + Fields["PeronEntryContactAddress"].Value;
             TextBox txtField = (TextBox)pageHeader.Controls["labelTitle"];
-            txtField.Text = string1;
+            txtField.Text = title;
             
         }
 
