@@ -208,12 +208,12 @@ namespace FENROVAN.WinLABS.Reports.Bowler
         {
             // Copy then Clear keeps the query's column schema, including SerialNumber, in an empty
             // table for the rebuilt rows.
-            var dataTable2 = dataTable.Copy();
-            dataTable2.Clear();
-            var counterFlag = 0;
+            var reportTable = dataTable.Copy();
+            reportTable.Clear();
+            var leagueRowNumber = 0;
             // A fixed blank count above zero switches to blank-only output, and member rows are
             // then never added.
-            var emptRowsFlag = OutputOptions.NumberOfBlankApplications;
+            var emptyRowCount = OutputOptions.NumberOfBlankApplications;
             if (OutputOptions.NumberOfBlankApplications > 0)
             {
                 var dataView = dataTable.DefaultView;
@@ -227,31 +227,31 @@ namespace FENROVAN.WinLABS.Reports.Bowler
                     // Rounds the fixed blank count up to a whole page of three forms. For example,
                     // 4 becomes round(1.33)=1, then 3, then bumped to 6 because 3 < 4. 5 becomes
                     // round(1.67)=2, which gives 6 with no bump.
-                    var emptyForOBSession = (int)Math.Round((double)emptRowsFlag / 3, MidpointRounding.AwayFromZero) * 3;
-                    if (emptyForOBSession < emptRowsFlag)
+                    var emptyForOBSession = (int)Math.Round((double)emptyRowCount / 3, MidpointRounding.AwayFromZero) * 3;
+                    if (emptyForOBSession < emptyRowCount)
                     {
                         emptyForOBSession = emptyForOBSession + 3;
                     }
-                    AddBlankEntry(dataTable2, emptyForOBSession);
+                    AddBlankEntry(reportTable, emptyForOBSession);
                 }
             }
 
             else
             {
-                BuildMembershipApplication(dataTable, dataTable2, ref counterFlag, ref emptRowsFlag);
+                BuildMembershipApplication(dataTable, reportTable, ref leagueRowNumber, ref emptyRowCount);
             }
-            dataTable2.AcceptChanges();
-            var dataView1 = new DataView(dataTable2)
+            reportTable.AcceptChanges();
+            var sortedView = new DataView(reportTable)
             {
                 Sort =
                     "CenterName ,OrganizationBowlingName, LastName, FirstName,MiddleInit"
             };
             // The rebuilt rows are re-sorted by center, league and name. SerialNumber values keep
             // their insertion order, so form grouping is unaffected.
-            DataSource = dataView1.ToTable();
+            DataSource = sortedView.ToTable();
         }
 
-        private void BuildMembershipApplication(DataTable dataTable, DataTable dataTable2, ref int counterFlag, ref int emptRowsFlag)
+        private void BuildMembershipApplication(DataTable dataTable, DataTable reportTable, ref int leagueRowNumber, ref int emptyRowCount)
         {
             String prevOBName = null;
 
@@ -260,7 +260,7 @@ namespace FENROVAN.WinLABS.Reports.Bowler
                 var editOrgName = Convert.ToString(row["OrganizationBowlingName"]);
                 if (prevOBName == editOrgName)
                 {
-                    counterFlag++;
+                    leagueRowNumber++;
                 }
 
                 else
@@ -272,117 +272,117 @@ namespace FENROVAN.WinLABS.Reports.Bowler
                     var rowsInSession = dataTable.Select("OrganizationBowlingName = '" + str + "'");
                     // Blank rows are computed once per league, when its first row is reached. This
                     // only works if the query order keeps each league's rows contiguous.
-                    emptRowsFlag = DetermineNeededEmptyRowCount(ref emptRowsFlag, rowsInSession.Length);
-                    counterFlag = 1;
+                    emptyRowCount = DetermineNeededEmptyRowCount(ref emptyRowCount, rowsInSession.Length);
+                    leagueRowNumber = 1;
                 }
 
                 _centerName = row["CenterName"].ToString();
                 _organizationBowlingName = row["OrganizationBowlingName"].ToString();
-                if (emptRowsFlag != 0)
+                if (emptyRowCount != 0)
                 {
-                    if (counterFlag == 1)
+                    if (leagueRowNumber == 1)
                     {
                         // Blanks are inserted before the league's first member and take the league
                         // and center of that member. Their " " names also sort ahead of real names
                         // in the final sort.
-                        AddBlankEntry(dataTable2, emptRowsFlag);
+                        AddBlankEntry(reportTable, emptyRowCount);
                         // Resetting to zero means every league after the first starts from no
                         // fixed blanks. Only the percentage and the page padding add forms for
                         // those leagues.
-                        emptRowsFlag = 0;
+                        emptyRowCount = 0;
                     }
                 }
 
-                AddEntry(dataTable2, row);
+                AddEntry(reportTable, row);
             }
         }
 
-        private int DetermineNeededEmptyRowCount(ref int emptRowsFlag, int entryCount)
+        private int DetermineNeededEmptyRowCount(ref int emptyRowCount, int entryCount)
         {
             if (OutputOptions.AddPercent != 0)
             {
                 // With a percentage set, the blank count is recomputed from this league's size and
                 // rounded to a multiple of 3. If rounding fell below the exact percentage, it is
                 // bumped by another 3.
-                emptRowsFlag = (int)Math.Round(entryCount * (OutputOptions.AddPercent / 100) / 3, MidpointRounding.AwayFromZero) * 3;
-                if (emptRowsFlag < (OutputOptions.AddPercent / 100) * entryCount)
+                emptyRowCount = (int)Math.Round(entryCount * (OutputOptions.AddPercent / 100) / 3, MidpointRounding.AwayFromZero) * 3;
+                if (emptyRowCount < (OutputOptions.AddPercent / 100) * entryCount)
                 {
-                    emptRowsFlag = emptRowsFlag + 3;
+                    emptyRowCount = emptyRowCount + 3;
                 }
             }
             // The league's members plus its blanks are then padded to a multiple of 3 so the
             // league ends on a full page. Example with no percentage, 10 members and 2 blanks:
             // round(12/3)*3 = 12, not < 12, so blanks = 12 - 10 = 2, giving 12 rows. The caller
             // uses the returned value as is.
-            int tempForLeagueEntries = ((int)Math.Round((entryCount + emptRowsFlag) / 3.0, MidpointRounding.AwayFromZero)) * 3;
-            if (tempForLeagueEntries < (entryCount + emptRowsFlag))
+            int paddedRowCount = ((int)Math.Round((entryCount + emptyRowCount) / 3.0, MidpointRounding.AwayFromZero)) * 3;
+            if (paddedRowCount < (entryCount + emptyRowCount))
             {
-                tempForLeagueEntries = tempForLeagueEntries + 3;
+                paddedRowCount = paddedRowCount + 3;
             }
-            emptRowsFlag = tempForLeagueEntries - entryCount;
-            return emptRowsFlag;
+            emptyRowCount = paddedRowCount - entryCount;
+            return emptyRowCount;
         }
 
-        private void AddEntry(DataTable dataTable2, DataRow row)
+        private void AddEntry(DataTable reportTable, DataRow row)
         {
-            DataRow row2 = dataTable2.NewRow();
+            DataRow newRow = reportTable.NewRow();
             // Every row gets a distinct SerialNumber. The adult and youth headers group on
             // SerialNumber, so each row starts its own header section, and each header section is
             // one printed form.
-            row2["SerialNumber"] = _counterForGroupBy;
-            row2["CenterName"] = row["CenterName"].ToString();
-            row2["OrganizationBowlingName"] = row["OrganizationBowlingName"].ToString();
-            row2["PersonID"] = row["PersonID"].ToString();
-            row2["FirstName"] = row["FirstName"].ToString();
-            row2["MiddleInit"] = row["MiddleInit"].ToString();
-            row2["LastName"] = row["LastName"].ToString();
-            row2["PersonFullName"] = row["PersonFullName"].ToString();
-            row2["PersonAddressL1"] = row["PersonAddressL1"].ToString();
-            row2["City"] = row["City"].ToString();
-            row2["State"] = row["State"].ToString();
+            newRow["SerialNumber"] = _counterForGroupBy;
+            newRow["CenterName"] = row["CenterName"].ToString();
+            newRow["OrganizationBowlingName"] = row["OrganizationBowlingName"].ToString();
+            newRow["PersonID"] = row["PersonID"].ToString();
+            newRow["FirstName"] = row["FirstName"].ToString();
+            newRow["MiddleInit"] = row["MiddleInit"].ToString();
+            newRow["LastName"] = row["LastName"].ToString();
+            newRow["PersonFullName"] = row["PersonFullName"].ToString();
+            newRow["PersonAddressL1"] = row["PersonAddressL1"].ToString();
+            newRow["City"] = row["City"].ToString();
+            newRow["State"] = row["State"].ToString();
             String zipText = row["Zipcode"].ToString();
             int zipcode;
             // Numeric zip codes are stored as integers so the zip output format can apply. Any
             // other zip text is kept as it is.
             if (int.TryParse(zipText, out zipcode))
-            { row2["Zipcode"] = zipcode; }
+            { newRow["Zipcode"] = zipcode; }
             else
-            { row2["Zipcode"] = zipText; }
-            row2["Country"] = row["Country"].ToString();
-            row2["EveningPhone"] = row["EveningPhone"].ToString();
-            String tempDate = row["Birthdate"].ToString();
+            { newRow["Zipcode"] = zipText; }
+            newRow["Country"] = row["Country"].ToString();
+            newRow["EveningPhone"] = row["EveningPhone"].ToString();
+            String birthdateText = row["Birthdate"].ToString();
             // An empty birthdate leaves the column DBNull rather than an empty string.
-            if (!string.IsNullOrEmpty(tempDate))
-            { row2["Birthdate"] = tempDate; }
-            row2["EmailAddress"] = row["EmailAddress"].ToString();
-            row2["OBSessionID"] = Convert.ToInt64(row["OBSessionID"].ToString());
-            dataTable2.Rows.Add(row2);
+            if (!string.IsNullOrEmpty(birthdateText))
+            { newRow["Birthdate"] = birthdateText; }
+            newRow["EmailAddress"] = row["EmailAddress"].ToString();
+            newRow["OBSessionID"] = Convert.ToInt64(row["OBSessionID"].ToString());
+            reportTable.Rows.Add(newRow);
             _counterForGroupBy++;
         }
 
-        private void AddBlankEntry(DataTable dataTable2, int numOfEmpties)
+        private void AddBlankEntry(DataTable reportTable, int numOfEmpties)
         {
             for (int i = 0; i < numOfEmpties; i++)
             {
-                DataRow row3 = dataTable2.NewRow();
-                row3["SerialNumber"] = _counterForGroupBy;
-                row3["CenterName"] = _centerName;
-                row3["OrganizationBowlingName"] = _organizationBowlingName;
-                row3["PersonID"] = " ";
-                row3["FirstName"] = " ";
-                row3["MiddleInit"] = " ";
-                row3["LastName"] = " ";
-                row3["PersonFullName"] = " ";
-                row3["PersonAddressL1"] = " ";
-                row3["City"] = " ";
-                row3["State"] = " ";
-                row3["Zipcode"] = 00000;
-                row3["Country"] = " ";
-                row3["EveningPhone"] = " ";
-                row3["EmailAddress"] = " ";
-                row3["OBSessionID"] = 00000;
+                DataRow blankRow = reportTable.NewRow();
+                blankRow["SerialNumber"] = _counterForGroupBy;
+                blankRow["CenterName"] = _centerName;
+                blankRow["OrganizationBowlingName"] = _organizationBowlingName;
+                blankRow["PersonID"] = " ";
+                blankRow["FirstName"] = " ";
+                blankRow["MiddleInit"] = " ";
+                blankRow["LastName"] = " ";
+                blankRow["PersonFullName"] = " ";
+                blankRow["PersonAddressL1"] = " ";
+                blankRow["City"] = " ";
+                blankRow["State"] = " ";
+                blankRow["Zipcode"] = 00000;
+                blankRow["Country"] = " ";
+                blankRow["EveningPhone"] = " ";
+                blankRow["EmailAddress"] = " ";
+                blankRow["OBSessionID"] = 00000;
 
-                dataTable2.Rows.Add(row3);
+                reportTable.Rows.Add(blankRow);
                 _counterForGroupBy++;
             }
         }
