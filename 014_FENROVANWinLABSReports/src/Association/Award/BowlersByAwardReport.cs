@@ -216,8 +216,8 @@ namespace FENROVAN.WinLABS.Reports.Association.Award
             {
                 var tBowlFullAchievementNew = tBowlFullAchievement.Copy();
                 tBowlFullAchievementNew.Clear();
-                var aw_name1 = "";
-                var aw_name2 = "";
+                var awardPersonKey = "";
+                var lastAwardPersonKey = "";
 
                 foreach (DataRow dr in tBowlFullAchievement.Rows)
                 {
@@ -225,34 +225,34 @@ namespace FENROVAN.WinLABS.Reports.Association.Award
                     // and 42 give "High Game42". Only rows next to each other in the sort are
                     // compared, so repeat achievements by the same person under the same award
                     // produce a single label.
-                    aw_name1 = dr["AwardName"] + dr["PersonID"].ToString();
-                    if (aw_name2 != aw_name1)
+                    awardPersonKey = dr["AwardName"] + dr["PersonID"].ToString();
+                    if (lastAwardPersonKey != awardPersonKey)
                     {
-                        aw_name2 = dr["AwardName"] + dr["PersonID"].ToString();
+                        lastAwardPersonKey = dr["AwardName"] + dr["PersonID"].ToString();
 
                         // The first time an award name appears, a heading row is added. It prints
                         // "Bowler with award:" followed by the award name in L3. Its numeric
                         // columns are filler for the typed table.
                         if (_awardName != dr["AwardName"].ToString())
                         {
-                            var dd = tBowlFullAchievementNew.NewRow();
-                            dd["AwardName"] = dr["AwardName"];
-                            dd["AwardID"] = 111;
-                            dd["MinimumGameScore"] = 111;
-                            dd["MaximumGameScore"] = 111;
-                            dd["MinimumSeriesScore"] = 111;
-                            dd["MaximumSeriesScore"] = 111;
-                            dd["PersonID"] = 111;
-                            dd["BowlerFirstNameFirst"] = "Bowler with award:";
-                            dd["L2"] = " ";
-                            dd["L3"] = dr["AwardName"].ToString();
-                            dd["L4"] = " ";
-                            dd["PersonFullName"] = "Person Full Name";
-                            dd["AchievementID"] = 111;
-                            dd["AchievementDateBowled"] = DateTime.Today.Date;
-                            dd["SeriesScore"] = 111;
-                            dd["Abbrev"] = "Casey ";
-                            tBowlFullAchievementNew.Rows.Add(dd);
+                            var headingRow = tBowlFullAchievementNew.NewRow();
+                            headingRow["AwardName"] = dr["AwardName"];
+                            headingRow["AwardID"] = 111;
+                            headingRow["MinimumGameScore"] = 111;
+                            headingRow["MaximumGameScore"] = 111;
+                            headingRow["MinimumSeriesScore"] = 111;
+                            headingRow["MaximumSeriesScore"] = 111;
+                            headingRow["PersonID"] = 111;
+                            headingRow["BowlerFirstNameFirst"] = "Bowler with award:";
+                            headingRow["L2"] = " ";
+                            headingRow["L3"] = dr["AwardName"].ToString();
+                            headingRow["L4"] = " ";
+                            headingRow["PersonFullName"] = "Person Full Name";
+                            headingRow["AchievementID"] = 111;
+                            headingRow["AchievementDateBowled"] = DateTime.Today.Date;
+                            headingRow["SeriesScore"] = 111;
+                            headingRow["Abbrev"] = "Casey ";
+                            tBowlFullAchievementNew.Rows.Add(headingRow);
                             _awardName = dr["AwardName"].ToString();
                         }
                         // Numeric columns go through GetLongOrDefault, so a NULL from the outer
