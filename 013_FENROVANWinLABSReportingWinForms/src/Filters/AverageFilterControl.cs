@@ -302,10 +302,10 @@ namespace FENROVAN.WinLABS.Reporting.WinForms.Filters
         {
             // Values are later read by position (0 = year, 1 = season, 2 = minimum games), so this
             // column order must be kept.
-            var vendorDbName = new List<string> {"DefaultAverageYear", "DefaultAverageSeasons", "DefaultAverageMinGames" };
+            var defaultColumns = new List<string> {"DefaultAverageYear", "DefaultAverageSeasons", "DefaultAverageMinGames" };
             var joinClause = "FROM LocalAssociation";
 
-            this._queryHelper.Load(vendorDbName, joinClause, null, null, null, false, null);
+            this._queryHelper.Load(defaultColumns, joinClause, null, null, null, false, null);
 
             var dt = DataHelper.LoadData(this.ConnectionString, this._queryHelper.ToString());
 
