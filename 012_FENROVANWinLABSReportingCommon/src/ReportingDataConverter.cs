@@ -251,11 +251,11 @@ namespace FENROVAN.WinLABS.Reporting.Common
         public static short? GetNullableShort(object value)
         {
             short? theData = null;
-            short num1 = 0;
+            short parsedValue = 0;
             if (!IsNull(value))
             {
-                if (short.TryParse(value.ToString(), out num1))
-                    theData = new short?(num1);
+                if (short.TryParse(value.ToString(), out parsedValue))
+                    theData = new short?(parsedValue);
             }
 
             return theData;
@@ -269,11 +269,11 @@ namespace FENROVAN.WinLABS.Reporting.Common
         public static int? GetNullableInt(object value)
         {
             int? theData = null;
-            int num1 = 0;
+            int parsedValue = 0;
             if (!IsNull(value))
             {
-                if (int.TryParse(value.ToString(), out num1))
-                    theData = new int?(num1);
+                if (int.TryParse(value.ToString(), out parsedValue))
+                    theData = new int?(parsedValue);
             }
 
             return theData;
@@ -287,11 +287,11 @@ namespace FENROVAN.WinLABS.Reporting.Common
         public static long? GetNullableLong(object value)
         {
             long? theData = null;
-            long num1 = 0;
+            long parsedValue = 0;
             if (!IsNull(value))
             {
-                if (long.TryParse(value.ToString(), out num1))
-                    theData = new long?(num1);
+                if (long.TryParse(value.ToString(), out parsedValue))
+                    theData = new long?(parsedValue);
             }
 
             return theData;
@@ -305,11 +305,11 @@ namespace FENROVAN.WinLABS.Reporting.Common
         public static float? GetNullableFloat(object value)
         {
             float? theData = null;
-            float num1 = 0;
+            float parsedValue = 0;
             if (!IsNull(value))
             {
-                if (float.TryParse(value.ToString(), out num1))
-                    theData = new float?(num1);
+                if (float.TryParse(value.ToString(), out parsedValue))
+                    theData = new float?(parsedValue);
             }
 
             return theData;
@@ -323,11 +323,11 @@ namespace FENROVAN.WinLABS.Reporting.Common
         public static double? GetNullableDouble(object value)
         {
             double? theData = null;
-            double num1 = 0;
+            double parsedValue = 0;
             if (!IsNull(value))
             {
-                if (double.TryParse(value.ToString(), out num1))
-                    theData = new double?(num1);
+                if (double.TryParse(value.ToString(), out parsedValue))
+                    theData = new double?(parsedValue);
             }
 
             return theData;
@@ -341,11 +341,11 @@ namespace FENROVAN.WinLABS.Reporting.Common
         public static decimal? GetNullableDecimal(object value)
         {
             decimal? theData = null;
-            decimal num1 = 0;
+            decimal parsedValue = 0;
             if (!IsNull(value))
             {
-                if (decimal.TryParse(value.ToString(), out num1))
-                    theData = new decimal?(num1);
+                if (decimal.TryParse(value.ToString(), out parsedValue))
+                    theData = new decimal?(parsedValue);
             }
 
             return theData;
@@ -359,11 +359,11 @@ namespace FENROVAN.WinLABS.Reporting.Common
         public static bool? GetNullableBool(object value)
         {
             bool? theData = null;
-            bool num1 = false;
+            bool parsedValue = false;
             if (!IsNull(value))
             {
-                if (bool.TryParse(value.ToString(), out num1))
-                    theData = new bool?(num1);
+                if (bool.TryParse(value.ToString(), out parsedValue))
+                    theData = new bool?(parsedValue);
             }
 
             return theData;
