@@ -7,7 +7,7 @@ using FENROVAN.WinLABS.Common;
 
 namespace FENROVAN.WinLABS.Reports.Association.General
 {
-    [ReportInfo(RootCategory = "Association", ReportCategory = "General", ReportName = "Deceased People", ReportPath = "FENROVAN.WinLABS.Reports.Association.General.DeceasedPeopleReport", Title = "Deceased Person Listing", SortOrder = 11, Status = 2)]
+    [ReportInfo(RootCategory = "Association", ReportCategory = "General", ReportName = "Deceased People", ReportPath = "FENROVAN.WinLABS.Reports.Association.General.DeceasedPeopleReport", Title = "Deceased Person Listing", SortOrder = 11, Status = ReportStatus.Testing)]
     public partial class DeceasedPeopleReport : ReportBase
     {
         public DeceasedPeopleReport(string connectionString)
