@@ -77,13 +77,13 @@ namespace GrapeCity.ActiveReports.Data
             var terms = match.Groups["term"].Captures;
             for (var i = 0; i < terms.Count; i++)
             {
-                var field = fields[terms[i].Value]?.Value;
-                if (!IsNumber(field))
+                var fieldValue = fields[terms[i].Value]?.Value;
+                if (!IsNumber(fieldValue))
                 {
                     return null;
                 }
 
-                var value = Convert.ToDouble(field, CultureInfo.InvariantCulture);
+                var value = Convert.ToDouble(fieldValue, CultureInfo.InvariantCulture);
                 var op = i == 0 ? "+" : match.Groups["op"].Captures[i - 1].Value;
                 if (op == "*" || op == "/")
                 {
