@@ -80,7 +80,7 @@ namespace FENROVAN.WinLABS.Tests.Forms
             _presenter.Load();
             Bound.CheckOnlyTournamentParticipants = true;
             _pairService.Setup(s => s.FindDuplicates(true)).Callback(() => _pairs.Add(
-                new DuplicatePersonPair { Id = 4, FirstPersonId = 40, FirstPersonName = "Adams, Di", SecondPersonId = 41, SecondPersonName = "Adams, Dee", Method = 1 }));
+                new DuplicatePersonPair { Id = 4, FirstPersonId = 40, FirstPersonName = "Adams, Di", SecondPersonId = 41, SecondPersonName = "Adams, Dee", Method = (int)DuplicateReconciliationRules.InitialAndAddress }));
 
             _presenter.FindDuplicates();
 
