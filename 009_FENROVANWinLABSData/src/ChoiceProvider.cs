@@ -41,8 +41,8 @@ namespace FENROVAN.WinLABS.Data
             var sp = "usp_Choice_SelectById";
 
             var parms = new List<DbParameter> { 
-                (base.ProviderFactory.CreateParameter()).SetParameter("@Collection", DbType.Int64, ParameterDirection.Input, id),
-                (base.ProviderFactory.CreateParameter()).SetParameter("@Code", DbType.Int64, ParameterDirection.Input, id)  
+                base.ProviderFactory.CreateParameter().SetParameter("@Collection", DbType.Int64, ParameterDirection.Input, id),
+                base.ProviderFactory.CreateParameter().SetParameter("@Code", DbType.Int64, ParameterDirection.Input, id)  
             };
 
             var result = Get<Choice>(sp , parms);
@@ -69,8 +69,8 @@ namespace FENROVAN.WinLABS.Data
             var sp = "usp_Choice_Delete_gen";
 
             var parms = new List<DbParameter> { 
-                (base.ProviderFactory.CreateParameter()).SetParameter("@Collection", DbType.Int64, ParameterDirection.Input, id),
-                (base.ProviderFactory.CreateParameter()).SetParameter("@Code", DbType.Int64, ParameterDirection.Input, id)  
+                base.ProviderFactory.CreateParameter().SetParameter("@Collection", DbType.Int64, ParameterDirection.Input, id),
+                base.ProviderFactory.CreateParameter().SetParameter("@Code", DbType.Int64, ParameterDirection.Input, id)  
 
             };
 
@@ -87,10 +87,10 @@ namespace FENROVAN.WinLABS.Data
             var sp = "usp_Choice_Save_gen";
             var parms = new List<DbParameter>
                 {
-                    (base.ProviderFactory.CreateParameter()).SetParameter("@Collection", DbType.String, ParameterDirection.InputOutput, entity.Collection),
-                    (base.ProviderFactory.CreateParameter()).SetParameter("@Code", DbType.String, ParameterDirection.InputOutput, entity.Code),
-                    (base.ProviderFactory.CreateParameter()).SetParameter("@Rank", DbType.Int32, ParameterDirection.Input, entity.Rank),    
-                    (base.ProviderFactory.CreateParameter()).SetParameter("@Name", DbType.String, ParameterDirection.Input, entity.Name)  
+                    base.ProviderFactory.CreateParameter().SetParameter("@Collection", DbType.String, ParameterDirection.InputOutput, entity.Collection),
+                    base.ProviderFactory.CreateParameter().SetParameter("@Code", DbType.String, ParameterDirection.InputOutput, entity.Code),
+                    base.ProviderFactory.CreateParameter().SetParameter("@Rank", DbType.Int32, ParameterDirection.Input, entity.Rank),    
+                    base.ProviderFactory.CreateParameter().SetParameter("@Name", DbType.String, ParameterDirection.Input, entity.Name)  
                     };
 
             Save(sp, parms);

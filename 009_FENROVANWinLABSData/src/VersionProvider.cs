@@ -43,7 +43,7 @@ namespace FENROVAN.WinLABS.Data
             var sp = "usp_Version_SelectById_gen";
 
             var parms = new List<DbParameter> { 
-                (base.ProviderFactory.CreateParameter()).SetParameter("@Id", DbType.Int64, ParameterDirection.Input, id) };
+                base.ProviderFactory.CreateParameter().SetParameter("@Id", DbType.Int64, ParameterDirection.Input, id) };
 
             var result = Get<Entities.Version>(sp , parms);
 
@@ -83,7 +83,7 @@ namespace FENROVAN.WinLABS.Data
 			var sp = "usp_Version_Delete_gen";
 
 			var parms = new List<DbParameter> { 
-                (base.ProviderFactory.CreateParameter()).SetParameter("@Id", DbType.Int64, ParameterDirection.Input, id) };
+                base.ProviderFactory.CreateParameter().SetParameter("@Id", DbType.Int64, ParameterDirection.Input, id) };
 
 			// Returns whatever count the base Delete reports for the procedure call.
 			var resultSet = Delete(sp, parms);
@@ -101,10 +101,10 @@ namespace FENROVAN.WinLABS.Data
             // same parameter.
             var parms = new List<DbParameter>
                 {
-                    (base.ProviderFactory.CreateParameter()).SetParameter("@Id", DbType.Int64, ParameterDirection.InputOutput, entity.Id),
-                    (base.ProviderFactory.CreateParameter()).SetParameter("@VersionNumber", DbType.String, ParameterDirection.Input, entity.VersionNumber),
-                    (base.ProviderFactory.CreateParameter()).SetParameter("@Status", DbType.String, ParameterDirection.Input, entity.Status),    
-                    (base.ProviderFactory.CreateParameter()).SetParameter("@DatabaseLock", DbType.Boolean, ParameterDirection.Input, entity.DatabaseLock)  
+                    base.ProviderFactory.CreateParameter().SetParameter("@Id", DbType.Int64, ParameterDirection.InputOutput, entity.Id),
+                    base.ProviderFactory.CreateParameter().SetParameter("@VersionNumber", DbType.String, ParameterDirection.Input, entity.VersionNumber),
+                    base.ProviderFactory.CreateParameter().SetParameter("@Status", DbType.String, ParameterDirection.Input, entity.Status),    
+                    base.ProviderFactory.CreateParameter().SetParameter("@DatabaseLock", DbType.Boolean, ParameterDirection.Input, entity.DatabaseLock)  
                     };
 
             Save(sp, parms);

@@ -44,7 +44,7 @@ namespace FENROVAN.WinLABS.Data
             var sp = "usp_ZipCode_SelectById_gen";
 
             var parms = new List<DbParameter> { 
-                (base.ProviderFactory.CreateParameter()).SetParameter("@ID", DbType.Int64, ParameterDirection.Input, id) };
+                base.ProviderFactory.CreateParameter().SetParameter("@ID", DbType.Int64, ParameterDirection.Input, id) };
 
             var result = Get<Entities.ZipCode>(sp , parms);
 
@@ -80,7 +80,7 @@ namespace FENROVAN.WinLABS.Data
 			var sp = "usp_ZipCode_Delete_gen";
 
 			var parms = new List<DbParameter> { 
-                (base.ProviderFactory.CreateParameter()).SetParameter("@ID", DbType.Int64, ParameterDirection.Input, id) };
+                base.ProviderFactory.CreateParameter().SetParameter("@ID", DbType.Int64, ParameterDirection.Input, id) };
 
 			var resultSet = Delete(sp, parms);
 
@@ -103,12 +103,12 @@ namespace FENROVAN.WinLABS.Data
             // back afterwards becomes the entity's id.
             var parms = new List<DbParameter>
                 {
-                    (base.ProviderFactory.CreateParameter()).SetParameter("@ID", DbType.Int64, ParameterDirection.InputOutput, entity.Id),
-                    (base.ProviderFactory.CreateParameter()).SetParameter("@Code", DbType.String, ParameterDirection.Input, entity.Code),
-                    (base.ProviderFactory.CreateParameter()).SetParameter("@City", DbType.String, ParameterDirection.Input, entity.City),    
-                    (base.ProviderFactory.CreateParameter()).SetParameter("@State", DbType.String, ParameterDirection.Input, entity.State),  
-                    (base.ProviderFactory.CreateParameter()).SetParameter("@AreaCode", DbType.String, ParameterDirection.Input, entity.AreaCode),    
-                    (base.ProviderFactory.CreateParameter()).SetParameter("@Country", DbType.String, ParameterDirection.Input, entity.Country)  
+                    base.ProviderFactory.CreateParameter().SetParameter("@ID", DbType.Int64, ParameterDirection.InputOutput, entity.Id),
+                    base.ProviderFactory.CreateParameter().SetParameter("@Code", DbType.String, ParameterDirection.Input, entity.Code),
+                    base.ProviderFactory.CreateParameter().SetParameter("@City", DbType.String, ParameterDirection.Input, entity.City),    
+                    base.ProviderFactory.CreateParameter().SetParameter("@State", DbType.String, ParameterDirection.Input, entity.State),  
+                    base.ProviderFactory.CreateParameter().SetParameter("@AreaCode", DbType.String, ParameterDirection.Input, entity.AreaCode),    
+                    base.ProviderFactory.CreateParameter().SetParameter("@Country", DbType.String, ParameterDirection.Input, entity.Country)  
                     };
 
             Save(sp, parms);
@@ -161,7 +161,7 @@ namespace FENROVAN.WinLABS.Data
 
             // Starts as false and is InputOutput, so it stays false unless the procedure writes
             // true.
-            var existsParameter = (base.ProviderFactory.CreateParameter()).SetParameter("@Exists", DbType.Boolean, ParameterDirection.InputOutput, false);
+            var existsParameter = base.ProviderFactory.CreateParameter().SetParameter("@Exists", DbType.Boolean, ParameterDirection.InputOutput, false);
             parameters.Add(existsParameter);
 
             ExecuteNonQuery(storedProcedureName, parameters);
