@@ -68,7 +68,7 @@ namespace FENROVAN.WinLABS.Data
 
 			var idListParam = DataTableParamCreator.GetSqlParameter(idList, "@IdList");
 
-			var parms = new List<DbParameter> { (DbParameter)idListParam };
+			var parms = new List<DbParameter> { idListParam };
 
 			var result = GetList<Entities.ZipCode>(sp, parms);
 
