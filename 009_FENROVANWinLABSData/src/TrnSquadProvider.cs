@@ -230,8 +230,8 @@ namespace FENROVAN.WinLABS.Data
             };
             var objValue = this.ExecuteScalar(storedProcedureName, parameters);
             // ExecuteScalar yields only the first column of the first row. DataConverter turns
-            // that into a number, which is then narrowed to int.
-            return (int)DataConverter.GetInt(objValue);
+            // that into an int.
+            return DataConverter.GetInt(objValue);
         }
 	}
 }
