@@ -75,12 +75,12 @@ namespace FENROVAN.WinLABS.Business.AccessMigration.AccessReaders
 
         public int GetRecordCount(string tableName, string fieldName, ConnectionProvider connectionProvider)
         {
-            return ((IAccessReaderService)_standardReader).GetRecordCount(tableName, fieldName, connectionProvider);
+            return _standardReader.GetRecordCount(tableName, fieldName, connectionProvider);
         }
 
         public IDataReader CreateReader(DbConnection con, string sql, ConnectionProvider connectionProvider)
         {
-            return ((IAccessReaderService)_standardReader).CreateReader(con, sql, connectionProvider);
+            return _standardReader.CreateReader(con, sql, connectionProvider);
         }
 
         private class ReadChunkResult
