@@ -65,7 +65,7 @@ namespace FENROVAN.WinLABS.Data
         public ApplicationOptionProvider CreateInstanceProvider(string databaseName)
         {
             // The configuration is fetched fresh so the change of active connection applies to the
-            // object that is then cast and passed on.
+            // object that is then passed on.
             IConfiguration configuration = _configManager.GetConfiguration();
             // This runs before the constructor on the next line, because that constructor captures
             // ActiveConnectionString. Reversing the order would bind the new provider to the
@@ -73,7 +73,7 @@ namespace FENROVAN.WinLABS.Data
             _configManager.ChangeActiveConnection(databaseName, configuration);
             // The returned provider has no configuration manager of its own. Calling
             // CreateInstanceProvider on it would dereference a null field.
-            return new ApplicationOptionProvider((IDatabaseConfiguration)configuration);
+            return new ApplicationOptionProvider(configuration);
         }
 
 #endregion
