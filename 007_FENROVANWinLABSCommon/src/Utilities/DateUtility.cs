@@ -37,17 +37,17 @@ namespace FENROVAN.WinLABS.Common.Utilities
         /// </summary>
         public static double GetYearDifference(DateTime fromDate, DateTime toDate)
         {
-            int year1 = toDate.Year - fromDate.Year;
+            int years = toDate.Year - fromDate.Year;
             int fromY = fromDate.DayOfYear;
             int toY = toDate.DayOfYear;
 
             // The year length is 366 only when both years are leap years, otherwise 365.
-            double toD = 365;
+            double daysInYear = 365;
 
-            // if the years are both leap years, set toD = 366
+            // if the years are both leap years, set daysInYear = 366
             if (DateTime.IsLeapYear(toDate.Year) && DateTime.IsLeapYear(fromDate.Year))
             {
-                toD = 366;
+                daysInYear = 366;
             }
             else
             {
@@ -75,9 +75,9 @@ namespace FENROVAN.WinLABS.Common.Utilities
                 }
 
             }
-            int yearDifference = toY - fromY;
-            double decimals = (double)yearDifference / toD;
-            return year1 + decimals;
+            int dayDifference = toY - fromY;
+            double decimals = (double)dayDifference / daysInYear;
+            return years + decimals;
         }
 
         /// <summary>
