@@ -54,11 +54,11 @@ namespace FENROVAN.WinLABS.Data
             var recs = GetList<Choice>(prc, parms);
 
             // Only Name and Code are carried over; other choice fields are dropped.
-            var me = new List<FENROVAN.WinLABS.Business.SimpleLookup>(from x in recs
+            var lookups = new List<FENROVAN.WinLABS.Business.SimpleLookup>(from x in recs
                              select new FENROVAN.WinLABS.Business.SimpleLookup(x.Name, x.Code)
                            );
             
-            return me;
+            return lookups;
         }
         #endregion
 	}
