@@ -167,8 +167,8 @@ namespace FENROVAN.WinLABS.Data
             ExecuteNonQuery(storedProcedureName, parameters);
 
             // A DBNull or any non-boolean value becomes null here and then counts as false.
-            var rowsAffected = existsParameter.Value as bool?; 
-            return rowsAffected == null ? false : rowsAffected.Value;
+            var exists = existsParameter.Value as bool?; 
+            return exists == null ? false : exists.Value;
         }
     }
 }
