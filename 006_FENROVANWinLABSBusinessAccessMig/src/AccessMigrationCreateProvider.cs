@@ -20,10 +20,9 @@ namespace FENROVAN.WinLABS.Business.AccessMigration
 
     public string Create(string objectName, DbConnection con, Func<DbConnection, string, IDataReader> createReader)
     {
-      var articleName = objectName;
       // Closing brackets are doubled so a table name holding "]" stays inside the bracketed
       // identifier, so "a]b" becomes "[a]]b]".
-      var sql = string.Format("SELECT * FROM [{0}]", articleName == null ? null : articleName.Replace("]", "]]"));
+      var sql = string.Format("SELECT * FROM [{0}]", objectName == null ? null : objectName.Replace("]", "]]"));
 
       string newObject;
 
