@@ -77,8 +77,7 @@ namespace FENROVAN.Common.Notifications
 
         void HandleNotification(object sender, NotificationEventArgs<INotification> e)
         {
-            var n = e.Notification;
-            Notifications.Add(n);
+            Notifications.Add(e.Notification);
         }
 
         public virtual void PushNotification(INotification note)
