@@ -54,8 +54,8 @@ namespace FENROVAN.WinLABS.Common.Logging
 
             try
             {
-                ILog c = GetLogger();
-                c.DebugFormat(messageFormat, parms);
+                ILog logger = GetLogger();
+                logger.DebugFormat(messageFormat, parms);
             }
             catch (Exception ex)
             {
@@ -70,8 +70,8 @@ namespace FENROVAN.WinLABS.Common.Logging
 
             try
             {
-                ILog c = GetLogger();
-                c.Debug(message);
+                ILog logger = GetLogger();
+                logger.Debug(message);
             }
             catch (Exception ex)
             {
@@ -86,8 +86,8 @@ namespace FENROVAN.WinLABS.Common.Logging
 
             try
             {
-                ILog c = GetLogger();
-                c.Debug(message, ex);
+                ILog logger = GetLogger();
+                logger.Debug(message, ex);
             }
             catch (Exception e)
             {
@@ -102,8 +102,8 @@ namespace FENROVAN.WinLABS.Common.Logging
 
             try
             {
-                ILog c = GetLogger();
-                c.Debug(ex);
+                ILog logger = GetLogger();
+                logger.Debug(ex);
             }
             catch (Exception e)
             {
@@ -118,8 +118,8 @@ namespace FENROVAN.WinLABS.Common.Logging
 
             try
             {
-                ILog c = GetLogger();
-                c.InfoFormat(messageFormat, parms);
+                ILog logger = GetLogger();
+                logger.InfoFormat(messageFormat, parms);
             }
             catch (Exception ex)
             {
@@ -134,8 +134,8 @@ namespace FENROVAN.WinLABS.Common.Logging
 
             try
             {
-                ILog c = GetLogger();
-                c.Info(message);
+                ILog logger = GetLogger();
+                logger.Info(message);
             }
             catch (Exception ex)
             {
@@ -150,8 +150,8 @@ namespace FENROVAN.WinLABS.Common.Logging
 
             try
             {
-                ILog c = GetLogger();
-                c.Info(message, ex);
+                ILog logger = GetLogger();
+                logger.Info(message, ex);
             }
             catch (Exception e)
             {
@@ -166,8 +166,8 @@ namespace FENROVAN.WinLABS.Common.Logging
 
             try
             {
-                ILog c = GetLogger();
-                c.Info(ex);
+                ILog logger = GetLogger();
+                logger.Info(ex);
             }
             catch (Exception e)
             {
@@ -182,8 +182,8 @@ namespace FENROVAN.WinLABS.Common.Logging
 
             try
             {
-                ILog c = GetLogger();
-                c.WarnFormat(messageFormat, parms);
+                ILog logger = GetLogger();
+                logger.WarnFormat(messageFormat, parms);
             }
             catch (Exception ex)
             {
@@ -198,8 +198,8 @@ namespace FENROVAN.WinLABS.Common.Logging
 
             try
             {
-                ILog c = GetLogger();
-                c.Warn(message);
+                ILog logger = GetLogger();
+                logger.Warn(message);
             }
             catch (Exception ex)
             {
@@ -214,8 +214,8 @@ namespace FENROVAN.WinLABS.Common.Logging
 
             try
             {
-                ILog c = GetLogger();
-                c.Warn(message, ex);
+                ILog logger = GetLogger();
+                logger.Warn(message, ex);
             }
             catch (Exception e)
             {
@@ -230,8 +230,8 @@ namespace FENROVAN.WinLABS.Common.Logging
 
             try
             {
-                ILog c = GetLogger();
-                c.Warn(ex);
+                ILog logger = GetLogger();
+                logger.Warn(ex);
             }
             catch (Exception e)
             {
@@ -246,8 +246,8 @@ namespace FENROVAN.WinLABS.Common.Logging
 
             try
             {
-                ILog c = GetLogger();
-                c.ErrorFormat(messageFormat, parms);
+                ILog logger = GetLogger();
+                logger.ErrorFormat(messageFormat, parms);
             }
             catch (Exception ex)
             {
@@ -262,8 +262,8 @@ namespace FENROVAN.WinLABS.Common.Logging
 
             try
             {
-                ILog c = GetLogger();
-                c.Error(message);
+                ILog logger = GetLogger();
+                logger.Error(message);
             }
             catch (Exception ex)
             {
@@ -278,8 +278,8 @@ namespace FENROVAN.WinLABS.Common.Logging
 
             try
             {
-                ILog c = GetLogger();
-                c.Error(message, ex);
+                ILog logger = GetLogger();
+                logger.Error(message, ex);
             }
             catch (Exception e)
             {
@@ -294,8 +294,8 @@ namespace FENROVAN.WinLABS.Common.Logging
 
             try
             {
-                ILog c = GetLogger();
-                c.Error(ex);
+                ILog logger = GetLogger();
+                logger.Error(ex);
             }
             catch (Exception e)
             {
@@ -318,8 +318,8 @@ namespace FENROVAN.WinLABS.Common.Logging
 
             try
             {
-                ILog c = GetLogger();
-                c.Info(message);
+                ILog logger = GetLogger();
+                logger.Info(message);
             }
             catch (Exception ex)
             {
@@ -346,8 +346,8 @@ namespace FENROVAN.WinLABS.Common.Logging
 
             try
             {
-                ILog c = GetLogger();
-                c.Error(ex);
+                ILog logger = GetLogger();
+                logger.Error(ex);
             }
             catch (Exception e)
             {
