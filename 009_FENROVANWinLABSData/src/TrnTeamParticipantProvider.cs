@@ -331,7 +331,7 @@ namespace FENROVAN.WinLABS.Data
             // This result goes through DataConverter and not through `as int?`, so its handling of
             // null or non-Int32 scalars follows that helper and may differ from the two score
             // methods.
-            return (int?)DataConverter.GetInt(objValue);
+            return DataConverter.GetInt(objValue);
         }
 	}
 }
