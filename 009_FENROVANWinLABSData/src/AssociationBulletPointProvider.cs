@@ -61,9 +61,9 @@ namespace FENROVAN.WinLABS.Data
             // The whole id collection is passed as one table-valued parameter, so all entries come
             // back from a single procedure call.
             var idListParam = DataTableParamCreator.GetSqlParameter(idList, "@IdList");
-            // The cast throws InvalidCastException unless the helper returns a SqlParameter. This
-            // overload therefore depends on the SQL Server client types, unlike the other methods.
-            var parameters = new List<DbParameter> { (SqlParameter)idListParam, };
+            // The helper returns a SqlParameter, so this overload depends on the SQL Server client
+            // types, unlike the other methods.
+            var parameters = new List<DbParameter> { idListParam, };
             var entities = GetList(procedure, parameters);
             return entities;
         }
