@@ -183,7 +183,7 @@ namespace FENROVAN.WinLABS.Entities
                     // "+000000000000042". Zero and negatives get no sign. Padding goes to the left
                     // of a minus, so "-3" gives "0000000000000-3". Text that is not a number is
                     // padded the same way with no sign.
-                    FullHeader += (Convert.ToInt32(result) > 0 ? PlusSign : NoSign) + stats.PadLeft(15, Pad);
+                    FullHeader += (result > 0 ? PlusSign : NoSign) + stats.PadLeft(15, Pad);
                 }
                 else
                 {
