@@ -25,27 +25,27 @@ namespace FENROVAN.WinLABS.Entities
         {
             // If this lookup returns a shared instance, the flag set below stays on it and adds to
             // flags set by earlier calls.
-            DefaultAverageSeasons r = Choice.Get<DefaultAverageSeasons>(code);
+            DefaultAverageSeasons season = Choice.Get<DefaultAverageSeasons>(code);
             switch (code.ToUpper())
             {
                 case "A":
-                    r.IsWinterOnly = true;
+                    season.IsWinterOnly = true;
                     break;
                 case "B":
-                    r.IsSummerOnly = true;
+                    season.IsSummerOnly = true;
                     break;
                 case "C":
-                    r.IsSummerIfNotWinter = true;
+                    season.IsSummerIfNotWinter = true;
                     break;
                 case "D":
-                    r.IsSummerAndWinter = true;
+                    season.IsSummerAndWinter = true;
                     break;
                 // Unknown codes take the same flag as "D".
                 default:
-                    r.IsSummerAndWinter = true;
+                    season.IsSummerAndWinter = true;
                     break;
             }
-            return r;
+            return season;
         }
 
         public DefaultAverageSeasons() : base() { }
