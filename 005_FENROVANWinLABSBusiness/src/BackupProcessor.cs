@@ -232,7 +232,7 @@ namespace FENROVAN.WinLABS.Business
         {
             // Throws DivideByZeroException if bottom is zero; BackUp always sets the total to at
             // least 2.
-            var equation = (decimal)top / (decimal)bottom;
+            var equation = top / bottom;
             var equation2 = (equation * (decimal)100);
             // Convert.ToInt32 rounds to nearest even, so 12.5 becomes 12 and 13.5 becomes 14.
             var returnValue = Convert.ToInt32(equation2);

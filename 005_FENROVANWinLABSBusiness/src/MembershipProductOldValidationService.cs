@@ -182,7 +182,7 @@ namespace FENROVAN.WinLABS.Business
                                       localDueRule.MaximumInclusiveAmount)
                         {
                             string errMessage = "Local dues for " + membershipProduct.Name + " must not be more than " +
-                                                ((MaximumDueRuleBase)localDueRule).MaximumInclusiveAmount.ToString("C") +
+                                                localDueRule.MaximumInclusiveAmount.ToString("C") +
                                                 ".";
                             response.AddErrorMessage(errMessage);
 
@@ -222,7 +222,7 @@ namespace FENROVAN.WinLABS.Business
                                             stateDueRule.MaximumInclusiveAmount)
                         {
                             string errMessage = "State dues for " + membershipProduct.Name + " must not be more than " +
-                                                ((MaximumDueRuleBase)stateDueRule).MaximumInclusiveAmount.ToString("C") +
+                                                stateDueRule.MaximumInclusiveAmount.ToString("C") +
                                                 ".";
 
                             response.AddErrorMessage(errMessage);

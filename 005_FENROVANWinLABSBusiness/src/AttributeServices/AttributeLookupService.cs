@@ -245,9 +245,9 @@ namespace FENROVAN.WinLABS.Business.AttributeServices
 
             if (propertyInfo.Name.ToLower() == "organizedbowlingid")
             {
-                // OrganizedBowlingId is cast with no null check, unlike the nullable ids on
+                // OrganizedBowlingId is used with no null check, unlike the nullable ids on
                 // Center, so a session must always carry this id.
-                OrganizedBowling organizedBowling = _organizedBowlingService.Get((long)obSession.OrganizedBowlingId, true);
+                OrganizedBowling organizedBowling = _organizedBowlingService.Get(obSession.OrganizedBowlingId, true);
 
                 // Name and OBType each use their own attribute type, so each gets its own code and
                 // order.

@@ -113,7 +113,7 @@ namespace FENROVAN.WinLABS.Business.Tournament
             bool exists = false;
             if (id.HasValue)
             {
-                TrnRosterParticipant obj = GetTrnRosterParticipantByID((long)id.Value);
+                TrnRosterParticipant obj = GetTrnRosterParticipantByID(id.Value);
                 if (obj != null)
                 {
                     exists = true;
@@ -149,8 +149,7 @@ namespace FENROVAN.WinLABS.Business.Tournament
             }
             else
             {
-                // The confirmed average is narrowed to short to match the roster field.
-                obj.ConfirmedAverage = (short)confirmedAverageObj.Average;
+                obj.ConfirmedAverage = confirmedAverageObj.Average;
             }
             
             // Verified only when the entering average is above 0 and exactly equal to the
