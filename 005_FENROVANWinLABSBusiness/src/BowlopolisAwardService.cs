@@ -24,7 +24,7 @@ namespace FENROVAN.WinLABS.Business
             , IBowlopolisAwardProvider provider
             , IDeletedObjectService deletedObjectService
             , Lazy<IPersonService> personService
-            , ICacheService cacheService1) : base(config, (IValidationService<BowlopolisAward>)validationService, provider, cacheService, deletedObjectService, null)
+            , ICacheService cacheService1) : base(config, validationService, provider, cacheService, deletedObjectService, null)
         {
             _provider = provider;
             _personService = personService;

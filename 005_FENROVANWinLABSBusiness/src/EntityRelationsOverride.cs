@@ -92,23 +92,23 @@ namespace FENROVAN.WinLABS.Business
         {
             if (name == "OBSession")
             {
-                return new OBSessionProvider((IDatabaseConfiguration)config);
+                return new OBSessionProvider(config);
             }
             else if (name == "BowlerMembership")
             {
-                return new BowlerMembershipProvider((IDatabaseConfiguration)config);
+                return new BowlerMembershipProvider(config);
             }
             else if (name == "BowlerAchievement")
             {
-                return new BowlerAchievementProvider((IDatabaseConfiguration)config);
+                return new BowlerAchievementProvider(config);
             }
             else if (name == "BowlerAverage")
             {
-                return new BowlerAverageProvider((IDatabaseConfiguration)config);
+                return new BowlerAverageProvider(config);
             }
             else if (name == "Award")
             {
-                return new AwardProvider((IDatabaseConfiguration)config);
+                return new AwardProvider(config);
             }
             else
             {

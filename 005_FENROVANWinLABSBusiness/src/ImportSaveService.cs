@@ -151,7 +151,7 @@ namespace FENROVAN.WinLABS.Business
             //NOTE: Hard override to speed up import. Data bulk imported is assumed to always be valid.
             //For errors in imported data, we will rely on server side logs, error messages, and updated POST error reports in the UI  - 06.20.19
 
-            ((IDataChangeService<BowlerAverage>)_bowlerAverageService).SkipValidation = true;
+            _bowlerAverageService.SkipValidation = true;
             // Every service below skips its own validation for the whole life of this instance.
             // Only the DataValidator check in SaveEntity and SaveEntityProvider still runs before
             // a save.

@@ -152,7 +152,7 @@ namespace FENROVAN.WinLABS.Business
             foreach (var nextAverage in averages)
             {
                 nextAverage.OBSessionId = null;
-                SaveResponse nextAverageResponse = ((IDataChangeService<BowlerAverage>)_bowlerAverageService).Save(nextAverage);
+                SaveResponse nextAverageResponse = _bowlerAverageService.Save(nextAverage);
                 deleteResponse.AddResponse(nextAverageResponse);
             }
 
@@ -201,7 +201,7 @@ namespace FENROVAN.WinLABS.Business
                 // keeps its link and its OrganizedBowling record is updated in place.
                 if (sessionCount > 1)
                 {
-                    var organizedBowling = ((IDataChangeService<OrganizedBowling>)_organizedBowlingService).Get(entity.OrganizedBowlingId, true);
+                    var organizedBowling = _organizedBowlingService.Get(entity.OrganizedBowlingId, true);
                     if (organizedBowling != null && organizedBowling.Name != entity.Name)
                     {
                         entity.OrganizedBowlingId = EntityBase.NewId;

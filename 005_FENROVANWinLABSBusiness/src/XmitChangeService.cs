@@ -34,7 +34,7 @@ namespace FENROVAN.WinLABS.Business
             }
 
             // A record with no stored copy counts as changed, so it is treated as untransmitted.
-            var existingEntity = _dataService.Value.Get(((IEntity)currentEntity).Id, true) as IXmitChange;
+            var existingEntity = _dataService.Value.Get(currentEntity.Id, true) as IXmitChange;
             if (existingEntity == null)
             {
                 return true;

@@ -138,7 +138,7 @@ namespace FENROVAN.WinLABS.Business.Tournament
 
                         // Linage is charged per player only for bowled events. For example, a 3.50
                         // linage fee with 4 players per team gives 14.00.
-                        if (Event.Type == ((Choice)EventTypes.EventBowled).Code)
+                        if (Event.Type == EventTypes.EventBowled.Code)
                         {
                             totalFees = totalFees + ((Event.LinageFee ?? 0) * (Event.PlayersPerTeam ?? 0));
                         }
@@ -243,7 +243,7 @@ namespace FENROVAN.WinLABS.Business.Tournament
         /// </summary>
         public int? VirtualScratchScores(long VirtualEventId, string MultipleEntryPriority, long PersonId, List<long> IncludedEvents_BowledEventIds)
         {
-            if (MultipleEntryPriority == ((Choice)SeriesScores.FirstSeriesScore).Code)
+            if (MultipleEntryPriority == SeriesScores.FirstSeriesScore.Code)
             {
                 return _teamParticipantProvider.VirtualScratchScores_OrderByFirstSeries(VirtualEventId, PersonId, IncludedEvents_BowledEventIds);
             }

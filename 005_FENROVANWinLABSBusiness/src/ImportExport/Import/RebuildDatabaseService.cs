@@ -443,7 +443,7 @@ namespace FENROVAN.WinLABS.Business.ImportExport.Import
                     var newPackage = new PackageSent();
 
                     newPackage.SequenceNo = transInfo.SequenceNumber;
-                    ((EntityBase)newPackage).Id = transInfo.SerialNumber;
+                    newPackage.Id = transInfo.SerialNumber;
                     list.Add(newPackage);
                 }
             }
