@@ -144,7 +144,6 @@ namespace FENROVAN.WinLABS.Business
                 if (newEntity is OBOfficer)
                 {
                     OBOfficer newOBOfficer = newEntity as OBOfficer;
-                    OBOfficer oldOBOfficer = newOBOfficer as OBOfficer;
                     response = WriteOBOfficerReport(newOBOfficer, packageReceivedId, sequenceNo);
                 }
 

@@ -396,8 +396,7 @@ namespace FENROVAN.WinLABS.Business
 					propMap.PropertyInfo = p;
 					propMap.Keys = new List<PropKeyMapInfo>();
 
-					var propertyInfo = p;
-					var attributes = propertyInfo.GetCustomAttributes(typeof (ForeignKeyAttribute), true).OfType<ForeignKeyAttribute>();
+					var attributes = p.GetCustomAttributes(typeof (ForeignKeyAttribute), true).OfType<ForeignKeyAttribute>();
 					foreach (ForeignKeyAttribute foreignAttr in attributes)
 					{
 						PropKeyMapInfo key = new PropKeyMapInfo();
