@@ -143,7 +143,7 @@ namespace FENROVAN.WinLABS.Business
                                 {
                                     LeagueId = 0,
                                     LeaguSoftwareObjectId = string.Empty,
-                                    ObjectType = 400,
+                                    ObjectType = (long)ObjectType.League,
                                     WinLABSObjectId = 0,
                                     LeagueSoftwarePersonId = ""
                                 };

@@ -51,7 +51,7 @@ namespace FENROVAN.WinLABS.Business
             // Entities with ObjectType 500 are not written. Their Id is left as it was.
             switch (entity.ObjectType)
             {
-                case 500:
+                case (long)ObjectType.OBOfficer:
                     break;
                 default:
                     // The provider returns the stored Id, which is written back so that a new
