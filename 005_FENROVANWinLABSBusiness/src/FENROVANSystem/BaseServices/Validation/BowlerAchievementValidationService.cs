@@ -731,9 +731,9 @@ namespace FENROVAN.WinLABS.Business.FENROVANSystem.BaseServices.Validation
             {
                 if (!bowlerAchievement.TopDesign.HasValue)
                     return false;
-                if (bowlerAchievement.TopDesign.Value < 0)
+                if (bowlerAchievement.TopDesign.Value < (int)TopDesigns.Min)
                     return false;
-                if (bowlerAchievement.TopDesign.Value > 24)
+                if (bowlerAchievement.TopDesign.Value > (int)TopDesigns.Max)
                     return false;
             }
             return true;
