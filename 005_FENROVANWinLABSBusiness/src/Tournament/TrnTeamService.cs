@@ -1491,7 +1491,7 @@ namespace FENROVAN.WinLABS.Business.Tournament
             }
             else
             {
-                int? CntGamesInPriorEvent = 0;
+                int? CntPlayersInPriorEvent = 0;
 
                 foreach (var teamParticipant in trnTeamParticipants)
                 {
@@ -1514,10 +1514,10 @@ namespace FENROVAN.WinLABS.Business.Tournament
                         {
                             int? CntPlayersPerTeam = (int?)(evnt.PlayersPerTeam);
 
-                            // Despite its name, CntGamesInPriorEvent holds the previous event's
+                            // CntPlayersInPriorEvent holds the previous event's
                             // team size and is only set from the first event that has one.
-                            if (CntGamesInPriorEvent.GetValueOrDefault() == 0)
-                                CntGamesInPriorEvent = CntPlayersPerTeam;
+                            if (CntPlayersInPriorEvent.GetValueOrDefault() == 0)
+                                CntPlayersInPriorEvent = CntPlayersPerTeam;
 
                             if (trnEvent.MultipleEventsGrouping == MultipleEventsGrouping.MultipleEventsGroupingSeparate.Code)
                             {
@@ -1534,7 +1534,7 @@ namespace FENROVAN.WinLABS.Business.Tournament
                                     // Team-size grouping processes the score when the team size
                                     // changes or at the last included event; events it processes
                                     // are not added to eventsList.
-                                    if (CntPlayersPerTeam != CntGamesInPriorEvent ||
+                                    if (CntPlayersPerTeam != CntPlayersInPriorEvent ||
                                         includedEvents.LastOrDefault().Equals(includedEvent))  
                                     {
                                         processEvent = true;
@@ -1544,7 +1544,7 @@ namespace FENROVAN.WinLABS.Business.Tournament
                                         eventsList.Add(includedEvent.TrnBowledEventId);
                                     }
 
-                                    CntGamesInPriorEvent = CntPlayersPerTeam;
+                                    CntPlayersInPriorEvent = CntPlayersPerTeam;
                                 }
                                 else
                                 {
