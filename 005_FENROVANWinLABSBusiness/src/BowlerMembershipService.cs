@@ -799,7 +799,7 @@ namespace FENROVAN.WinLABS.Business
                 return false;
             }
 
-            // #66939 exclude membership of zero value.
+            // Exclude membership of zero value.
             if ((decimal)bowlerMembership.NationalDues.GetValueOrDefault() == 0M && !bowlerMembership.MembershipProduct.IncludesNational)
             {
                 return false;
