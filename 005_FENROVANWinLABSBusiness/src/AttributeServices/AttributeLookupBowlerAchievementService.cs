@@ -153,8 +153,7 @@ namespace FENROVAN.WinLABS.Business.AttributeServices
                 var awardObject = new Award();
                 string sponsor = string.Empty;
                 // The sponsor stays empty unless NationalAwardId is set and positive.
-                bool test = (bowlerAchievement.NationalAwardId ?? 0) > 0 && bowlerAchievement.NationalAwardId != null;
-                if (test)
+                if ((bowlerAchievement.NationalAwardId ?? 0) > 0 && bowlerAchievement.NationalAwardId != null)
                 {
                     if (bowlerAchievement.NationalAwardId != null)
                     {
