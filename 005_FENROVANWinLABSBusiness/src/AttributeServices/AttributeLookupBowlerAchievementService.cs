@@ -143,8 +143,8 @@ namespace FENROVAN.WinLABS.Business.AttributeServices
                 if (achievment != null)
                 {
                     string sponsor = (bowlerAchievement.AchievementId > 0) ? achievment.Sponsor : string.Empty;
-                    TransmittalCodeValue transmittalCodeValue2 = GetTransmittalCodeValue<BowlerAchievementAchievementSponsorAttribute>(achievment, "Sponsor", sponsor);
-                    transmittalCodeValues.Add(transmittalCodeValue2);
+                    TransmittalCodeValue transmittalCodeValueSponsor = GetTransmittalCodeValue<BowlerAchievementAchievementSponsorAttribute>(achievment, "Sponsor", sponsor);
+                    transmittalCodeValues.Add(transmittalCodeValueSponsor);
                 }
 
             }
@@ -175,8 +175,8 @@ namespace FENROVAN.WinLABS.Business.AttributeServices
                 { 
                     dateAccepted = bowlerAchievement.LocalAwardDateFulfilled.Value.ToString("yyyyMMdd");
                 }
-                TransmittalCodeValue transmittalCodeValue3 = GetTransmittalCodeValue<BowlerAchievementAchievementDateLocalAwardFulfilledAttribute>(bowlerAchievement, "LocalAwardDateFulfilled", dateAccepted);
-                transmittalCodeValues.Add(transmittalCodeValue3);
+                TransmittalCodeValue transmittalCodeValueLocalAwardDateFulfilled = GetTransmittalCodeValue<BowlerAchievementAchievementDateLocalAwardFulfilledAttribute>(bowlerAchievement, "LocalAwardDateFulfilled", dateAccepted);
+                transmittalCodeValues.Add(transmittalCodeValueLocalAwardDateFulfilled);
             }
 
             // The systemofrecordkey property carries the personalization fields, and only for a
