@@ -1103,8 +1103,8 @@ namespace FENROVAN.WinLABS.Business
                     case "0093":
                         // A country name is mapped to its code. A name that is not found is
                         // written unchanged.
-                        var complex = _lookupService.GetCountryCodes(string.Empty);
-                        var country = complex.FirstOrDefault(c => c.Name == transmitValue);
+                        var countries = _lookupService.GetCountryCodes(string.Empty);
+                        var country = countries.FirstOrDefault(c => c.Name == transmitValue);
                         if (country != null)
                         {
                             transmitValue = country.Code;
