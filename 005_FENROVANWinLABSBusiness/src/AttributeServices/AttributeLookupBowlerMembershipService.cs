@@ -107,8 +107,8 @@ namespace FENROVAN.WinLABS.Business.AttributeServices
             else if (propName == "membershipproductid" && bowlerMembership.MembershipProductId > 0)
             {
                 MembershipProduct product = _productCache[bowlerMembership.MembershipProductId];
-                TransmittalCodeValue tranProViderType = GetTransmittalCodeValue<BowlerMembershipMembershipProductOwnerTransmitCodeAttribute>(product, "ProductOwner", product.ProductOwner);
-                tranCodeVals.Add(tranProViderType);
+                TransmittalCodeValue tranCodeProductOwner = GetTransmittalCodeValue<BowlerMembershipMembershipProductOwnerTransmitCodeAttribute>(product, "ProductOwner", product.ProductOwner);
+                tranCodeVals.Add(tranCodeProductOwner);
                 TransmittalCodeValue tranCodeProductName = GetTransmittalCodeValue<BowlerMembershipMembershipProductNameTransmitCodeAttribute>(product, "Name", product.Name);
                 tranCodeVals.Add(tranCodeProductName);
             }
