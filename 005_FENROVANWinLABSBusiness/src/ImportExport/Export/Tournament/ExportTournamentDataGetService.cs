@@ -214,11 +214,11 @@ namespace FENROVAN.WinLABS.Business.ImportExport.Export.Tournament
                 }
 
 
-                foreach (var check in _entryAcctTransactionService.GetTrnEntryAcctTransactionsByEntryID(entry.Id).ToList())
+                foreach (var acctTransaction in _entryAcctTransactionService.GetTrnEntryAcctTransactionsByEntryID(entry.Id).ToList())
                 {
-                    if (check != null)
+                    if (acctTransaction != null)
                     {
-                        trnEntryAcctTransactions.Add(check);
+                        trnEntryAcctTransactions.Add(acctTransaction);
                     }
                 }
 
