@@ -96,10 +96,10 @@ namespace FENROVAN.WinLabs.Presenters.Validation
         {
             var errors = new List<ErrorInfo>();
             var validators = prop.GetCustomAttributes(typeof(ValidationAttribute), true).Cast<ValidationAttribute>();
-            var context2 = new ValidationContext(instance, serviceProvider: null, items: null);
+            var context = new ValidationContext(instance, serviceProvider: null, items: null);
             foreach (ValidationAttribute validator in validators)
             {
-                var validationResult = validator.GetValidationResult(value, context2);
+                var validationResult = validator.GetValidationResult(value, context);
                 if (validationResult != null && validationResult != ValidationResult.Success)
                 {
                     errors.Add(new ErrorInfo(prop.Name, validationResult.ErrorMessage));
