@@ -537,11 +537,11 @@ namespace FENROVAN.WinLABS.Business.Tournament
                 {
                     if (_Event.CrossOver == true)
                     {
-                        foreach (TrnTeam pers in teamsList)
+                        foreach (TrnTeam team in teamsList)
                         {
-                            if (pers.TrnEventId == _Event.Id)
+                            if (team.TrnEventId == _Event.Id)
                             {
-                                List<TrnTeamParticipant> Participants = _teamParticipantService.Value.GetTrnTeamParticipantsByTeamID(pers.Id);
+                                List<TrnTeamParticipant> Participants = _teamParticipantService.Value.GetTrnTeamParticipantsByTeamID(team.Id);
                                 foreach (TrnTeamParticipant participant in Participants)
                                 {
                                     TrnRosterParticipant rstParticipant = _rosterParticipantService.Value.GetTrnRosterParticipantByID(participant.TrnRosterParticipantId);
@@ -556,8 +556,8 @@ namespace FENROVAN.WinLABS.Business.Tournament
                                     }
                                     if (_Team != null)
                                     {
-                                        pers.StartingLane = (short)PerformCrossOver(_Team.StartingLane.GetValueOrDefault(), firstlane, lastlane);
-                                        _teamService.Value.Save(pers);
+                                        team.StartingLane = (short)PerformCrossOver(_Team.StartingLane.GetValueOrDefault(), firstlane, lastlane);
+                                        _teamService.Value.Save(team);
 
                                     }
                                 }
