@@ -67,7 +67,7 @@ namespace FENROVAN.WinLABS.Business
             {
                 // handle the attributes on this entity, then lookups
 
-                List<TransmittalCodeValue> otherstuff = new List<TransmittalCodeValue>();
+                List<TransmittalCodeValue> entityValues = new List<TransmittalCodeValue>();
 
 
                 TransmittalCodeValue pkvalue = null;
@@ -79,13 +79,13 @@ namespace FENROVAN.WinLABS.Business
                     // The raw property value is kept as is; padding and date or number formatting
                     // happen later in GetFormattedValue.
                     value.Value = property.GetValue(entity, null);
-                    otherstuff.Add(value); // Add the simple attribute
+                    entityValues.Add(value); // Add the simple attribute
 
                     // check for lookups
                     List<TransmittalCodeValue> subattributes = _attributeLookupService.GetLookups<TEntity>(property, entity);
                     if (subattributes != null && subattributes.Count > 0)
                     {
-                        otherstuff.AddRange(subattributes);
+                        entityValues.AddRange(subattributes);
                     }
                     // Is it the primary key entry?
                     if (value.TransmittalCodeAttribute.IsKeyPropety)
@@ -105,7 +105,7 @@ namespace FENROVAN.WinLABS.Business
                 list.Add(pkvalue);
 
                 // now connect them
-                foreach (TransmittalCodeValue value in otherstuff)
+                foreach (TransmittalCodeValue value in entityValues)
                 {
                     // Key values are skipped so the key is never added as its own child.
                     if (!value.TransmittalCodeAttribute.IsKeyPropety)
