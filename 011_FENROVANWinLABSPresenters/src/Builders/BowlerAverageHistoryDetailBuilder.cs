@@ -85,7 +85,7 @@ using FENROVAN.WinLabs.Presenters.ViewModels;
           viewModel.BowlingYear = average.CombinedBowlingYears;
           // Season and GameFormat codes are turned into display names here, unlike
           // SetLeagueOnViewModel, which skips empty codes.
-          viewModel.Season = ((Choice)Choice.Get<LeagueSeasons>(average.Season)).Name;
+          viewModel.Season = Choice.Get<LeagueSeasons>(average.Season).Name;
           viewModel.GameFormat = GameFormat.Get(average.GameFormat).Name;
           viewModel.Void = average.IsVoided;
           viewModel.VoidedBy = average.VoidedBy;
@@ -127,7 +127,7 @@ using FENROVAN.WinLabs.Presenters.ViewModels;
 
         if (!string.IsNullOrEmpty(league.Season))
         {
-          viewModel.Season = ((Choice)Choice.Get<LeagueSeasons>(league.Season)).Name;
+          viewModel.Season = Choice.Get<LeagueSeasons>(league.Season).Name;
         }
 
         if (!string.IsNullOrEmpty(league.GameFormat))

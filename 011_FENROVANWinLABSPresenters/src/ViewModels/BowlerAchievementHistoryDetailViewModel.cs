@@ -312,7 +312,7 @@ namespace FENROVAN.WinLabs.Presenters.ViewModels
         {
             get
             {
-                return this.BowledIn == ((Choice)OBSessionTypes.League).Code;
+                return this.BowledIn == OBSessionTypes.League.Code;
             }
         }
 

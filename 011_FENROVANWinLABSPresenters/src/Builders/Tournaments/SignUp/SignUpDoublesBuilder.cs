@@ -42,8 +42,8 @@ namespace FENROVAN.WinLabs.Presenters.Builders.Tournaments.SignUp
                 List<TrnDivision> trnDivisions = _tournamentService.GetTrnDivisionsByEventID(trnEvent.Id);
                 if (trnDivisions.Any())
                 {
-                    viewModel.HasHandicapDivision = trnDivisions.Any(x => x.Type == ((Choice)DivisionTypes.Handicapped).Code);
-                    viewModel.HasScratchDivision = trnDivisions.Any(x => x.Type == ((Choice)DivisionTypes.Scratch).Code);
+                    viewModel.HasHandicapDivision = trnDivisions.Any(x => x.Type == DivisionTypes.Handicapped.Code);
+                    viewModel.HasScratchDivision = trnDivisions.Any(x => x.Type == DivisionTypes.Scratch.Code);
                 }
                 viewModel.TeamName = entry.SponsorName;
 
@@ -417,8 +417,8 @@ namespace FENROVAN.WinLabs.Presenters.Builders.Tournaments.SignUp
             if (view.SelectedTeamParticipant == null || trndivision == null || trnEvent == null || !trndivisions.Any())
                 return viewModel;
 
-            viewModel.HasHandicapDivision = trndivisions.Any(x => x.Type == ((Choice)DivisionTypes.Handicapped).Code);
-            viewModel.HasScratchDivision = trndivisions.Any(x => x.Type == ((Choice)DivisionTypes.Scratch).Code);
+            viewModel.HasHandicapDivision = trndivisions.Any(x => x.Type == DivisionTypes.Handicapped.Code);
+            viewModel.HasScratchDivision = trndivisions.Any(x => x.Type == DivisionTypes.Scratch.Code);
 
             TrnTeam trnteam = _tournamentService.GetTrnTeamByID(view.SelectedTeamParticipant.TeamId);
 
@@ -426,7 +426,7 @@ namespace FENROVAN.WinLabs.Presenters.Builders.Tournaments.SignUp
             foreach (SignUpTeamParticipantRow row in rows)
             {
                 // Any division that is not handicapped is treated as scratch.
-                if (trndivision.Type == ((Choice)DivisionTypes.Handicapped).Code)
+                if (trndivision.Type == DivisionTypes.Handicapped.Code)
                 {
                     row.HandicapFee = GetHandicapFee(divisionId, trnEvent.PlayersPerTeam.GetValueOrDefault());
                     row.HandicapDivision = trndivision.ChoiceNumber;
@@ -490,7 +490,7 @@ namespace FENROVAN.WinLabs.Presenters.Builders.Tournaments.SignUp
             bool wasPaidHandicappedFee = Team.PaidHandicappedFee;
             bool wasPaidScratchFee = Team.PaidScratchFee;
             //create transaction for paid Handicapped Fee
-            if (trndivisions.Any(x => x.Type == ((Choice)DivisionTypes.Handicapped).Code))
+            if (trndivisions.Any(x => x.Type == DivisionTypes.Handicapped.Code))
             {
                 // Charges only on the change from unpaid to paid. Nothing is charged when the box
                 // was already paid or no division is chosen, so calling again with the same state
@@ -518,7 +518,7 @@ namespace FENROVAN.WinLabs.Presenters.Builders.Tournaments.SignUp
                 Team.PaidHandicappedFee = ((HandicappedDivision != null && HandicappedDivision.FeeRequired) || View.SelectedTeamParticipant.PaidHandicappedFee) ? true : false;
             }
             //create transaction for paid Scratch Fee
-            if (trndivisions.Any(x => x.Type == ((Choice)DivisionTypes.Scratch).Code))
+            if (trndivisions.Any(x => x.Type == DivisionTypes.Scratch.Code))
             {
                 if (View.SelectedTeamParticipant.PaidScratchFee && !Team.PaidScratchFee && ScratchDivision != null)
                 {

@@ -192,7 +192,7 @@ namespace FENROVAN.WinLabs.Presenters.Builders.Tournaments.SignUp
 
             viewModel.EntryNumber = GetNextEntryNumber(viewModel.TournamentId);
 
-            viewModel.StatusCode = ((Choice)EntryStatusTypes.Incomplete).Code;
+            viewModel.StatusCode = EntryStatusTypes.Incomplete.Code;
 
             var dt = DateTime.Now;
             // Only the date part is kept, so an entry received at 14:30 on the 3rd stores midnight

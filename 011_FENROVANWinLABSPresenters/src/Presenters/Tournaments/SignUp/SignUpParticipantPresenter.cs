@@ -61,7 +61,7 @@ namespace FENROVAN.WinLabs.Presenters.Presenters.Tournaments.SignUp
         {
             // True when the player already has a handicap division other than this one; a division
             // id of 0 counts as none.
-            return divisionType == ((Choice)DivisionTypes.Handicapped).Code
+            return divisionType == DivisionTypes.Handicapped.Code
                    && selectedTeamParticipant != null && selectedTeamParticipant.HandicapDivisionId != 0
                    && selectedTeamParticipant.HandicapDivisionId != divisionId;
         }
@@ -69,7 +69,7 @@ namespace FENROVAN.WinLabs.Presenters.Presenters.Tournaments.SignUp
         protected bool IsScratch(string divisionType, SignUpTeamParticipantRow selectedTeamParticipant, long divisionId)
         {
             // Same rule for scratch divisions.
-            return divisionType == ((Choice)DivisionTypes.Scratch).Code
+            return divisionType == DivisionTypes.Scratch.Code
                    && selectedTeamParticipant != null && selectedTeamParticipant.ScratchDivisionId != 0
                    && selectedTeamParticipant.ScratchDivisionId != divisionId;
         }
