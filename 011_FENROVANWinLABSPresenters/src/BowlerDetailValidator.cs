@@ -137,7 +137,7 @@ namespace FENROVAN.WinLabs.Presenters
 
             // The under-age prompt appears only for a bowler with no saved participant (null or id
             // 0) who has no adult membership. Declining stops the save.
-            if (!AgeCategories.IsAdultAge((int)age))
+            if (!AgeCategories.IsAdultAge(age))
             {
                 var participantGuid = detailModel.OBParticipant;
                 if (participantGuid == null || participantGuid.Id == 0)

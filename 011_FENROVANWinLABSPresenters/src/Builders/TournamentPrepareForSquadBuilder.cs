@@ -169,7 +169,7 @@ namespace FENROVAN.WinLabs.Presenters.Builders
 
                             var row = new PrepareForSquadGridRow();
 
-                            row.EntryNo = (int)entryNo;
+                            row.EntryNo = entryNo;
                             row.DisplayEntryNo = displayEntryNumber;
                             row.StartingLane = startingLane;
                             row.DisplayStartingLane = displayStartingLane;
@@ -180,9 +180,9 @@ namespace FENROVAN.WinLabs.Presenters.Builders
                             row.AverageVerified = teamParticipant.EnteringAverageVerified;
                             row.MemberVerified = teamParticipant.MembershipVerified;
                             row.TeamId = team.Id;
-                            row.TeamParticipantId = (long)teamParticipant.Id;
+                            row.TeamParticipantId = teamParticipant.Id;
                             row.RosterParticipantId = rosterParticipant.Id;
-                            row.PesonId = (long)rosterParticipant.PersonId;
+                            row.PesonId = rosterParticipant.PersonId;
                             row.MembershipManuallyVerified = teamParticipant.MembershipManuallyVerified;
                             row.AverageManuallyVerified = teamParticipant.AverageManuallyVerified;
                             row.EnteringAvgSum = team.EnteringAverage.GetValueOrDefault();

@@ -386,7 +386,7 @@ namespace FENROVAN.WinLabs.Presenters.Tournaments
             // The handicapped series is the series handicap plus the scratch series, with a
             // missing value counted as zero. For example, a handicap of 30 and a scratch series of
             // 540 give 570. The sum is cast back to short.
-            short? hcapSeriesScore = (trnEvent.HandicapMethod == HandicapMethods.IndividualMethod.Code) ? (short?)(short)(seriesHCap.GetValueOrDefault() + scratchScore.GetValueOrDefault()) : hcap;
+            short? hcapSeriesScore = (trnEvent.HandicapMethod == HandicapMethods.IndividualMethod.Code) ? (short)(seriesHCap.GetValueOrDefault() + scratchScore.GetValueOrDefault()) : hcap;
 
             // Only the grid row for this team participant gets the new series, handicap and
             // handicapped score. The other rows are left as they are.

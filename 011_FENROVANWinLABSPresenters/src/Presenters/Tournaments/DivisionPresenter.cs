@@ -74,11 +74,10 @@ namespace FENROVAN.WinLabs.Presenters.Presenters.Tournaments
 		{
 			base.AfterBindingAction(viewModel);
 
-			// The cast throws if SelectedDivisionId is null.
-			View.DivisionId = (long) viewModel.SelectedDivisionId;
+			View.DivisionId = viewModel.SelectedDivisionId;
 
 			View.DivisionDetailView.EventId = viewModel.EventId;
-			View.DivisionDetailView.DivisionId = (long) viewModel.SelectedDivisionId;
+			View.DivisionDetailView.DivisionId = viewModel.SelectedDivisionId;
 			View.DivisionDetailView.ItemSaved += OnItemSaved;
 			View.DivisionDetailView.DivisionDetailsChanged += OnDivisionDetailsChanged;
 

@@ -132,7 +132,7 @@ namespace FENROVAN.WinLabs.Presenters.Presenters.Tournaments.SignUp
         {
             if (View.SelectedTeamParticipant != null)
             {
-                var team = _teamService.Get((long)View.SelectedTeamParticipant.TeamId, true);
+                var team = _teamService.Get(View.SelectedTeamParticipant.TeamId, true);
                 // The team is loaded before it is deleted, because RefundAcctTransactions still
                 // needs its division ids and paid flags.
                 _teamService.Delete(team);
@@ -148,7 +148,7 @@ namespace FENROVAN.WinLabs.Presenters.Presenters.Tournaments.SignUp
 
         public void RefundAcctTransactionsForHandicapDivisions(long handicapDivisionId, long teamId)
         {
-            var team = _teamService.Get((long)teamId, true);
+            var team = _teamService.Get(teamId, true);
             if (team != null)
             {
                 TrnDivision trnHandicapDivision = null;
@@ -182,7 +182,7 @@ namespace FENROVAN.WinLabs.Presenters.Presenters.Tournaments.SignUp
 
         public void RefundAcctTransactionsForScratchDivisions(long scratchDivisionId, long teamId)
         {
-            var team = _teamService.Get((long)teamId, true);
+            var team = _teamService.Get(teamId, true);
             if (team != null)
             {
                 TrnDivision trnScratchDivision = null;

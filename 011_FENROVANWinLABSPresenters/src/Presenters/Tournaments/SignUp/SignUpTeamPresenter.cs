@@ -314,7 +314,7 @@ namespace FENROVAN.WinLabs.Presenters.Presenters.Tournaments.SignUp
             long scratchDivisionId = team.ScratchDivisionId.GetValueOrDefault();
             long handicapDivisionId = team.HandicappedDivisionId.GetValueOrDefault();
             TrnEvent tournamentForEvent = _tournamentService.GetTrnEventByID(team.TrnEventId);
-            short playersPerTeam = (short)tournamentForEvent.PlayersPerTeam.GetValueOrDefault();
+            short playersPerTeam = tournamentForEvent.PlayersPerTeam.GetValueOrDefault();
             // Linage is charged per player, so the team's linage refund is the event's per-player
             // linage fee times players per team, e.g. 12.5 × 4 = 50.
             float linageFee = (float)(tournamentForEvent.LinageFee.GetValueOrDefault() * playersPerTeam);
