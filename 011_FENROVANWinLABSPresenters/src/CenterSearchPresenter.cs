@@ -122,7 +122,7 @@ namespace FENROVAN.WinLabs.Presenters
             // and the league, person and tournament are cleared.
             _lastSelectionService.ChangeCenter(viewModel.SelectedCenter);
             _lastSelectionService.ChangeLeague(null, null);
-            _lastSelectionService.ChangePerson( (Person) null);
+            _lastSelectionService.ChangePerson(null);
             _lastSelectionService.ChangeTournament(null, null);
         }
 
@@ -135,7 +135,7 @@ namespace FENROVAN.WinLabs.Presenters
         /// </summary>
         private void View_Closed(object sender, EventArgs e)
         {
-            _lastSelectionService.ChangeCenter( (Center) null);
+            _lastSelectionService.ChangeCenter(null);
         }
     }
 }

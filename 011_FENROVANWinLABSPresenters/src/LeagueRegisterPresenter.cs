@@ -148,7 +148,7 @@ namespace FENROVAN.WinLabs.Presenters
             var list = vm.LeagueAccountTransactions.ToList();
             // The balance is the one on the latest entry by date, with Id breaking ties within a
             // day, so it is independent of list order; an empty register gives 0.
-            return !list.Any() ? 0 : list.OrderBy(t => ((LeagueRegisterItemViewModel) t).TransactionDate).ThenBy(t => ((LeagueRegisterItemViewModel) t).Id).Last().Balance;
+            return !list.Any() ? 0 : list.OrderBy(t => t.TransactionDate).ThenBy(t => t.Id).Last().Balance;
         }
 
         private void ItemSaved(object sender, LeagueRegisterDetailSavedEventArgs leagueRegisterDetailSavedEventArgs)

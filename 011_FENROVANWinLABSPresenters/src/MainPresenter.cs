@@ -114,7 +114,7 @@ namespace FENROVAN.WinLabs.Presenters
             {
                 view.Title = "Start New Season";
 
-                ((IBaseView)view).ShowDialog();
+                view.ShowDialog();
 
             }
         }
@@ -367,7 +367,7 @@ namespace FENROVAN.WinLabs.Presenters
             }
 
             var rebuildView = _rebuildDatabaseServiceFactory();
-            ((IBaseView)rebuildView).ShowDialog(View);
+            rebuildView.ShowDialog(View);
         }
 
         public void SetLogging(bool enableLogging)

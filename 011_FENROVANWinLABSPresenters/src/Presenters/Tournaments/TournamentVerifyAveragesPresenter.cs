@@ -48,8 +48,8 @@ namespace FENROVAN.WinLabs.Presenters.Presenters.Tournaments
             // The question is asked only when averages are not skipped; answering No aborts before
             // anything is verified or changed.
             if (!viewModel.SkipAverages &&
-                !(View as IBaseView).AskYesNoQuestion("Are you sure that you would like to re-verify all manually verified averages? This will delete the previously entered manual verifications.",
-                                                     false))
+                !View.AskYesNoQuestion("Are you sure that you would like to re-verify all manually verified averages? This will delete the previously entered manual verifications.",
+                                       false))
             {
                 return;
             }
