@@ -316,8 +316,7 @@ namespace FENROVAN.WinLabs.Presenters.Builders
             // A null code is treated as empty, so it matches only a lookup entry whose code is
             // empty.
             string collectFrom = string.IsNullOrEmpty(code) ? "" : code;
-            var code1 = collectFrom;
-            var collectOption = duesCollectedCodes.FirstOrDefault(z => z.Code == code1);
+            var collectOption = duesCollectedCodes.FirstOrDefault(z => z.Code == collectFrom);
 
             string value = null;
             if (collectOption != null)

@@ -242,8 +242,7 @@ namespace FENROVAN.WinLabs.Presenters.Presenters
             // The false argument is passed as the dialog's default answer.
             bool val = View.AskYesNoQuestion(message, title, false);
 
-            var res = !val;
-            return res;
+            return !val;
         }
 
         private void ShowCreateTransmittalResult(SaveResponse response)
