@@ -274,7 +274,7 @@ namespace FENROVAN.WinLabs.Presenters.Presenters
         {
             // The report is looked up by the package's SequenceNo; a null report means nothing is
             // shown.
-            var report = this._reportFactory.CreateNDCReport("FENROVAN.WinLABS.Reports.Transmittal.NDCReport", packageReceived.SequenceNo);
+            var report = this._reportFactory.CreateNDCReport(Views.ReportNames.NDCReport, packageReceived.SequenceNo);
 
             if (report != null)
             {

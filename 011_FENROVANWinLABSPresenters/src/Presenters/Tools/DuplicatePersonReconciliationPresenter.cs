@@ -322,7 +322,7 @@ namespace FENROVAN.WinLabs.Presenters.Presenters.Tools
             }
             // The report is created by its type name through the factory and cast to both bowler
             // report and report interfaces.
-            var report = (IBowlerReport)_reportFactory.Create("FENROVAN.WinLABS.Reports.BowlerProfileReport");
+            var report = (IBowlerReport)_reportFactory.Create(ReportNames.CreateBowlerProfileReport);
 
             report.LoadBowler(bowler.Id, false);
 

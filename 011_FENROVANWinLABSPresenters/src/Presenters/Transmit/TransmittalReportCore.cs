@@ -26,17 +26,17 @@ namespace FENROVAN.WinLabs.Presenters.Presenters.Transmit
             switch (transmittalPrintOptions.ReportType)
             {
                 case ReportType.Summary:
-                    reportSummary = reportFactory.CreateTransmittalReport("FENROVAN.WinLABS.Reports.TransmittalReportSummary", sequenceNo,
+                    reportSummary = reportFactory.CreateTransmittalReport(ReportNames.TransmittalReportSummary, sequenceNo,
                         groupSortBy.ToString(), sortBy);
                     break;
                 case ReportType.Detail:
-                    report = reportFactory.CreateTransmittalReport("FENROVAN.WinLABS.Reports.TransmittalReport", sequenceNo,
+                    report = reportFactory.CreateTransmittalReport(ReportNames.TransmittalReportDetail, sequenceNo,
                         groupSortBy.ToString(), sortBy);
                     break;
                 case ReportType.Both:
-                    reportSummary = reportFactory.CreateTransmittalReport("FENROVAN.WinLABS.Reports.TransmittalReportSummary", sequenceNo,
+                    reportSummary = reportFactory.CreateTransmittalReport(ReportNames.TransmittalReportSummary, sequenceNo,
                         groupSortBy.ToString(), sortBy);
-                    report = reportFactory.CreateTransmittalReport("FENROVAN.WinLABS.Reports.TransmittalReport", sequenceNo,
+                    report = reportFactory.CreateTransmittalReport(ReportNames.TransmittalReportDetail, sequenceNo,
                         groupSortBy.ToString(), sortBy);
                     break;
             }
