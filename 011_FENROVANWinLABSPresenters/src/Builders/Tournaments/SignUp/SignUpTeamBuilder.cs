@@ -57,8 +57,7 @@ namespace FENROVAN.WinLabs.Presenters.Builders.Tournaments.SignUp
                 // Fees are posted before the rows are built, so the paid flags the rows show match
                 // what has been posted.
                 PayRequiredDivisonFees(teamsList, trnEvent);
-                var sptr = GetSignUpTeamParticipantRows(teamsList, entry, trnEvent);
-                vm.TeamParticipantRows = sptr;
+                vm.TeamParticipantRows = GetSignUpTeamParticipantRows(teamsList, entry, trnEvent);
 
                 vm = PopulateBowlerNames(vm, entry);
 
