@@ -79,7 +79,7 @@ namespace FENROVAN.WinLabs.Presenters.Presenters.Transmit
             }
             for (int i = 0; i < View.ReceiveFileCount; i++)
             {
-                var temp = View.ReceiveFilePaths[i];
+                var receiveFilePath = View.ReceiveFilePaths[i];
                 var currentFile = View.UnsentPackages.Count + i + 1;
                 Action<int> progressAction = (progress) =>
                 {
@@ -92,11 +92,11 @@ namespace FENROVAN.WinLabs.Presenters.Presenters.Transmit
                         View.ReportProgress(percentage, new TransmitProgress {TransmitStatus = "download"});
                     }
                 };
-                _sendReceiveTransmittalService.DownloadFile(temp, progressAction);
+                _sendReceiveTransmittalService.DownloadFile(receiveFilePath, progressAction);
                 // Each downloaded file is registered as a received package and then deleted from
                 // the remote side.
-                _packageReceivedService.CreateNewReceivePackage(Path.GetFileName(temp));
-                _sendReceiveTransmittalService.DeleteFile(temp);
+                _packageReceivedService.CreateNewReceivePackage(Path.GetFileName(receiveFilePath));
+                _sendReceiveTransmittalService.DeleteFile(receiveFilePath);
             }
             _sendReceiveTransmittalService.AfterTransmittalSent(transmittalSent);
             if (failedToBeSent > 0)
