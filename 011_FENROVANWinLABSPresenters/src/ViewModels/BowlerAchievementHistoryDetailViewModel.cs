@@ -101,17 +101,17 @@ namespace FENROVAN.WinLabs.Presenters.ViewModels
         {
             get
             {
-                return this._session;
+                return this._sessions;
             }
 
             set
             {
-                if (ReferenceEquals(this._session, value))
+                if (ReferenceEquals(this._sessions, value))
                 {
                     return;
                 }
 
-                this._session = value;
+                this._sessions = value;
                 this.OnPropertyChanged("Sessions");
             }
         }
@@ -288,17 +288,17 @@ namespace FENROVAN.WinLabs.Presenters.ViewModels
         {
             get
             {
-                return this._bowelachievements;
+                return this._awards;
             }
 
             set
             {
-                if (ReferenceEquals(this._bowelachievements, value))
+                if (ReferenceEquals(this._awards, value))
                 {
                     return;
                 }
 
-                this._bowelachievements = value;
+                this._awards = value;
                 this.OnPropertyChanged("Awards");
             }
         }
@@ -496,19 +496,19 @@ namespace FENROVAN.WinLabs.Presenters.ViewModels
         {
             get
             {
-                // The single session is kept in _session1; _session backs the Sessions lookup
+                // The single session is kept in _session; _sessions backs the Sessions lookup
                 // list.
-                return this._session1;
+                return this._session;
             }
 
             set
             {
-                if (ReferenceEquals(this._session1, value))
+                if (ReferenceEquals(this._session, value))
                 {
                     return;
                 }
 
-                this._session1 = value;
+                this._session = value;
                 this.OnPropertyChanged("Session");
             }
         }
@@ -1707,7 +1707,7 @@ namespace FENROVAN.WinLabs.Presenters.ViewModels
 
         private List<Center> _entitycenters;
         private List<SimpleLookup> _sessiontype;
-        private List<SimpleLookup> _session;
+        private List<SimpleLookup> _sessions;
         private List<SimpleLookup> _center;
         private List<SimpleLookup> _nationalsendtochoices;
         private List<SimpleLookup> _localsendtochoices;
@@ -1718,7 +1718,7 @@ namespace FENROVAN.WinLabs.Presenters.ViewModels
         /// <summary>
         /// Backing field for Awards.
         /// </summary>
-        private List<Award> _bowelachievements;
+        private List<Award> _awards;
         private List<SimpleLookup> _gameFormats;
         private string _obSessionName;
         private Int64 _centerId;
@@ -1727,7 +1727,7 @@ namespace FENROVAN.WinLabs.Presenters.ViewModels
         private string _achievementName;
         private bool _transmitted;
         private bool _printed700Flag;
-        private OBSession _session1;
+        private OBSession _session;
         private Int64 _personId;
         private DateTime _dateBowled;
         private Int64 _achievementId;
