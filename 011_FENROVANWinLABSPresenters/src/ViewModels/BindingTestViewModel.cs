@@ -15,14 +15,14 @@ namespace FENROVAN.WinLabs.Presenters.ViewModels
       /// The field name differs from the property name; OnPropertyChanged must still be passed
       /// "GameFormat", the property name.
       /// </summary>
-      private string _getFormat;
+      private string _gameFormat;
       public string GameFormat
       {
-          get { return _getFormat; }
+          get { return _gameFormat; }
           set
           {
-              if (String.Equals(_getFormat, value, StringComparison.Ordinal)) return;
-              _getFormat = value;
+              if (String.Equals(_gameFormat, value, StringComparison.Ordinal)) return;
+              _gameFormat = value;
               OnPropertyChanged("GameFormat");
           }
       }
@@ -90,14 +90,14 @@ namespace FENROVAN.WinLabs.Presenters.ViewModels
           }
       }
 
-    private string _getAwardName;
+    private string _awardName;
     public string AwardName
     {
-      get { return _getAwardName; }
+      get { return _awardName; }
       set
       {
-        if (string.Equals(_getAwardName, value, StringComparison.Ordinal)) return;
-        _getAwardName = value;
+        if (string.Equals(_awardName, value, StringComparison.Ordinal)) return;
+        _awardName = value;
         OnPropertyChanged("AwardName");
       }
     }

@@ -391,7 +391,7 @@ namespace FENROVAN.WinLabs.Presenters.ViewModels
         {
             get
             {
-                return this._selectedObSession;
+                return this._selectedSessionType;
             }
 
             set
@@ -399,12 +399,12 @@ namespace FENROVAN.WinLabs.Presenters.ViewModels
                 // Comparison is ordinal, so a change in case alone counts as a change, and null
                 // and the empty string are treated as different values. Every string setter in
                 // this class follows the same rule.
-                if (string.Equals(this._selectedObSession, value, StringComparison.Ordinal))
+                if (string.Equals(this._selectedSessionType, value, StringComparison.Ordinal))
                 {
                     return;
                 }
 
-                this._selectedObSession = value;
+                this._selectedSessionType = value;
                 this.OnPropertyChanged("SelectedSessionType");
             }
         }
@@ -1722,7 +1722,7 @@ namespace FENROVAN.WinLabs.Presenters.ViewModels
         private List<SimpleLookup> _gameFormats;
         private string _obSessionName;
         private Int64 _centerId;
-        private string _selectedObSession;
+        private string _selectedSessionType;
         private Int64 _bowlerId;
         private string _achievementName;
         private bool _transmitted;
