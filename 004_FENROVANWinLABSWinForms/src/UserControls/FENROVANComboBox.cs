@@ -186,7 +186,7 @@ namespace FENROVAN.WinLABS.WinForms.UserControls
                             var text = item as string;
                             if (text != null)
                             {
-                                SizeF gsize = g.MeasureString((string)text, sourceFont);
+                                SizeF gsize = g.MeasureString(text, sourceFont);
                                 itemWidth = (int)gsize.Width + scrollbarWidth;
                             }
                         }

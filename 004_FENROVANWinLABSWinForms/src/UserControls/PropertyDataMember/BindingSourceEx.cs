@@ -196,7 +196,7 @@ namespace FENROVAN.WinLABS.WinForms.UserControls.PropertyDataMember
             if (dataSourceType == null){
                 // Instance case: the property's current value becomes the data source, so a null
                 // value turns this source into the type it held before.
-                Object value = (Object)_propertyInfo.GetValue(_propertyDataSource.DataSource, null);
+                Object value = _propertyInfo.GetValue(_propertyDataSource.DataSource, null);
                 DataSource = value;
             }else{
                 // Type case: a generic enumerable with one type argument binds to its element

@@ -93,17 +93,17 @@ namespace FENROVAN.WinLABS.WinForms.UserControls.Tools.StartNewSeasons
         /// </summary>
         private void checkBoxDeleteMemberships_CheckedChanged(object sender, EventArgs e)
         {
-            ((Control)dateTimePickerDeleteMemberships).Enabled = checkBoxDeleteMemberships.Checked;
+            dateTimePickerDeleteMemberships.Enabled = checkBoxDeleteMemberships.Checked;
         }
 
         private void checkBoxDeleteTransmittals_CheckedChanged(object sender, EventArgs e)
         {
-            ((Control)dateTimePickerDeleteTransmittals).Enabled = checkBoxDeleteTransmittals.Checked;
+            dateTimePickerDeleteTransmittals.Enabled = checkBoxDeleteTransmittals.Checked;
         }
 
         private void checkBoxDeleteNationalDataChanges_CheckedChanged(object sender, EventArgs e)
         {
-            ((Control)dateTimePickerDeleteNationalDataChanges).Enabled = checkBoxDeleteNationalDataChanges.Checked;
+            dateTimePickerDeleteNationalDataChanges.Enabled = checkBoxDeleteNationalDataChanges.Checked;
         }
 
         private void checkBoxDeleteAverages_CheckedChanged(object sender, EventArgs e)
