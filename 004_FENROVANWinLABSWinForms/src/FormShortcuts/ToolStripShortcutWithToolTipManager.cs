@@ -122,8 +122,7 @@ namespace FENROVAN.WinLABS.WinForms.FormShortcuts
       _shown = false;
       foreach (var info in _controls)
       {
-        var toolTip = info.ToolTip;
-        toolTip.Hide(_form);
+        info.ToolTip.Hide(_form);
       }
     }
 

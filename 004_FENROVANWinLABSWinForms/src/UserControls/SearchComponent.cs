@@ -177,8 +177,7 @@ namespace FENROVAN.WinLABS.WinForms.UserControls
             // for every other control on this component.
             if (BaseSearchPresenter == null)
             {
-                object obj = GetPresenter(control);
-                BaseSearchPresenter = obj as ISearchable;
+                BaseSearchPresenter = GetPresenter(control) as ISearchable;
             }
 
             // Pushes the current text into the bound object before the search runs; combo boxes

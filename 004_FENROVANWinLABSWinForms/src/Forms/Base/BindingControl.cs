@@ -120,8 +120,7 @@ namespace FENROVAN.WinLABS.WinForms.Forms.Base
         /// </summary>
         public void WriteDataBindings()
         {
-            ControlCollection controls = Parent.Controls;
-            WriteDataBindings(controls);
+            WriteDataBindings(Parent.Controls);
 
         }
 

@@ -170,8 +170,7 @@ namespace FENROVAN.WinLABS.WinForms.Forms.Base
 
         private void GetDataBoundControls(Control.ControlCollection controls)
         {
-            var controlsas = controls.Cast<Control>();
-            GetDataBoundControls(controlsas);
+            GetDataBoundControls(controls.Cast<Control>());
         }
 
         private void GetDataBoundControls(IEnumerable<Control> controls)

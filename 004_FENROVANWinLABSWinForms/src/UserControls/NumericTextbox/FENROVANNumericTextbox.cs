@@ -169,8 +169,7 @@ namespace FENROVAN.WinLABS.WinForms.UserControls.NumericTextbox
 
         protected override void OnKeyDown(KeyEventArgs e)
         {
-            Keys keys = e.KeyCode;
-            FixSelectionStartForDeleteOnTheSeparator(keys);
+            FixSelectionStartForDeleteOnTheSeparator(e.KeyCode);
             base.OnKeyDown(e);
         }
 

@@ -830,8 +830,7 @@ namespace FENROVAN.WinLABS.WinForms.UserControls.Tournaments
 
         private bool PerformSearch(int columnIndex, int rowIndex)
         {
-            var x = SelectedTeamParticipant;
-            if (x == null) { return false; }
+            if (SelectedTeamParticipant == null) { return false; }
             // Only the search icon columns open a picker. Returning true tells callers that a
             // picker was opened and no save should follow.
             if (!(fenrovanGridDoubles.Columns[columnIndex] is DataGridViewImageColumn) || (rowIndex < 0))

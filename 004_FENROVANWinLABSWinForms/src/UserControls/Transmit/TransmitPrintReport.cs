@@ -249,8 +249,7 @@ namespace FENROVAN.WinLABS.WinForms.UserControls.Transmit
             DialogResult result = fbd.ShowDialog(this);
             if (result == DialogResult.OK)
             {
-                string path = fbd.SelectedPath;
-                OutputFilePath = path;
+                OutputFilePath = fbd.SelectedPath;
             }
         }
 
