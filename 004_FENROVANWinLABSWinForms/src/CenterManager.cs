@@ -346,23 +346,23 @@ namespace FENROVAN.WinLABS.WinForms
         private void toolStripButtonAwards_Click(object sender, EventArgs e)
         {
             var leagueSearchView = this.LeagueSearchView;
-            var xviewModel = new BowlerAchievementHistorySearch();
+            var achievementHistorySearch = new BowlerAchievementHistorySearch();
             if (leagueSearchView != null)
             {
                 if (leagueSearchView.LeagueId != null)
                 {
                     // The awards search is pre-filtered to the selected league, passed as
-                    // SessionId. With no selection the view model keeps its default.
-                    xviewModel.SessionId = leagueSearchView.LeagueId;
+                    // SessionId. With no selection the search window keeps its default.
+                    achievementHistorySearch.SessionId = leagueSearchView.LeagueId;
                 }
             }
-            _presenter.ShowBowlerAchievements(xviewModel);
+            _presenter.ShowBowlerAchievements(achievementHistorySearch);
         }
 
         private void toolStripButtonRoles_Click(object sender, EventArgs e)
         {
-            var xviewModel = new BowlerRole();
-            _presenter.ShowBolwerRoles(xviewModel);
+            var bowlerRole = new BowlerRole();
+            _presenter.ShowBolwerRoles(bowlerRole);
         }
 
 		private void toolStripButtonImport_Click(object sender, EventArgs e)

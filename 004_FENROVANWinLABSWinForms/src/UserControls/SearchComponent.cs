@@ -257,14 +257,14 @@ namespace FENROVAN.WinLABS.WinForms.UserControls
 
                 if (control is CheckBox)
                 {
-                    var picker = control as CheckBox;
-                    picker.CheckedChanged += (OnCheckedChanged);
+                    var checkBox = control as CheckBox;
+                    checkBox.CheckedChanged += (OnCheckedChanged);
                 }
 
                 if (control is ComboBox)
                 {
-                    var picker = control as ComboBox;
-                    picker.SelectedIndexChanged += (OnSelectedIndexChanged);
+                    var comboBox = control as ComboBox;
+                    comboBox.SelectedIndexChanged += (OnSelectedIndexChanged);
                 }
         }
 

@@ -156,8 +156,8 @@ namespace FENROVAN.WinLABS.WinForms.Forms.Transmittal
            TransmitPackagesSent.Title = (Count > 0) ? string.Format("Sent ({0})", Count) : "Sent";
            tpDataSent.Text = TransmitPackagesSent.Title;
            
-           var count2 = _presenter.GetPackagesToBeImportedCount();
-           TransmitPackagesSent.Title = (count2 > 0) ? string.Format("Received ({0})", count2) : "Received";
+           var receivedCount = _presenter.GetPackagesToBeImportedCount();
+           TransmitPackagesSent.Title = (receivedCount > 0) ? string.Format("Received ({0})", receivedCount) : "Received";
            tpDataReceived.Text = TransmitPackagesSent.Title;
         }
 

@@ -706,8 +706,8 @@ namespace FENROVAN.WinLABS.WinForms.UserControls.Tournaments
             else
             {
                 // If the typed squad fails the check, the picker opens with no preset choice.
-                var x = new SelectSquad();
-                _presenter.SelectSquadForm(x);
+                var form = new SelectSquad();
+                _presenter.SelectSquadForm(form);
             }
         }
 
