@@ -373,10 +373,10 @@ namespace FENROVAN.WinLABS.WinForms.Forms.Base
                 }
             }
 
-            var control1 = new BindingControl<TViewModel>();
-            Controls.Add(control1);
-            control1.Setup(bindingSource as BindingSource);
-            return control1;
+            var bindingControl = new BindingControl<TViewModel>();
+            Controls.Add(bindingControl);
+            bindingControl.Setup(bindingSource as BindingSource);
+            return bindingControl;
         }
 
         public IValidatingView<TViewModel> CreateValidationControl<TViewModel>(object bindingSource,
@@ -438,9 +438,9 @@ namespace FENROVAN.WinLABS.WinForms.Forms.Base
                 }
             }
 
-            var control1 = new ValidatingControl<TViewModel>();
-            Controls.Add(control1);
-            return control1;
+            var validatingControl = new ValidatingControl<TViewModel>();
+            Controls.Add(validatingControl);
+            return validatingControl;
         }
 
         public void ClearErrors()

@@ -157,9 +157,9 @@ namespace FENROVAN.WinLABS.WinForms.Forms.Setup
         {            
             // SelectedValue holds the type's Code, because ValueMember is "Code". A null, empty or
             // non-string code keeps Run disabled.
-            var selectedIndex = AssociationTypesComboBox.SelectedValue as string;
+            var selectedCode = AssociationTypesComboBox.SelectedValue as string;
 
-            if (!string.IsNullOrEmpty(selectedIndex))
+            if (!string.IsNullOrEmpty(selectedCode))
             {
                 buttonRunWizard.Enabled = true;
             }

@@ -74,14 +74,14 @@ namespace FENROVAN.WinLABS.WinForms.Forms.Tools
         {
             // This runs on the worker thread, so handlers must use ShowWarning or ShowInformation
             // to reach the UI.
-            var event1 = ProcessArg;
+            var handler = ProcessArg;
             ToolCompletedEventArg a = new ToolCompletedEventArg();
             // The argument is stored before the handlers run, so the completed handler finds it
             // even when a handler throws.
             _arg = a;
-            if (event1 != null)
+            if (handler != null)
             {
-                event1(a);
+                handler(a);
             }
         }
 
