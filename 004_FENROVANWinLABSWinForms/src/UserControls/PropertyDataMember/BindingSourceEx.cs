@@ -44,7 +44,7 @@ namespace FENROVAN.WinLABS.WinForms.UserControls.PropertyDataMember
                         return;
                     }
 
-                    Object ds = base.DataSource as Object;
+                    Object ds = base.DataSource;
                     Type actType = ds.GetType();
                     // A source that is already a Type stays as it is; otherwise nulling twice
                     // would turn it into System.RuntimeType.
