@@ -540,8 +540,7 @@ namespace FENROVAN.WinLABS.WinForms.UserControls.Tournaments
             if (selectedRow == null || cell == null)
                 return false;
             SelectedTeamParticipant = selectedRow.DataBoundItem as SignUpTeamParticipantRow;
-            var bpa = SelectedTeamParticipant;
-            if (bpa == null)
+            if (SelectedTeamParticipant == null)
                 return false;
             // Only image columns act as search buttons; a click anywhere else returns false so the
             // caller goes on to save.

@@ -525,8 +525,7 @@ namespace FENROVAN.WinLABS.WinForms.UserControls.Tournaments
             if (row == null || currentCell == null)
                 return false;
             SelectedTeamParticipant = row.DataBoundItem as SignUpTeamParticipantRow;
-            var item = SelectedTeamParticipant;
-            if (item == null)
+            if (SelectedTeamParticipant == null)
                 return false;
 
             // Only image columns are search buttons; negative rows are header clicks.
