@@ -1281,12 +1281,11 @@ namespace FENROVAN.WinLABS.WinForms
         private void LoadReportEditor()
         {
             var navPane = "navPaneItemReports";
-            var text = ReportHeaderText;
             Action<vNavPaneItem> createContent =
                 (p) =>
                 {
                 };
-            _navPaneManager.CreateNavigationPanel(navPane, text, createContent);
+            _navPaneManager.CreateNavigationPanel(navPane, ReportHeaderText, createContent);
         }
 
         private void SetReportNavItems()
@@ -1327,9 +1326,7 @@ namespace FENROVAN.WinLABS.WinForms
 
             tvReports.Dock = DockStyle.Fill;
 
-            var nodes = tvReports.Nodes;
-
-            MainReportUtility.FillTreeWithReports(reportCategories, reportInstances, nodes);
+            MainReportUtility.FillTreeWithReports(reportCategories, reportInstances, tvReports.Nodes);
 
             tvReports.ExpandAll();
             if (tvReports.Nodes.Count > 0)
