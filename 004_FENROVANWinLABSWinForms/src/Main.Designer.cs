@@ -457,12 +457,12 @@ namespace FENROVAN.WinLABS.WinForms
 
             foreach (object item in toolsToolStripMenuItem.DropDownItems)
             {
-                var item2 = item as ToolStripMenuItem;
-                if (item2 != null)
+                var menuItem = item as ToolStripMenuItem;
+                if (menuItem != null)
                 {
-                    if (item2 != unlockAppToolStripMenuItem)
+                    if (menuItem != unlockAppToolStripMenuItem)
                     {
-                        item2.Enabled = isEnabled;
+                        menuItem.Enabled = isEnabled;
                     }
                 }
             }
@@ -2245,11 +2245,11 @@ namespace FENROVAN.WinLABS.WinForms
 
         private void ShowNoDatabaseStart()
         {
-            using (var newAssoc = new Forms.Association.AssociationRestore())
+            using (var associationRestore = new Forms.Association.AssociationRestore())
             {
-                newAssoc.ShowDialog((IBaseView)this);
+                associationRestore.ShowDialog((IBaseView)this);
 
-                if (newAssoc.RestoredDatabase)
+                if (associationRestore.RestoredDatabase)
                 {
                     ApplicationStateMachine.StartFromLoadAssociation();
                 }
