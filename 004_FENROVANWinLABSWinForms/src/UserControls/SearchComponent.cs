@@ -421,9 +421,9 @@ namespace FENROVAN.WinLABS.WinForms.UserControls
                 var intView = control.Parent as IBaseView;
                 if (intView != null)
                 {
-                    var baseView = intView.Presenter as ISearchable;
-                    if (baseView != null)
-                        return baseView;
+                    var searchPresenter = intView.Presenter as ISearchable;
+                    if (searchPresenter != null)
+                        return searchPresenter;
                 }
             }
             var parentView = control as IBaseView;

@@ -690,9 +690,9 @@ namespace FENROVAN.WinLABS.WinForms.UserControls.Tournaments
 
         private void SelectSquad(short? squadNum)
         {
-            var x = new SelectSquad();
-            x.ChoiceNumber = squadNum;
-            _presenter.SelectSquadForm(x);
+            var form = new SelectSquad();
+            form.ChoiceNumber = squadNum;
+            _presenter.SelectSquadForm(form);
         }
 
         private void SquadLookUp(short? squadNum)
@@ -713,20 +713,20 @@ namespace FENROVAN.WinLABS.WinForms.UserControls.Tournaments
 
         private void SelectHandicapDivision(short? divisionNum)
         {
-            var x = new SelectDivision();
+            var form = new SelectDivision();
             if (divisionNum.HasValue)
-                x.ChoiceNumber = divisionNum.Value;
-            x.DivisionType = DivisionTypes.Handicapped.Code;
-            _presenter.SelectDivisionForm(x);
+                form.ChoiceNumber = divisionNum.Value;
+            form.DivisionType = DivisionTypes.Handicapped.Code;
+            _presenter.SelectDivisionForm(form);
         }
 
         private void SelectScratchDivision(short? divisionNum)
         {
-            var x = new SelectDivision();
+            var form = new SelectDivision();
             if (divisionNum.HasValue)
-                x.ChoiceNumber = divisionNum.Value;
-            x.DivisionType = DivisionTypes.Scratch.Code;
-            _presenter.SelectDivisionForm(x);
+                form.ChoiceNumber = divisionNum.Value;
+            form.DivisionType = DivisionTypes.Scratch.Code;
+            _presenter.SelectDivisionForm(form);
         }
 
         private void HandicapDivisionLookUp(short divNum)
@@ -741,9 +741,9 @@ namespace FENROVAN.WinLABS.WinForms.UserControls.Tournaments
                 _presenter.UpdateTeamHandicapDivision();
             else
             {
-                var x = new SelectDivision();
-                x.DivisionType = DivisionTypes.Handicapped.Code;
-                _presenter.SelectDivisionForm(x);
+                var form = new SelectDivision();
+                form.DivisionType = DivisionTypes.Handicapped.Code;
+                _presenter.SelectDivisionForm(form);
             }
         }
 
@@ -755,9 +755,9 @@ namespace FENROVAN.WinLABS.WinForms.UserControls.Tournaments
                 _presenter.UpdateTeamScratchDivision();
             else
             {
-                var x = new SelectDivision();
-                x.DivisionType = DivisionTypes.Scratch.Code;
-                _presenter.SelectDivisionForm(x);
+                var form = new SelectDivision();
+                form.DivisionType = DivisionTypes.Scratch.Code;
+                _presenter.SelectDivisionForm(form);
             }
         }
 
