@@ -831,7 +831,7 @@ namespace FENROVAN.WinLABS.WinForms
 
             switch (item.Name)
             {
-                case "navPaneItemCenters":
+                case MainNavPaneManager.CenterKey:
                     if (SelectedCenter == null)
                     {
                         SelectedCenter = Centers.FirstOrDefault();
@@ -841,7 +841,7 @@ namespace FENROVAN.WinLABS.WinForms
                         SelectedCenter = SelectedCenter;
                     }
                     break;
-                case "navPaneItemTournaments":
+                case MainNavPaneManager.TournamentKey:
                     if (SelectedTournament == null)
                     {
                         SelectedTournament = Tournaments.FirstOrDefault();
@@ -921,7 +921,7 @@ namespace FENROVAN.WinLABS.WinForms
             var title = "WinLABS: " + _associationName;
             if (isTestDb)
             {
-                title += " (Testing/Training Data)";
+                title += MainUiUtility.TestTitle;
             }
 
             Text = title;
@@ -971,7 +971,7 @@ namespace FENROVAN.WinLABS.WinForms
 
         public void UnLoadReports()
         {
-            _navPaneManager.ClearNavigationPanel("navPaneItemReports");
+            _navPaneManager.ClearNavigationPanel(MainNavPaneManager.ReportKey);
         }
 
         public void AlignWindowLeft(IBaseView view)
@@ -1008,7 +1008,7 @@ namespace FENROVAN.WinLABS.WinForms
                 return;
             }
 
-            _navPaneManager.ShowNavTab("navPaneItemCenters");
+            _navPaneManager.ShowNavTab(MainNavPaneManager.CenterKey);
         }
 
         public void ShowTournamentNavTab(IBaseView form)
@@ -1023,7 +1023,7 @@ namespace FENROVAN.WinLABS.WinForms
                 return;
             }
 
-            _navPaneManager.ShowNavTab("navPaneItemTournaments");
+            _navPaneManager.ShowNavTab(MainNavPaneManager.TournamentKey);
         }
 
         #region Center NavPane
@@ -1046,12 +1046,12 @@ namespace FENROVAN.WinLABS.WinForms
 
                     centersListBox.SelectedValueChanged += centers_SelectedValueChanged;
                 };
-            _navPaneManager.CreateNavigationPanel("navPaneItemCenters", "Centers", createContent);
+            _navPaneManager.CreateNavigationPanel(MainNavPaneManager.CenterKey, "Centers", createContent);
         }
 
         private ListBox GetCentersListBox()
         {
-            return _navPaneManager.GetNavigationPanelListBox("navPaneItemCenters");
+            return _navPaneManager.GetNavigationPanelListBox(MainNavPaneManager.CenterKey);
         }
 
         /// <summary>The center nav pane header control_ double click</summary>
@@ -1154,12 +1154,12 @@ namespace FENROVAN.WinLABS.WinForms
 
                     tournamentsListBox.SelectedValueChanged += tournaments_SelectedValueChanged;
                 };
-            _navPaneManager.CreateNavigationPanel("navPaneItemTournaments", "Tournaments", createContent);
+            _navPaneManager.CreateNavigationPanel(MainNavPaneManager.TournamentKey, "Tournaments", createContent);
         }
 
         private ListBox GetTournamentsListBox()
         {
-            return _navPaneManager.GetNavigationPanelListBox("navPaneItemTournaments");
+            return _navPaneManager.GetNavigationPanelListBox(MainNavPaneManager.TournamentKey);
         }
 
         private void tournaments_SelectedValueChanged(object sender, EventArgs e)
@@ -1280,7 +1280,7 @@ namespace FENROVAN.WinLABS.WinForms
 
         private void LoadReportEditor()
         {
-            var navPane = "navPaneItemReports";
+            var navPane = MainNavPaneManager.ReportKey;
             Action<vNavPaneItem> createContent =
                 (p) =>
                 {
@@ -1291,7 +1291,7 @@ namespace FENROVAN.WinLABS.WinForms
         private void SetReportNavItems()
         {
             reportsToolStripMenuItem.DropDownItems.Clear();
-            _navPaneManager.ClearNavigationPanel("navPaneItemReports");
+            _navPaneManager.ClearNavigationPanel(MainNavPaneManager.ReportKey);
 
             var file = MainReportUtility.GetReportDll();
 
@@ -1317,7 +1317,7 @@ namespace FENROVAN.WinLABS.WinForms
             var tvReports = new TreeView();
             tvReports.ShowNodeToolTips = true;
 
-            var navPane = _navPaneManager.GetNavigationPanel("navPaneItemReports");
+            var navPane = _navPaneManager.GetNavigationPanel(MainNavPaneManager.ReportKey);
             if (navPane != null)
             {
                 navPane.ItemPanel.Controls.Add(tvReports);
@@ -1351,7 +1351,7 @@ namespace FENROVAN.WinLABS.WinForms
                 return;
             }
 
-            if (node.ImageKey == "test")
+            if (node.ImageKey == MainReportUtility.ReportImageKey)
             {
                 ShowReport(node.Text, node.Name);
             }
@@ -1724,7 +1724,7 @@ namespace FENROVAN.WinLABS.WinForms
 
         public void SetNavigationPanelTreeviewNodeByText(string nodeText)
         {
-            SetNavigationPanelTreeviewNodeByText("navPaneItemReports", nodeText);
+            SetNavigationPanelTreeviewNodeByText(MainNavPaneManager.ReportKey, nodeText);
         }
 
 
@@ -1745,7 +1745,7 @@ namespace FENROVAN.WinLABS.WinForms
         {
             _navPaneManager.ResetSetNavigationPanelTreeviewNodeColorByText
                 (
-                "navPaneItemReports",
+                MainNavPaneManager.ReportKey,
                 nodeText,
                 color
                 );
@@ -2220,7 +2220,7 @@ namespace FENROVAN.WinLABS.WinForms
             try
             {
                 _changingSelectedForm = true;
-                _navPaneManager.ShowNavTab("navPaneItemCenters");
+                _navPaneManager.ShowNavTab(MainNavPaneManager.CenterKey);
 
                 SelectedCenter = Centers.FirstOrDefault();
                 SelectedTournament = Tournaments.FirstOrDefault();
