@@ -209,34 +209,34 @@ namespace FENROVAN.WinLABS.WinForms.UserControls.Tournaments
 			// being sent back to the presenter as edits.
 			if (BindingView.IsLoading) return;
 
-			var reporter = (sender as DatePickerMax);
-			if (reporter == null) return;
+			var picker = (sender as DatePickerMax);
+			if (picker == null) return;
 
 			// AllowNull lets the user clear the date. A cleared date never reaches the presenter
 			// from this handler.
-			if (reporter.Value == null) return;
-			_presenter.UpdateDateRejected(reporter.Value.GetValueOrDefault());
+			if (picker.Value == null) return;
+			_presenter.UpdateDateRejected(picker.Value.GetValueOrDefault());
 		}
 
 		private void datePickerMaxDateConfirmed_ValueChanged(object sender, EventArgs e)
 		{
 			if (BindingView.IsLoading) return;
 
-			var reporter = (sender as DatePickerMax);
-			if (reporter == null) return;
+			var picker = (sender as DatePickerMax);
+			if (picker == null) return;
 
-			if (reporter.Value == null) return;
-			_presenter.UpdateDateConfirmed(reporter.Value.GetValueOrDefault());
+			if (picker.Value == null) return;
+			_presenter.UpdateDateConfirmed(picker.Value.GetValueOrDefault());
 		}
 		private void datePickerMaxDateReceived_ValueChanged(object sender, EventArgs e)
 		{
 			if (BindingView.IsLoading) return;
 			
-			var reporter = (sender as DatePickerMax);
-			if (reporter == null) return;
+			var picker = (sender as DatePickerMax);
+			if (picker == null) return;
 
-			if (reporter.Value == null) return;
-			_presenter.UpdateDateReceived(reporter.Value.GetValueOrDefault());
+			if (picker.Value == null) return;
+			_presenter.UpdateDateReceived(picker.Value.GetValueOrDefault());
 		}
 
 		#endregion
@@ -251,8 +251,8 @@ namespace FENROVAN.WinLABS.WinForms.UserControls.Tournaments
 			// Do not allow the same entry number more than once. Don't allow save if same. No message redundant
 			if (textBoxEntryNumber.Text != _oldValue)
 			{
-				var code = _presenter.IsValidEntryNum(textBoxEntryNumber.Text);
-				if (code == false)
+				var isValid = _presenter.IsValidEntryNum(textBoxEntryNumber.Text);
+				if (isValid == false)
 				{
 					MessageBox.Show("The Entry Number you entered must be unique. The value you entered is already assigned to another entry.");
 					textBoxEntryNumber.Text = _oldValue;

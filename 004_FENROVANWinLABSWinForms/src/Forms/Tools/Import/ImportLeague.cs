@@ -146,7 +146,7 @@ namespace FENROVAN.WinLABS.WinForms.Forms.Tools.Import
             if (viewModel.ImportLeagueHelperQueue.Count > 0)
                 progressBarImportLeague.Maximum = viewModel.ImportLeagueHelperQueue.Count;
 
-            int reset = 0;
+            int processedCount = 0;
 
             // Dequeue consumes the queue, so the loop makes one pass over what the import produced
             // and leaves the queue empty.
@@ -280,7 +280,7 @@ namespace FENROVAN.WinLABS.WinForms.Forms.Tools.Import
 
                 // Post-increment assigns the old count, so with 5 queued helpers the bar shows 0
                 // through 4. Helpers with a null Entity still move the bar forward.
-                progressBarImportLeague.Value = reset++;
+                progressBarImportLeague.Value = processedCount++;
             }
             
             // Averages are updated after the loop even when the queue was empty.
