@@ -199,7 +199,7 @@ namespace FENROVAN.WinLABS.WinForms.UserControls.Tournaments
         {
             // Only digits and backspace (char 8) are let through. Pasted text can still contain
             // other characters, which is why TextChanged parses with TryParse.
-            if (!Char.IsDigit(e.KeyChar) && e.KeyChar != 8)
+            if (!Char.IsDigit(e.KeyChar) && e.KeyChar != (char)Keys.Back)
                 e.Handled = true;
         }
 
