@@ -23,7 +23,7 @@ namespace FENROVAN.WinLABS.Tests.DatabaseScripts
             }
 
             TSqlFragment fragment;
-            using (var reader = new StreamReader(Path.Combine(dir.FullName, "009_FENROVANWinLABSData", "Database", "Functions", script)))
+            using (var reader = new StreamReader(Path.Combine(dir.FullName, "FENROVAN.WinLABS.Data", "Database", "Functions", script)))
             {
                 fragment = new TSql160Parser(true).Parse(reader, out var errors);
                 Assert.Empty(errors);

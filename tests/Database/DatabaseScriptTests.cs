@@ -11,7 +11,7 @@ using Xunit;
 namespace FENROVAN.WinLABS.Tests.DatabaseScripts
 {
     /// <summary>
-    /// SQL Server does not run here, so the database scripts under 009_FENROVANWinLABSData/Database are
+    /// SQL Server does not run here, so the database scripts under FENROVAN.WinLABS.Data/Database are
     /// checked the way the server would first meet them: each one must parse as T-SQL, and every stored
     /// procedure the C# code calls must be defined there with each parameter name the call passes.
     /// </summary>
@@ -30,7 +30,7 @@ namespace FENROVAN.WinLABS.Tests.DatabaseScripts
 
         private static IEnumerable<string> Scripts()
         {
-            var dir = Path.Combine(Root, "009_FENROVANWinLABSData", "Database");
+            var dir = Path.Combine(Root, "FENROVAN.WinLABS.Data", "Database");
             return Directory.Exists(dir) ? Directory.GetFiles(dir, "*.sql", SearchOption.AllDirectories) : new string[0];
         }
 
@@ -124,14 +124,14 @@ namespace FENROVAN.WinLABS.Tests.DatabaseScripts
         private static HashSet<string> DataRows(List<string> tooLong)
         {
             var lengths = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase);
-            foreach (var file in Directory.GetFiles(Path.Combine(Root, "009_FENROVANWinLABSData", "Database", "Tables"), "*.sql"))
+            foreach (var file in Directory.GetFiles(Path.Combine(Root, "FENROVAN.WinLABS.Data", "Database", "Tables"), "*.sql"))
                 if (Parse(file, out var fragment).Count == 0)
                     foreach (var create in ((TSqlScript)fragment).Batches.SelectMany(b => b.Statements).OfType<CreateTableStatement>())
                         foreach (var column in create.Definition.ColumnDefinitions)
                             if (column.DataType is SqlDataTypeReference type && type.Name.BaseIdentifier.Value.EndsWith("char", StringComparison.OrdinalIgnoreCase) && type.Parameters.FirstOrDefault() is IntegerLiteral length)
                                 lengths[create.SchemaObjectName.BaseIdentifier.Value + "." + column.ColumnIdentifier.Value] = int.Parse(length.Value);
             var rows = new HashSet<string>();
-            foreach (var file in Directory.GetFiles(Path.Combine(Root, "009_FENROVANWinLABSData", "Database", "Data"), "*.sql"))
+            foreach (var file in Directory.GetFiles(Path.Combine(Root, "FENROVAN.WinLABS.Data", "Database", "Data"), "*.sql"))
             {
                 Parse(file, out var fragment);
                 foreach (var insert in ((TSqlScript)fragment).Batches.SelectMany(b => b.Statements).OfType<InsertStatement>())
@@ -197,14 +197,14 @@ namespace FENROVAN.WinLABS.Tests.DatabaseScripts
         private static readonly Regex TableParameter = new Regex(@"GetSqlParameter\([^;]*?""(@\w+)""");
 
         /// <summary>
-        /// Every "usp_..." literal in the C# sources of the numbered parts, with the "@Name" literals of the same
+        /// Every "usp_..." literal in the C# sources of the FENROVAN.* parts, with the "@Name" literals of the same
         /// method (SetParameter, CreateInputParameter, GetSqlParameter, a const holding the name, SqlCommand.Parameters.Add).
         /// Where a method calls several procedures, a name belongs to the nearest procedure literal before it.
         /// </summary>
         private static Dictionary<string, Call> CalledProcedures()
         {
             var calls = new Dictionary<string, Call>(StringComparer.OrdinalIgnoreCase);
-            var files = Directory.GetDirectories(Root, "0??_*").SelectMany(d => Directory.GetFiles(d, "*.cs", SearchOption.AllDirectories));
+            var files = Directory.GetDirectories(Root, "FENROVAN.*").SelectMany(d => Directory.GetFiles(d, "*.cs", SearchOption.AllDirectories));
             foreach (var file in files)
             {
                 var text = File.ReadAllText(file);

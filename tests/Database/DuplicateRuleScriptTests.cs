@@ -42,7 +42,7 @@ namespace FENROVAN.WinLABS.Tests.DatabaseScripts
             var dir = new DirectoryInfo(Path.GetDirectoryName(typeof(DuplicateRuleScriptTests).Assembly.Location));
             while (!File.Exists(Path.Combine(dir.FullName, "WinLABS.sln")))
                 dir = dir.Parent;
-            var script = Path.Combine(dir.FullName, "009_FENROVANWinLABSData", "Database", "Procedures", "dbo.usp_DuplicatePersonPair_FindDuplicates.sql");
+            var script = Path.Combine(dir.FullName, "FENROVAN.WinLABS.Data", "Database", "Procedures", "dbo.usp_DuplicatePersonPair_FindDuplicates.sql");
             using (var reader = new StreamReader(script))
             {
                 var fragment = new TSql160Parser(true).Parse(reader, out var errors);

@@ -22,7 +22,7 @@ namespace FENROVAN.WinLABS.Tests.DatabaseScripts
                 dir = dir.Parent;
             TSqlFragment fragment;
             IList<ParseError> errors;
-            using (var reader = new StreamReader(Path.Combine(dir.FullName, "009_FENROVANWinLABSData", "Database", "Tables", "dbo.LocalAssociation.sql")))
+            using (var reader = new StreamReader(Path.Combine(dir.FullName, "FENROVAN.WinLABS.Data", "Database", "Tables", "dbo.LocalAssociation.sql")))
                 fragment = new TSql160Parser(true).Parse(reader, out errors);
             Assert.Empty(errors);
 

@@ -20,7 +20,7 @@ namespace FENROVAN.WinLABS.Tests.DatabaseScripts
         [Fact]
         public void The_sent_packages_come_with_the_dates_their_response_was_received_and_printed()
         {
-            var file = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "..", "..", "009_FENROVANWinLABSData", "Database", "Procedures", "dbo.usp_PackageSent_SelectAll.sql");
+            var file = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "..", "..", "FENROVAN.WinLABS.Data", "Database", "Procedures", "dbo.usp_PackageSent_SelectAll.sql");
             TSqlFragment script;
             using (var reader = new StreamReader(file))
                 script = new TSql160Parser(true).Parse(reader, out var errors);

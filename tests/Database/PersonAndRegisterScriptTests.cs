@@ -40,7 +40,7 @@ namespace FENROVAN.WinLABS.Tests.DatabaseScripts
             var dir = new DirectoryInfo(Path.GetDirectoryName(typeof(PersonAndRegisterScriptTests).Assembly.Location));
             while (!File.Exists(Path.Combine(dir.FullName, "WinLABS.sln")))
                 dir = dir.Parent;
-            using (var reader = new StreamReader(Path.Combine(dir.FullName, "009_FENROVANWinLABSData", "Database", "Procedures", procedure)))
+            using (var reader = new StreamReader(Path.Combine(dir.FullName, "FENROVAN.WinLABS.Data", "Database", "Procedures", procedure)))
             {
                 var fragment = new TSql160Parser(true).Parse(reader, out var errors);
                 Assert.Empty(errors);

@@ -28,7 +28,7 @@ namespace FENROVAN.WinLABS.Tests.Tournaments
         {
             var dir = new DirectoryInfo(Path.GetDirectoryName(typeof(TournamentTabTests).Assembly.Location));
             while (!File.Exists(Path.Combine(dir.FullName, "WinLABS.sln"))) dir = dir.Parent;
-            var file = Path.Combine(dir.FullName, "009_FENROVANWinLABSData", "Database", "Procedures", "dbo.usp_EventDivision_SelectBySession.sql");
+            var file = Path.Combine(dir.FullName, "FENROVAN.WinLABS.Data", "Database", "Procedures", "dbo.usp_EventDivision_SelectBySession.sql");
             IList<ParseError> errors;
             TSqlFragment script;
             using (var reader = new StreamReader(file)) script = new TSql160Parser(true).Parse(reader, out errors);
