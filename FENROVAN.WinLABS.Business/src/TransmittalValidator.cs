@@ -37,8 +37,7 @@ namespace FENROVAN.WinLABS.Business
                 var hasXmitChange = _xmitChangeService.HasXmitChange(entity);
                 if (hasXmitChange)
                 {
-                    // The entity must also implement IXmitChange, or this cast throws.
-                    response.ValidationMessages.AddError(GetObjectErrorMessage((IXmitChange)entity));
+                    response.ValidationMessages.AddError(GetObjectErrorMessage(entity));
                 }
             }
 

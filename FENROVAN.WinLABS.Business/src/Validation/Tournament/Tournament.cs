@@ -25,13 +25,11 @@ namespace FENROVAN.WinLABS.Business.Validation.Tournament
         protected override ValidationResponse ValidateDeletionCore(global::FENROVAN.WinLABS.Entities.Tournament entity)
         {
             var response = new ValidationResponse();
-            // The entity is cast to OBSession, so a tournament of any other runtime type throws
-            // InvalidCastException here rather than failing validation.
-            if (((OBSession)entity).ScheduleEnds != null)
+            if (entity.ScheduleEnds != null)
             {
                 // The cutoff is inclusive: an end of the 1st with a grace period of 60 days is
                 // still blocked on the 2nd of the month after, the 61st day.
-                if (((OBSession)entity).ScheduleEnds.Value.AddDays(entity.GracePeriod) >= DateTime.Today)
+                if (entity.ScheduleEnds.Value.AddDays(entity.GracePeriod) >= DateTime.Today)
                 {
                     // The message states 60 days, but the check uses the entity's GracePeriod, so
                     // the text only matches when GracePeriod is 60.
