@@ -6,7 +6,6 @@ using FENROVAN.WinLABS.Data.Helpers;
 using FENROVAN.WinLABS.Common;
 using FENROVAN.WinLABS.Common.Utilities;
 using System.Data;
-using System.Data.SqlClient;
 using System.Data.Common;
 using FENROVAN.Common.Data;
 

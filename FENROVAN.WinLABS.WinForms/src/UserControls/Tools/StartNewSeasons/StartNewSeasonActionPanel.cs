@@ -1,5 +1,4 @@
 using System;
-using System.Windows.Forms;
 using FENROVAN.WinLabs.Presenters.Presenters.Tools.StartNewSeasons;
 using FENROVAN.WinLabs.Presenters.Views.Tools.StartNewSeasons;
 using FENROVAN.WinLabs.Presenters.ViewModels.Tools.StartNewSeasons;
