@@ -135,6 +135,32 @@ namespace FENROVAN.WinLABS.Tests.Services
             _association.Verify(a => a.UpdateYearOptionsTo(It.IsAny<int>()), Times.Never());
         }
 
+        [Fact]
+        public void A_league_refused_for_its_existing_inactive_copy_keeps_its_bowlers_delegates_and_current_season()
+        {
+            var league = new League { Id = 1, Name = "Monday Mixers", Active = true, CurrentSeason = true };
+            var leagues = new Mock<ILeagueService>();
+            leagues.Setup(l => l.Get(1, true)).Returns(league);
+            leagues.Setup(l => l.InactiveLeagueExistFor(league)).Returns(true);
+            var participants = new Mock<IOBParticipantService>();
+            participants.Setup(p => p.GetBySessionId(1)).Returns(new List<OBParticipant> { new OBParticipant { OBSessionId = 1, PersonId = 7, Active = false } });
+            var officers = new Mock<FENROVAN.WinLABS.Business.Officers.ILeagueOfficerService>();
+            officers.Setup(o => o.GetOBOfficersByOBSessionId(1)).Returns(new List<OBOfficer> { new OBOfficer { OBSessionId = 1, Role = LeagueOfficers.Delegate.Code } });
+            _association.Setup(a => a.GetAssociation()).Returns(new LocalAssociation());
+            var restart = new RestartLeagueService(new Mock<IConfiguration>().Object, participants.Object, officers.Object,
+                new Mock<ILeagueAccountTransactionService>().Object, _association.Object, leagues.Object,
+                new Mock<IGameFormatService>().Object, new Mock<ILaneConditionService>().Object, _seasons);
+
+            var response = restart.RestartLeague(1);
+
+            Assert.False(response.IsSuccessful);
+            Assert.Contains("An Inactive League exists for this league: Monday Mixers", response.ErrorMessage);
+            Assert.True(league.CurrentSeason);
+            participants.Verify(p => p.Delete(It.IsAny<OBParticipant>()), Times.Never());
+            officers.Verify(o => o.Delete(It.IsAny<OBOfficer>()), Times.Never());
+            leagues.Verify(l => l.Save(It.IsAny<League>()), Times.Never());
+        }
+
         [Theory]
         [InlineData("memberships", 0, true)]
         [InlineData("memberships", 1, false)]

@@ -52,9 +52,8 @@ namespace FENROVAN.WinLABS.Business.StartNewSeasons
         }
 
         /// <summary>
-        /// Order matters: trimming the old league happens before the inactive-league check, so a
-        /// rejected restart still leaves inactive bowlers and delegates deleted and the old league
-        /// not current.
+        /// Order matters: the inactive-league check runs before the old league is trimmed, so a
+        /// rejected restart leaves its inactive bowlers, delegates and current season as they were.
         /// </summary>
         private RestartLeagueServiceResponse RestartLeague(League oldSession, LocalAssociation localAssociation)
         {
@@ -76,6 +75,14 @@ namespace FENROVAN.WinLABS.Business.StartNewSeasons
                 return serviceResponse;
             }
 
+            // Only one inactive copy may exist per league; this stops a second restart from
+            // creating a duplicate.
+            if (_leagueService.InactiveLeagueExistFor(oldSession))
+            {
+                serviceResponse.AddErrorMessage(string.Format("An Inactive League exists for this league: {0}", oldSession.Name));
+                return serviceResponse;
+            }
+
             var oldSessionId = oldSession.Id;
 
             //delete all inactive bowlers on the session getting restarted
@@ -86,14 +93,6 @@ namespace FENROVAN.WinLABS.Business.StartNewSeasons
 
             //delete all deleguates from the roster of the session getting restarted
             RemoveDelegatesFromSession(oldSessionId);
-
-            // Only one inactive copy may exist per league; this stops a second restart from
-            // creating a duplicate.
-            if (_leagueService.InactiveLeagueExistFor(oldSession))
-            {
-                serviceResponse.AddErrorMessage(string.Format("An Inactive League exists for this league: {0}", oldSession.Name));
-                return serviceResponse;
-            }
 
             // A null balance is carried as 0, so the new league always has a non-null balance.
             var balance = oldSession.AccountBalance ?? 0f;
