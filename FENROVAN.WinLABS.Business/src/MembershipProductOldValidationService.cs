@@ -27,10 +27,9 @@ namespace FENROVAN.WinLABS.Business
         }
 
         /// <summary>
-        /// Builds a response but neither returns nor throws it, so callers get no result from this
-        /// method.
+        /// Returns every dues rule the product breaks in one response.
         /// </summary>
-        public void Validate(MembershipProduct membershipProduct)
+        public ValidationResponse Validate(MembershipProduct membershipProduct)
         {
             //Old - the dues rules based on the association names prior to 8/1/2005
             var response = new ValidationResponse();
@@ -138,6 +137,8 @@ namespace FENROVAN.WinLABS.Business
                 ValidationResponse stateDuesResponse = ValidateDues(membershipProduct, DueValidation.State);
                 response.AddResponse(stateDuesResponse);
             }
+
+            return response;
         }
 
         /// <summary>

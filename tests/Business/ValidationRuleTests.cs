@@ -411,6 +411,20 @@ namespace FENROVAN.WinLABS.Tests.Business
             Assert.Equal(valid, ProductService(null, inUse: inUse, uniqueCount: uniqueCount).ValidateDeletion(Product()).IsSuccessful);
         }
 
+        [Fact]
+        public void An_old_product_gets_back_every_dues_rule_it_breaks()
+        {
+            var service = new MembershipProductOldValidationService(Config(), Lazy(new Mock<IMembershipProductService>()), Lazy(new Mock<IMembershipProductValidationService>()));
+            var product = new MembershipProduct { Name = "Youth", NationalCode = "YSTD", LocalDues = 5, CollectLocalFrom = CollectFromChoices.League.Code, NationalDues = 9, CollectNationalFrom = CollectFromChoices.Member.Code };
+
+            Assert.True(service.Validate(product).IsSuccessful);
+            product.CollectLocalFrom = null;
+            product.NationalDues = 26;
+            var errors = Errors(service.Validate(product));
+            Assert.Contains("You must indicate who to collect the local dues from.", errors);
+            Assert.Contains("National dues must be between", errors);
+        }
+
         // ---- bowler achievements ----
 
         private static BowlerAchievementValidationService BowlerAchievementService(Mock<ILocalAssociationService> associations = null)
