@@ -82,8 +82,8 @@ namespace FENROVAN.WinLABS.Business.Validation
             bool has300Set = existingAchievements.Any(x => achievementService.Is300SeriesScoreAchievement(x.Achievement));
             bool has800Set = existingAchievements.Any(x => achievementService.Is800SeriesScoreAchievement(x.Achievement));
 
-            // A bowler may hold only one 300-series and one 800-series achievement, whatever the
-            // award.
+            // For an award with a limit (a no-limit award has returned above), a bowler may hold
+            // only one 300-series and one 800-series achievement, whatever the award's period.
             if (achievementService.Is300SeriesScoreAchievement(bowlerAchievement.Achievement))
             {
                 if (has300Set)
