@@ -254,6 +254,7 @@ public class ExportTournamentService : ImportExportService, IExportTournamentSer
         actions.Append(() => { return CleanupAndAppend(AppendDivisions, trnDivisions); });
         actions.Append(() => { return CleanupAndAppend(AppendSquads, trnSquads); });
         actions.Append(() => { return CleanupAndAppend(AppendIncludedEvents, trnIncludedEvents); });
+        actions.Append(() => { return CleanupAndAppend(AppendTrnDivisionPrizes, trnDivisionPrizes); });
         actions.Append(() => { return CleanupAndAppend(AppendTrnEntries, trnEntries); });
         actions.Append(() => { return CleanupAndAppend(AppendRosterParticipants, trnRosterParticipants); });
         actions.Append(() => { return CleanupAndAppend(AppendTrnTeams, trnTeams); });
@@ -794,6 +795,23 @@ public class ExportTournamentService : ImportExportService, IExportTournamentSer
 
         // included events
         var attributes = _attributeService.GetAttributes<TrnIncludedEvent>(trnIncludedEvents.OrderBy(s => s.Id).ToList());
+
+        sb.Append(_attributeService.GetTransmittalKeyValue(attributes));
+
+        return sb;
+    }
+
+    /// <summary>
+    /// Appends division prizes data.
+    /// </summary>
+    /// <param name="trnDivisionPrizes">The trn division prizes.</param>
+    /// <returns>A StringBuilder with the division prizes appended.</returns>
+    private StringBuilder AppendTrnDivisionPrizes(List<TrnDivisionPrize> trnDivisionPrizes)
+    {
+        var sb = new StringBuilder();
+
+        // division prizes
+        var attributes = _attributeService.GetAttributes<TrnDivisionPrize>(trnDivisionPrizes.OrderBy(s => s.Id).ToList());
 
         sb.Append(_attributeService.GetTransmittalKeyValue(attributes));
 

@@ -7,6 +7,7 @@ using FENROVAN.WinLABS.Business.FENROVANSystem;
 using FENROVAN.WinLABS.Business.FENROVANSystem.Responses;
 using FENROVAN.WinLABS.Business.ImportExport;
 using FENROVAN.WinLABS.Business.ImportExport.CleanupRules;
+using FENROVAN.WinLABS.Business.Tournament;
 using FENROVAN.WinLABS.Common;
 using FENROVAN.WinLABS.Data;
 using FENROVAN.WinLABS.Data.AccessMigration;
@@ -96,6 +97,52 @@ namespace FENROVAN.WinLABS.Tests.Business
             Assert.Equal(linked ? 70 : (long?)null, achievement.DB2AchievementId);
             Assert.Equal(linked ? 80 : (long?)null, award.DB2AwardId);
             Assert.Equal(linked ? 70 : (long?)null, award.DB2AchievementId);
+        }
+
+        [Fact]
+        public void A_tournament_export_writes_the_division_prizes_after_the_divisions()
+        {
+            var config = new Mock<IConfiguration>().Object;
+            var organizedBowling = new Mock<IOrganizedBowlingService>();
+            organizedBowling.Setup(o => o.Get(It.IsAny<long>(), true)).Returns(new OrganizedBowling { Name = "Spring Open", OBType = "T" });
+            var lookups = new FENROVAN.WinLABS.Business.AttributeServices.AttributeLookupService(new Mock<IPersonService>().Object, organizedBowling.Object,
+                new AttributeFactory(), new Mock<FENROVAN.WinLABS.Business.AttributeServices.IAttributeLookupBowlerMembershipService>().Object,
+                new Mock<FENROVAN.WinLABS.Business.AttributeServices.IAttributeLookupBowlerAchievementService>().Object);
+            var sessions = new Mock<ITournamentSessionService>();
+            sessions.Setup(t => t.GetActiveTournaments()).Returns(new List<FENROVAN.WinLABS.Entities.Tournament> { new FENROVAN.WinLABS.Entities.Tournament { Id = 5 } });
+            var centers = new Mock<ICenterService>();
+            centers.Setup(c => c.GetCentersByLocalAssociationId(It.IsAny<long>())).Returns(new List<Center>());
+            var officers = new Mock<FENROVAN.WinLABS.Business.Officers.ILeagueOfficerService>();
+            officers.Setup(o => o.GetBySessionId(5)).Returns(new List<OBOfficer>());
+            var events = new Mock<ITrnEventService>();
+            events.Setup(e => e.GetTrnEventsByOBsessionID(5)).Returns(new List<TrnEvent> { new TrnEvent { Id = 6, OBSessionId = 5 } });
+            var divisions = new Mock<ITrnDivisionService>();
+            divisions.Setup(d => d.GetTrnDivisionsByEventID(6)).Returns(new List<TrnDivision> { new TrnDivision { Id = 7, TrnEventId = 6, Name = "Open", OtherEligibilityRequirements = "" } });
+            var squads = new Mock<ITrnSquadService>();
+            squads.Setup(q => q.GetTrnSquadsByEventID(6)).Returns(new List<TrnSquad>());
+            var included = new Mock<ITrnIncludedEventService>();
+            included.Setup(i => i.Get()).Returns(new List<TrnIncludedEvent>());
+            var prizes = new Mock<ITrnDivisionPrizeService>();
+            prizes.Setup(p => p.GetTrnDivisionPrizesByDivisionId(7)).Returns(new List<TrnDivisionPrize> { new TrnDivisionPrize { Id = 8, TrnDivisionId = 7, WinningRank = 1, CashAmount = 250 } });
+            var entries = new Mock<ITrnEntryService>();
+            entries.Setup(e => e.GetTrnEntriesBySessionId(5)).Returns(new List<TrnEntry>());
+            var checks = new Mock<ITrnCheckService>();
+            checks.Setup(c => c.GetTrnChecksByOBSessionId(5)).Returns(new List<TrnCheck>());
+            var zipCodes = new Mock<IZipCodeService>();
+            zipCodes.Setup(z => z.Get()).Returns(new List<ZipCode>());
+            var service = new ExportTournamentService(config, centers.Object, new AttributeService(config, lookups, new AttributeFactory()), sessions.Object,
+                new Mock<ILookupService>().Object, new Mock<IPersonService>().Object, officers.Object, zipCodes.Object, events.Object, divisions.Object, squads.Object,
+                included.Object, prizes.Object, entries.Object, new Mock<ITrnRosterParticipantService>().Object, new Mock<ITrnTeamService>().Object,
+                new Mock<ITrnTeamParticipantService>().Object, new Mock<ITrnIndividualGameScoreService>().Object, checks.Object,
+                new Mock<ITrnEntryAcctTransactionService>().Object, _scrub);
+
+            var lines = service.GetTournamentDataById(new TournamentDataRequest { TournamentId = 5 }, p => { }).ToString()
+                .Split(new[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries).ToList();
+
+            var prizeLine = lines.FindIndex(l => l.StartsWith("2000:"));
+            Assert.InRange(lines.FindIndex(l => l.StartsWith("1900:")), 0, prizeLine - 1);
+            Assert.Equal(8, long.Parse(lines[prizeLine].Substring(5)));
+            Assert.Equal(7, long.Parse(lines.Single(l => l.StartsWith("2002:")).Substring(5)));
         }
 
         // ---- reading a transmittal file ----
