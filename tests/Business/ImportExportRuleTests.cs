@@ -240,14 +240,20 @@ namespace FENROVAN.WinLABS.Tests.Business
             Assert.Equal(25f, transaction.Amount);
         }
 
-        [Fact]
-        public void A_merging_import_saves_the_record_that_an_unknown_line_separates_from_the_next()
+        [Theory]
+        [InlineData("0100:1|0101:Smith|0999:not known here|0100:2|0101:Jones")]
+        [InlineData("0100:1|0101:Smith|0102:not processed|0200:5|0201:no processor|0100:2|0101:Jones")]
+        public void A_merging_import_saves_each_record_before_the_next_key_record_whatever_its_last_line(string lines)
         {
             var configurations = new Mock<ITransmitConfigurationService>();
-            configurations.Setup(c => c.GetDictionaryByTransmitCode()).Returns(new[] { "0100", "0101" }.ToDictionary(code => code, code => new TransmitConfiguration()));
+            configurations.Setup(c => c.GetDictionaryByTransmitCode()).Returns(new[] { "0100", "0101", "0102", "0200", "0201" }.ToDictionary(code => code, code => new TransmitConfiguration()));
             var processing = new Mock<IImportEntityProcessingService>();
             processing.Setup(p => p.ProcessEntity(It.IsAny<string>(), It.IsAny<string>(), It.IsAny<string>(), It.IsAny<ProcessedEntity>()))
-                .Returns((string owner, string code, string value, ProcessedEntity last) => last ?? new ProcessedEntity(new Person(), EntityState.New));
+                .Returns((string owner, string code, string value, ProcessedEntity last) =>
+                {
+                    _processed.Add(owner + ":" + code);
+                    return owner == "0200" || code == "0102" ? null : last ?? new ProcessedEntity(new Person { Id = long.Parse(value) }, EntityState.New);
+                });
             var duplicates = new Mock<IResolveDuplicatesService>();
             duplicates.Setup(d => d.ResolveDuplicateEntity(It.IsAny<EntityBase>())).Returns((EntityBase e) => new ResolveDuplicateResponse { Entity = e });
             var scrub = new Mock<IImportExportScrubService>();
@@ -260,14 +266,15 @@ namespace FENROVAN.WinLABS.Tests.Business
                     return new SaveResponse();
                 });
             var file = Path.Combine(_folder, "merge.txt");
-            File.WriteAllLines(file, new[] { "0100:1", "0101:Smith", "0999:not known here", "0100:2", "0101:Jones" });
+            File.WriteAllLines(file, lines.Split('|'));
             var service = new FENROVAN.WinLABS.Business.ImportExport.Import.MergeAssociations.ImportMergingAssociationDataService(new Mock<IConfiguration>().Object, duplicates.Object,
                 scrub.Object, processing.Object, save.Object, configurations.Object, new Mock<ICacheService>().Object, new Mock<IImporExportErrorLoggger>().Object);
 
             var result = service.ImportMergingAssociationDataByFileName(new ImportMergingAssociationRequest { MergingAssociationDataFilePath = file }, p => { });
 
             Assert.Equal(2, result.SuccessCount);
-            Assert.Equal(2, _saved.Count);
+            Assert.Equal(new long[] { 1, 2 }, _saved.Select(e => e.Id));
+            Assert.Equal(new[] { "0100:0100", "0100:0101" }, _processed.Skip(_processed.Count - 2));
         }
 
         [Fact]

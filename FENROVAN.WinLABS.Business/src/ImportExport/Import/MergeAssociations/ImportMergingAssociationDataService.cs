@@ -139,12 +139,18 @@ namespace FENROVAN.WinLABS.Business.ImportExport.Import.MergeAssociations
                         }
 
                         // The previous entity is passed in so detail lines can add to it; a null
-                        // result skips this line without saving.
-                        lastProcessedEntity = _processingService.ProcessEntity(currentKeyCode, transmitCode, data, lastProcessedEntity);
-                        if (lastProcessedEntity == null)
+                        // result skips this line, and the group is still saved here when the next
+                        // line starts a new one.
+                        var processedEntity = _processingService.ProcessEntity(currentKeyCode, transmitCode, data, lastProcessedEntity);
+                        if (processedEntity == null)
                         {
+                            if (SavePendingGroup(currentKeyCode, lastProcessedEntity, sr.PeekLine(), currentLine, result))
+                            {
+                                currentKeyCode = null;
+                            }
                             continue;
                         }
+                        lastProcessedEntity = processedEntity;
 
                         onProgress(new ProgressInfo(currentLine, totalLines, currentKeyCode + ' ' + lastProcessedEntity.Entity.GetType().Name));
 
@@ -176,10 +182,15 @@ namespace FENROVAN.WinLABS.Business.ImportExport.Import.MergeAssociations
 
         private bool SavePendingGroup(string currentKeyCode, ProcessedEntity processedEntity, string nextLine, int lineNumber, MergeImportResult result)
         {
-            // A group is pending while it has a key code and an entity not yet saved.
-            if (string.IsNullOrEmpty(currentKeyCode) || processedEntity == null || !IsSaveNeeded(nextLine))
+            // A group ends when it has a key code and the next line starts a new group; a group
+            // that produced no entity ends with nothing to save.
+            if (string.IsNullOrEmpty(currentKeyCode) || !IsSaveNeeded(nextLine))
             {
                 return false;
+            }
+            if (processedEntity == null)
+            {
+                return true;
             }
             SaveResponse saveResponse = SaveAndLogEntity(processedEntity.Entity, lineNumber);
             // Payload may be null on failure, which leaves the group entity null.
