@@ -23,8 +23,8 @@ namespace FENROVAN.WinLABS.Common.Services
                 var security = info.GetAccessControl();
                 FileSystemAccessRule accessRule =
                     new FileSystemAccessRule(
-                        new SecurityIdentifier(WellKnownSidType.WorldSid, null),
-                        FileSystemRights.FullControl,
+                        new SecurityIdentifier(WellKnownSidType.BuiltinUsersSid, null),
+                        FileSystemRights.Modify,
                         InheritanceFlags.ContainerInherit | InheritanceFlags.ObjectInherit,
                         PropagationFlags.NoPropagateInherit,
                         AccessControlType.Allow);
