@@ -36,13 +36,13 @@ namespace FENROVAN.WinLABS.Data
             this.ProviderName = providerName;
             this.ConnectionStringName = "";
         }
-        public Choice Get(long id)
+        public Choice Get(string collection, string code)
         {
             var sp = "usp_Choice_SelectById";
 
             var parms = new List<DbParameter> { 
-                base.ProviderFactory.CreateParameter().SetParameter("@Collection", DbType.Int64, ParameterDirection.Input, id),
-                base.ProviderFactory.CreateParameter().SetParameter("@Code", DbType.Int64, ParameterDirection.Input, id)  
+                base.ProviderFactory.CreateParameter().SetParameter("@Collection", DbType.String, ParameterDirection.Input, collection),
+                base.ProviderFactory.CreateParameter().SetParameter("@Code", DbType.String, ParameterDirection.Input, code)  
             };
 
             var result = Get<Choice>(sp , parms);
@@ -64,13 +64,13 @@ namespace FENROVAN.WinLABS.Data
             return result;
         }
 
-        public int Delete(long id)
+        public int Delete(string collection, string code)
         {
             var sp = "usp_Choice_Delete_gen";
 
             var parms = new List<DbParameter> { 
-                base.ProviderFactory.CreateParameter().SetParameter("@Collection", DbType.Int64, ParameterDirection.Input, id),
-                base.ProviderFactory.CreateParameter().SetParameter("@Code", DbType.Int64, ParameterDirection.Input, id)  
+                base.ProviderFactory.CreateParameter().SetParameter("@Collection", DbType.String, ParameterDirection.Input, collection),
+                base.ProviderFactory.CreateParameter().SetParameter("@Code", DbType.String, ParameterDirection.Input, code)  
 
             };
 
