@@ -47,8 +47,7 @@ namespace FENROVAN.WinLABS.Data
         public override long Save(LocalAssociationOptions options)
         {
             // Unpacks the entity into the positional overload, so the two must list the same
-            // fields in the same order; DefaultAreaCode and DefaultExportFormat are passed but
-            // never sent to the procedure.
+            // fields in the same order.
             return Save(options.Id, options.DefaultAverageYear, options.DefaultAverageSeasons,
                 options.DefaultAverageMinGames, options.CheckAverageMath, options.DefaultZip, options.DefaultGender,
                 options.DefaultAreaCode, options.DefaultExportFormat, options.DisableZipCodeLookup,
@@ -82,6 +81,12 @@ namespace FENROVAN.WinLABS.Data
                         ProviderFactory.CreateParameter()
                                        .SetParameter("@DefaultGender", DbType.String, ParameterDirection.Input,
                                                      defaultGender),
+                        ProviderFactory.CreateParameter()
+                                       .SetParameter("@DefaultAreaCode", DbType.String, ParameterDirection.Input,
+                                                     defaultAreaCode),
+                        ProviderFactory.CreateParameter()
+                                       .SetParameter("@DefaultExportFormat", DbType.String, ParameterDirection.Input,
+                                                     defaultExportFormat),
                         ProviderFactory.CreateParameter()
                                        .SetParameter("@DisableZipCodeLookup", DbType.Boolean, ParameterDirection.Input,
                                                      disableZipCodeLookup),

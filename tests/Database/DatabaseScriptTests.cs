@@ -108,6 +108,33 @@ namespace FENROVAN.WinLABS.Tests.DatabaseScripts
             Assert.True(tooLong.Count == 0, tooLong.Count + " values too long:" + Environment.NewLine + string.Join(Environment.NewLine, tooLong));
         }
 
+        /// <summary>
+        /// Each option that usp_LocalAssociationOptions_SelectById reads back (all but ID) is passed by
+        /// LocalAssociationOptionsProvider.Save to usp_LocalAssociationOptions_Update, which writes it to its column.
+        /// </summary>
+        [Fact]
+        public void Each_association_option_read_back_is_passed_to_the_update_and_written()
+        {
+            // The statements of a procedure, inside its BEGIN ... END.
+            List<TSqlStatement> Body(string name)
+            {
+                Assert.Empty(Parse(Path.Combine(Root, "FENROVAN.WinLABS.Data", "Database", "Procedures", "dbo." + name + ".sql"), out var fragment));
+                var procedure = ((TSqlScript)fragment).Batches.SelectMany(b => b.Statements).OfType<CreateProcedureStatement>().Single();
+                return procedure.StatementList.Statements.SelectMany(t => t is BeginEndBlockStatement block ? block.StatementList.Statements : (IEnumerable<TSqlStatement>)new[] { t }).ToList();
+            }
+            var read = ((QuerySpecification)Body("usp_LocalAssociationOptions_SelectById").OfType<SelectStatement>().Single().QueryExpression)
+                .SelectElements.OfType<SelectScalarExpression>().Select(e => ((ColumnReferenceExpression)e.Expression).MultiPartIdentifier.Identifiers.Last().Value)
+                .Where(c => !c.Equals("ID", StringComparison.OrdinalIgnoreCase)).ToList();
+            var written = Body("usp_LocalAssociationOptions_Update").OfType<UpdateStatement>().Single().UpdateSpecification.SetClauses.OfType<AssignmentSetClause>()
+                .Where(c => c.NewValue is VariableReference v && v.Name.Equals("@" + c.Column.MultiPartIdentifier.Identifiers.Last().Value, StringComparison.OrdinalIgnoreCase))
+                .Select(c => c.Column.MultiPartIdentifier.Identifiers.Last().Value);
+            var passed = CalledProcedures()["usp_LocalAssociationOptions_Update"].Names;
+
+            Assert.NotEmpty(read);
+            Assert.Empty(read.Where(c => !passed.Contains("@" + c)));
+            Assert.Empty(read.Except(written, StringComparer.OrdinalIgnoreCase));
+        }
+
         private static readonly Dictionary<string, string[]> DataKeys = new Dictionary<string, string[]>(StringComparer.OrdinalIgnoreCase)
         {
             ["Choice"] = new[] { "Collection", "Code" },
