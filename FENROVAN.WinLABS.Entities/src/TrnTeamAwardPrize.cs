@@ -20,7 +20,7 @@ namespace FENROVAN.WinLABS.Entities
         /// <para>Sort: No</para>
         /// <para>Key Description: No</para>
         /// </summary>
-        protected long TrnEntryId;
+        public long TrnEntryId { get; set; }
         /// <summary>
         /// The squad id of the tournament entry.
         /// <para></para>
