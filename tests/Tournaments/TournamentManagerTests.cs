@@ -6,6 +6,7 @@ using FENROVAN.WinLabs.Presenters.EventArguments;
 using FENROVAN.WinLabs.Presenters.Presenters.Main;
 using FENROVAN.WinLabs.Presenters.Tournaments;
 using FENROVAN.WinLabs.Presenters.ViewModels;
+using FENROVAN.WinLabs.Presenters.ViewModels.Tournaments;
 using FENROVAN.WinLabs.Presenters.Views;
 using FENROVAN.WinLabs.Presenters.Views.Tournaments;
 using FENROVAN.WinLabs.Presenters.Views.Tournaments.SignUp;
@@ -152,6 +153,42 @@ namespace FENROVAN.WinLABS.Tests.Tournaments
             presenter.BolwerRolesClick(roles.Object);
             Assert.Equal(9, roles.Object.BowlerId);
             roles.Verify(v => v.ShowDialog(_view.Object), Times.Once());
+        }
+
+        [Fact]
+        public void A_delete_lets_one_switch_leave_an_unsaved_definition_and_no_more()
+        {
+            var saved = FENROVAN.WinLABS.Common.ServiceLocator.Container;
+            FENROVAN.WinLABS.Common.ServiceLocator.Container = null;
+            try
+            {
+                var manager = (FENROVAN.WinLABS.WinForms.Forms.Tournaments.TournamentManager)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(FENROVAN.WinLABS.WinForms.Forms.Tournaments.TournamentManager));
+                GC.SuppressFinalize(manager);
+                var define = new FENROVAN.WinLABS.WinForms.UserControls.Tournaments.TournamentDefineControl();
+                var binding = new Mock<IBindingView<TournamentDefineViewModel>>();
+                binding.Setup(b => b.GetBoundViewModel()).Returns(new TournamentDefineViewModel { PersonId = 5 });
+                define.BindingView = binding.Object;
+                var tabs = new System.Windows.Forms.TabControl();
+                tabs.TabPages.Add(new System.Windows.Forms.TabPage { Name = "tabDefine" });
+                tabs.TabPages.Add(new System.Windows.Forms.TabPage { Name = "tabSignUp" });
+                tabs.TabPages["tabDefine"].Controls.Add(define);
+                typeof(FENROVAN.WinLABS.WinForms.Forms.Tournaments.TournamentManager).GetField("tabControl1", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(manager, tabs);
+                var deselecting = typeof(FENROVAN.WinLABS.WinForms.Forms.Tournaments.TournamentManager).GetMethod("tabControl1_Deselecting", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                Func<bool> leaveDefine = () =>
+                {
+                    var args = new System.Windows.Forms.TabControlCancelEventArgs(tabs.TabPages[0], 0, false, System.Windows.Forms.TabControlAction.Deselecting);
+                    deselecting.Invoke(manager, new object[] { tabs, args });
+                    return !args.Cancel;
+                };
+
+                manager.IsDeleted = true;
+                Assert.True(leaveDefine());
+                Assert.False(leaveDefine());
+            }
+            finally
+            {
+                FENROVAN.WinLABS.Common.ServiceLocator.Container = saved;
+            }
         }
     }
 }

@@ -538,9 +538,9 @@ namespace FENROVAN.WinLABS.WinForms.Forms.Tournaments
                         SendWarningMessage("Tournament Director is required.");
                     }
                       
-                    IsDeleted = false;
                     e.Cancel = true;
                 }
+                IsDeleted = false;
             }
 
         }
