@@ -1,8 +1,12 @@
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using FENROVAN.WinLABS.Reporting.Common;
 using FENROVAN.WinLABS.Reporting.Common.Filters.Shared;
+using FENROVAN.WinLABS.Reporting.WinForms;
 using FENROVAN.WinLABS.Reporting.WinForms.Filters;
 using FENROVAN.WinLABS.Tests.Reports;
 using Microsoft.SqlServer.TransactSql.ScriptDom;
@@ -58,6 +62,30 @@ namespace FENROVAN.WinLABS.Tests.Reporting
             IList<ParseError> errors;
             new TSql160Parser(true).Parse(new StringReader(report.Query), out errors);
             Assert.Empty(errors);
+        }
+
+        [Fact]
+        public void League_criteria_without_a_stored_year_load_when_the_year_list_holds_only_all()
+        {
+            var types = new DataTable();
+            types.Columns.Add("Code", typeof(string));
+            types.Columns.Add("Name", typeof(string));
+            types.Rows.Add("M", "Mixed");
+            var years = new DataTable();
+            years.Columns.Add("BowlingYear", typeof(short));
+            years.Columns.Add("Text", typeof(string));
+            years.Rows.Add((short)0, "All");
+            var filter = new LeagueFilter { ShowBowlingYear = true, BowlingYear = null };
+            using (var control = new LeagueFilterControl(null, null) { BindingContext = new BindingContext() })
+            {
+                UIHelper.LoadComboBox((ComboBox)control.Controls.Find("LeagueTypeComboBox", true).Single(), types, "Code", "Name", true, string.Empty, "Rank");
+                UIHelper.LoadComboBox((ComboBox)control.Controls.Find("LeagueYearComboBox", true).Single(), years, "BowlingYear", "Text", false, "", "Rank");
+                typeof(LeagueFilterControl).GetField("_reportFilter", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(control, filter);
+
+                typeof(LeagueFilterControl).GetMethod("InitializePanels", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, null);
+
+                Assert.Null(filter.BowlingYear);
+            }
         }
     }
 }

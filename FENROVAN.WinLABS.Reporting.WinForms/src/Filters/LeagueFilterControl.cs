@@ -304,10 +304,10 @@ namespace FENROVAN.WinLABS.Reporting.WinForms.Filters
                 }
                 else
                 {
-                    if (LeagueYearComboBox.Items.Count > 0)
+                    if (LeagueYearComboBox.Items.Count > 1)
                     {
-                        // With no stored year, the second entry is chosen and written back into
-                        // the filter.
+                        // With no stored year, the second entry (the newest year after All) is
+                        // chosen and written back into the filter.
                         LeagueYearComboBox.SelectedIndex = 1;
 
                         _reportFilter.BowlingYear = int.Parse(LeagueYearComboBox.SelectedValue.ToString());
