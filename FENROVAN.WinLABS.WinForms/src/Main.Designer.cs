@@ -2212,9 +2212,9 @@ namespace FENROVAN.WinLABS.WinForms
             _presenter.ChangeDbTo(name);
             _presenter = ServiceLocator.GetPresenter<MainPresenter>(this);
             _presenter.OpenAssociation(name);
+            CloseChildren();
             Title = name;
             SubTitle = "";
-            CloseChildren();
             DisableMenus(_presenter.IsAdmin());
 
             try

@@ -1,9 +1,18 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
+using FENROVAN.WinLABS.Business;
+using FENROVAN.WinLABS.Business.Tournament;
+using FENROVAN.WinLABS.Common;
+using FENROVAN.WinLABS.Entities;
 using FENROVAN.WinLABS.Reporting.Common;
+using FENROVAN.WinLABS.WinForms;
 using FENROVAN.WinLABS.WinForms.Forms.MainForm;
+using FENROVAN.WinLabs.Presenters;
+using FENROVAN.WinLabs.Presenters.Presenters.Main;
+using Moq;
 using Xunit;
 
 namespace FENROVAN.WinLABS.Tests.Shell
@@ -90,6 +99,54 @@ namespace FENROVAN.WinLABS.Tests.Shell
             manager.SetNavigationPanelTreeviewNode(MainNavPaneManager.ReportKey, "Reports.Lanes");
 
             Assert.Null(tree.SelectedNode);
+        }
+
+        [Fact]
+        public void Opening_an_association_with_no_windows_open_shows_its_name_in_the_header()
+        {
+            var associations = new Mock<ILocalAssociationService>();
+            associations.Setup(a => a.GetAssociation()).Returns(new LocalAssociation { TestDatabaseFlag = true });
+            var centers = new Mock<ICenterService>();
+            centers.Setup(c => c.Get()).Returns(new List<Center>());
+            var tournaments = new Mock<ITournamentService>();
+            tournaments.Setup(t => t.GetActiveTournaments()).Returns(new List<Tournament>());
+            var services = new object[] { associations.Object, centers.Object, tournaments.Object };
+            Func<Type, object> mock = t =>
+            {
+                var m = (Mock)Activator.CreateInstance(typeof(Mock<>).MakeGenericType(t));
+                m.DefaultValue = DefaultValue.Mock;
+                return m.Object;
+            };
+            var arguments = typeof(MainPresenter).GetConstructors().Single().GetParameters().Select(p =>
+                p.ParameterType.IsGenericType && p.ParameterType.GetGenericTypeDefinition() == typeof(Func<>)
+                    ? (object)System.Linq.Expressions.Expression.Lambda(p.ParameterType, System.Linq.Expressions.Expression.Default(p.ParameterType.GetGenericArguments()[0])).Compile()
+                    : p.ParameterType == typeof(LastSelectionService) ? new LastSelectionService()
+                    : services.FirstOrDefault(p.ParameterType.IsInstanceOfType) ?? mock(p.ParameterType)).ToArray();
+            var presenter = (MainPresenter)Activator.CreateInstance(typeof(MainPresenter), arguments);
+            var main = Main.Instance;
+            var saved = ServiceLocator.Container;
+            // The background picture is read beside the running program, which here is the test runner.
+            var settings = (System.Configuration.ApplicationSettingsBase)typeof(Main).Assembly.GetType("FENROVAN.WinLABS.WinForms.Properties.Settings").GetProperty("Default").GetValue(null);
+            settings["ShowWinLabsGraphic"] = false;
+            ServiceLocator.Container = new ServiceLocatorContainer(new StructureMap.Container(c => c.For<MainPresenter>().Use(presenter)), true);
+            try
+            {
+                using (var shell = new Main())
+                {
+                    typeof(Main).GetMethod("Setup", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(shell, null);
+                    typeof(Main).GetField("_presenter", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(shell, presenter);
+
+                    shell.ShowAssociation("Springfield");
+
+                    Assert.Equal("Springfield", shell.Title);
+                }
+            }
+            finally
+            {
+                ServiceLocator.Container = saved;
+                Main.Instance = main;
+                settings["ShowWinLabsGraphic"] = true;
+            }
         }
 
         private static IEnumerable<ToolStripItem> AllItems(ToolStripMenuItem parent)
