@@ -6,6 +6,7 @@ using FENROVAN.WinLABS.Business.FENROVANSystem.Responses;
 using FENROVAN.WinLABS.Entities;
 using FENROVAN.WinLABS.Tests.Tools;
 using FENROVAN.WinLABS.WinForms.Forms.Reporting;
+using FENROVAN.WinLabs.Presenters;
 using FENROVAN.WinLabs.Presenters.Builders;
 using FENROVAN.WinLabs.Presenters.Presenters;
 using FENROVAN.WinLabs.Presenters.ViewModels;
@@ -51,6 +52,28 @@ namespace FENROVAN.WinLABS.Tests.Presenters
 
             Assert.False(File.Exists(file));
             Directory.Delete(option.LocationOfDataFiles, true);
+        }
+
+        [Fact]
+        public void Cancelling_the_password_box_for_deleting_a_sent_package_deletes_nothing()
+        {
+            var package = new PackageSent { Id = 5, CSZFileName = "000123BU.zip" };
+            var view = new BoundView<IPackagesSentView, PackageSentViewModel>(new PackageSentViewModel { PackagesSent = new SortableBindingList<PackageSent> { package }, SelectedPackage = package });
+            var config = new Mock<FENROVAN.WinLABS.Common.IConfiguration>();
+            config.SetupGet(c => c.IsAdmin).Returns(true);
+            // A stand-in service: the box starts filled for an administrator, and the user cancels it.
+            var files = new Mock<ITransmitFileService>();
+            files.Setup(f => f.TransmitPassword(It.IsAny<string>())).Returns("stand-in");
+            var input = new Mock<IGetInputFromUser>();
+            input.SetupAllProperties();
+            input.Setup(v => v.ShowDialog(It.IsAny<IBaseView>())).Callback(() => input.Object.DialogResultView = DialogResultView.Cancel);
+            var service = new Mock<IPackageSentService>();
+            var presenter = new PackageSentPresenter(null, service.Object, null, null, null, null, null, null, files.Object, null, config.Object) { View = view.View.Object };
+
+            presenter.Delete(input.Object);
+
+            service.Verify(s => s.DeletePackage(It.IsAny<PackageSent>()), Times.Never());
+            Assert.Single(view.ViewModel.PackagesSent);
         }
 
         [Fact]

@@ -175,9 +175,8 @@ namespace FENROVAN.WinLabs.Presenters.Presenters
             getInputFromUser.ShowDialog(View);
             string userPassword = getInputFromUser.Input;
 
-            // A cancelled dialog leaves whatever Input holds. The default is an empty string,
-            // which never matches a computed password unless the service returns an empty string.
-            if (password == userPassword)
+            // Only a dialog closed with OK counts; a cancelled one still holds the prefilled Input.
+            if (getInputFromUser.DialogResultView == DialogResultView.OK && password == userPassword)
             {
                 try
                 {
