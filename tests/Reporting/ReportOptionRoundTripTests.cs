@@ -42,5 +42,15 @@ namespace FENROVAN.WinLABS.Tests.Reporting
             copiedReport.SelectionCriteriaDisplayList.Add("changed");
             Assert.Single(reportOptions.SelectionCriteriaDisplayList);
         }
+
+        [Fact]
+        public void A_copied_stock_is_found_again_in_a_fresh_stock_list()
+        {
+            // The output options control selects the chosen stock by its place in the stock list.
+            var copiedStock = CloneHelper.DeepCopy<PaperStock>(new OutputOption().Stocks[2]);
+
+            Assert.Equal(2, new OutputOption().Stocks.IndexOf(copiedStock));
+            Assert.Equal(new StandardPaperStock(), new StandardPaperStock());
+        }
     }
 }

@@ -122,5 +122,17 @@ namespace FENROVAN.WinLABS.Reporting.Common.Options.Stock
         public int BottomPadding { get; set; }
 
         #endregion Public Properties
+
+        public override bool Equals(object obj)
+        {
+            var other = obj as ControlMetrics;
+            return other != null && other.InitialControlTop == InitialControlTop && other.ControlWidth == ControlWidth && other.LeftPadding == LeftPadding
+                && other.TopPadding == TopPadding && other.RightPadding == RightPadding && other.BottomPadding == BottomPadding;
+        }
+
+        public override int GetHashCode()
+        {
+            return InitialControlTop.GetHashCode() ^ ControlWidth.GetHashCode() ^ LeftPadding ^ TopPadding ^ RightPadding ^ BottomPadding;
+        }
     }
 }

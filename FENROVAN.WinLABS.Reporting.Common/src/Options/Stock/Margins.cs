@@ -133,5 +133,16 @@ namespace FENROVAN.WinLABS.Reporting.Common.Options.Stock
         public float ColumnSpacing { get; set; }
 
         #endregion Public Properties
+
+        public override bool Equals(object obj)
+        {
+            var other = obj as Margins;
+            return other != null && other.Left == Left && other.Top == Top && other.Right == Right && other.Bottom == Bottom && other.ColumnSpacing == ColumnSpacing;
+        }
+
+        public override int GetHashCode()
+        {
+            return Left.GetHashCode() ^ Top.GetHashCode() ^ Right.GetHashCode() ^ Bottom.GetHashCode() ^ ColumnSpacing.GetHashCode();
+        }
     }
 }
