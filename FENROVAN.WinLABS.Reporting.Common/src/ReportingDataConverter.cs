@@ -181,12 +181,11 @@ namespace FENROVAN.WinLABS.Reporting.Common
                 int tempInt = 0;
                 int.TryParse(value.ToString(), out tempInt);
 
-                // The next line can override this: bool.TryParse writes false when it fails, so
-                // the -1 result is lost and "-1" ends up false.
+                // bool.TryParse writes false when it fails, so it runs before the -1 check.
+                bool.TryParse(value.ToString(), out theBool);
+
                 if (tempInt == -1)
                     theBool = true;
-
-                bool.TryParse(value.ToString(), out theBool);
 
                 // This switch runs last, so T, TRUE and Y give true whatever the earlier checks
                 // found.

@@ -167,5 +167,13 @@ namespace FENROVAN.WinLABS.Tests.Reporting
             Assert.Equal(string.Format("{0}-{1:00}", first, (first + 1) % 100), years[0].Value);
             Assert.Equal((short)(first - 1), years[1].Key);
         }
+
+        [Theory]
+        [InlineData(-1)]
+        [InlineData("-1")]
+        public void A_database_flag_stored_as_minus_one_reads_as_true(object flag)
+        {
+            Assert.True(ReportingDataConverter.GetBool(flag));
+        }
     }
 }
