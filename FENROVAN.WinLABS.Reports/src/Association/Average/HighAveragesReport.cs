@@ -386,15 +386,12 @@ namespace FENROVAN.WinLABS.Reports.Association.Average
 
                     if (index >= 0)
                     {
-                        if (average > personHighAverages.First(ha => ha.PersonId == bowlerId).Average)
-                        {
-                            personHighAverages.First(ha => ha.PersonId == bowlerId).Average =
-                                average + personHighAverages.First(ha => ha.PersonId == bowlerId).Average;
-                            personHighAverages.First(ha => ha.PersonId == bowlerId).Game =
-                                games + personHighAverages.First(ha => ha.PersonId == bowlerId).Game;
-                            personHighAverages.First(ha => ha.PersonId == bowlerId).AverageNo =
-                                personHighAverages.First(ha => ha.PersonId == bowlerId).AverageNo + 1;
-                        }
+                        personHighAverages.First(ha => ha.PersonId == bowlerId).Average =
+                            average + personHighAverages.First(ha => ha.PersonId == bowlerId).Average;
+                        personHighAverages.First(ha => ha.PersonId == bowlerId).Game =
+                            games + personHighAverages.First(ha => ha.PersonId == bowlerId).Game;
+                        personHighAverages.First(ha => ha.PersonId == bowlerId).AverageNo =
+                            personHighAverages.First(ha => ha.PersonId == bowlerId).AverageNo + 1;
                     }
                     else
                     {
