@@ -4,10 +4,12 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Text;
 using System.Threading.Tasks;
 using FENROVAN.WinLABS.Reporting.Common.Filters.Shared;
 using FENROVAN.WinLABS.Reports.Association.Average;
+using FENROVAN.WinLABS.Reports.Association.Average.Yearbook;
 using FENROVAN.WinLABS.Reports.Association.General;
 using FENROVAN.WinLABS.Reports.Association.Membership;
 using Xunit;
@@ -138,6 +140,23 @@ namespace FENROVAN.WinLABS.Tests.Reports
                 Assert.Contains("190", text);
                 Assert.Contains("100", text);
             }
+        }
+
+        [Fact]
+        public void Yearbook_column_built_with_the_connection_string_alone_prints_the_average_text()
+        {
+            var rows = new DataTable();
+            foreach (var column in new[] { "BowlerName", "NationalID", "Games", "League", "Average", "Hand", "GameFormatAbbreviation" })
+            {
+                rows.Columns.Add(column);
+            }
+            rows.Rows.Add("Smith, John", "12-345", "72", "MM", "185", "R", "Baker");
+            var report = new OneColumnSubReport(string.Empty);
+            typeof(OneColumnSubReport).GetMethod("ConfigureDataSource", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(report, new object[] { rows });
+
+            report.Run();
+
+            Assert.Contains("185Rb", string.Join(Environment.NewLine, report.Document.Pages.Select(p => p.Text)));
         }
 
         /// <summary>

@@ -37,6 +37,7 @@ namespace FENROVAN.WinLABS.Reports.Association.Average.Yearbook
             : base(connectionString)
         {
             InitializeComponent();
+            _yearbookReportAverageTextService = new YearbookReportAverageTextService();
         }
 
         public OneColumnSubReport(string connectionString, IYearbookReportAverageTextService yearbookReportAverageTextService)
@@ -293,8 +294,6 @@ namespace FENROVAN.WinLABS.Reports.Association.Average.Yearbook
         private void DetailFormat(object sender, System.EventArgs e)
         {
             textBoxBowlerName.Text = _currentBowler;
-            // Needs the service from the two-argument constructor; built with the connection
-            // string alone the field is null and this call throws.
             textBoxAverage.Text = _yearbookReportAverageTextService.ConfigureYearbookAverageText(_average, _handCode, _gameFormatAbbreviation);
         }
         #endregion
