@@ -159,6 +159,30 @@ namespace FENROVAN.WinLABS.Tests.Reports
             Assert.Contains("185Rb", string.Join(Environment.NewLine, report.Document.Pages.Select(p => p.Text)));
         }
 
+        [Fact]
+        public void First_year_members_select_and_order_by_the_center_they_group_on()
+        {
+            var association = new DataTable();
+            association.Columns.Add("AssociationName");
+            association.Columns.Add("AgeAsOf");
+            association.Rows.Add("Metro Bowling", "2025-08-01");
+            var rows = new DataTable();
+            rows.Columns.Add("BowlerName");
+            rows.Rows.Add("Smith, John");
+
+            using (var server = new RowAnsweringSqlServer(association, association, rows))
+            {
+                var report = new FirstYearMembersReport("Data Source=" + server.ServerName + ";User ID=sa;Password=x;Connect Timeout=5");
+                report.ReportOption.SortOption = report.ReportOption.SortOptions[0];
+
+                ReportRunTests.Run(report);
+
+                var query = report.Query;
+                Assert.Contains("OBSession.CenterID", query.Substring(0, query.IndexOf("FROM", StringComparison.Ordinal)));
+                Assert.Matches(@"ORDER BY\s+OBSession\.CenterID\s*,", query);
+            }
+        }
+
         /// <summary>
         /// Signs one client in (any SQL login, as AnsweringSqlServer does) and answers its batches
         /// in turn, whatever their text, with the given tables: bigint, int and nvarchar columns.

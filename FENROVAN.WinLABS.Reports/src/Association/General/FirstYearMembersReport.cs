@@ -178,7 +178,8 @@ namespace FENROVAN.WinLABS.Reports.Association.General
                                          string.Format("dbo.fn_GetAge(p.BirthDate, '{0}') as Age ", AgeAsOf),
                                          "CASE WHEN p.Gender = 'M' THEN 'Male' WHEN p.Gender = 'F' THEN 'Female' END AS BowlerGender",
                                          "Average.Average",
-                                         "Average.Hand"
+                                         "Average.Hand",
+                                         "OBSession.CenterID"
                                          #endregion
                                        };
 
@@ -233,10 +234,14 @@ namespace FENROVAN.WinLABS.Reports.Association.General
           "p.BirthDate",
           "p.Gender",
           "Average.Average",
-          "Average.Hand"
+          "Average.Hand",
+          "OBSession.CenterID"
         };
 
       var orderClauseList = new List<string>();
+
+      // Rows of one center come together, so the CenterID group breaks once per center.
+      orderClauseList.Add("OBSession.CenterID");
 
       // Add selected sort order
       orderClauseList.Add(ReportOption.SortOption.Key);
