@@ -66,5 +66,29 @@ namespace FENROVAN.WinLABS.Tests.Reports
             var text = string.Join(Environment.NewLine, report.Document.Pages.Select(p => p.Text));
             Assert.Equal(2, Regex.Matches(text, "Adult Standard").Count);
         }
+
+        [Fact]
+        public void League_statement_of_a_session_with_no_center_prints_its_transactions()
+        {
+            var rows = new DataTable();
+            rows.Columns.Add("SessionId", typeof(long));
+            rows.Columns.Add("IsTraveling", typeof(bool));
+            foreach (var column in new[] { "SessionName", "CenterName", "YearBookAbbrev", "Description" })
+            {
+                rows.Columns.Add(column);
+            }
+
+            rows.Columns.Add("Amount", typeof(decimal));
+            rows.Rows.Add(7L, DBNull.Value, "Monday Men (123)", " ", null, "Sanction fee", 120m);
+
+            var report = (ReportBase)ReportRunTests.Create("FENROVAN.WinLABS.Reports.League.LeagueStatementofAccountReport");
+            report.OutputOptions.Stock = report.OutputOptions.Stocks[0];
+            report.ReportOption.SortOption = report.ReportOption.SortOptions[0];
+
+            var text = ReportRunTests.Run(report, rows);
+
+            Assert.Contains("Monday Men (123)", text);
+            Assert.Contains("$120.00", text);
+        }
     }
 }

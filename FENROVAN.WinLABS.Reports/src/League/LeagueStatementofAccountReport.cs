@@ -380,8 +380,8 @@ namespace FENROVAN.WinLABS.Reports.League
                 subReport2.Report = _associationReportHeaderSubR;
                 _associationReportHeaderSubR.LoadData();
                 // IsTraveling comes from the left-joined Center row. A session with no center
-                // yields DBNull here, and the cast to bool then throws.
-                if ((bool)Fields["IsTraveling"].Value)
+                // yields DBNull here, which counts as not traveling.
+                if (Fields["IsTraveling"].Value as bool? == true)
                 {
                     txtCenterName.Text = string.Empty;
                     _isTravelingCounter += 1;
