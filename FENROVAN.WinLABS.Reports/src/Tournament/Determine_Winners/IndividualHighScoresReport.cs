@@ -166,8 +166,8 @@ namespace FENROVAN.WinLABS.Reports.Tournament.Determine_Winners
                 "CONVERT(INT, '') AS TopScore",
                 "TrnRosterParticipant.PersonID",
                 "TrnTeamParticipant.EnteringAverage AS PersonAVG",
-                 "Person.LastName + ', '+Person.FirstName +' '+case when Person.MiddleInit is not null then Person.MiddleInit else '' end as personfullname",
-                 "convert (Varchar, Person.NationalIDPrefix) +'-'+convert (Varchar, Person.NationalIDSuffix) as NationalID",
+                 "p.LastName + ', '+p.FirstName +' '+case when p.MiddleInit is not null then p.MiddleInit else '' end as personfullname",
+                 "convert (Varchar, p.NationalIDPrefix) +'-'+convert (Varchar, p.NationalIDSuffix) as NationalID",
                  "(CONVERT(char, CURRENT_TIMESTAMP, 112) * 1 - CONVERT(char, BirthDate, 112)) / 10000 as Age",
                  "Gender",
                  "dbo.fn_GetSingleHandicap(TrnEntry.OBSessionID,TrnTeamParticipant.EnteringAverage,BirthDate,1,Gender,null) as CalculatedHandicap",
@@ -183,7 +183,7 @@ namespace FENROVAN.WinLABS.Reports.Tournament.Determine_Winners
                                 INNER JOIN OBSession AS s
                                 INNER JOIN TrnEvent AS e
                                 INNER JOIN TrnTeam ON e.ID = TrnTeam.TrnEventID ON s.ID = e.OBSessionID ON ob.ID = s.OrganizedBowlingID ON TrnEntry.ID = TrnTeam.TrnEntryID ON sq.ID = TrnTeam.TrnSquadID 
-                                INNER JOIN Person INNER JOIN TrnRosterParticipant ON Person.ID = TrnRosterParticipant.PersonID INNER JOIN TrnTeamParticipant ON TrnRosterParticipant.ID = TrnTeamParticipant.TrnRosterParticipantID 
+                                INNER JOIN Person AS p INNER JOIN TrnRosterParticipant ON p.ID = TrnRosterParticipant.PersonID INNER JOIN TrnTeamParticipant ON TrnRosterParticipant.ID = TrnTeamParticipant.TrnRosterParticipantID 
                                 INNER JOIN TrnIndividualGameScore ON TrnTeamParticipant.ID = TrnIndividualGameScore.TrnTeamParticipantID ON TrnTeam.ID = TrnTeamParticipant.TrnTeamID 
                                 LEFT OUTER JOIN TrnDivision AS d ON TrnTeam.HandicappedDivisionID = d.ID 
                                 LEFT OUTER JOIN TrnDivision AS TrnDivision_2 ON TrnTeam.ScratchDivisionID = TrnDivision_2.ID 
@@ -191,6 +191,7 @@ namespace FENROVAN.WinLABS.Reports.Tournament.Determine_Winners
 
             var filterList = new List<string>();
             filterList.AddRange(_tournamentFilter.GetFilterList());
+            filterList.AddRange(_bowlerFilter.GetFilterList());
 
             // The SELECT groups on every non-aggregated column. With Score in the grouping,
             // SUM(Score) is one game's score per row, and games are totalled in C# below.
@@ -221,9 +222,9 @@ namespace FENROVAN.WinLABS.Reports.Tournament.Determine_Winners
 
 
                 "TrnRosterParticipant.PersonID" , "TrnTeamParticipant.EnteringAverage" , 
-                "TrnIndividualGameScore.Score" , "Person.LastName" , "Person.FirstName" , "Person.MiddleInit" , 
-                "Person.NationalIDSuffix" , 
-                "Person.NationalIDPrefix" , "BirthDate" , "Gender" , "d.HandicapBaseAverage" , "d.HandicapPercentage"
+                "TrnIndividualGameScore.Score" , "p.LastName" , "p.FirstName" , "p.MiddleInit" , 
+                "p.NationalIDSuffix" , 
+                "p.NationalIDPrefix" , "BirthDate" , "Gender" , "d.HandicapBaseAverage" , "d.HandicapPercentage"
             };
 
    
