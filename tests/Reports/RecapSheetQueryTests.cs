@@ -3,6 +3,7 @@ using System.Data;
 using System.Linq;
 using FENROVAN.WinLABS.Reporting.Common;
 using FENROVAN.WinLABS.Reporting.Common.Filters.Shared;
+using FENROVAN.WinLABS.Reports.Tournament.Prepare_for_Squad;
 using FENROVAN.WinLABS.Reports.Tournament.Prepare_for_Squad.RecapSheets.MinorsForm;
 using FENROVAN.WinLABS.Reports.Tournament.Prepare_for_Squad.RecapSheets.SixGameStock;
 using FENROVAN.WinLABS.Reports.Tournament.Prepare_for_Squad.RecapSheets.TeamForm;
@@ -38,6 +39,25 @@ namespace FENROVAN.WinLABS.Tests.Reports
             report.Run();
 
             Assert.Contains("46", string.Join(Environment.NewLine, report.Document.Pages.Select(p => p.Text)));
+        }
+
+        [Fact]
+        public void Each_offered_stock_with_no_rows_says_no_data_was_found()
+        {
+            var stocks = new RecapSheetsReport(string.Empty).OutputOptions.Stocks.Count;
+            for (var i = 0; i < stocks; i++)
+            {
+                var report = new RecapSheetsReport(string.Empty);
+                report.OutputOptions.Stock = report.OutputOptions.Stocks[i];
+                report.ReportOption.SortOption = report.ReportOption.SortOptions[0];
+                report.ReportFilters.OfType<TournamentFilter>().Single().TournamentId = 4;
+                var noDataFound = false;
+                report.NoDataFound += (sender, e) => noDataFound = true;
+
+                report.Run();
+
+                Assert.True(noDataFound, report.OutputOptions.Stock.Name);
+            }
         }
     }
 }

@@ -122,7 +122,9 @@ namespace FENROVAN.WinLABS.Reports.Tournament.Prepare_for_Squad
                 if (!_minorsFormSubReport.HasData) OnNoDataFound();
             }
 
-            if (paper is TeamFormPaperStock)
+            // The team form prints a doubles footer and signature lines for two-player teams, so
+            // the doubles form is printed with it.
+            if (paper is TeamFormPaperStock || paper is DoublesFormPaperStock)
             {
                 LoadPageSettings(PageOrientation.Portrait, 0.25f, selectedFont, 0.17f);
                 subReport.Report = _teamFormSubReport;
