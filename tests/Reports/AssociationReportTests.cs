@@ -1,17 +1,14 @@
 using System;
 using System.Data;
-using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
-using System.Text;
-using System.Threading.Tasks;
 using FENROVAN.WinLABS.Reporting.Common.Filters.Shared;
+using FENROVAN.WinLABS.Reports;
 using FENROVAN.WinLABS.Reports.Association.Average;
 using FENROVAN.WinLABS.Reports.Association.Average.Yearbook;
 using FENROVAN.WinLABS.Reports.Association.General;
 using FENROVAN.WinLABS.Reports.Association.Membership;
+using FENROVAN.WinLABS.Tests.SQLInstaller;
 using Xunit;
 
 namespace FENROVAN.WinLABS.Tests.Reports
@@ -125,7 +122,7 @@ namespace FENROVAN.WinLABS.Tests.Reports
             association.Columns.Add("AssociationName");
             association.Rows.Add("Metro Bowling");
 
-            using (var server = new RowAnsweringSqlServer(association, rows))
+            using (var server = new AnsweringSqlServer(association, rows))
             {
                 var report = new HighAveragesReport("Data Source=" + server.ServerName + ";User ID=sa;Password=x;Connect Timeout=5");
                 var filter = report.ReportFilters.OfType<AverageFilter>().Single();
@@ -142,8 +139,11 @@ namespace FENROVAN.WinLABS.Tests.Reports
             }
         }
 
-        [Fact]
-        public void Yearbook_column_built_with_the_connection_string_alone_prints_the_average_text()
+        [Theory]
+        [InlineData(typeof(OneColumnSubReport))]
+        [InlineData(typeof(TwoColumnSubReport))]
+        [InlineData(typeof(ThreeColumnSubReport))]
+        public void Yearbook_column_built_with_the_connection_string_alone_prints_the_average_text(Type columnReport)
         {
             var rows = new DataTable();
             foreach (var column in new[] { "BowlerName", "NationalID", "Games", "League", "Average", "Hand", "GameFormatAbbreviation" })
@@ -151,8 +151,8 @@ namespace FENROVAN.WinLABS.Tests.Reports
                 rows.Columns.Add(column);
             }
             rows.Rows.Add("Smith, John", "12-345", "72", "MM", "185", "R", "Baker");
-            var report = new OneColumnSubReport(string.Empty);
-            typeof(OneColumnSubReport).GetMethod("ConfigureDataSource", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(report, new object[] { rows });
+            var report = (SubReportBase)Activator.CreateInstance(columnReport, string.Empty);
+            columnReport.GetMethod("ConfigureDataSource", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(report, new object[] { rows });
 
             report.Run();
 
@@ -170,7 +170,7 @@ namespace FENROVAN.WinLABS.Tests.Reports
             rows.Columns.Add("BowlerName");
             rows.Rows.Add("Smith, John");
 
-            using (var server = new RowAnsweringSqlServer(association, association, rows))
+            using (var server = new AnsweringSqlServer(association, association, rows))
             {
                 var report = new FirstYearMembersReport("Data Source=" + server.ServerName + ";User ID=sa;Password=x;Connect Timeout=5");
                 report.ReportOption.SortOption = report.ReportOption.SortOptions[0];
@@ -180,158 +180,6 @@ namespace FENROVAN.WinLABS.Tests.Reports
                 var query = report.Query;
                 Assert.Contains("OBSession.CenterID", query.Substring(0, query.IndexOf("FROM", StringComparison.Ordinal)));
                 Assert.Matches(@"ORDER BY\s+OBSession\.CenterID\s*,", query);
-            }
-        }
-
-        /// <summary>
-        /// Signs one client in (any SQL login, as AnsweringSqlServer does) and answers its batches
-        /// in turn, whatever their text, with the given tables: bigint, int and nvarchar columns.
-        /// </summary>
-        private sealed class RowAnsweringSqlServer : IDisposable
-        {
-            private readonly TcpListener _listener = new TcpListener(IPAddress.Loopback, 0);
-
-            public RowAnsweringSqlServer(params DataTable[] answers)
-            {
-                _listener.Start();
-                Task.Run(() => Serve(answers));
-            }
-
-            public string ServerName
-            {
-                get { return "127.0.0.1," + ((IPEndPoint)_listener.LocalEndpoint).Port; }
-            }
-
-            public void Dispose()
-            {
-                _listener.Stop();
-            }
-
-            private void Serve(DataTable[] answers)
-            {
-                try
-                {
-                    using (var client = _listener.AcceptTcpClient())
-                    using (var stream = client.GetStream())
-                    {
-                        ReadMessage(stream);
-                        WritePacket(stream, new byte[] { 0, 0, 11, 0, 6, 1, 0, 17, 0, 1, 0xFF, 11, 0, 0, 0, 0, 0, 2 });
-                        ReadMessage(stream);
-                        var program = Encoding.Unicode.GetBytes("stand-in");
-                        var login = new MemoryStream();
-                        var w = new BinaryWriter(login);
-                        w.Write((byte)0xAD);
-                        w.Write((ushort)(10 + program.Length));
-                        w.Write(new byte[] { 1, 0x74, 0, 0, 4, (byte)(program.Length / 2) });
-                        w.Write(program);
-                        w.Write(new byte[] { 11, 0, 0, 0, 0xFD, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0 });
-                        WritePacket(stream, login.ToArray());
-                        foreach (var answer in answers)
-                        {
-                            ReadMessage(stream);
-                            WritePacket(stream, ResultSet(answer));
-                        }
-                        while (ReadMessage(stream))
-                        {
-                        }
-                    }
-                }
-                catch (Exception)
-                {
-                    // The listener was stopped or the client went away.
-                }
-            }
-
-            private static byte[] ResultSet(DataTable rows)
-            {
-                var result = new MemoryStream();
-                var w = new BinaryWriter(result);
-                w.Write((byte)0x81);
-                w.Write((ushort)rows.Columns.Count);
-                foreach (DataColumn column in rows.Columns)
-                {
-                    w.Write(0u);
-                    if (column.DataType == typeof(string))
-                    {
-                        w.Write((ushort)1);
-                        w.Write(new byte[] { 0xE7, 0x90, 1, 9, 4, 0xD0, 0, 0x34 });
-                    }
-                    else
-                    {
-                        w.Write((ushort)0);
-                        w.Write((byte)(column.DataType == typeof(long) ? 0x7F : 0x38));
-                    }
-                    w.Write((byte)column.ColumnName.Length);
-                    w.Write(Encoding.Unicode.GetBytes(column.ColumnName));
-                }
-                foreach (DataRow row in rows.Rows)
-                {
-                    w.Write((byte)0xD1);
-                    foreach (DataColumn column in rows.Columns)
-                    {
-                        if (column.DataType == typeof(string))
-                        {
-                            var text = Encoding.Unicode.GetBytes((string)row[column]);
-                            w.Write((ushort)text.Length);
-                            w.Write(text);
-                        }
-                        else if (column.DataType == typeof(long))
-                        {
-                            w.Write((long)row[column]);
-                        }
-                        else
-                        {
-                            w.Write((int)row[column]);
-                        }
-                    }
-                }
-                w.Write((byte)0xFD);
-                w.Write((ushort)0x10);
-                w.Write((ushort)0xC1);
-                w.Write((long)rows.Rows.Count);
-                return result.ToArray();
-            }
-
-            /// <summary>Reads the packets of one message, up to the one marked as its end.</summary>
-            private static bool ReadMessage(Stream stream)
-            {
-                var header = new byte[8];
-                do
-                {
-                    if (!ReadFully(stream, header) || !ReadFully(stream, new byte[((header[2] << 8) | header[3]) - 8]))
-                    {
-                        return false;
-                    }
-                }
-                while ((header[1] & 1) == 0);
-                return true;
-            }
-
-            private static bool ReadFully(Stream stream, byte[] buffer)
-            {
-                var read = 0;
-                while (read < buffer.Length)
-                {
-                    var n = stream.Read(buffer, read, buffer.Length - read);
-                    if (n == 0)
-                    {
-                        return false;
-                    }
-                    read += n;
-                }
-                return true;
-            }
-
-            private static void WritePacket(Stream stream, byte[] payload)
-            {
-                var packet = new byte[payload.Length + 8];
-                packet[0] = 4;
-                packet[1] = 1;
-                packet[2] = (byte)(packet.Length >> 8);
-                packet[3] = (byte)packet.Length;
-                packet[6] = 1;
-                Buffer.BlockCopy(payload, 0, packet, 8, payload.Length);
-                stream.Write(packet, 0, packet.Length);
             }
         }
     }

@@ -1,7 +1,9 @@
 // Test helper: a listener on 127.0.0.1 that answers one SQL Server sign-in (TDS pre-login and
-// login, accepting any SQL login) and nothing more, so that a connection to it opens. It stands
-// for an instance that is already installed; it runs no queries.
+// login, accepting any SQL login), so that a connection to it opens. It stands for an instance
+// that is already installed; it runs no queries, but answers the client's batches in turn,
+// whatever their text, with the tables it is given (bigint, int and nvarchar columns).
 using System;
+using System.Data;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -14,10 +16,10 @@ namespace FENROVAN.WinLABS.Tests.SQLInstaller
     {
         private readonly TcpListener _listener = new TcpListener(IPAddress.Loopback, 0);
 
-        public AnsweringSqlServer()
+        public AnsweringSqlServer(params DataTable[] answers)
         {
             _listener.Start();
-            Task.Run(() => Serve());
+            Task.Run(() => Serve(answers));
         }
 
         /// <summary>
@@ -33,7 +35,7 @@ namespace FENROVAN.WinLABS.Tests.SQLInstaller
             _listener.Stop();
         }
 
-        private void Serve()
+        private void Serve(DataTable[] answers)
         {
             try
             {
@@ -61,6 +63,11 @@ namespace FENROVAN.WinLABS.Tests.SQLInstaller
                     tokens.Write(new byte[12], 0, 12);
                     WritePacket(stream, tokens.ToArray());
 
+                    foreach (var answer in answers)
+                    {
+                        ReadPacket(stream);
+                        WritePacket(stream, ResultSet(answer));
+                    }
                     while (ReadPacket(stream))
                     {
                     }
@@ -72,14 +79,74 @@ namespace FENROVAN.WinLABS.Tests.SQLInstaller
             }
         }
 
+        /// <summary>
+        /// COLMETADATA, one ROW each, then DONE with its row count.
+        /// </summary>
+        private static byte[] ResultSet(DataTable rows)
+        {
+            var result = new MemoryStream();
+            var w = new BinaryWriter(result);
+            w.Write((byte)0x81);
+            w.Write((ushort)rows.Columns.Count);
+            foreach (DataColumn column in rows.Columns)
+            {
+                w.Write(0u);
+                if (column.DataType == typeof(string))
+                {
+                    w.Write((ushort)1);
+                    w.Write(new byte[] { 0xE7, 0x90, 1, 9, 4, 0xD0, 0, 0x34 });
+                }
+                else
+                {
+                    w.Write((ushort)0);
+                    w.Write((byte)(column.DataType == typeof(long) ? 0x7F : 0x38));
+                }
+                w.Write((byte)column.ColumnName.Length);
+                w.Write(Encoding.Unicode.GetBytes(column.ColumnName));
+            }
+            foreach (DataRow row in rows.Rows)
+            {
+                w.Write((byte)0xD1);
+                foreach (DataColumn column in rows.Columns)
+                {
+                    if (column.DataType == typeof(string))
+                    {
+                        var text = Encoding.Unicode.GetBytes((string)row[column]);
+                        w.Write((ushort)text.Length);
+                        w.Write(text);
+                    }
+                    else if (column.DataType == typeof(long))
+                    {
+                        w.Write((long)row[column]);
+                    }
+                    else
+                    {
+                        w.Write((int)row[column]);
+                    }
+                }
+            }
+            w.Write((byte)0xFD);
+            w.Write((ushort)0x10);
+            w.Write((ushort)0xC1);
+            w.Write((long)rows.Rows.Count);
+            return result.ToArray();
+        }
+
+        /// <summary>
+        /// Reads the packets of one message, up to the one marked as its end.
+        /// </summary>
         private static bool ReadPacket(Stream stream)
         {
             var header = new byte[8];
-            if (!ReadFully(stream, header))
+            do
             {
-                return false;
+                if (!ReadFully(stream, header) || !ReadFully(stream, new byte[((header[2] << 8) | header[3]) - 8]))
+                {
+                    return false;
+                }
             }
-            return ReadFully(stream, new byte[((header[2] << 8) | header[3]) - 8]);
+            while ((header[1] & 1) == 0);
+            return true;
         }
 
         private static bool ReadFully(Stream stream, byte[] buffer)
