@@ -22,7 +22,7 @@ namespace FENROVAN.WinLABS.Reports.Association.Average.Yearbook {
         private string _currentBowler;
         private string _previousBowler;
 
-        public ThreeColumnSubReport(string connectionString) : base(connectionString) { InitializeComponent(); }
+        public ThreeColumnSubReport(string connectionString) : base(connectionString) { InitializeComponent(); _yearbookReportAverageTextService = new YearbookReportAverageTextService(); }
 
         public ThreeColumnSubReport(string connectionString, IYearbookReportAverageTextService yearbookReportAverageTextService) : this(connectionString) {
             _yearbookReportAverageTextService = yearbookReportAverageTextService;

@@ -21,7 +21,7 @@ namespace FENROVAN.WinLABS.Reports.Association.Average.Yearbook {
         private string _currentBowler;
         private string _previousBowler;
 
-        public TwoColumnSubReport(string connectionString) : base(connectionString) { InitializeComponent(); }
+        public TwoColumnSubReport(string connectionString) : base(connectionString) { InitializeComponent(); _yearbookReportAverageTextService = new YearbookReportAverageTextService(); }
 
         public TwoColumnSubReport(string connectionString, IYearbookReportAverageTextService yearbookReportAverageTextService) : this(connectionString) {
             _yearbookReportAverageTextService = yearbookReportAverageTextService;
