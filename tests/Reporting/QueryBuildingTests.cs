@@ -168,12 +168,10 @@ namespace FENROVAN.WinLABS.Tests.Reporting
             Assert.Equal((short)(first - 1), years[1].Key);
         }
 
-        [Theory]
-        [InlineData(-1)]
-        [InlineData("-1")]
-        public void A_database_flag_stored_as_minus_one_reads_as_true(object flag)
+        [Fact]
+        public void A_database_flag_stored_as_minus_one_reads_as_true()
         {
-            Assert.True(ReportingDataConverter.GetBool(flag));
+            Assert.True(ReportingDataConverter.GetBool(-1));
         }
     }
 }

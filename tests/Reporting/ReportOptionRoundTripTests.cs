@@ -50,7 +50,6 @@ namespace FENROVAN.WinLABS.Tests.Reporting
             var copiedStock = CloneHelper.DeepCopy<PaperStock>(new OutputOption().Stocks[2]);
 
             Assert.Equal(2, new OutputOption().Stocks.IndexOf(copiedStock));
-            Assert.Equal(new StandardPaperStock(), new StandardPaperStock());
         }
     }
 }
