@@ -300,9 +300,7 @@ namespace FENROVAN.Deployment
                     string sql = string.Empty;
                     using (SqlCommand sqlCommand = con.CreateCommand())
                         {
-                        // Only Environment.NewLine splits lines, so a file with bare LF endings
-                        // becomes one batch and its GO lines are sent to the server.
-                        foreach (string line in sqlText.Split(new[] { Environment.NewLine }, StringSplitOptions.None))
+                        foreach (string line in sqlText.Split(new[] { "\r\n", "\n" }, StringSplitOptions.None))
                             {
                             if (line.ToUpperInvariant().Trim() == @"GO")
                                 {
