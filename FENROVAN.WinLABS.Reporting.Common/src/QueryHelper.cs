@@ -156,7 +156,7 @@ namespace FENROVAN.WinLABS.Reporting.Common
                 query.Append(FullSelectStatement);
                 if (FilterList != null && FilterList.Any())
                 {
-                    string whereClause = " WHERE " + string.Join(" AND ", FilterList.ToArray());
+                    string whereClause = (FullSelectStatement.ToLower().Contains("where") ? " AND " : " WHERE ") + string.Join(" AND ", FilterList.ToArray());
 
                     // The WHERE clause is inserted before GROUP BY so it stays in front of the
                     // grouping; with no GROUP BY it is appended to the end.

@@ -65,6 +65,15 @@ namespace FENROVAN.WinLABS.Tests.Reporting
         }
 
         [Fact]
+        public void Full_statement_with_its_own_where_gets_the_filters_joined_with_and()
+        {
+            var query = new QueryHelper();
+            query.Load("SELECT Name FROM Center WHERE Active = 1", new List<string> { "State = 'OH'" });
+
+            Assert.Equal("SELECT Name FROM Center WHERE Active = 1 AND State = 'OH'", query.ToString());
+        }
+
+        [Fact]
         public void Full_statement_with_its_own_order_by_rejects_a_sort_option()
         {
             var query = new QueryHelper();
