@@ -331,9 +331,9 @@ namespace FENROVAN.WinLABS.Common
         public static string Mid(this string value, int startingIndex, int length)
         {
             if (string.IsNullOrEmpty(value)) return string.Empty;
-            // The guard checks only length, so Substring throws when startingIndex + length passes
-            // the end. Example: "abcdef".Mid(4, 3) throws.
-            return value.Length <= length ? value : value.Substring(startingIndex, length);
+            // startingIndex counts from 1, so "123004567".Mid(4, 2) is "00"; text past the end is
+            // left off.
+            return value.Length < startingIndex ? string.Empty : value.Substring(startingIndex - 1, Math.Min(length, value.Length - startingIndex + 1));
         }
 
         public static string GetNumbers(this string input)

@@ -184,6 +184,13 @@ namespace FENROVAN.WinLABS.Tests.Business
         }
 
         [Fact]
+        public void A_social_security_number_with_a_00_middle_group_or_too_few_digits_is_invalid()
+        {
+            Assert.False(new SocialSecurityService().IsValidSSN("123-00-4567").IsSuccessful);
+            Assert.False(new SocialSecurityService().IsValidSSN("1234").IsSuccessful);
+        }
+
+        [Fact]
         public void A_deceased_person_cannot_manage_a_center()
         {
             var people = new Mock<IPersonService>();
