@@ -80,8 +80,8 @@ namespace FENROVAN.WinLabs.Presenters
         }
 
         /// <summary>
-        /// This always returns Success, even when the service response holds validations. Those are
-        /// only shown, and the Updated event fires either way.
+        /// Returns the service response, so a rejected save fails; the Updated event fires only
+        /// when the save succeeded.
         /// </summary>
         protected override BaseResponse SaveViewModel(BowlerAverageUpdateViewModel viewModel)
         {
@@ -95,12 +95,12 @@ namespace FENROVAN.WinLabs.Presenters
             ba.Average = viewModel.SelectedBowler.Average.GetValueOrDefault();
             var response = _obParticipantService.SaveBowlerAndAverage(obParticipant, ba);
             ShowValidations(response);
-            if (View.Updated != null)
+            if (response.IsSuccessful && View.Updated != null)
             {
                 var args = new IdNameEventArgs(viewModel.SelectedBowler, viewModel.SelectedBowler.FullName);
                 View.Updated(this, args);
             }
-            return BaseResponse.Success;
+            return response;
         }
 
         public void Dispose()

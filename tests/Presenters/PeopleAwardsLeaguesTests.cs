@@ -50,6 +50,27 @@ namespace FENROVAN.WinLABS.Tests.Presenters
         }
 
         [Fact]
+        public void A_bowler_average_the_service_rejects_is_not_saved_and_not_reported_as_updated()
+        {
+            var participants = new Mock<IOBParticipantService>();
+            var rejected = new ChangeResponse();
+            rejected.AddErrorMessage("Average does not match pins and games");
+            participants.Setup(p => p.SaveBowlerAndAverage(It.IsAny<OBParticipant>(), It.IsAny<BowlerAverage>())).Returns(rejected);
+            var builder = new Mock<IBowlerAverageUpdateBuilder>();
+            builder.Setup(b => b.GetAverage(It.IsAny<BowlerAverageUpdateViewModel>(), It.IsAny<OBParticipant>())).Returns(new BowlerAverage());
+            var view = ViewMocks.Create<IBowlerAverageUpdateView, BowlerAverageUpdateViewModel>();
+            var updated = false;
+            view.Object.Updated = (s, e) => updated = true;
+            view.Object.BindingView.Bind(new BowlerAverageUpdateViewModel { SelectedBowler = new BowlerPersonAverageViewModel { Id = 3, Games = 60, Pins = 10800, Average = 181 } });
+            var presenter = new BowlerAverageUpdatePresenter(builder.Object, participants.Object, null, null,
+                new Mock<FENROVAN.WinLABS.Business.EntityEvents.IEntityDomainEvents>().Object, null) { View = view.Object };
+
+            Assert.False(presenter.Save());
+
+            Assert.False(updated);
+        }
+
+        [Fact]
         public void Saving_an_award_keeps_what_its_form_does_not_show()
         {
             var stored = new Award { Id = 9, Name = "300 Ring", VerifyName = true, IsPinPoints = true, MinimumRingSize = 5, AwardType = "R", AwardMaximumCategory = "RING" };
