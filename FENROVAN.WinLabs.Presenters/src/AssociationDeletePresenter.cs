@@ -81,10 +81,10 @@ namespace FENROVAN.WinLabs.Presenters
                 ApplicationOptionService optionService = _applicationOptionServiceFactory();
                 ApplicationOption databaseOption = optionService.GetOption();
 
-                // Files are deleted by default; the question is asked only when out-box files
-                // exist, so in-box files alone are removed without asking.
+                // Files are deleted by default; the question is asked whenever in-box or out-box
+                // files exist, so no data file is removed without asking.
                 bool deleteFiles = true;
-                if (optionService.GetOutBoxFiles(databaseOption).Length > 0)
+                if (optionService.GetInBoxFiles(databaseOption).Length > 0 || optionService.GetOutBoxFiles(databaseOption).Length > 0)
                 {
                     string deleteFilesMessage =
                         String.Format(@"Do you want to delete this association's WinLABS data files in {0}?", databaseOption.LocationOfDataFiles);

@@ -1,4 +1,7 @@
 using System.Collections.Generic;
+using System.IO;
+using FENROVAN.WinLABS.Business;
+using FENROVAN.WinLABS.Common;
 using FENROVAN.WinLABS.Entities;
 using FENROVAN.WinLabs.Presenters;
 using FENROVAN.WinLabs.Presenters.Builders;
@@ -28,6 +31,31 @@ namespace FENROVAN.WinLABS.Tests.Presenters
 
             _mainView.Verify(v => v.SendMessage(It.Is<string>(m => m.Contains("was not able to be updated"))), Times.Once());
             Assert.IsType<NoLoadedAssociationState>(_machine.CurrentState);
+        }
+
+        [Fact]
+        public void Deleting_an_association_whose_data_files_are_all_in_its_in_box_asks_before_deleting_them()
+        {
+            var dataFolder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            var inBoxFile = Path.Combine(dataFolder, "Inbox", "package.zip");
+            Directory.CreateDirectory(Path.GetDirectoryName(inBoxFile));
+            File.WriteAllText(inBoxFile, "");
+            var options = new Mock<FENROVAN.WinLABS.Data.IApplicationOptionProvider>();
+            options.Setup(o => o.GetOption()).Returns(new ApplicationOption { LocationOfDataFiles = dataFolder });
+            var processing = new Mock<FENROVAN.WinLABS.WinForms.Forms.Tools.IProcessingView>();
+            processing.Setup(p => p.ShowDialog()).Callback(() => processing.Raise(p => p.ProcessArg += null, (object)new FENROVAN.WinLabs.Presenters.EventArguments.ToolCompletedEventArg()));
+            _mainView.Setup(v => v.CloseChildren(null)).Returns(true);
+            var view = new Mock<IAssociationDeleteView>();
+            view.SetupGet(v => v.MainView).Returns(_mainView.Object);
+            view.Setup(v => v.AskYesNoQuestion(It.Is<string>(q => q.StartsWith("Are you sure")), false)).Returns(true);
+            var presenter = new AssociationDeletePresenter(_config.Object, null, null, () => new Mock<IBackupService>().Object, () => _databaseService.Object,
+                () => new ApplicationOptionService(_config.Object, null, null, options.Object, null), () => processing.Object, null,
+                new Mock<IUSBCConfigurationManager>().Object) { View = view.Object };
+
+            presenter.Delete(new Database { Name = "Lakeview" });
+
+            Assert.True(File.Exists(inBoxFile));
+            Directory.Delete(dataFolder, true);
         }
 
         [Fact]
