@@ -166,9 +166,9 @@ namespace FENROVAN.WinLabs.Presenters
             var participantGuid = detailModel.OBParticipant;
             if (participantGuid != null)
             {
-                // Asks only for an existing bowler being switched to inactive whose stored active
-                // state differs from the original value. Declining restores IsActive to true.
-                if (detailModel.Id > 0 && participantGuid.Active != detailModel.OriginalIsActive && !detailModel.IsActive)
+                // Asks only for an existing bowler, active when loaded, being switched to inactive.
+                // Declining restores IsActive to true.
+                if (detailModel.Id > 0 && detailModel.OriginalIsActive && !detailModel.IsActive)
                 {
                     bool isApproved = view.AskYesNoQuestion("Please note that deactivation of this bowler will void or delete any memberships sold through this league, if any. Do you want to continue deactivating?");
                     

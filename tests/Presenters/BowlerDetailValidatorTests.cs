@@ -93,7 +93,7 @@ namespace FENROVAN.WinLABS.Tests.Presenters
             var model = NewBowlerInLeague(true);
             model.ParticipantId = 5;
             model.OBParticipant = new OBParticipant { Active = true };
-            model.OriginalIsActive = false;
+            model.OriginalIsActive = true;
             model.IsActive = false;
             _view.Setup(v => v.AskYesNoQuestion(It.Is<string>(q => q.Contains("deactivation")), false)).Returns(false);
 
