@@ -66,6 +66,21 @@ namespace FENROVAN.WinLABS.Tests.Services
         }
 
         [Fact]
+        public void Searching_a_mailing_groups_members_lists_the_open_groups_members()
+        {
+            var members = new List<MailingGroupMember> { new MailingGroupMember { MailingGroupId = 7, PersonId = 3 } };
+            var service = new Mock<IMailingGroupMembersService>();
+            service.Setup(s => s.GetMembersDemogrpaphicsList(7)).Returns(members);
+            var view = new Mock<FENROVAN.WinLabs.Presenters.Views.IMailingGroupMembersView>();
+            view.SetupGet(v => v.MailingGroupId).Returns(7);
+            var builder = new FENROVAN.WinLabs.Presenters.Builders.MailingGroupMembersBuilder(service.Object);
+
+            var viewModel = builder.Search(builder.GetViewModel(view.Object));
+
+            Assert.Same(members, viewModel.MailingGroupMembers);
+        }
+
+        [Fact]
         public void Importing_chartered_associations_blanks_the_old_status_and_saves_each_line_of_the_file()
         {
             var file = Path.GetTempFileName();

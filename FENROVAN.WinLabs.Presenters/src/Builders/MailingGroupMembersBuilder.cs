@@ -28,13 +28,14 @@ namespace FENROVAN.WinLabs.Presenters.Builders
 
             return new MailingGroupMembersViewModel
             {
+                MailingGroupId = view.MailingGroupId,
                 MailingGroupMembers = _mailingGroupMembersService.GetMembersDemogrpaphicsList(view.MailingGroupId)
             };
         }
 
         public MailingGroupMembersViewModel Search(MailingGroupMembersViewModel viewModel)
         {
-            viewModel.MailingGroupMembers = _mailingGroupMembersService.GetMembersDemogrpaphicsList(1);
+            viewModel.MailingGroupMembers = _mailingGroupMembersService.GetMembersDemogrpaphicsList(viewModel.MailingGroupId);
 
             return viewModel;
         }
