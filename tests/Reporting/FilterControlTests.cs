@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using FENROVAN.WinLABS.Reporting.Common;
+using FENROVAN.WinLABS.Reporting.Common.Filters.Enums;
 using FENROVAN.WinLABS.Reporting.Common.Filters.Shared;
 using FENROVAN.WinLABS.Reporting.WinForms;
 using FENROVAN.WinLABS.Reporting.WinForms.Filters;
@@ -43,6 +44,24 @@ namespace FENROVAN.WinLABS.Tests.Reporting
                 control.LoadData(filter);
 
                 Assert.Equal(season, ((MembershipSoldFilter)control.GetFilters()).BowlingYear);
+            }
+        }
+
+        [Fact]
+        public void Birthday_typed_without_a_slash_is_read_and_invalid_birthday_text_is_reported()
+        {
+            var filter = new BowlerFilter(BowlerFilterType.Bowler) { ShowBirthday = true };
+            using (var control = new BowlerFilterControl(null))
+            {
+                typeof(BowlerFilterControl).GetField("_bowlerFilter", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(control, filter);
+                control.Controls.Find("dpBirthdayFrom", true).Single().Text = "0315";
+                control.Controls.Find("dpBirthdayTo", true).Single().Text = "13/45";
+
+                control.GetFilters();
+
+                Assert.Equal(3, filter.BirthdayFrom.Month);
+                Assert.Equal(15, filter.BirthdayFrom.Day);
+                Assert.Equal("Invalid Date", Assert.Single(control.ValidateFilter()).ErrorTitle);
             }
         }
 

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using FENROVAN.WinLABS.Common.Utilities;
 using FENROVAN.WinLABS.Common.DTOs;
 using System.Collections.Generic;
+using System.Linq;
 using FENROVAN.WinLABS.Reporting.Common;
 using FENROVAN.WinLABS.Reporting.Common.Filters.Shared;
 using FENROVAN.WinLABS.Reporting.Common.FilterValidator;
@@ -87,24 +88,27 @@ namespace FENROVAN.WinLABS.Reporting.WinForms.Filters
                 _bowlerFilter.AgeTo = ageTo;
             }
 
-            // This expects the text already rewritten by the lost-focus handler. For "12/31",
+            // Valid text is first rewritten as the lost-focus handler does. For "12/31",
             // characters 0-1 give month 12 and characters 3-4 give day 31.
             var birthdayFromText = dpBirthdayFrom.Text;
-            if(!string.IsNullOrEmpty(birthdayFromText))
+            if(DateUtility.ValidMonthDayString(birthdayFromText))
             {
+                birthdayFromText = DateUtility.FormatMonthDay(birthdayFromText);
                 var month = int.Parse(birthdayFromText.Substring(0, 2));
                 var day = int.Parse(birthdayFromText.Substring(3, 2));
                 _bowlerFilter.BirthdayFrom = new MonthDay(month, day);
             }
             else
             {
-                // An empty box is stored as MonthDay(0, 0) rather than left unchanged.
+                // An empty or invalid box is stored as MonthDay(0, 0) rather than left unchanged;
+                // ValidateFilter reports invalid text.
                 _bowlerFilter.BirthdayFrom = new MonthDay(0, 0);
             }
 
             var birthdayToText = dpBirthdayTo.Text;
-            if (!string.IsNullOrEmpty(birthdayToText))
+            if (DateUtility.ValidMonthDayString(birthdayToText))
             {
+                birthdayToText = DateUtility.FormatMonthDay(birthdayToText);
                 var month = int.Parse(birthdayToText.Substring(0, 2));
                 var day = int.Parse(birthdayToText.Substring(3, 2));
                 _bowlerFilter.BirthdayTo = new MonthDay(month, day);
@@ -125,12 +129,17 @@ namespace FENROVAN.WinLABS.Reporting.WinForms.Filters
 
         /// <summary>
         /// This validates the stored filter, which reflects the screen only after GetFilters has
-        /// run.
+        /// run, and reports birthday text that GetFilters could not read.
         /// </summary>
         public List<ValidationError> ValidateFilter()
         {
             var validator = new BowlerReportFilterValidator();
-            return validator.ValidateFilter(_bowlerFilter);
+            var errors = validator.ValidateFilter(_bowlerFilter);
+            if (new[] { dpBirthdayFrom.Text, dpBirthdayTo.Text }.Any(t => t.Length > 0 && !DateUtility.ValidMonthDayString(t)))
+            {
+                errors.Add(new ValidationError("Invalid Date", "The birthday you entered is invalid. An example of a valid date is: '12/31' or '01/01'"));
+            }
+            return errors;
         }
         #endregion
 
