@@ -5,11 +5,13 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using FENROVAN.WinLABS.Reporting.Common;
+using FENROVAN.WinLABS.Reporting.Common.Filters;
 using FENROVAN.WinLABS.Reporting.Common.Filters.Enums;
 using FENROVAN.WinLABS.Reporting.Common.Filters.Shared;
 using FENROVAN.WinLABS.Reporting.WinForms;
 using FENROVAN.WinLABS.Reporting.WinForms.Filters;
 using FENROVAN.WinLABS.Tests.Reports;
+using FENROVAN.WinLABS.Tests.SQLInstaller;
 using Microsoft.SqlServer.TransactSql.ScriptDom;
 using Xunit;
 
@@ -62,6 +64,26 @@ namespace FENROVAN.WinLABS.Tests.Reporting
                 Assert.Equal(3, filter.BirthdayFrom.Month);
                 Assert.Equal(15, filter.BirthdayFrom.Day);
                 Assert.Equal("Invalid Date", Assert.Single(control.ValidateFilter()).ErrorTitle);
+            }
+        }
+
+        [Fact]
+        public void Reopened_membership_count_criteria_keep_the_chosen_member_type()
+        {
+            var types = new DataTable();
+            types.Columns.Add("Code");
+            types.Columns.Add("Name");
+            types.Columns.Add("Rank", typeof(int));
+            types.Rows.Add("A", "Adult", 1);
+            types.Rows.Add("Y", "Youth", 2);
+            var filter = new MemberCountAndCompareFilter { ShowCompareYears = false, MembershipCode = 'Y' };
+            using (var server = new AnsweringSqlServer(types))
+            using (var control = new MembershipCountAndCompareControl { BindingContext = new BindingContext() })
+            {
+                control.ConnectionString = "Data Source=" + server.ServerName + ";User ID=sa;Password=x;Connect Timeout=5";
+                control.LoadData(filter);
+
+                Assert.Equal('Y', ((MemberCountAndCompareFilter)control.GetFilters()).MembershipCode);
             }
         }
 

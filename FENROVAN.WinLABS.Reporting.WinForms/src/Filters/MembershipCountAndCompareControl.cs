@@ -151,7 +151,9 @@ namespace FENROVAN.WinLABS.Reporting.WinForms.Filters
                     DataTable memberTypes = FilterHelper.LoadMemberTypesForCount(this.ConnectionString);
                     WinForms.UIHelper.LoadComboBox(cboMemberTypes, memberTypes, "Code", "Name", false, "", "Rank");
                     // With no stored code, the first entry is selected.
-                    cboMemberTypes.SelectedIndex = _reportFilter.MembershipCode ?? 0;
+                    cboMemberTypes.SelectedIndex = 0;
+                    if (_reportFilter.MembershipCode != null)
+                        cboMemberTypes.SelectedValue = _reportFilter.MembershipCode.Value.ToString();
                 }
             }
         }
@@ -184,8 +186,12 @@ namespace FENROVAN.WinLABS.Reporting.WinForms.Filters
                     
                     // With no stored years, year one selects index 2 and year two index 1, or the
                     // last year there is when there are fewer.
-                    comboBoxYearOne.SelectedIndex = _reportFilter.CompareYear ?? Math.Min(2, comboBoxYearOne.Items.Count - 1);
-                    comboBoxYearTwo.SelectedIndex = _reportFilter.CompareYearWith ?? Math.Min(1, comboBoxYearTwo.Items.Count - 1);
+                    comboBoxYearOne.SelectedIndex = Math.Min(2, comboBoxYearOne.Items.Count - 1);
+                    comboBoxYearTwo.SelectedIndex = Math.Min(1, comboBoxYearTwo.Items.Count - 1);
+                    if (_reportFilter.CompareYear != null)
+                        comboBoxYearOne.SelectedValue = _reportFilter.CompareYear.Value;
+                    if (_reportFilter.CompareYearWith != null)
+                        comboBoxYearTwo.SelectedValue = _reportFilter.CompareYearWith.Value;
                 }
             }
         }
