@@ -139,6 +139,44 @@ namespace FENROVAN.WinLABS.Tests.Reports
             }
         }
 
+        [Fact]
+        public void High_averages_book_rows_keep_names_for_the_name_sort_and_the_league()
+        {
+            var rows = new DataTable();
+            rows.Columns.Add("BowlerID", typeof(long));
+            foreach (var column in new[] { "PersonName", "LastName", "FirstName", "League" })
+            {
+                rows.Columns.Add(column);
+            }
+            foreach (var column in new[] { "Average", "Games", "PersonHighAverage" })
+            {
+                rows.Columns.Add(column, typeof(int));
+            }
+            rows.Rows.Add(7L, "Young, Amy", "Young", "Amy", "BRMM", 210, 60, 0);
+            rows.Rows.Add(8L, "Adams, Bob", "Adams", "Bob", "BRTW", 150, 40, 0);
+
+            var association = new DataTable();
+            association.Columns.Add("AssociationName");
+            association.Rows.Add("Metro Bowling");
+
+            using (var server = new AnsweringSqlServer(association, rows))
+            {
+                var report = new HighAveragesReport("Data Source=" + server.ServerName + ";User ID=sa;Password=x;Connect Timeout=5");
+                report.ReportOption.SortOption = report.ReportOption.SortOptions[1];
+                var filter = report.ReportFilters.OfType<AverageFilter>().Single();
+                filter.IsEstablished = false;
+                filter.IsBook = true;
+                filter.AverageYear = 2025;
+                var bowlers = report.ReportFilters.OfType<BowlerFilter>().Single();
+                bowlers.BirthdayFrom = bowlers.BirthdayTo = new FENROVAN.WinLABS.Common.DTOs.MonthDay(0, 0);
+
+                var text = ReportRunTests.Run(report);
+
+                Assert.True(text.IndexOf("Adams, Bob", StringComparison.Ordinal) < text.IndexOf("Young, Amy", StringComparison.Ordinal));
+                Assert.Contains("BRTW", text);
+            }
+        }
+
         [Theory]
         [InlineData(typeof(OneColumnSubReport))]
         [InlineData(typeof(TwoColumnSubReport))]

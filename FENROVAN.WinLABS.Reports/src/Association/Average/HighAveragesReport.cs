@@ -346,12 +346,14 @@ namespace FENROVAN.WinLABS.Reports.Association.Average
                 }
 
                 // Clear removes the rows but keeps the columns, so the new rows reuse the query's
-                // schema. Columns not set below stay DBNull.
+                // schema. Each new row starts as a copy of the row that held the highest average.
+                var sourceRows = dt.Copy();
                 dt.Clear();
                 foreach (PersonHighAverage personHighAverage in personHighAverages)
                 {
 
                     DataRow dr = dt.NewRow();
+                    dr.ItemArray = sourceRows.AsEnumerable().First(r => Convert.ToInt64(r["BowlerID"]) == personHighAverage.PersonId && Convert.ToInt32(r["Average"]) == personHighAverage.Average).ItemArray;
                     dr["PersonName"] = personHighAverage.PersonName;
                     dr["BowlerID"] = personHighAverage.PersonId;
                     dr["Average"] = personHighAverage.Average;
@@ -408,11 +410,14 @@ namespace FENROVAN.WinLABS.Reports.Association.Average
                     dataColumn.ReadOnly = false;
                 }
 
+                // Each new row starts as a copy of the bowler's first row (names and league).
+                var sourceRows = dt.Copy();
                 dt.Clear();
                 foreach (PersonHighAverage personHighAverage in personHighAverages)
                 {
 
                     DataRow dr = dt.NewRow();
+                    dr.ItemArray = sourceRows.AsEnumerable().First(r => Convert.ToInt64(r["BowlerID"]) == personHighAverage.PersonId).ItemArray;
                     dr["PersonName"] = personHighAverage.PersonName;
                     dr["BowlerID"] = personHighAverage.PersonId;
                     // This is integer division and truncates, so a total of 401 over 2 gives 200.
