@@ -177,6 +177,33 @@ namespace FENROVAN.WinLABS.Tests.Reports
             }
         }
 
+        [Fact]
+        public void Membership_additions_keep_to_the_active_status_chosen()
+        {
+            var association = new DataTable();
+            association.Columns.Add("AssociationName");
+            association.Rows.Add("Metro Bowling");
+            var ageAsOf = new DataTable();
+            ageAsOf.Columns.Add("AgeAsOf");
+            ageAsOf.Rows.Add("2025-07-31");
+            var rows = new DataTable();
+            rows.Columns.Add("BowlerName");
+
+            using (var server = new AnsweringSqlServer(association, ageAsOf, rows))
+            {
+                var report = new MembershipAdditionsReport("Data Source=" + server.ServerName + ";User ID=sa;Password=x;Connect Timeout=5");
+                var bowlers = report.ReportFilters.OfType<BowlerFilter>().Single();
+                bowlers.BirthdayFrom = bowlers.BirthdayTo = new FENROVAN.WinLABS.Common.DTOs.MonthDay(0, 0);
+                bowlers.IsBothActiveAndInactive = false;
+                bowlers.IsActive = true;
+
+                ReportRunTests.Run(report);
+
+                Assert.Contains("OBParticipant AS op ", report.Query);
+                Assert.Contains("HAVING MAX(CAST(op.Active as int)) <> 0", report.Query);
+            }
+        }
+
         [Theory]
         [InlineData(typeof(OneColumnSubReport))]
         [InlineData(typeof(TwoColumnSubReport))]

@@ -146,10 +146,10 @@ namespace FENROVAN.WinLABS.Reports.Association.Membership
 				                                    BowlerMembership as bm LEFT OUTER JOIN MembershipProduct as mp ON bm.MembershipProductID = mp.ID
 				                                    ) ON p.PrimaryMembershipID = bm.ID
 			                                    ) INNER JOIN (
-			                                    OBParticipant INNER JOIN (
+			                                    OBParticipant AS op INNER JOIN (
 				                                    OBSession as s INNER JOIN OrganizedBowling ON s.OrganizedBowlingID = OrganizedBowling.ID
-				                                    ) ON OBParticipant.OBSessionID = s.ID
-			                                    ) ON p.ID = OBParticipant.PersonID
+				                                    ) ON op.OBSessionID = s.ID
+			                                    ) ON p.ID = op.PersonID
 		                                    ) LEFT OUTER JOIN OBSession AS OBSession_1 ON bm.OBSessionID = OBSession_1.ID
 	                                    )
                                     LEFT OUTER JOIN OrganizedBowling AS OrganizedBowling_1 ON OBSession_1.OrganizedBowlingID = OrganizedBowling_1.ID
@@ -190,9 +190,9 @@ namespace FENROVAN.WinLABS.Reports.Association.Membership
 
             var orderBySnippet = new List<string> {ReportOption.SortOption.Key};
             ReportOption.SortOption = ReportOption.SortOption;
-            _bowlerFilter.GetHavingList();
+            var havingList = _bowlerFilter.GetHavingList();
 
-            QueryHelper.Load(selectSnippet, string.Format(fromTablesWhere, averageJoin,season, yearWithSeasonName,filterForWhere),null, orderBySnippet, groupBySnippet, false, null, null);
+            QueryHelper.Load(selectSnippet, string.Format(fromTablesWhere, averageJoin,season, yearWithSeasonName,filterForWhere),null, orderBySnippet, groupBySnippet, false, havingList, null);
             DataSource = DataHelper.LoadData(ConnectionString, QueryHelper.ToString());
         }
 
