@@ -410,14 +410,16 @@ namespace FENROVAN.WinLABS.Reports.Association.Average
                     dataColumn.ReadOnly = false;
                 }
 
-                // Each new row starts as a copy of the bowler's first row (names and league).
+                // Each new row takes the names of the bowler's first row; a composite spans leagues.
                 var sourceRows = dt.Copy();
                 dt.Clear();
                 foreach (PersonHighAverage personHighAverage in personHighAverages)
                 {
 
                     DataRow dr = dt.NewRow();
-                    dr.ItemArray = sourceRows.AsEnumerable().First(r => Convert.ToInt64(r["BowlerID"]) == personHighAverage.PersonId).ItemArray;
+                    var sourceRow = sourceRows.AsEnumerable().First(r => Convert.ToInt64(r["BowlerID"]) == personHighAverage.PersonId);
+                    dr["LastName"] = sourceRow["LastName"];
+                    dr["FirstName"] = sourceRow["FirstName"];
                     dr["PersonName"] = personHighAverage.PersonName;
                     dr["BowlerID"] = personHighAverage.PersonId;
                     // This is integer division and truncates, so a total of 401 over 2 gives 200.
