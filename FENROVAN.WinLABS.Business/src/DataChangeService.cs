@@ -169,15 +169,23 @@ namespace FENROVAN.WinLABS.Business
                 var transaction = System.Transactions.Transaction.Current;
                 using (var transactionScope = TransactionUtils.CreateTransactionScope())
                 {
-                    // The SaveBeforeCore result is merged but not checked; SaveCore runs even if
-                    // it reports failure, and only an exception stops the scope from completing.
+                    // A failure reported by SaveBeforeCore or SaveAfterCore returns before the
+                    // scope completes, so nothing is stored and no events are raised.
                     response.AddResponse(SaveBeforeCore(entity));
+                    if (!response.IsSuccessful)
+                    {
+                        return response;
+                    }
                     SaveCore(entity);
                     // NOTE: SORID and SORKEY should remain the last thing done before SaveAfterCore and not be modified in the overrides
                     //       External systems would like these to be invariant after the last save (such as SaveAfterCore)
                     ModifySystemKeys(entity);
 
                     response.AddResponse(SaveAfterCore(entity));
+                    if (!response.IsSuccessful)
+                    {
+                        return response;
+                    }
                     response.Payload = entity;
                     // Both the whole-list entry and the single-id entry are dropped so neither
                     // Get() nor Get(id) serves the old copy.

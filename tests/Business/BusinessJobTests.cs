@@ -2,8 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Transactions;
 using FENROVAN.WinLABS.Business;
 using FENROVAN.WinLABS.Business.FENROVANSystem.BaseServices.Validation;
+using FENROVAN.WinLABS.Business.FENROVANSystem.Responses;
+using FENROVAN.WinLABS.Business.InventoryAdjustments;
 using FENROVAN.WinLABS.Business.LookupTables;
 using FENROVAN.WinLABS.Common;
 using FENROVAN.WinLABS.Data;
@@ -111,6 +114,27 @@ namespace FENROVAN.WinLABS.Tests.Business
             Assert.False(response.IsSuccessful);
             Assert.Contains("already exists", response.ErrorMessage);
             provider.Verify(p => p.Save(It.IsAny<ZipCode>()), Times.Never());
+        }
+
+        [Fact]
+        public void An_adjustment_whose_award_update_is_refused_is_not_committed()
+        {
+            var validation = new Mock<IInventoryAdjustmentValidationService>();
+            validation.Setup(v => v.Validate(It.IsAny<InventoryAdjustment>())).Returns(new ValidationResponse());
+            var provider = new Mock<FENROVAN.WinLABS.Data.IInventoryAdjustmentProvider>();
+            provider.Setup(p => p.GetInventoryAdjustmentsByAwardId(3)).Returns(new List<InventoryAdjustment>());
+            var awards = new Mock<IAwardService>();
+            awards.Setup(a => a.Get(3, true)).Returns(new Award { Id = 3 });
+            var refused = new SaveResponse();
+            refused.AddErrorMessage("The name is required");
+            awards.Setup(a => a.Save(It.IsAny<Award>())).Returns(refused);
+            var service = new InventoryAdjustmentService(NoServerConfiguration(), new Mock<ICacheService>().Object, validation.Object, provider.Object, awards.Object, new Mock<IDeletedObjectService>().Object, null);
+
+            using (new TransactionScope())
+            {
+                Assert.False(service.Save(new InventoryAdjustment { AwardId = 3, Quantity = 10 }).IsSuccessful);
+                Assert.Equal(TransactionStatus.Aborted, Transaction.Current.TransactionInformation.Status);
+            }
         }
     }
 }
