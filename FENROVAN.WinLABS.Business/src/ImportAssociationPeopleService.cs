@@ -149,6 +149,7 @@ namespace FENROVAN.WinLABS.Business
                         }
                         catch (Exception)
                         {
+                            throw;
                         }
                     }
 

@@ -53,5 +53,11 @@ namespace FENROVAN.WinLABS.Tests.Services
             Assert.Equal("555-1111", person.EveningPhone);
             Assert.Equal("555-2222", person.DaytimePhone);
         }
+
+        [Fact]
+        public void A_row_whose_id_is_not_a_number_stops_the_import_instead_of_being_skipped()
+        {
+            Assert.Throws<System.FormatException>(() => Import("1A,345678,Lee,Ann,,,1 Main St,,Town,ST,12345,US,555-1111,555-2222,,F,N,ann@example.com,\r\n"));
+        }
     }
 }
