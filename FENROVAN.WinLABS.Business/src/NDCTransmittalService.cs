@@ -37,7 +37,7 @@ namespace FENROVAN.WinLABS.Business
         private int errorCount = 0;
         /// <summary>
         /// Carries the before and after state of the entity being built across lines, so it lives
-        /// on the instance and survives between ImportCore calls.
+        /// on the instance until ImportCore saves the record.
         /// </summary>
         private NDCReportObject _ndcReportObject = null;
 
@@ -260,12 +260,13 @@ namespace FENROVAN.WinLABS.Business
                         response.AddResponse(saveEntityResponse);
                         processedPackage = saveEntityResponse.ProcessedPackage;
                         
-                        // Once saved, the entity state is cleared so the next line begins a new
-                        // record.
+                        // Once saved, the entity state and its report snapshot are cleared so the
+                        // next line begins a new record.
                         if (isSaveNeeded)
                         {
                             currentEntityCode = null;
                             processedPackage = null;
+                            _ndcReportObject = null;
                         }
                     }
                 }

@@ -234,6 +234,28 @@ namespace FENROVAN.WinLABS.Tests.Services
         }
 
         [Fact]
+        public void A_national_record_with_the_same_id_as_the_record_before_it_is_reported_against_its_own_old_copy()
+        {
+            var person = new Person { Id = 5, LastName = "Smith" };
+            var processing = new Mock<IImportEntityProcessingService>();
+            processing.Setup(p => p.ProcessEntity("0700", "0700", "5", null)).Returns(new ProcessedEntity(new BowlerMembership { Id = 5 }, EntityState.Existing));
+            processing.Setup(p => p.ProcessEntity("1000", "1000", "5", null)).Returns(new ProcessedEntity(person, EntityState.Existing));
+            var configurations = new Mock<FENROVAN.WinLABS.Business.ImportExport.ITransmitConfigurationService>();
+            configurations.Setup(c => c.GetDictionaryByTransmitCode()).Returns(new Dictionary<string, TransmitConfiguration> { { "0700", new TransmitConfiguration() }, { "1000", new TransmitConfiguration() } });
+            var saves = new Mock<IImportSaveService>();
+            saves.Setup(s => s.ProcessMidSeasonBowlerAverageUpdate(It.IsAny<EntityBase>())).Returns<EntityBase>(e => e);
+            saves.Setup(s => s.ProcessBowlingYear(It.IsAny<EntityBase>())).Returns<EntityBase>(e => e);
+            saves.Setup(s => s.SaveEntity(It.IsAny<EntityBase>(), It.IsAny<int?>(), It.IsAny<PackageReceived>(), It.IsAny<Action<int>>())).Returns(new SaveResponse());
+            var report = new Mock<INDCReportService>();
+            File.WriteAllText(Path.Combine(_folder, "N17.txt"), "0700:5\r\n1000:5\r\n");
+
+            new NDCTransmittalService(new Mock<IConfiguration>().Object, new Mock<FENROVAN.WinLABS.Business.ImportExport.CleanupRules.IImportExportScrubService>().Object, report.Object, processing.Object,
+                saves.Object, configurations.Object, null, null, null, null, null, null).RebuildDatabase(new PackageReceived { Id = 3, SequenceNo = 17, FileName = "N17.txt" }, _folder);
+
+            report.Verify(r => r.WriteToNDCReport(person, It.Is<EntityBase>(o => o is Person), 3, 17));
+        }
+
+        [Fact]
         public void A_bowler_achievement_whose_person_is_not_found_sends_no_mail_to_values()
         {
             var people = new Mock<IPersonService>();
