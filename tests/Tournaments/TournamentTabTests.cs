@@ -129,5 +129,25 @@ namespace FENROVAN.WinLABS.Tests.Tournaments
             Assert.Equal(DefaultAverageSeasons.SummerIfNoWinter.Code, tournament.EstAvgSeasons);
             Assert.True(changed);
         }
+
+        /// <summary>Prepare for Squad: Auto-Assign Lanes for an event whose teams per pair of lanes is not set.</summary>
+        [Fact]
+        public void Auto_assigning_lanes_of_an_event_without_teams_per_pair_of_lanes_assigns_none()
+        {
+            var events = new Mock<ITrnEventService>();
+            events.Setup(e => e.GetTrnEventByID(4)).Returns(new TrnEvent { Id = 4, Type = EventTypes.EventBowled.Code });
+            var teams = new Mock<ITrnTeamService>();
+            teams.Setup(t => t.GetTrnTeamsBySquadID(100)).Returns(new List<TrnTeam> { new TrnTeam { Id = 1, TrnEventId = 4 }, new TrnTeam { Id = 2, TrnEventId = 4 } });
+            var squads = new TrnSquadService(new Mock<IConfiguration>().Object, new Mock<ICacheService>().Object, new Mock<FENROVAN.WinLABS.Business.Validation.Tournament.ITrnSquadValidationService>().Object,
+                new Mock<FENROVAN.WinLABS.Data.ITrnSquadProvider>().Object, new Mock<IPersonService>().Object, new Mock<ITrnIndividualGameScoreService>().Object,
+                new Mock<IBowlerMembershipService>().Object, new Mock<IMembershipProductService>().Object, new Mock<ILocalAssociationService>().Object,
+                new Mock<IBowlerAverageService>().Object, new System.Lazy<ITrnRosterParticipantService>(() => null), new System.Lazy<ITrnTeamParticipantService>(() => null),
+                new System.Lazy<ITournamentService>(() => null), new System.Lazy<ITrnEventService>(() => events.Object), new System.Lazy<ITrnEntryService>(() => null),
+                new System.Lazy<ITrnTeamService>(() => teams.Object), new Mock<IDeletedObjectService>().Object, new Mock<IXmitChangeService<TrnSquad>>().Object);
+
+            Assert.False(squads.AutoAssignLanes(new TrnSquad { Id = 100, TrnEventId = 4, StartingLane = 1, EndingLane = 8 }, 1,
+                AssignLanesMethod.LowToHigh.Code, AssignLanesSortedBy.EnteringAverage.Code, AssignLanesStartingPosition.StartingLow.Code));
+            teams.Verify(t => t.Save(It.IsAny<TrnTeam>()), Times.Never());
+        }
     }
 }

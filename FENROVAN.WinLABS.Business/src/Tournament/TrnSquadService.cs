@@ -293,8 +293,8 @@ namespace FENROVAN.WinLABS.Business.Tournament
 
         }
         /// <summary>
-        /// Returns false only when the squad or its event cannot be found. Otherwise the lanes are
-        /// reassigned and saved, and it returns true.
+        /// Returns false only when the squad or its event cannot be found, or the event has no teams
+        /// per pair of lanes set. Otherwise the lanes are reassigned and saved, and it returns true.
         /// </summary>
         public bool AutoAssignLanes(TrnSquad squad, long? SelectedSessionId, string AssignMethod, string AssignBy, string StartWith)
         {
@@ -314,7 +314,7 @@ namespace FENROVAN.WinLABS.Business.Tournament
             Int32 _lane = 0;
 
             TrnEvent AssignByTrnEvent = _eventService.Value.GetTrnEventByID(squad.TrnEventId);
-            if (AssignByTrnEvent == null)
+            if (AssignByTrnEvent == null || AssignByTrnEvent.TeamsPerPairLanes.GetValueOrDefault() == 0)
             {
                 return false;
             }
