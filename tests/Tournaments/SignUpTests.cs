@@ -324,6 +324,28 @@ namespace FENROVAN.WinLABS.Tests.Tournaments
         }
 
         [Fact]
+        public void A_virtual_event_takes_the_entering_average_the_bowler_brought_to_its_bowled_events()
+        {
+            var roster = new Mock<ITrnRosterParticipantService>();
+            roster.Setup(r => r.GetTrnRosterParticipantByID(31)).Returns(new TrnRosterParticipant { Id = 31, PersonId = 500, EnteringAverage = 150 });
+            var participants = new Mock<FENROVAN.WinLABS.Data.ITrnTeamParticipantProvider>();
+            participants.Setup(p => p.VirtualEnteringAverage(8, 500)).Returns(190);
+            var config = new Mock<FENROVAN.WinLABS.Common.IConfiguration>().Object;
+            var cache = new Mock<FENROVAN.WinLABS.Common.ICacheService>().Object;
+            var deleted = new Mock<FENROVAN.WinLABS.Business.IDeletedObjectService>().Object;
+            TrnTeamService service = null;
+            var teamParticipants = new TrnTeamParticipantService(config, cache, new Mock<FENROVAN.WinLABS.Business.Validation.Tournament.ITrnTeamParticipantValidationService>().Object,
+                null, null, new Lazy<ITrnTeamService>(() => service), null, null, new Lazy<ITrnRosterParticipantService>(() => roster.Object), null,
+                participants.Object, deleted, new Mock<FENROVAN.WinLABS.Business.IXmitChangeService<TrnTeamParticipant>>().Object);
+            service = new TrnTeamService(config, cache, new Mock<FENROVAN.WinLABS.Business.Validation.Tournament.ITrnTeamValidationService>().Object,
+                new Mock<FENROVAN.WinLABS.Data.ITrnTeamProvider>().Object, null, new Lazy<ITrnTeamParticipantService>(() => teamParticipants), null,
+                new Mock<FENROVAN.WinLABS.Business.IPersonService>().Object, null, new Lazy<ITrnRosterParticipantService>(() => roster.Object),
+                new Lazy<ITrnTeamService>(() => service), null, null, null, null, deleted, new Mock<FENROVAN.WinLABS.Business.IXmitChangeService<TrnTeam>>().Object);
+
+            Assert.Equal(190, service.VirtualEnteringAverage(8, 31));
+        }
+
+        [Fact]
         public void Choosing_a_squad_hands_its_id_to_the_caller_and_closes_or_warns_without_one()
         {
             var builder = new Mock<ISelectSquadBuilder>();

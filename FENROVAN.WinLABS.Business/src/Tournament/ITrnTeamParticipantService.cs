@@ -36,6 +36,7 @@ namespace FENROVAN.WinLABS.Business.Tournament
         /// </summary>
         int? VirtualScratchScores(long VirtualEventId, string MultipleEntryPriority, long PersonId,
             List<long> IncludedEvents_BowledEventIds);
+        int? VirtualEnteringAverage(long trnVirtualEventId, long personId);
 
         /// <summary>
         /// Takes the whole participant list in one call, so the lineup is updated as a set and not

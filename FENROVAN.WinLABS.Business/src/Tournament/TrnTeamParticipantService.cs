@@ -252,6 +252,10 @@ namespace FENROVAN.WinLABS.Business.Tournament
                 return _teamParticipantProvider.VirtualScratchScores_OrderByHighSeries(VirtualEventId, PersonId, IncludedEvents_BowledEventIds);
             }
         }
+        public int? VirtualEnteringAverage(long trnVirtualEventId, long personId)
+        {
+            return _teamParticipantProvider.VirtualEnteringAverage(trnVirtualEventId, personId);
+        }
         /// <summary>
         /// Saves each participant one at a time. Individual save responses are not returned, and an
         /// empty list does nothing.

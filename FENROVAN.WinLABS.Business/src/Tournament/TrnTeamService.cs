@@ -474,7 +474,7 @@ namespace FENROVAN.WinLABS.Business.Tournament
                 return null;
             }
 
-            var eventAve = _teamService.Value.VirtualEnteringAverage(trnVirtualEventID, rp.PersonId);
+            var eventAve = _teamParticipantService.Value.VirtualEnteringAverage(trnVirtualEventID, rp.PersonId);
 
             if (eventAve.GetValueOrDefault() != 0)
             {
