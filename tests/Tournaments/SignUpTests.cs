@@ -323,6 +323,30 @@ namespace FENROVAN.WinLABS.Tests.Tournaments
             Assert.Equal(new[] { 12.0 }, posted);
         }
 
+        [Theory]
+        [InlineData("team", (short)4)]
+        [InlineData("doubles", (short)2)]
+        [InlineData("singles", (short)1)]
+        [InlineData("all events", (short)4)]
+        public void Clearing_both_paid_flags_of_a_paid_team_refunds_both_division_fees_and_the_linage(string tab, short players)
+        {
+            var posted = new List<double>();
+            var tournaments = FeeRequiredEvent(players, posted);
+            tournaments.Setup(s => s.GetTrnTeamByID(40)).Returns(new TrnTeam { Id = 40, TrnEventId = 5, TrnEntryId = 9, PaidHandicappedFee = true, PaidScratchFee = true });
+            var row = new SignUpTeamParticipantRow { TeamId = 40, Number = 1, HandicapDivisionId = 1, ScratchDivisionId = 2 };
+            var t = tournaments.Object;
+            var teams = new Mock<ITrnTeamService>().Object;
+            var divisions = new Mock<ITrnDivisionService>().Object;
+
+            var team = tab == "team" ? new SignUpTeamBuilder(t, teams, divisions).CreateTeam(new SignUpTeamViewModel(), Mock.Of<ISignUpTeamView>(v => v.EntryId == 9 && v.EventId == 5 && v.SelectedTeamParticipant == row))
+                : tab == "doubles" ? new SignUpDoublesBuilder(t, teams, divisions).CreateTeam(new SignUpDoublesViewModel(), Mock.Of<ISignUpDoublesView>(v => v.EntryId == 9 && v.EventId == 5 && v.SelectedTeamParticipant == row))
+                : tab == "singles" ? new SignUpSinglesBuilder(t, new Mock<FENROVAN.WinLABS.Business.IPersonService>().Object, teams, divisions).CreateTeam(new SignUpSinglesViewModel(), Mock.Of<ISignUpSinglesView>(v => v.EntryId == 9 && v.EventId == 5 && v.SelectedTeamParticipant == row))
+                : new SignUpAllEventsBuilder(t, teams, divisions).CreateTeam(new SignUpAllEventsViewModel(), Mock.Of<ISignUpAllEventsView>(v => v.EntryId == 9 && v.EventId == 5 && v.SelectedTeamParticipant == row));
+
+            Assert.Equal(new[] { -10.0 * players, -10.0 * players, -3.0 * players }, posted);
+            Assert.False(team.PaidHandicappedFee || team.PaidScratchFee);
+        }
+
         [Fact]
         public void A_virtual_event_takes_the_entering_average_the_bowler_brought_to_its_bowled_events()
         {

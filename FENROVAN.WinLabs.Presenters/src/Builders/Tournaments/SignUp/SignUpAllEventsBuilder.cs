@@ -373,14 +373,13 @@ namespace FENROVAN.WinLabs.Presenters.Builders.Tournaments.SignUp
                 }
                 else if (!View.SelectedTeamParticipant.PaidScratchFee && team.PaidScratchFee && scratch != null)
                 {
-                    // A negative amount reverses the scratch fee posted earlier. The early return
-                    // skips the linage check below.
+                    // A negative amount reverses the scratch fee posted earlier.
                     _tournamentService.PostEventEntryFee(View.EntryId, View.EventId, -(scratch.ExpenseFee.GetValueOrDefault() + scratch.PrizeFee.GetValueOrDefault()) * Event.PlayersPerTeam.GetValueOrDefault(), System.DateTime.Today, false);
                     team.PaidScratchFee = false;
-                    return team;
                 }
 
-                team.PaidScratchFee = (scratch != null && scratch.FeeRequired) || View.SelectedTeamParticipant.PaidScratchFee;
+                if (View.SelectedTeamParticipant.PaidScratchFee || !wasPaidScratchFee || scratch == null)
+                    team.PaidScratchFee = (scratch != null && scratch.FeeRequired) || View.SelectedTeamParticipant.PaidScratchFee;
             }
 
 

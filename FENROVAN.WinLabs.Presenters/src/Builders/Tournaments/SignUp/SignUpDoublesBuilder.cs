@@ -507,15 +507,11 @@ namespace FENROVAN.WinLabs.Presenters.Builders.Tournaments.SignUp
                     // the entry's balance nets to zero.
                     _tournamentService.PostEventEntryFee(View.EntryId, View.EventId, -(HandicappedDivision.ExpenseFee.GetValueOrDefault() + HandicappedDivision.PrizeFee.GetValueOrDefault()) * Event.PlayersPerTeam.GetValueOrDefault(), System.DateTime.Today, false);
                     Team.PaidHandicappedFee = false;
-                    // Returning here skips the scratch block and the linage step, so reversing the
-                    // handicapped fee leaves Team.PaidScratchFee as it was and posts no linage
-                    // charge or reversal in this call.
-                    return Team;// no need to charge for linage rates too
                 }
-                // A division with FeeRequired stays marked paid even if the box is unchecked. The
-                // reverse branch above has already returned in that case, so this line only runs
-                // when no reversal happened.
-                Team.PaidHandicappedFee = ((HandicappedDivision != null && HandicappedDivision.FeeRequired) || View.SelectedTeamParticipant.PaidHandicappedFee) ? true : false;
+                // A division with FeeRequired stays marked paid even if the box is unchecked,
+                // except in the save that posts the reversal above.
+                if (View.SelectedTeamParticipant.PaidHandicappedFee || !wasPaidHandicappedFee || HandicappedDivision == null)
+                    Team.PaidHandicappedFee = ((HandicappedDivision != null && HandicappedDivision.FeeRequired) || View.SelectedTeamParticipant.PaidHandicappedFee) ? true : false;
             }
             //create transaction for paid Scratch Fee
             if (trndivisions.Any(x => x.Type == DivisionTypes.Scratch.Code))
@@ -528,13 +524,10 @@ namespace FENROVAN.WinLabs.Presenters.Builders.Tournaments.SignUp
                 {
                     _tournamentService.PostEventEntryFee(View.EntryId, View.EventId, -(ScratchDivision.ExpenseFee.GetValueOrDefault() + ScratchDivision.PrizeFee.GetValueOrDefault()) * Event.PlayersPerTeam.GetValueOrDefault(), System.DateTime.Today, false);
                     Team.PaidScratchFee = false;
-                    // Returning here skips the linage step below, so clearing the scratch fee
-                    // posts no linage reversal in this call even when the handicapped fee was
-                    // already cleared.
-                    return Team;// no need to charge for linage rates too
                 }
                 //update Boolean
-                Team.PaidScratchFee = ((ScratchDivision != null && ScratchDivision.FeeRequired) || View.SelectedTeamParticipant.PaidScratchFee) ? true : false;
+                if (View.SelectedTeamParticipant.PaidScratchFee || !wasPaidScratchFee || ScratchDivision == null)
+                    Team.PaidScratchFee = ((ScratchDivision != null && ScratchDivision.FeeRequired) || View.SelectedTeamParticipant.PaidScratchFee) ? true : false;
             }
 
             //create transaction for paid Linage Fee

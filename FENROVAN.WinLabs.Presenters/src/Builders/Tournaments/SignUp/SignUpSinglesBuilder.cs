@@ -727,12 +727,12 @@ namespace FENROVAN.WinLabs.Presenters.Builders.Tournaments.SignUp
                         // Wait to save this in the CreateAndSave method until after we charge 
                         // the fee (this way we're sure that the hand fee is only paid once...)
                         Team.PaidHandicappedFee = false;
-                        return Team;
                     }
                 }
                 // A division that requires a fee keeps the team marked as paid, even if the view
-                // cleared the flag.
-                Team.PaidHandicappedFee = (handDiv != null && handDiv.FeeRequired) || View.SelectedTeamParticipant.PaidHandicappedFee;
+                // cleared the flag, except in the save that posts the refund above.
+                if (View.SelectedTeamParticipant.PaidHandicappedFee || !wasPaidHandicappedFee || handDiv == null)
+                    Team.PaidHandicappedFee = (handDiv != null && handDiv.FeeRequired) || View.SelectedTeamParticipant.PaidHandicappedFee;
           }
 
             if (divisions.Any(x => x.Type == DivisionTypes.Scratch.Code))
@@ -763,10 +763,10 @@ namespace FENROVAN.WinLabs.Presenters.Builders.Tournaments.SignUp
                         // Wait to save this in the CreateAndSave method until after we charge 
                         // the fee (this way we're sure that the scratch fee is only paid once...)
                         Team.PaidScratchFee = false;
-                        return Team;
                     }
                 }
-                Team.PaidScratchFee = (scrDiv != null && scrDiv.FeeRequired) || View.SelectedTeamParticipant.PaidScratchFee;
+                if (View.SelectedTeamParticipant.PaidScratchFee || !wasPaidScratchFee || scrDiv == null)
+                    Team.PaidScratchFee = (scrDiv != null && scrDiv.FeeRequired) || View.SelectedTeamParticipant.PaidScratchFee;
             }
 
             // Post the fee...

@@ -534,16 +534,15 @@ namespace FENROVAN.WinLabs.Presenters.Builders.Tournaments.SignUp
                 }
                 else if (!teamRow.PaidHandicappedFee && team.PaidHandicappedFee && HandicappedDivision != null)
                 {
-                    // Refund path: posts the same amount as a negative entry, clears the flag and
-                    // returns at once. The scratch and linage steps below are not reached in this
-                    // case.
+                    // Refund path: posts the same amount as a negative entry and clears the flag.
                     _tournamentService.PostEventEntryFee(View.EntryId, View.EventId, -1 * ((HandicappedDivision.ExpenseFee ?? 0) + (HandicappedDivision.PrizeFee ?? 0)) * Event.PlayersPerTeam ?? 0, DateTime.Today, false);
                     team.PaidHandicappedFee = false;
-                    return team;
                 }
                 // The flag is set when the division requires the fee or the row marks it paid. A
-                // division with FeeRequired therefore stays marked paid after a save.
-                team.PaidHandicappedFee = (HandicappedDivision != null && HandicappedDivision.FeeRequired) || teamRow.PaidHandicappedFee;
+                // division with FeeRequired therefore stays marked paid after a save, except the
+                // save that posts the refund above.
+                if (teamRow.PaidHandicappedFee || !wasPaidHandicappedFee || HandicappedDivision == null)
+                    team.PaidHandicappedFee = (HandicappedDivision != null && HandicappedDivision.FeeRequired) || teamRow.PaidHandicappedFee;
 
             }
             if (divisions.Any(x => x.Type == DivisionTypes.Scratch.Code))
@@ -557,13 +556,12 @@ namespace FENROVAN.WinLabs.Presenters.Builders.Tournaments.SignUp
                 }
                 else if (!teamRow.PaidScratchFee && team.PaidScratchFee && ScratchDivision != null)
                 {
-                    // Refund path for scratch: posts a negative entry, clears the flag and returns
-                    // before the linage step.
+                    // Refund path for scratch: posts a negative entry and clears the flag.
                     _tournamentService.PostEventEntryFee(View.EntryId, View.EventId, -1 * ((ScratchDivision.ExpenseFee ?? 0) + (ScratchDivision.PrizeFee ?? 0)) * Event.PlayersPerTeam ?? 0, DateTime.Today, false);
                     team.PaidScratchFee = false;
-                    return team;
                 }
-                team.PaidScratchFee = (ScratchDivision != null && ScratchDivision.FeeRequired) || teamRow.PaidScratchFee;
+                if (teamRow.PaidScratchFee || !wasPaidScratchFee || ScratchDivision == null)
+                    team.PaidScratchFee = (ScratchDivision != null && ScratchDivision.FeeRequired) || teamRow.PaidScratchFee;
             }
 
             // Linage is charged once when either division's fee goes from unpaid to paid in this
